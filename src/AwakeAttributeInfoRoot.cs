@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// No members; only its type is present.
+/// </summary>
+public class AwakeAttributeInfoRoot : MonoBehaviour {
+
+    
+}
