@@ -1,59 +1,59 @@
 using System;
 using ProtoBuf;
-using System.Collections.Generic;
 
 namespace lanmetia
 {
-    /// <summary>
-    /// Field numbers identify values on the wire, not property names. Renaming a property is
-    /// harmless, but changing a number breaks exchange with the server.
-    /// </summary>
-    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name="EnterChatProto")]
-    public class EnterChatProto : global::ProtoBuf.IExtensible
+    [Serializable]
+    [ProtoContract(Name = @"ChatProto")]
+    public class ChatProto : IExtensible
     {
-        public EnterChatProto() {}
-        
         private int _tabId;
-        /// <summary>
-        /// Required, so tabId is written even when it is zero.
-        /// </summary>
-        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="tabId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"tabId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
         public int tabId
         {
             get { return _tabId; }
             set { _tabId = value; }
         }
-        /// <summary>
-        /// There is no setter: the deserializer adds decoded entries to this list. It starts empty
-        /// and is never null, even when no chat arrives.
-        /// </summary>
-        private readonly global::System.Collections.Generic.List<ChatProto> _chatInfo = new global::System.Collections.Generic.List<ChatProto>();
-        [global::ProtoBuf.ProtoMember(2, Name="chatInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        public global::System.Collections.Generic.List<ChatProto> chatInfo
-        {
-            get { return _chatInfo; }
-        }
-    
-        private global::ProtoBuf.IExtension extensionObject;
-        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-    }
-    
-    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name="SendChatResponseProto")]
-    public class SendChatResponseProto : global::ProtoBuf.IExtensible
-    {
-        public SendChatResponseProto() {}
-        
-        private int _result;
-        [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name="result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        public int result
-        {
-            get { return _result; }
-            set { _result = value; }
-        }
-        private global::ProtoBuf.IExtension extensionObject;
-        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
-          { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
-    }
 
+        private string _playerName = "";
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"playerName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValueAttribute("")]
+        public string playerName
+        {
+            get { return _playerName; }
+            set { _playerName = value; }
+        }
+
+        private string _content = "";
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"content", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValueAttribute("")]
+        public string content
+        {
+            get { return _content; }
+            set { _content = value; }
+        }
+
+        private long _sendTime;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"sendTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(long))]
+        public long sendTime
+        {
+            get { return _sendTime; }
+            set { _sendTime = value; }
+        }
+
+        private int _playerId;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"playerId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int playerId
+        {
+            get { return _playerId; }
+            set { _playerId = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
 }

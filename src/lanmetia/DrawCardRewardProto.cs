@@ -1,0 +1,50 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"DrawCardRewardProto")]
+    public class DrawCardRewardProto : IExtensible
+    {
+        private int _id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        private int _type;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+
+        private int _num;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int num
+        {
+            get { return _num; }
+            set { _num = value; }
+        }
+
+        private bool _isFragment;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"isFragment", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValueAttribute(false)]
+        public bool isFragment
+        {
+            get { return _isFragment; }
+            set { _isFragment = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"GuildBossBeginBattleResponseProto")]
+    public class GuildBossBeginBattleResponseProto : IExtensible
+    {
+        private int _result;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int result
+        {
+            get { return _result; }
+            set { _result = value; }
+        }
+
+        private GuildBossInfoProto _bossInfo;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"bossInfo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValueAttribute(null)]
+        public GuildBossInfoProto bossInfo
+        {
+            get { return _bossInfo; }
+            set { _bossInfo = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"HitPotResponseProto")]
+    public class HitPotResponseProto : IExtensible
+    {
+        private int _result;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int result
+        {
+            get { return _result; }
+            set { _result = value; }
+        }
+
+        private int _showPlayerHitId;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"showPlayerHitId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int showPlayerHitId
+        {
+            get { return _showPlayerHitId; }
+            set { _showPlayerHitId = value; }
+        }
+
+        private int _npcPotId;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"npcPotId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int npcPotId
+        {
+            get { return _npcPotId; }
+            set { _npcPotId = value; }
+        }
+
+        private BlackMarketProto _blackMarket;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"blackMarket", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValueAttribute(null)]
+        public BlackMarketProto blackMarket
+        {
+            get { return _blackMarket; }
+            set { _blackMarket = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"ItemsProto")]
+    public class ItemsProto : IExtensible
+    {
+        private readonly global::System.Collections.Generic.List<ItemProto> _items = new global::System.Collections.Generic.List<ItemProto>();
+        [global::ProtoBuf.ProtoMember(1, Name = @"items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<ItemProto> items
+        {
+            get { return _items; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

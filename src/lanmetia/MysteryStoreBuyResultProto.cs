@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"MysteryStoreBuyResultProto")]
+    public class MysteryStoreBuyResultProto : IExtensible
+    {
+        private int _result;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int result
+        {
+            get { return _result; }
+            set { _result = value; }
+        }
+
+        private RewardItemProto _reward;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValueAttribute(null)]
+        public RewardItemProto reward
+        {
+            get { return _reward; }
+            set { _reward = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

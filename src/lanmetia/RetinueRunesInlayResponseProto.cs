@@ -1,0 +1,50 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"RetinueRunesInlayResponseProto")]
+    public class RetinueRunesInlayResponseProto : IExtensible
+    {
+        private int _result;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int result
+        {
+            get { return _result; }
+            set { _result = value; }
+        }
+
+        private int _id;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        private int _runesHole;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"runesHole", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int runesHole
+        {
+            get { return _runesHole; }
+            set { _runesHole = value; }
+        }
+
+        private int _runesId;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"runesId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int runesId
+        {
+            get { return _runesId; }
+            set { _runesId = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"RewardItemProto")]
+    public class RewardItemProto : IExtensible
+    {
+        private int _type;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+
+        private int _id;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        private double _dNum;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"dNum", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(double))]
+        public double dNum
+        {
+            get { return _dNum; }
+            set { _dNum = value; }
+        }
+
+        private int _level;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int level
+        {
+            get { return _level; }
+            set { _level = value; }
+        }
+
+        private CardProto _cardFromMarket;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"cardFromMarket", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValueAttribute(null)]
+        public CardProto cardFromMarket
+        {
+            get { return _cardFromMarket; }
+            set { _cardFromMarket = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

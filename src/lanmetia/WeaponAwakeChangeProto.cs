@@ -1,0 +1,50 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"WeaponAwakeChangeProto")]
+    public class WeaponAwakeChangeProto : IExtensible
+    {
+        private int _result;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"result", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int result
+        {
+            get { return _result; }
+            set { _result = value; }
+        }
+
+        private int _weaponId;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"weaponId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int weaponId
+        {
+            get { return _weaponId; }
+            set { _weaponId = value; }
+        }
+
+        private int _weaponAwakeLevel;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"weaponAwakeLevel", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int weaponAwakeLevel
+        {
+            get { return _weaponAwakeLevel; }
+            set { _weaponAwakeLevel = value; }
+        }
+
+        private int _weaponAwakeBranchId;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name = @"weaponAwakeBranchId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int weaponAwakeBranchId
+        {
+            get { return _weaponAwakeBranchId; }
+            set { _weaponAwakeBranchId = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using ProtoBuf;
+
+namespace lanmetia
+{
+    [Serializable]
+    [ProtoContract(Name = @"WeaponRaiseupRequestProto")]
+    public class WeaponRaiseupRequestProto : IExtensible
+    {
+        private int _weaponId;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"weaponId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int weaponId
+        {
+            get { return _weaponId; }
+            set { _weaponId = value; }
+        }
+
+        private int _raiseupTime;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"raiseupTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int raiseupTime
+        {
+            get { return _raiseupTime; }
+            set { _raiseupTime = value; }
+        }
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}
