@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using proto;
 using System;
 using UnityEngine;
 

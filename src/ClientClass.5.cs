@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using lanmetia;
-using Google.ProtocolBuffers;
 
 public partial class ClientClass
 {

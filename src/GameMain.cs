@@ -1,6 +1,5 @@
 using Beebyte.Obfuscator;
 using LitJson;
-using SdkWrapper;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -533,7 +532,7 @@ public class GameMain : MonoBehaviour
     /// </summary>
     private void ReceiveSessionExpired()
     {
-        if (LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.START_SCNEE)
+        if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.LoadingScene)
         {
             SetChannelLogin();
             return;
@@ -597,7 +596,7 @@ public class GameMain : MonoBehaviour
     public void ReceiveEnterErrorMsg(string errorMsg)
     {
         ChangeEnterState(ENTER_STATE.FinishState);
-        if (LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.START_SCNEE)
+        if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.LoadingScene)
         {
             UIStart.instance.ReceiveEnterError(errorMsg);
         }
@@ -892,7 +891,7 @@ public class GameMain : MonoBehaviour
     public void BackToStartScene()
     {
         SetSDKToolTips(isOpen: false);
-        if (LoadingManager.Instance.RecentSceneType != LoadingManager.SceneType.START_SCNEE)
+        if (LoadingManager.Instance.RecentSceneType != SCENE_TYPE.LoadingScene)
         {
             LoadingManager.Instance.BackToStartScene();
         }
@@ -1671,7 +1670,7 @@ public class GameMain : MonoBehaviour
                 GameDefine.THIRD_PARTY_ID = 16;
                 break;
         }
-        if (LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.START_SCNEE)
+        if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.LoadingScene)
         {
             UIStart.instance.ReceiveSDKLoginOK();
         }
@@ -2032,7 +2031,7 @@ public class GameMain : MonoBehaviour
         if (!mIsSDKLogin)
         {
             mIsSDKLogin = true;
-            if (LoadingManager.Instance.RecentSceneType == LoadingManager.SceneType.START_SCNEE)
+            if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.LoadingScene)
             {
                 UIStart.instance.loginPartPanel.OnEnterBtnClick();
             }

@@ -262,7 +262,7 @@ public class NetworkSys : MonoBehaviour
 
             Debug.Log(targetServer.ServerIP + ":" + targetServer.Port + " is disconnect!");
 			// The wait indicator is ended only when the start scene is the active loading scene.
-			if (LoadingManager.Instance.RecentSceneType == LoadingManager.LoadingSceneType.StartLoading)
+			if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.LoadingScene)
                 UIStart.instance.EndWaitForServer();
         }
     }

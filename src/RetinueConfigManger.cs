@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using m;//如果要访问protobuf生成的文件  需要引入 m 这个命名空间
 
-using Pathfinding.Serialization.JsonFx;
 /// <summary>
 /// 随从的主要配置数据类
 /// 

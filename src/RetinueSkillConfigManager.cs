@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Pathfinding.Serialization.JsonFx;//json解析库
 using m;//如果要访问protobuf生成的文件  需要引入 m 这个命名空间
 
 /// <summary>

@@ -9,7 +9,7 @@ public class TWCXReceiver : MonoBehaviour
 	{
 		Debug.Log("TWCX____LoginEvent!");
 		Debug.Log(msg);
-		GameMain.instance.TWCX_LoginEvent(msg);
+		GameMain.instance.CX_LoginEvent(msg);
 	}
 
 	/// <summary>

@@ -23,10 +23,10 @@ namespace lanmetia
             get { return _items; }
         }
 
-        private bool _hasGot;
-        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"hasGot", DataFormat = global::ProtoBuf.DataFormat.Default)]
-        [global::System.ComponentModel.DefaultValueAttribute(false)]
-        public bool hasGot
+        private int _hasGot;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"hasGot", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValueAttribute(default(int))]
+        public int hasGot
         {
             get { return _hasGot; }
             set { _hasGot = value; }

@@ -15,6 +15,17 @@ namespace UnityEngine
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
         public static void LogError(object message) { Write(LogType.Error, message); }
 
+        public static void LogErrorFormat(string format, params object[] args)
+        {
+            Write(LogType.Error, string.Format(format, args));
+        }
+
+        /// <summary>An exception the engine caught from a script (a message, a coroutine); the game goes on with the next call.</summary>
+        public static void LogException(Exception exception)
+        {
+            Write(LogType.Exception, exception);
+        }
+
         /// <summary>A copy of the lines logged so far, safe to read while others log.</summary>
         public static KeyValuePair<LogType, string>[] Logged()
         {

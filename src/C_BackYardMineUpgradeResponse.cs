@@ -1,0 +1,8 @@
+/// <summary>
+/// Reply to a backyard mine upgrade.
+/// </summary>
+public class C_BackYardMineUpgradeResponse
+{
+    public int result;
+    public C_BackYardMineDetailInfo backYardMineDetailInfo;
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// A change of battle power.
+/// </summary>
+public class C_BattlePowerChange
+{
+    public int type;
+    public double battlePower;
+}

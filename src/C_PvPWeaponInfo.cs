@@ -1,0 +1,5 @@
+public class C_PvPWeaponInfo
+{
+    public int ID;
+    public int Level;
+}

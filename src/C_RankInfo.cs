@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+public class C_RankInfo
+{
+    public int PlayerID;
+    public string PlayerName;
+    public int PlayerLevel;
+    public int PlayerIcon;
+    public int Rank;
+    public int Relation;
+    public long Score;
+    public List<int> Honours = new List<int>();
+}

@@ -1,0 +1,5 @@
+public class C_RealmUpResponse
+{
+    public int result;
+    public int level;
+}

@@ -1,0 +1,6 @@
+public class C_ResetGreatSPResponse
+{
+    public int result;
+    public int battleTimes;
+    public C_GrandSecretInfo grandSecretInfo;
+}

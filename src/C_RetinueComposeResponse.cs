@@ -1,0 +1,5 @@
+public class C_RetinueComposeResponse
+{
+    public int id;
+    public int result;
+}

@@ -1,0 +1,5 @@
+public class C_RetinueMyRetinueOffResponse
+{
+    public int result;
+    public int id;
+}

@@ -1,0 +1,6 @@
+public class C_RetinueMyRetinueOnResponse
+{
+    public int result;
+    public int id;
+    public int myRetinueId;
+}

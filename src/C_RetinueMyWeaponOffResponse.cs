@@ -1,0 +1,5 @@
+public class C_RetinueMyWeaponOffResponse
+{
+    public int result;
+    public int id;
+}

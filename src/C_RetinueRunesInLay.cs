@@ -1,0 +1,7 @@
+public class C_RetinueRunesInLay
+{
+    public int id;
+    public int runesHole;
+    public int runesID;
+    public int result;
+}

@@ -1,0 +1,5 @@
+public class C_ScuffleContWinChange
+{
+    public int ContWinNum;
+    public int MaxContWinNum;
+}

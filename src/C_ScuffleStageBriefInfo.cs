@@ -1,0 +1,5 @@
+public class C_ScuffleStageBriefInfo
+{
+    public int StageID;
+    public double WinScoreRate;
+}

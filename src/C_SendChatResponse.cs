@@ -1,0 +1,4 @@
+public class C_SendChatResponse
+{
+    public int result;
+}

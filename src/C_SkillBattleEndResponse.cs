@@ -1,0 +1,6 @@
+public class C_SkillBattleEndResponse
+{
+    public int result;
+    public double damage;
+    public int rank;
+}

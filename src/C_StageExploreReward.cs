@@ -1,0 +1,5 @@
+public class C_StageExploreReward
+{
+    public int StageID;
+    public C_Reward Reward;
+}

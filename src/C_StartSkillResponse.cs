@@ -1,0 +1,6 @@
+public class C_StartSkillResponse
+{
+    public int skillId;
+    public int hitTimeIndex;
+    public int targetIndex;
+}

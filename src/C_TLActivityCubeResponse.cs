@@ -1,0 +1,7 @@
+public class C_TLActivityCubeResponse
+{
+    public int result;
+    public int relatedMainID;
+    public int drawTimes;
+    public int diamondNum;
+}

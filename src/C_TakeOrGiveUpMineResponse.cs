@@ -1,0 +1,5 @@
+public class C_TakeOrGiveUpMineResponse
+{
+    public int result;
+    public C_CliffMountainMineInfo newCliffMountainMineInfo;
+}

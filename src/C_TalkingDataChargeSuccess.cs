@@ -1,0 +1,4 @@
+public class C_TalkingDataChargeSuccess
+{
+    public string orderID;
+}

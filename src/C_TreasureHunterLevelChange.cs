@@ -1,0 +1,5 @@
+public class C_TreasureHunterLevelChange
+{
+    public int TreasureRank;
+    public int NewLevel;
+}

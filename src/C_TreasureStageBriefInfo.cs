@@ -1,0 +1,7 @@
+public class C_TreasureStageBriefInfo
+{
+    public int StageId;
+    public int MapId;
+    public int RaceId;
+    public int SpecialEvent;
+}

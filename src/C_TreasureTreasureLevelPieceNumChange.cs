@@ -1,0 +1,7 @@
+public class C_TreasureTreasureLevelPieceNumChange
+{
+    public int raceId;
+    public int level;
+    public int pieceNum;
+    public int maxPieceNum;
+}

@@ -1,0 +1,7 @@
+public class C_UnionApplyProcessResponse
+{
+    public int result;
+    public int ID;
+    public int action;
+    public int unionID;
+}

@@ -1,0 +1,6 @@
+public class C_UnionApplyResponse
+{
+    public int id;
+    public int result;
+    public int action;
+}

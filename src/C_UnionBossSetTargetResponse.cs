@@ -1,0 +1,6 @@
+public class C_UnionBossSetTargetResponse
+{
+    public int result;
+    public int instID;
+    public C_UnionSingleBossInfo unionSingleBossInfo;
+}

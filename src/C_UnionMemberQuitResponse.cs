@@ -1,0 +1,5 @@
+public class C_UnionMemberQuitResponse
+{
+    public int result;
+    public long lastQuitTime;
+}

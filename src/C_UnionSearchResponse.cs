@@ -1,0 +1,5 @@
+public class C_UnionSearchResponse
+{
+    public int result;
+    public C_UnionSummary unionSummary;
+}

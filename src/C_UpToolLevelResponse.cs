@@ -1,0 +1,6 @@
+public class C_UpToolLevelResponse
+{
+    public int result;
+    public int toolType;
+    public int newToolLevel;
+}

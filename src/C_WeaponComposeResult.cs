@@ -1,0 +1,5 @@
+public class C_WeaponComposeResult
+{
+    public int weaponID;
+    public int result;
+}

@@ -1,0 +1,5 @@
+public class C_WeaponEnchantChange
+{
+    public int weaponID;
+    public C_WeaponEnchantInfo enchantInfo;
+}

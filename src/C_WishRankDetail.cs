@@ -1,0 +1,7 @@
+public class C_WishRankDetail
+{
+    public int rank;
+    public int itemID;
+    public int totalServerWishedTimes;
+    public int myNum;
+}

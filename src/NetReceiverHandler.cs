@@ -1,0 +1,3491 @@
+using System.Collections.Generic;
+using lanmetia;
+
+/// <summary>
+/// Applies each server message that NetReceiver decodes to GameData and the player model, and
+/// tells GameMain about the login steps and the state of the connection. A reply that only a
+/// screen reads is kept on GameData under its own name.
+/// </summary>
+public class NetReceiverHandler
+{
+    private static NetReceiverHandler sInstance;
+
+    public static NetReceiverHandler instance
+    {
+        get
+        {
+            if (sInstance == null)
+                sInstance = new NetReceiverHandler();
+            return sInstance;
+        }
+    }
+
+    // The ten login-data messages that follow the enter-game snapshot. GameMain counts the
+    // login as done once all ten bits have arrived (1023).
+    public const int LOGIN_NEW_CONFIG = 1;
+    public const int LOGIN_RELATION = 2;
+    public const int LOGIN_MAILNUM = 4;
+    public const int LOGIN_INVITATIONNUM = 8;
+    public const int LOGIN_NOTICE = 16;
+    public const int LOGIN_EVENT = 32;
+    public const int LOGIN_BROADCAST = 64;
+    public const int LOGIN_BOSS = 128;
+    public const int LOGIN_PVP = 256;
+    public const int LOGIN_EXTRA = 512;
+
+    #region Lookups in the player model
+
+    private C_Card FindCard(int instanceID)
+    {
+        return GameData.Instance.playerInfo.Cards.Cards.Find(card => card.InstanceID == instanceID);
+    }
+
+    private C_Weapon FindWeapon(int weaponID)
+    {
+        return GameData.Instance.playerInfo.Weapons.Weapons.Find(weapon => weapon.ItemID == weaponID);
+    }
+
+    private C_Retinue FindRetinue(int retinueID)
+    {
+        return GameData.Instance.playerInfo.retinueList.Find(retinue => retinue.ItemID == retinueID);
+    }
+
+    private C_TalentSkill FindTalentSkill(int tabID, int skillID)
+    {
+        return GameData.Instance.playerInfo.GetTargetTalentSystem(tabID).talentSkillList.Find(skill => skill.ID == skillID);
+    }
+
+    private C_BriefPlayer FindPlayer(C_BriefPlayers players, int playerID)
+    {
+        if (players == null)
+            return null;
+        return players.players.Find(player => player.id == playerID);
+    }
+
+    private void RemovePlayer(C_BriefPlayers players, int playerID)
+    {
+        if (players != null)
+            players.players.RemoveAll(player => player.id == playerID);
+    }
+
+    /// <summary>
+    /// The challenge counters by their server id, as the enter-game snapshot files them.
+    /// </summary>
+    private C_ChallengeInfo GetChallengeInfo(int id)
+    {
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        switch (id)
+        {
+            case 1: return player.bossBattleChallengeInfo;
+            case 2: return player.arenaChallengeInfo;
+            case 3: return player.secretPlaceChallengeInfo;
+            case 4: return player.ladderChallengeInfo;
+            case 5: return player.goblinChallengeInfo;
+            case 6: return player.mineChallengeInfo;
+            case 8: return player.grandSecretChallengeInfo;
+            case 10: return player.buyRebornStoneInfo;
+            case 12: return player.ruleBuyTimesChallengeInfo;
+        }
+        return null;
+    }
+
+    private void SetChallengeInfo(C_ChallengeInfo info)
+    {
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        switch (info.ID)
+        {
+            case 1: player.bossBattleChallengeInfo = info; break;
+            case 2: player.arenaChallengeInfo = info; break;
+            case 3: player.secretPlaceChallengeInfo = info; break;
+            case 4: player.ladderChallengeInfo = info; break;
+            case 5: player.goblinChallengeInfo = info; break;
+            case 6: player.mineChallengeInfo = info; break;
+            case 8: player.grandSecretChallengeInfo = info; break;
+            case 10: player.buyRebornStoneInfo = info; break;
+            case 12: player.ruleBuyTimesChallengeInfo = info; break;
+        }
+    }
+
+    /// <summary>
+    /// A level, rank or raise reply carries -1 for the values it leaves as they are.
+    /// </summary>
+    private void ApplyWeaponChange(C_WeaponChange change)
+    {
+        C_Weapon weapon = FindWeapon(change.weaponID);
+        if (change.result != 0 || weapon == null)
+            return;
+        if (change.level != -1)
+            weapon.LV = change.level;
+        if (change.rank != -1)
+            weapon.rank = change.rank;
+        if (change.raise != -1)
+            weapon.raise = change.raise;
+        if (change.newWeaponAbility != null)
+            weapon.gemAbility = change.newWeaponAbility;
+    }
+
+    private void ApplyRetinueChange(C_RetinueChange change)
+    {
+        C_Retinue retinue = FindRetinue(change.id);
+        if (change.result != 0 || retinue == null)
+            return;
+        if (change.level != -1)
+            retinue.LV = change.level;
+        if (change.rank != -1)
+            retinue.rank = change.rank;
+        if (change.raise != -1)
+            retinue.raise = change.raise;
+        if (change.newRuneAbility != null)
+            retinue.runeAbility = change.newRuneAbility;
+    }
+
+    private void SetMysteryStone(C_MysteryStoneInfo stone)
+    {
+        List<C_MysteryStoneInfo> stones = GameData.Instance.playerInfo.mysteryStoneInfoList;
+        int index = stones.FindIndex(s => s.id == stone.id);
+        if (index >= 0)
+            stones[index] = stone;
+        else
+            stones.Add(stone);
+    }
+
+    /// <summary>
+    /// The daily reset of boss stage fights: every stage's fought and bought times start again.
+    /// </summary>
+    private void ResetBossTimes(C_BossIroIroInfo bossInfo)
+    {
+        if (bossInfo == null)
+            return;
+        for (int i = 0; i < bossInfo.bossInfoOfBigStageList.Count; i++)
+        {
+            List<C_BossIroIroInfoOfTargetSmallStage> stages = bossInfo.bossInfoOfBigStageList[i].smallStageIroIroInfoList;
+            for (int j = 0; j < stages.Count; j++)
+            {
+                stages[j].times = 0;
+                stages[j].buyTimes = 0;
+            }
+        }
+    }
+
+    #endregion
+
+    // EGF_ENTERGAMERET
+    public void Handle_ENTER_GAMERET(C_PlayerInfo playerInfo)
+    {
+        GameData.Instance.playerInfo = playerInfo;
+        GameData.Instance.ResetChat();
+        for (int i = 0; i < playerInfo.chatContentList.Count; i++)
+            GameData.Instance.AddChatContent(playerInfo.chatContentList[i], false);
+        // Bills kept on the phone belong to this server and player; they are known from here on.
+        BillManager.Init(GameDefine.SERVER_ID, playerInfo.ID);
+        GameMain.instance.Handle_EnterGameRet();
+        GameMain.instance.ReceiveEnterStateChange(ENTER_STATE.EnterGameState);
+    }
+
+    // EGF_LOGINERROR
+    public void Handle_LOGIN_ERROR(int value)
+    {
+        GameMain.instance.Handle_LoginError(value);
+    }
+
+    // EGF_CREATECHARERROR
+    public void Handle_CREATE_CHAR_ERROR()
+    {
+        GameData.Instance.createCharError = true;
+    }
+
+    // EGF_NOCHARRET
+    public void Handle_NO_CHAR_RET()
+    {
+        GameMain.instance.Handle_NoCharRet();
+        GameMain.instance.ReceiveEnterStateChange(ENTER_STATE.NoCharState);
+    }
+
+    // EGF_SESSION
+    public void Handle_SESSION(C_LogInUserInfo logInUserInfo)
+    {
+        GameMain.instance.Handle_Session(logInUserInfo);
+    }
+
+    // EGF_DISCONNECT
+    public void Handle_Disconnect(int value)
+    {
+        GameMain.instance.ReceiveDisconnectReason(value);
+    }
+
+    // EGF_INVALID_OPERATION
+    public void Handle_INVALID_OPERATION(int value)
+    {
+        GameData.Instance.invalidOperation = value;
+    }
+
+    // ALERT_REWARD_HALF
+    public void Handle_AA_ALERT_REWARD_HALF()
+    {
+        GameMain.instance.Handle_AAAlertRewardHalf();
+    }
+
+    // ALERT_REWARD_NONE
+    public void Handle_AA_ALERT_REWARD_NONE()
+    {
+        GameMain.instance.Handle_AAAlertRewardNone();
+    }
+
+    // LOGIN_NEW_CONFIG
+    public void Handle_LOGIN_NEW_CONFIG(string value)
+    {
+        GameMain.instance.DisposeNewConfig(value);
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_NEW_CONFIG);
+    }
+
+    // LOGIN_RELATION
+    public void Handle_LOGIN_RELATION(C_Relation relation)
+    {
+        GameData.Instance.relation = relation;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_RELATION);
+    }
+
+    // LOGIN_MAILNUM
+    public void Handle_LOGIN_MAILNUM(C_MailNum mailNum)
+    {
+        GameData.Instance.mailNum = mailNum;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_MAILNUM);
+    }
+
+    // LOGIN_INVITATIONNUM
+    public void Handle_LOGIN_INVITATIONNUM(int rewardNum)
+    {
+        GameData.Instance.invitationRewardNum = rewardNum;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_INVITATIONNUM);
+    }
+
+    // LOGIN_NOTICE
+    public void Handle_LOGIN_NOTICE(string value)
+    {
+        GameData.Instance.notice = value;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_NOTICE);
+    }
+
+    // LOGIN_EVENT
+    public void Handle_LOGIN_EVENT(C_EventBriefInfo eventBriefInfo)
+    {
+        GameData.Instance.eventBriefInfo = eventBriefInfo;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_EVENT);
+    }
+
+    // LOGIN_BROADCAST
+    public void Handle_LOGIN_BROADCAST(C_WorldBroadcast worldBroadcast)
+    {
+        GameData.Instance.SetBroadcasts(worldBroadcast.Broadcasts);
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_BROADCAST);
+    }
+
+    // LOGIN_BOSS
+    public void Handle_LOGIN_BOSS(C_BossListDetail bossListDetail)
+    {
+        GameData.Instance.bossListDetail = bossListDetail;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_BOSS);
+    }
+
+    // LOGIN_PVP
+    public void Handle_LOGIN_PVP(C_PvPBrief pvPBrief)
+    {
+        GameData.Instance.pvpBrief = pvPBrief;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_PVP);
+    }
+
+    // LOGIN_EXTRA
+    public void Handle_LOGIN_EXTRA(C_PlayerExtraInfo playerExtraInfo)
+    {
+        GameData.Instance.playerExtraInfo = playerExtraInfo;
+        GameMain.instance.Handle_ReceiveLoginData(LOGIN_EXTRA);
+    }
+
+    // EGF_SERVERTEST
+    public void Handle_SERVER_TEST(int value)
+    {
+        // The echo of the test key only proves the link is alive; Handle_SERVER_MSG reports that to
+        // GameMain like every other message.
+    }
+
+    // type -1: the connection was lost
+    public void Handle_SERVER_DISCONNECTED()
+    {
+        GameMain.instance.ReceiveServerDisconnected();
+    }
+
+    // HUMAN_STAMINA_CHANGE
+    public void Handle_HUMAN_STAMINA_CHANGE(C_StaminaChange staminaChange)
+    {
+        GameData.Instance.playerInfo.Stamina = staminaChange.Stamina;
+        GameData.Instance.playerInfo.LastStaminaUseTime = staminaChange.LastStaminaUseTime;
+    }
+
+    // HUMAN_ENERGY_CHANGE
+    public void Handle_HUMAN_ENERGY_CHANGE(C_EnergyChange energyChange)
+    {
+        GameData.Instance.playerInfo.Energy = energyChange.Energy;
+    }
+
+    // HUMAN_GOLD_CHANGE
+    public void Handle_HUMAN_GOLD_CHANGE(double value)
+    {
+        GameData.Instance.playerInfo.Gold = value;
+    }
+
+    // HUMAN_CRYSTAL_CHANGE
+    public void Handle_HUMAN_CRYSTAL_CHANGE(int value)
+    {
+        GameData.Instance.playerInfo.Crystal = value;
+    }
+
+    // HUMAN_DIAMOND_CHANGE
+    public void Handle_HUMAN_DIAMOND_CHANGE(int value)
+    {
+        GameData.Instance.playerInfo.Diamond = value;
+    }
+
+    // HUMAN_EXPERIENCE_CHANGE
+    public void Handle_HUMAN_LEVEL_EXPERIENCE_CHANGE(int lv, double exp, double increaseExp)
+    {
+        GameData.Instance.playerInfo.Lv = lv;
+        GameData.Instance.playerInfo.Exp = exp;
+    }
+
+    // HUMAN_REBORN_CHANGE
+    public void Handle_HUMAN_REBORN(int result, int reborns, int staminaRecover)
+    {
+        GameData.Instance.rebornResult = result;
+        if (result == 0)
+            GameData.Instance.playerInfo.rebornTimes = reborns;
+    }
+
+    // HUMAN_UNIONGOLD_CHANGE
+    public void Handle_UnionGoldChange(int value)
+    {
+        if (GameData.Instance.playerInfo.unionInfo != null)
+            GameData.Instance.playerInfo.unionInfo.unionGold = value;
+    }
+
+    // ORDER_CREATE
+    public void Handle_ORDER_CREATE(string value)
+    {
+        GameMain.instance.ReceiveChannelPayOrder(value);
+    }
+
+    // RECEIPT_VALIDATING
+    public void Handle_RECEIPT_VALIDATING(int value)
+    {
+        GameData.Instance.receiptValidatingResult = value;
+    }
+
+    // EGF_PURCHASED
+    public void Handle_FINISH_PURCHASE(string value)
+    {
+        // value is the bill the server has accepted: it no longer waits on the phone.
+        BillManager.FinishBill(value);
+        GameMain.instance.ChannelFinsihPurchase(value);
+    }
+
+    // CARD_ADD
+    public void Handle_CARD_ADD(C_Card card)
+    {
+        GameData.Instance.playerInfo.Cards.Cards.Add(card);
+    }
+
+    // CARD_REMOVE
+    public void Handle_CARD_REMOVE(int value)
+    {
+        GameData.Instance.playerInfo.Cards.Cards.RemoveAll(card => card.InstanceID == value);
+    }
+
+    // CARD_LEVEL_EXPERIENCE_CHANGE
+    public void Handle_CARD_LEVEL_EXPERIENCE_CHANGE(C_CardLevelExperience cardLevelExperience)
+    {
+        C_Card card = FindCard(cardLevelExperience.CardInstanceID);
+        if (card != null)
+        {
+            card.Level = cardLevelExperience.Level;
+            card.Exp = cardLevelExperience.Experience;
+        }
+    }
+
+    // CARD_AWAKE
+    public void Handle_CARD_AWAKE(C_CardAwakeResult cardAwakeResult)
+    {
+        C_Card card = FindCard(cardAwakeResult.CardInstanceID);
+        if (card != null)
+        {
+            card.AwakeTime = cardAwakeResult.AwakeTimes;
+            card.LockEndTime = cardAwakeResult.LockEndTime;
+        }
+    }
+
+    // CARD_STRENGTHEN
+    public void Handle_CARD_STRENGTHEN(C_CardStrengthenResult cardStrengthenResult)
+    {
+        C_Card card = FindCard(cardStrengthenResult.InstanceID);
+        if (card != null)
+        {
+            card.AGITrain = cardStrengthenResult.AGITrain;
+            card.ATKTrain = cardStrengthenResult.ATKTrain;
+            card.DEFTrain = cardStrengthenResult.DEFTrain;
+            card.HPTrain = cardStrengthenResult.HPTrain;
+            card.MIGTrain = cardStrengthenResult.MIGTrain;
+        }
+    }
+
+    // CARD_SOLD
+    public void Handle_CARD_SOLD(C_CardSoldResult cardSoldResult)
+    {
+        GameData.Instance.cardSoldResult = cardSoldResult;
+    }
+
+    // CARD_MARKET_ADD
+    public void Handle_CARD_MARKET_ADD(int value)
+    {
+        C_Card card = FindCard(value);
+        if (card != null)
+        {
+            GameData.Instance.playerInfo.Cards.Cards.Remove(card);
+            GameData.Instance.playerInfo.Cards.CardsInMarket.Add(card);
+        }
+    }
+
+    // CARD_MARKET_REMOVE
+    public void Handle_CARD_MARKET_REMOVE(int intValue, bool boolValue)
+    {
+        GameData.Instance.cardMarketRemoveFlag = boolValue;
+        GameData.Instance.playerInfo.Cards.CardsInMarket.RemoveAll(card => card.InstanceID == intValue);
+    }
+
+    // CARD_ONE_BUTTON_AWAKE
+    public void Handle_CARD_ONE_BUTTON_AWAKE_RESULT(List<int> removeCardInstIdList, List<IntIntProto> cardInstIdAwakeTimeList, double goldCost)
+    {
+        GameData.Instance.cardOneButtonAwakeGoldCost = goldCost;
+        GameData.Instance.playerInfo.Cards.Cards.RemoveAll(card => removeCardInstIdList.Contains(card.InstanceID));
+        // Each pair is a card instance id and its new awake count.
+        for (int i = 0; i < cardInstIdAwakeTimeList.Count; i++)
+        {
+            C_Card card = FindCard(cardInstIdAwakeTimeList[i].intValue1);
+            if (card != null)
+                card.AwakeTime = cardInstIdAwakeTimeList[i].intValue2;
+        }
+    }
+
+    // WEAPON_INLAY_ONEKEY
+    public void Handle_WeaponInLayOneKey(C_WeaponInlayOneKeyResponse weaponInlayOneKeyResponse)
+    {
+        GameData.Instance.weaponInlayOneKeyResponse = weaponInlayOneKeyResponse;
+        C_Weapon weapon = FindWeapon(weaponInlayOneKeyResponse.weaponID);
+        if (weaponInlayOneKeyResponse.result != 0 || weapon == null)
+            return;
+        weapon.gemSlotList = new List<int> { weaponInlayOneKeyResponse.inlay1, weaponInlayOneKeyResponse.inlay2, weaponInlayOneKeyResponse.inlay3, weaponInlayOneKeyResponse.inlay4 };
+        weapon.mysteryStoneID1 = weaponInlayOneKeyResponse.inlay5;
+        weapon.mysteryStoneID2 = weaponInlayOneKeyResponse.inlay6;
+    }
+
+    // WEAPON_ADD
+    public void Handle_WEAPON_ADD(C_Weapon weapon)
+    {
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        int index = player.Weapons.Weapons.FindIndex(w => w.ItemID == weapon.ItemID);
+        if (index >= 0)
+            player.Weapons.Weapons[index] = weapon;
+        else
+            player.Weapons.Weapons.Add(weapon);
+        player.PrepareEquipmentInfo();
+    }
+
+    // WEAPON_LEVELUP
+    public void Handle_WEAPON_STRENGTHEN(C_WeaponChange weaponChange)
+    {
+        GameData.Instance.weaponStrengthen = weaponChange;
+        ApplyWeaponChange(weaponChange);
+    }
+
+    // WEAPON_RANKUP
+    public void Handle_WEAPON_RANKUP(C_WeaponChange weaponChange)
+    {
+        GameData.Instance.weaponRankUp = weaponChange;
+        ApplyWeaponChange(weaponChange);
+    }
+
+    // WEAPON_RAISEUP
+    public void Handle_WEAPON_RAISEUP(C_WeaponChange weaponChange)
+    {
+        GameData.Instance.weaponRaiseUp = weaponChange;
+        ApplyWeaponChange(weaponChange);
+    }
+
+    // WEAPON_INLAY_CHANGE
+    public void Handle_WEAPON_INLAY_CHANGE(C_WeaponInlayChange weaponInlayChange)
+    {
+        GameData.Instance.weaponInlayChange = weaponInlayChange;
+        C_Weapon weapon = FindWeapon(weaponInlayChange.weaponID);
+        if (weaponInlayChange.result != 0 || weapon == null)
+            return;
+        // Holes 1 to 4 are the gem slots, 5 and 6 the two mystery stone slots, as in the weapon message.
+        if (weaponInlayChange.inlayNum >= 1 && weaponInlayChange.inlayNum <= weapon.gemSlotList.Count)
+            weapon.gemSlotList[weaponInlayChange.inlayNum - 1] = weaponInlayChange.itemId;
+        else if (weaponInlayChange.inlayNum == 5)
+            weapon.mysteryStoneID1 = weaponInlayChange.itemId;
+        else if (weaponInlayChange.inlayNum == 6)
+            weapon.mysteryStoneID2 = weaponInlayChange.itemId;
+    }
+
+    // DIAMOND_COMPOSE
+    public void Handle_DIAMOND_COMPOSE(C_DiamondComposeResult diamondComposeResult)
+    {
+        GameData.Instance.diamondComposeResult = diamondComposeResult;
+    }
+
+    // WEAPON_EQUIP
+    public void Handle_WEAPON_EQUIP(int value)
+    {
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        if (!player.Weapons.EquippedIDs.Contains(value))
+            player.Weapons.EquippedIDs.Add(value);
+        player.PrepareEquipmentInfo();
+    }
+
+    // WEAPON_UNEQUIP
+    public void Handle_WEAPON_UNEQUIP(int value)
+    {
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        player.Weapons.EquippedIDs.Remove(value);
+        player.PrepareEquipmentInfo();
+    }
+
+    // WEAPON_ABILITY_CHANGE
+    public void Handle_WEAPON_ABILITY_CHANGE(C_WeaponAbilityChange weaponAbilityChange)
+    {
+        GameData.Instance.weaponAbilityChange = weaponAbilityChange;
+    }
+
+    // STAGE_BLOCK
+    public void Handle_STAGE_BLOCK(C_StageBlock stageBlock)
+    {
+        GameData.Instance.stageBlock = stageBlock;
+    }
+
+    // NORMALSTAGE_BRIEFINFO
+    public void Handle_NormalStageBriefState(C_NormalStageBrief normalStageBrief)
+    {
+        GameData.Instance.recentNormalStageBrief = normalStageBrief;
+        C_NormalStage stage = GameData.Instance.playerInfo.normalStageInfo;
+        if (normalStageBrief.result == 0 && stage != null)
+        {
+            stage.currentStageID = normalStageBrief.stageID;
+            stage.level = normalStageBrief.level;
+            stage.bossID = normalStageBrief.bossID;
+            stage.progress = normalStageBrief.progress;
+            stage.difficulty = normalStageBrief.difficulty;
+        }
+    }
+
+    // STAGE_LEAVE
+    public void Handle_STAGE_LEAVE(int stageId, int stageType, C_NormalStageOpenInfo normalStageOpenInfo, int result)
+    {
+        GameData.Instance.stageLeaveResult = result;
+        if (result == 0 && GameData.Instance.playerInfo.normalStageInfo != null)
+            GameData.Instance.playerInfo.normalStageInfo.opendStageDetail = normalStageOpenInfo;
+    }
+
+    // STAGE_COMPLETE
+    public void Handle_STAGE_COMPLETE(C_StageComplete stageComplete)
+    {
+        GameData.Instance.stageComplete = stageComplete;
+    }
+
+    // BATTLE_PVE_RESULT
+    public void Handle_BATTLE_PVE_RESULT(C_PveBattleResult pveBattleResult)
+    {
+        GameData.Instance.pveBattleResult = pveBattleResult;
+    }
+
+    // STEP_STATE
+    public void Handle_STAGE_STEP_STATE(C_StageStep stageStep)
+    {
+        GameData.Instance.stageStep = stageStep;
+        // recentProgress follows the steps walked since the brief arrived.
+        if (stageStep.result == 0 && GameData.Instance.recentNormalStageBrief != null)
+            GameData.Instance.recentNormalStageBrief.recentProgress = stageStep.progress;
+    }
+
+    // BOSS_BATTLE_BEGIN_INFO_RESPONSE
+    public void Handle_StageBossInfo(C_BossStageBrief bossStageBrief)
+    {
+        GameData.Instance.recentBossStageBrief = bossStageBrief;
+    }
+
+    // BOSS_BATTLE_END_INFO_RESPONSE
+    public void Handle_StageBossResult(C_StageBossBattleResult stageBossBattleResult)
+    {
+        GameData.Instance.stageBossBattleResult = stageBossBattleResult;
+    }
+
+    // BOSS_BATTLE_END_REWARD_RESPONSE
+    public void Handle_StageBossClearResult(C_StageBossClearResult stageBossClearResult)
+    {
+        GameData.Instance.stageBossClearResult = stageBossClearResult;
+    }
+
+    // HARDSTAGEBOSS_BATTLE_BEGIN_INFO_RESPONSE
+    public void Handle_DMode_StageBossInfo(C_BossStageBrief bossStageBrief)
+    {
+        GameData.Instance.recentHardStageBossBrief = bossStageBrief;
+    }
+
+    // HARSTAGEBOSS_BATTLE_END_INFO_RESPONSE
+    public void Handle_DMode_StageBossResult(C_StageBossBattleResult stageBossBattleResult)
+    {
+        GameData.Instance.hardStageBossBattleResult = stageBossBattleResult;
+        if (stageBossBattleResult.result == 0)
+        {
+            GameData.Instance.playerInfo.hardStageLastChallengeFailTime = stageBossBattleResult.lastChallengeFailTime;
+            GameData.Instance.playerInfo.hardStageFailTimesToday = stageBossBattleResult.hardStageFailTimesToday;
+        }
+    }
+
+    // HARSTAGEBOSS_BATTLE_END_REWARD_RESPONSE
+    public void Handle_DMode_StageBossClearResult(C_StageBossClearResult stageBossClearResult)
+    {
+        GameData.Instance.hardStageBossClearResult = stageBossClearResult;
+    }
+
+    // BUY_HARDSTAGEBOSS_TIMES
+    public void HandleBuyHardStageBossTimesResponse(C_BuyStageBossResponse buyStageBossResponse)
+    {
+        GameData.Instance.buyHardStageBossTimesResponse = buyStageBossResponse;
+    }
+
+    // HARDSTAGEBOSS_TIMES_RESET
+    public void HandleHardStageBossTimesReset()
+    {
+        ResetBossTimes(GameData.Instance.playerInfo.hardStageBossIroIroInfo);
+    }
+
+    // STAGE_BATTLE_REQUEST
+    public void Handle_StageBattleRequestResponse(C_StagePVEBeginResponse stagePVEBeginResponse)
+    {
+        GameData.Instance.stagePVEBeginResponse = stagePVEBeginResponse;
+    }
+
+    // FORMATION_INFO
+    public void Handle_FORMATION_INFO(C_Formation formation)
+    {
+        List<C_Formation> formations = GameData.Instance.playerInfo.Formations.Formations;
+        int index = formations.FindIndex(f => f.FormationID == formation.FormationID);
+        if (index >= 0)
+            formations[index] = formation;
+        else
+            formations.Add(formation);
+    }
+
+    // SOCIAL_RELATION
+    public void Handle_SOCIAL_RELATION()
+    {
+        // The message has no payload; the relation itself comes with LOGIN_RELATION.
+    }
+
+    // SOCIAL_OTHER_PLAYER_DETAIL
+    public void Handle_SocialPlayerDetail(C_PlayerDetailResponse playerDetailResponse)
+    {
+        GameData.Instance.playerDetailResponse = playerDetailResponse;
+    }
+
+    // SOCIAL_FRIEND_ADDED
+    public void Handle_SOCIAL_FRIEND_ADDED(C_BriefPlayer briefPlayer)
+    {
+        if (GameData.Instance.relation != null)
+            GameData.Instance.relation.friends.players.Add(briefPlayer);
+    }
+
+    // SOCIAL_FRIEND_SEND_REQ
+    public void Handle_SOCIAL_FRIEND_SEND_REQ(int value)
+    {
+        GameData.Instance.friendSendReqResult = value;
+    }
+
+    // SOCIAL_FRIEND_ACCEPT
+    public void Handle_SOCIAL_FRIEND_ACCEPT(int id, int value)
+    {
+        GameData.Instance.friendAcceptResult = value;
+        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beFriendRequests, id);
+    }
+
+    // SOCIAL_FRIEND_REJECT
+    public void Handle_SOCIAL_FRIEND_REJECT(int id, int value)
+    {
+        GameData.Instance.friendRejectResult = value;
+        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beFriendRequests, id);
+    }
+
+    // SOCIAL_FRIEND_REMOVE
+    public void Handle_SOCIAL_FRIEND_REMOVE(int id, int value)
+    {
+        GameData.Instance.friendRemoveResult = value;
+        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, id);
+    }
+
+    // SOCIAL_FRIEND_ENTERED
+    public void Handle_SOCIAL_FRIEND_ENTERED(int value)
+    {
+        C_BriefPlayer friend = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, value);
+        if (friend != null)
+            friend.inGame = true;
+    }
+
+    // SOCIAL_FRIEND_LEFT
+    public void Handle_SOCIAL_FRIEND_LEFT(int value)
+    {
+        C_BriefPlayer friend = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, value);
+        if (friend != null)
+            friend.inGame = false;
+    }
+
+    // SOCIAL_FRIEND_LEVEL_CHANGE
+    public void Handle_SOCIAL_FRIEND_LEVEL_CHANGE(int id, int value)
+    {
+        C_BriefPlayer friend = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, id);
+        if (friend != null)
+            friend.level = value;
+    }
+
+    // SOCIAL_FRIEND_RECOMMEND_LIST
+    public void Handle_SSOCIAL_FRIEND_RECOMMEND_LIST(C_BriefPlayers briefPlayers)
+    {
+        GameData.Instance.friendRecommendList = briefPlayers;
+    }
+
+    // SOCIAL_FRIEND_GET_REQ
+    public void Handle_SOCIAL_FRIEND_GET_REQ(C_BriefPlayer briefPlayer)
+    {
+        if (GameData.Instance.relation != null)
+            GameData.Instance.relation.beFriendRequests.players.Add(briefPlayer);
+    }
+
+    // SOCIAL_FRIEND_DELETE
+    public void Handle_SOCIAL_FRIEND_DELETE(int value)
+    {
+        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, value);
+    }
+
+    // SOCIAL_COMRADE_SEND_REQ
+    public void Handle_SOCIAL_COMRADE_SEND_REQ(int value)
+    {
+        GameData.Instance.comradeSendReqResult = value;
+    }
+
+    // SOCIAL_COMRADE_ACCEPT
+    public void Handle_SOCIAL_COMRADE_ACCEPT(int id, int value)
+    {
+        GameData.Instance.comradeAcceptResult = value;
+        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beComradeRequests, id);
+    }
+
+    // SOCIAL_COMRADE_REJECT
+    public void Handle_SOCIAL_COMRADE_REJECT(int id, int value)
+    {
+        GameData.Instance.comradeRejectResult = value;
+        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beComradeRequests, id);
+    }
+
+    // SOCIAL_COMRADE_REMOVE
+    public void Handle_SOCIAL_COMRADE_REMOVE(int id, int value)
+    {
+        GameData.Instance.comradeRemoveResult = value;
+        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, id);
+    }
+
+    // SOCIAL_COMRADE_ENTERED
+    public void Handle_SOCIAL_COMRADE_ENTERED(int value)
+    {
+        C_BriefPlayer comrade = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, value);
+        if (comrade != null)
+            comrade.inGame = true;
+    }
+
+    // SOCIAL_COMRADE_LEFT
+    public void Handle_SOCIAL_COMRADE_LEFT(int value)
+    {
+        C_BriefPlayer comrade = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, value);
+        if (comrade != null)
+            comrade.inGame = false;
+    }
+
+    // SOCIAL_COMRADE_LEVEL_CHANGE
+    public void Handle_SOCIAL_COMRADE_LEVEL_CHANGE(int id, int value)
+    {
+        C_BriefPlayer comrade = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, id);
+        if (comrade != null)
+            comrade.level = value;
+    }
+
+    // SOCIAL_COMRADE_REJECT_ALL
+    public void Handle_SOCIAL_COMRADE_REJECT_ALL(int value)
+    {
+        GameData.Instance.comradeRejectAllResult = value;
+    }
+
+    // SOCIAL_COMRADE_RESET_EVENT_INFO
+    public void Handle_SOCIAL_COMRADE_RESET_EVENT_INFO(int value)
+    {
+        GameData.Instance.comradeResetEventInfo = value;
+    }
+
+    // MAIL_NUM_CHANGE
+    public void Handle_MAIL_NUM_CHANGE(C_MailNum mailNum)
+    {
+        GameData.Instance.mailNum = mailNum;
+    }
+
+    // MAIL_LIST
+    public void Handle_MAIL_LIST(C_MailList mailList)
+    {
+        GameData.Instance.mailList = mailList;
+    }
+
+    // MAIL_INFO
+    public void Handle_MAIL_INFO(C_Mail mail)
+    {
+        GameData.Instance.mail = mail;
+    }
+
+    // MAIL_GOTTEN
+    public void Handle_MAIL_GOTTEN(C_MailGottenResult mailGottenResult)
+    {
+        GameData.Instance.mailGottenResult = mailGottenResult;
+    }
+
+    // MAIL_REMOVE
+    public void Handle_MAIL_REMOVE(int id, long value)
+    {
+        GameData.Instance.mailRemove = new C_KeyPair(id, value);
+    }
+
+    // MAIL_SEND
+    public void Handle_MAIL_SEND(int value)
+    {
+        GameData.Instance.mailSendResult = value;
+    }
+
+    // MAIL_REMOVE_ALL_READED
+    public void Handle_MAIL_REMOVE_ALL_READED(int intValue1, int intValue2)
+    {
+        GameData.Instance.mailRemoveAllReaded = new C_IntPair(intValue1, intValue2);
+    }
+
+    // MAIL_OPEN_ALL
+    public void Handle_Mail_Open_All(OneKeyOpenMaisProto packet)
+    {
+        GameData.Instance.mailOpenAll = packet;
+    }
+
+    // STORE_CARDBAG
+    public void Handle_STORE_CARDBAG(C_Store store)
+    {
+        GameData.Instance.cardBagStore = store;
+    }
+
+    // STORE_ITEM
+    public void Handle_STORE_ITEM(C_Store store)
+    {
+        GameData.Instance.itemStore = store;
+    }
+
+    // STORE_CARDBAG_DRAWED
+    public void Handle_STORE_CARDBAG_DRAWED(C_BuyCardBagResult buyCardBagResult)
+    {
+        GameData.Instance.buyCardBagResult = buyCardBagResult;
+    }
+
+    // STORE_EXCHANGE
+    public void Handle_STORE_EXCHANGE(int value)
+    {
+        GameData.Instance.storeExchangeResult = value;
+    }
+
+    // STORE_REFRESH
+    public void Handle_STORE_REFRESH(C_StoreProductRefresh storeProductRefresh)
+    {
+        GameData.Instance.storeProductRefresh = storeProductRefresh;
+    }
+
+    // STORE_MYSTERY_INFO
+    public void Handle_MYSTERY_INFO(C_MysteryStore mysteryStore)
+    {
+        GameData.Instance.mysteryStore = mysteryStore;
+    }
+
+    // STORE_MYSTERY_BUY
+    public void Handle_MYSTERY_BUY_RESULT(C_MysteryStoreBuyResult mysteryStoreBuyResult)
+    {
+        GameData.Instance.mysteryStoreBuyResult = mysteryStoreBuyResult;
+    }
+
+    // STORE_MYSTERY_REFRESH
+    public void Handle_MYSTERY_REFRESH_RESULT(C_MysteryStoreRefreshResult mysteryStoreRefreshResult)
+    {
+        GameData.Instance.mysteryStoreRefreshResult = mysteryStoreRefreshResult;
+    }
+
+    // ITEM_NUM_CHANGE
+    public void Handle_ITEM_NUM_CHANGE(int id, int value)
+    {
+        // value is the new count of item id; an empty stack leaves the package, as on login.
+        List<C_Item> items = GameData.Instance.playerInfo.Items.Items;
+        int index = items.FindIndex(item => item.ItemID == id);
+        if (value <= 0)
+        {
+            if (index >= 0)
+                items.RemoveAt(index);
+        }
+        else if (index >= 0)
+            items[index].Num = value;
+        else
+            items.Add(new C_Item { ItemID = id, Num = value, type = ItemConfigManager.GetItemConfig(id).itemType });
+    }
+
+    // ITEM_USE
+    public void Handle_ITEM_USE(C_ItemUseResult itemUseResult)
+    {
+        GameData.Instance.itemUseResult = itemUseResult;
+    }
+
+    // ITEM_SOLD
+    public void Handle_ITEM_SOLD(C_ItemSoldResult itemSoldResult)
+    {
+        GameData.Instance.itemSoldResult = itemSoldResult;
+    }
+
+    // CONTSIGN
+    public void Handle_CONTSIGN(C_ContSign contSign)
+    {
+        GameData.Instance.playerInfo.ContSign = contSign;
+    }
+
+    // CONTSIGN_SIGN
+    public void Handle_ContSign_Sign(C_ContSignResponse contSignResponse)
+    {
+        GameData.Instance.contSignResponse = contSignResponse;
+        if (contSignResponse.result == 0 && GameData.Instance.playerInfo.ContSign != null)
+        {
+            GameData.Instance.playerInfo.ContSign.lastSignDay = contSignResponse.lastSignDay;
+            GameData.Instance.playerInfo.ContSign.signNum = contSignResponse.signNum;
+        }
+    }
+
+    // CONTSIGN_RESET
+    public void Handle_ContSign_Reset(int intValue1, int intValue2)
+    {
+        GameData.Instance.contSignReset = new C_IntPair(intValue1, intValue2);
+    }
+
+    // COUPON_REWARD
+    public void Handle_COUPON_REWARD(C_CouponReward couponReward)
+    {
+        GameData.Instance.couponReward = couponReward;
+    }
+
+    // RECHARGE_INFO
+    public void Handle_RECHARGE_STATIC(C_RechargeStaticInfo rechargeStaticInfo)
+    {
+        GameData.Instance.rechargeStaticInfo = rechargeStaticInfo;
+    }
+
+    // RECHARGE_REWARD
+    public void Handle_RECHARGE_REWARD(C_RechargeReward rechargeReward)
+    {
+        GameData.Instance.rechargeReward = rechargeReward;
+    }
+
+    // RECHARGE_TOTALRECHARGE_CHANGE
+    public void Handle_RECHARGE_TOTALCHARGE_CHANGE(int value)
+    {
+        GameData.Instance.playerInfo.totalRecharge = value;
+    }
+
+    // NOTICE
+    public void Handle_NOTICE(string value)
+    {
+        GameData.Instance.notice = value;
+    }
+
+    // NOTICE_ADD
+    public void Handle_NOTICE_ADD(C_Notice notice)
+    {
+        GameData.Instance.addedNotice = notice;
+    }
+
+    // BROADCAST
+    public void Handle_BROADCAST(C_WorldBroadcast worldBroadcast)
+    {
+        GameData.Instance.SetBroadcasts(worldBroadcast.Broadcasts);
+    }
+
+    // BROADCAST_ADD
+    public void Handle_BROADCAST_ADD(C_Broadcast broadcast)
+    {
+        GameData.Instance.AddBroadcast(broadcast);
+    }
+
+    // BROADCAST_REMOVE
+    public void Handle_BROADCAST_REMOVE(int value)
+    {
+        GameData.Instance.RemoveBroadcast(value);
+    }
+
+    // MARKET_STALL_ADD
+    public void Handle_MARKET_STALL_ADD(int intValue1, int intValue2)
+    {
+        GameData.Instance.marketStallAdd = new C_IntPair(intValue1, intValue2);
+    }
+
+    // MARKET_STALL_REMOVE
+    public void Handle_MARKET_STALL_REMOVE(int value)
+    {
+        GameData.Instance.marketStallRemove = value;
+    }
+
+    // MARKET_SEARCH_USER
+    public void Handle_MARKET_SEARCH_USER(int value)
+    {
+        GameData.Instance.marketSearchUser = value;
+    }
+
+    // BOSS_BOSS_INFO
+    public void Handle_BOSS_BOSS_INFO(C_Boss boss)
+    {
+        GameData.Instance.bossInfo = boss;
+    }
+
+    // BOSS_BOSS_LIST_BRIEF
+    public void Handle_BOSS_BOSS_LIST_BRIEF(C_BossListBrief bossListBrief)
+    {
+        GameData.Instance.bossListBrief = bossListBrief;
+    }
+
+    // BOSS_NOTE
+    public void Handle_BOSS_NOTE(C_BossNote bossNote)
+    {
+        GameData.Instance.bossNote = bossNote;
+    }
+
+    // BOSS_ATTACK
+    public void Handle_BOSS_ATTACK(C_BossAttackResult bossAttackResult)
+    {
+        GameData.Instance.bossAttackResult = bossAttackResult;
+    }
+
+    // BOSS_REWARD
+    public void Handle_BOSS_REWARD(C_BossReward bossReward)
+    {
+        GameData.Instance.bossReward = bossReward;
+    }
+
+    // GET_BOSS_LIST_RESPONSE
+    public void Handle_BOSS_BOSS_LIST_DETAIL(C_BossListDetail bossListDetail)
+    {
+        GameData.Instance.bossListDetail = bossListDetail;
+    }
+
+    // PVP_INFO
+    public void Handle_PVP_PVP_INFO(C_PvPBrief pvPBrief)
+    {
+        GameData.Instance.pvpBrief = pvPBrief;
+    }
+
+    // PVP_ATTACK
+    public void Handle_PVP_ATTACK(C_PvPAttackResult pvPAttackResult)
+    {
+        GameData.Instance.pvpAttackResult = pvPAttackResult;
+    }
+
+    // PVP_ATTACK_COMPLETE
+    public void Handle_PVP_ATTACK_COMPLETE(C_PvPAttackCompleteResult pvPAttackCompleteResult)
+    {
+        GameData.Instance.pvpAttackCompleteResult = pvPAttackCompleteResult;
+    }
+
+    // PVP_REWARD
+    public void Handle_PVP_REWARD(C_PvPReward pvPReward)
+    {
+        GameData.Instance.pvpReward = pvPReward;
+    }
+
+    // EVENT_RANK_BRIEF_INFO_RESPONSE
+    public void Handle_EVENT_RANK_BRIEF_INFO(C_EventBriefInfo eventBriefInfo)
+    {
+        GameData.Instance.eventBriefInfo = eventBriefInfo;
+    }
+
+    // EVENT_RANK_LIST_RESPONSE
+    public void Handle_EVENT_RANK_LIST(C_RankList rankList)
+    {
+        GameData.Instance.eventRankList = rankList;
+    }
+
+    // EVENT_RANK_CHANGE
+    public void Handle_EVENT_RANK_CHANGE(int value)
+    {
+        if (GameData.Instance.eventBriefInfo != null)
+            GameData.Instance.eventBriefInfo.Rank = value;
+    }
+
+    // EVENT_SCORE_RANK_CHANGE
+    public void Handle_EVENT_SCORE_RANK_CHANGE(int id, long value)
+    {
+        GameData.Instance.eventScoreRankChange = new C_KeyPair(id, value);
+    }
+
+    // EVENT_OTHERRANK_CHANGE
+    public void Handle_EVENT_OTHERRANK_CHANGE(int value)
+    {
+        if (GameData.Instance.eventBriefInfo != null)
+            GameData.Instance.eventBriefInfo.OtherRank = value;
+    }
+
+    // EVENT_REWARD_SCORE_RESPONSE
+    public void Handle_EVENT_REWARD_SCORE(C_EventScoreReward eventScoreReward)
+    {
+        GameData.Instance.eventScoreReward = eventScoreReward;
+    }
+
+    // EVENT_STATUS_CHANGE
+    public void Handle_EVENT_STATUS_CHANGE(C_EventBriefInfo eventBriefInfo)
+    {
+        GameData.Instance.eventBriefInfo = eventBriefInfo;
+    }
+
+    // ENDLESS_STAGE_OPTIONS
+    public void Handle_EVENT_ENDLESS_STAGE_OPTIONS(C_EndlessStageOption endlessStageOption)
+    {
+        GameData.Instance.endlessStageOption = endlessStageOption;
+    }
+
+    // EVENT_ENDLESS_DIFFICULTY_LEVEL_CHANGE
+    public void Handle_EVENT_ENDLESS_DIFFICULTY_LEVEL_CHANGE(C_EndlessDifficultyLevelChange endlessDifficultyLevelChange)
+    {
+        GameData.Instance.endlessDifficultyLevelChange = endlessDifficultyLevelChange;
+    }
+
+    // EVENT_ENDLESS_DIFFICULTY_RANK_LIST
+    public void Handle_EVENT_ENDLESS_DIFFICULTY_RANK_LIST(C_EndlessDifficultyRankList endlessDifficultyRankList)
+    {
+        GameData.Instance.endlessDifficultyRankList = endlessDifficultyRankList;
+    }
+
+    // EVENT_ENDLESS_REWARD_COMPLETE_STAGE
+    public void Handle_EVENT_ENDLESS_REWARD_COMPLETE_STAGE(C_EndlessCompleteStageReward endlessCompleteStageReward)
+    {
+        GameData.Instance.endlessCompleteStageReward = endlessCompleteStageReward;
+    }
+
+    // SCUFFLE_STAGE_OPTIONS
+    public void Handle_EVENT_SCUFFLE_STAGE_OPTIONS(C_ScuffleStageOption scuffleStageOption)
+    {
+        GameData.Instance.scuffleStageOption = scuffleStageOption;
+    }
+
+    // EVENT_ENDLESS_ADD_SCORE_STATISTIC
+    public void Handle_EVENT_ENDLESS_ADD_SCORE_STATISTIC(C_EndlessScoreStatistic endlessScoreStatistic)
+    {
+        GameData.Instance.endlessScoreStatistic = endlessScoreStatistic;
+    }
+
+    // EVENT_ENDLESS_LEVEL_DOWN
+    public void Handle_EVENT_ENDLESS_LEVEL_DOWN(C_EndlessDifficultyLevelChange endlessDifficultyLevelChange)
+    {
+        GameData.Instance.endlessDifficultyLevelChange = endlessDifficultyLevelChange;
+    }
+
+    // EVENT_SCUFFLE_CONTWIN_RANK_LIST
+    public void Handle_EVENT_SCUFFLE_CONTWIN_RANK_LIST(C_ScuffleContWinRankList scuffleContWinRankList)
+    {
+        GameData.Instance.scuffleContWinRankList = scuffleContWinRankList;
+    }
+
+    // EVENT_SCUFFLE_ATTACK
+    public void Handle_EVENT_SCUFFLE_ATTACK(C_PvPAttackResult pvPAttackResult)
+    {
+        GameData.Instance.scuffleAttackResult = pvPAttackResult;
+    }
+
+    // EVENT_SCUFFLE_ATTACK_COMPLETE
+    public void Handle_EVENT_SCUFFLE_ATTACK_COMPLETE(C_PvPAttackCompleteResult pvPAttackCompleteResult)
+    {
+        GameData.Instance.scuffleAttackCompleteResult = pvPAttackCompleteResult;
+    }
+
+    // EVENT_SCUFFLE_GROUP_LEVEL_UP
+    public void Handle_EVENT_SCUFFLE_GROUP_LEVEL_UP(int value)
+    {
+        GameData.Instance.scuffleGroupLevel = value;
+    }
+
+    // EVENT_SCUFFLE_CONTWIN_CHANGE
+    public void Handle_EVENT_SCUFFLE_CONTWIN_CHANGE(C_ScuffleContWinChange scuffleContWinChange)
+    {
+        GameData.Instance.scuffleContWinChange = scuffleContWinChange;
+    }
+
+    // EVENT_SCUFFLE_CONTWIN_REWARD
+    public void Handle_EVENT_SCUFFLE_CONTWIN_REWARD(C_ScuffleContWinReward scuffleContWinReward)
+    {
+        GameData.Instance.scuffleContWinReward = scuffleContWinReward;
+    }
+
+    // EVENT_SCUFFLE_OPPONENT_INFO
+    public void Handle_EVENT_SCUFFLE_OPPONENT_INFO(C_PvPOpponentBrief pvPOpponentBrief)
+    {
+        GameData.Instance.scuffleOpponentBrief = pvPOpponentBrief;
+    }
+
+    // TLA_GET_CUBE
+    public void Handle_TLA_CUBE_TransformResponse(C_TLActivityCubeResponse tLActivityCubeResponse)
+    {
+        GameData.Instance.tlActivityCubeResponse = tLActivityCubeResponse;
+    }
+
+    // COMMON_RANK_LIST_RESPONSE
+    public void Handle_ACTIVITY_RANK_INFO(C_ActivityRankInfo activityRankInfo)
+    {
+        GameData.Instance.activityRankInfo = activityRankInfo;
+    }
+
+    // ACTIVITY_EQUIP_SPECIAL_TOTAL
+    public void HandleActivitySpecialItemChange_Total(C_ActivitySepcialItemChange activitySepcialItemChange)
+    {
+        GameData.Instance.activitySpecialItemTotal = activitySepcialItemChange;
+    }
+
+    // ACTIVITY_EQUIP_SPECIAL
+    public void HandleActivitySpecialItemChange(C_ActivitySepcialItemChange activitySepcialItemChange)
+    {
+        GameData.Instance.activitySpecialItemChange = activitySepcialItemChange;
+    }
+
+    // ACTIVITY_EQUIP_INFO
+    public void Handle_ACTIVITY_EQUIPMENTINFO(C_ActivityEquipmentResponse activityEquipmentResponse)
+    {
+        GameData.Instance.activityEquipmentResponse = activityEquipmentResponse;
+    }
+
+    // REFRESH_ACTIVITY_EQUIP
+    public void Handle_REFRESH_ACTIVITY_EQUIPMENT(C_RefreshActivityEquip refreshActivityEquip)
+    {
+        GameData.Instance.refreshActivityEquip = refreshActivityEquip;
+    }
+
+    // DRAW_ACTIVITY_EQUIP
+    public void Handle_DRAW_EQUIPMENT_RESPONSE(C_DrawActivityEquipmentResponse drawActivityEquipmentResponse)
+    {
+        GameData.Instance.drawActivityEquipmentResponse = drawActivityEquipmentResponse;
+    }
+
+    // ACTIVITY_RETINUEINFO
+    public void Handle_ACTIVITY_RETINUEINFO(C_ActivityRetinueResponse activityRetinueResponse)
+    {
+        GameData.Instance.activityRetinueResponse = activityRetinueResponse;
+    }
+
+    // DRAW_ACTIVITY_RETINUE
+    public void Handle_DRAW_ACTIVITY_RETINUE(C_DrawActivityRetinueResponse drawActivityRetinueResponse)
+    {
+        GameData.Instance.drawActivityRetinueResponse = drawActivityRetinueResponse;
+    }
+
+    // HEGEMONY_EVENT_STATUS
+    public void Handle_EVENT_HEGEMONY_EVENT_STATUS(C_HegemonyEventStatus hegemonyEventStatus)
+    {
+        GameData.Instance.hegemonyEventStatus = hegemonyEventStatus;
+    }
+
+    // HEGEMONY_KINGDOM_RANK_LIST
+    public void Handle_EVENT_HEGEMONY_KINGDOM_RANK_LIST(C_HegemonyKingdomRankList hegemonyKingdomRankList)
+    {
+        GameData.Instance.hegemonyKingdomRankList = hegemonyKingdomRankList;
+    }
+
+    // HEGEMONY_OPPONENT_LIST_RESPONSE
+    public void Handle_EVENT_HEGEMONY_OPPONENT_LIST(C_HegemonyOpponentList hegemonyOpponentList)
+    {
+        GameData.Instance.hegemonyOpponentList = hegemonyOpponentList;
+    }
+
+    // HEGEMONY_ATTACK
+    public void Handle_EVENT_HEGEMONY_ATTACK(C_PvPAttackResult pvPAttackResult)
+    {
+        GameData.Instance.hegemonyAttackResult = pvPAttackResult;
+    }
+
+    // HEGEMONY_ATTACK_COMPLETE
+    public void Handle_EVENT_HEGEMONY_ATTACK_COMPLETE(C_PvPAttackCompleteResult pvPAttackCompleteResult)
+    {
+        GameData.Instance.hegemonyAttackCompleteResult = pvPAttackCompleteResult;
+    }
+
+    // HEGEMONY_LEVEL_UP
+    public void Handle_EVENT_HEGEMONY_LEVEL_UP(C_HegemonyNobilityLevelUp hegemonyNobilityLevelUp)
+    {
+        GameData.Instance.hegemonyNobilityLevelUp = hegemonyNobilityLevelUp;
+    }
+
+    // HEGEMONY_LAND_CHANGE
+    public void Handle_EVENT_HEGEMONY_LAND_CHANGE(int value)
+    {
+        GameData.Instance.hegemonyLand = value;
+    }
+
+    // HEGEMONY_TAX_CHANGE
+    public void Handle_EVENT_HEGEMONY_TAX_CHANGE(int value)
+    {
+        GameData.Instance.hegemonyTax = value;
+    }
+
+    // HEGEMONY_ATTACK_HISTORY
+    public void Handle_EVENT_HEGEMONY_ATTACK_HISTORY(C_HegemonyAttackHistory hegemonyAttackHistory)
+    {
+        GameData.Instance.hegemonyAttackHistory = hegemonyAttackHistory;
+    }
+
+    // HEGEMONY_GET_TAX
+    public void Handle_EVENT_HEGEMONY_GET_TAX(int tax, long nextPermitGetTaxTime)
+    {
+        GameData.Instance.hegemonyGetTax = tax;
+        GameData.Instance.hegemonyNextPermitGetTaxTime = nextPermitGetTaxTime;
+    }
+
+    // HEGEMONY_CHANGE_DEFEND_FORMATION
+    public void Handle_EVENT_HEGEMONY_CHANGE_DEFEND_FORMATION(int value)
+    {
+        GameData.Instance.hegemonyDefendFormationID = value;
+    }
+
+    // HEGEMONY_PROTECTTIME_CHANGE
+    public void Handle_EVENT_HEGEMONY_PROTECTTIME_CHANGE(long value)
+    {
+        GameData.Instance.hegemonyProtectEndTime = value;
+    }
+
+    // HEGEMONY_ADD_SCORE_STATISTIC
+    public void Handle_EVENT_HEGEMONY_ADD_SCORE_STATISTIC(C_HegemonyScoreStatistic hegemonyScoreStatistic)
+    {
+        GameData.Instance.hegemonyScoreStatistic = hegemonyScoreStatistic;
+    }
+
+    // EVENT_TREASURE_STAGE_OPTIONS
+    public void Handle_EVENT_TREASURE_STAGE_OPTIONS(C_TreasureStageOption treasureStageOption)
+    {
+        GameData.Instance.treasureStageOption = treasureStageOption;
+    }
+
+    // EVENT_TREASURE_LEVEL_RANK_LIST
+    public void Handle_EVENT_TREASURE_LEVEL_RANK_LIST(C_TreasureTotalLevelRankList treasureTotalLevelRankList)
+    {
+        GameData.Instance.treasureTotalLevelRankList = treasureTotalLevelRankList;
+    }
+
+    // EVENT_TREASURE_TREASURE_LEVEL_PIECE_NUM_CHANGE
+    public void Handle_EVENT_TREASURE_TREASURE_LEVEL_PIECE_NUM_CHANGE(C_TreasureTreasureLevelPieceNumChange treasureTreasureLevelPieceNumChange)
+    {
+        GameData.Instance.treasureTreasureLevelPieceNumChange = treasureTreasureLevelPieceNumChange;
+    }
+
+    // EVENT_TREASURE_HUNTER_LEVEL_CHANGE
+    public void Handle_EVENT_TREASURE_HUNTER_LEVEL_CHANGE(C_TreasureHunterLevelChange treasureHunterLevelChange)
+    {
+        GameData.Instance.treasureHunterLevelChange = treasureHunterLevelChange;
+    }
+
+    // EVENT_TREASURE_REFRESH
+    public void Handle_EVENT_TREASURE_STAGE_OPTIONS_REFRESH(C_TreasureStageOption treasureStageOption)
+    {
+        GameData.Instance.treasureStageOption = treasureStageOption;
+    }
+
+    // EVENT_TREASURE_ADD_SCORE_STATISTIC
+    public void Handle_EVENT_TREASURE_ADD_SCORE_STATISTIC(C_TreasureScoreStatistic treasureScoreStatistic)
+    {
+        GameData.Instance.treasureScoreStatistic = treasureScoreStatistic;
+    }
+
+    // EVENT_RAIDBOSS_KILL_RANK_LIST
+    public void Handle_EVENT_RAIDBOSS_KILL_RANK_LIST(C_RaidbossKillRankList raidbossKillRankList)
+    {
+        GameData.Instance.raidbossKillRankList = raidbossKillRankList;
+    }
+
+    // EVENT_RAIDBOSS_ADD_SCORE_STATISTIC
+    public void Handle_EVENT_RAIDBOSS_ADD_SCORE_STATISTIC(C_RaidbossScoreStatistic raidbossScoreStatistic)
+    {
+        GameData.Instance.raidbossScoreStatistic = raidbossScoreStatistic;
+    }
+
+    // EVENT_RAIDPVP_MAXCONTWIN_RANK_LIST
+    public void Handle_EVENT_RAIDPVP_MAXCONTWIN_RANK_LIST(C_RaidpvpMaxContWinRankList raidpvpMaxContWinRankList)
+    {
+        GameData.Instance.raidpvpMaxContWinRankList = raidpvpMaxContWinRankList;
+    }
+
+    // EVENT_RAIDPVP_ADD_SCORE_STATISTIC
+    public void Handle_EVENT_RAIDPVP_ADD_SCORE_STATISTIC(C_RaidpvpScoreStatistic raidpvpScoreStatistic)
+    {
+        GameData.Instance.raidpvpScoreStatistic = raidpvpScoreStatistic;
+    }
+
+    // VITALITY_INFO
+    public void Handle_VITALITY_INFO(C_VitalityInfo vitalityInfo)
+    {
+        GameData.Instance.vitalityInfo = vitalityInfo;
+    }
+
+    // VITALITY_REWARD
+    public void Handle_VITALITY_REWARD(C_VitalityGetReward vitalityGetReward)
+    {
+        GameData.Instance.vitalityGetReward = vitalityGetReward;
+    }
+
+    // VITALITY_ALERT_NUM
+    public void Handle_VITALITY_ALERT_NUM(int value)
+    {
+        GameData.Instance.availableDailyTaskNum = value;
+    }
+
+    // VITALITY_CHANGE
+    public void Handle_VITALITY_CHANGE(C_VitalityChange vitalityChange)
+    {
+        GameData.Instance.vitalityChange = vitalityChange;
+    }
+
+    // SEVENDAYSTARGET_DAY
+    public void Handle_SevenDayTarget_Day(int day, int finishDay, int rewardDay)
+    {
+        GameData.Instance.sevenDaysTargetDay = day;
+        GameData.Instance.sevenDaysTargetFinishDay = finishDay;
+        GameData.Instance.sevenDaysTargetRewardDay = rewardDay;
+    }
+
+    // SEVENDAYSSTORE_GET_INFO
+    public void Handle_SevenDaysStoreGetInfo(C_SevenDaysStoreInfo sevenDaysStoreInfo)
+    {
+        GameData.Instance.sevenDaysStoreInfo = sevenDaysStoreInfo;
+    }
+
+    // SEVENDAYSSTORE_BUY
+    public void Handle_SevenDaysStoreBuy(C_SevenDaysStoreBuyResult sevenDaysStoreBuyResult)
+    {
+        GameData.Instance.sevenDaysStoreBuyResult = sevenDaysStoreBuyResult;
+    }
+
+    // SEVENDAYSSTORE_ITEM_NUM_CHANGE
+    public void Handle_SevenDaysStoreItemNum(C_SevenDaysStoreNumChange sevenDaysStoreNumChange)
+    {
+        GameData.Instance.sevenDaysStoreNumChange = sevenDaysStoreNumChange;
+    }
+
+    // ACHIEVEMENT_GET_INFO
+    public void Handle_Achievement_Info(C_AchievementInfo achievementInfo)
+    {
+        GameData.Instance.achievementInfo = achievementInfo;
+        GameData.Instance.playerInfo.RefreshAchievementInfo(achievementInfo);
+    }
+
+    // ACHIEVEMENT_REACH
+    public void Handle_Achievement_Reach(C_AchievementReach achievementReach)
+    {
+        for (int i = 0; i < achievementReach.achievementItemList.Count; i++)
+            GameData.Instance.playerInfo.achieveItemDic[achievementReach.achievementItemList[i].id] = achievementReach.achievementItemList[i];
+    }
+
+    // ACHIEVEMENT_GET_REWARD
+    public void Handle_Achievement_Get_Reward(C_AchievementGetReward achievementGetReward)
+    {
+        GameData.Instance.achievementGetReward = achievementGetReward;
+    }
+
+    // SEVENDAYSTARGET_GET_INFO
+    public void Handle_SevenDaysTarget_GetInfo(C_SevenDaysTargetInfo sevenDaysTargetInfo)
+    {
+        GameData.Instance.sevenDaysTargetInfo = sevenDaysTargetInfo;
+    }
+
+    // SEVENDAYSTARGET_GET_REWARD
+    public void Handle_SevenDaysTarget_GetReward(C_SevenDaysGetReward sevenDaysGetReward)
+    {
+        GameData.Instance.sevenDaysGetReward = sevenDaysGetReward;
+    }
+
+    // SEVENDAYSTARGET_REACH
+    public void Handle_SevenDaysTarget_Reach(C_SevenDaysReachInfo sevenDaysReachInfo)
+    {
+        GameData.Instance.sevenDaysReachInfo = sevenDaysReachInfo;
+    }
+
+    // SEVENDAYSTARGET_ALERT_NUM
+    public void Handle_SevenDaysTarget_AlertNum(int value)
+    {
+        GameData.Instance.sevenDaysTargetAlertNum = value;
+    }
+
+    // ACHIEVEMENT_ALERT_NUM
+    public void Handle_Achievement_Alert_Num(int value)
+    {
+        GameData.Instance.availableAchievement = value;
+    }
+
+    // TLA_GET_EXCHANGE_INFO
+    public void Handle_TLA_Exchange_Info(C_TLActivityExchangeInfo tLActivityExchangeInfo)
+    {
+        GameData.Instance.tlActivityExchangeInfo = tLActivityExchangeInfo;
+    }
+
+    // TLA_GET_RECHARGE_INFO
+    public void Handle_TLA_Recharge_Info(C_TLActivityRechargeInfo tLActivityRechargeInfo)
+    {
+        GameData.Instance.tlActivityRechargeInfo = tLActivityRechargeInfo;
+    }
+
+    // TLA_GET_SECKILL_INFO
+    public void Handle_TLA_SecKill_Info(C_TLSecKillInfo tLSecKillInfo)
+    {
+        GameData.Instance.tlSecKillInfo = tLSecKillInfo;
+    }
+
+    // TLA_GET_UPGRADE_INFO
+    public void Handle_TLA_UpGrade_Info(C_TLActivityUpgradeInfo tLActivityUpgradeInfo)
+    {
+        GameData.Instance.tlActivityUpgradeInfo = tLActivityUpgradeInfo;
+    }
+
+    // TLA_GET_SPEND_INFO
+    public void Handle_TLA_Spend_Info(C_TLActivitySpendInfo tLActivitySpendInfo)
+    {
+        GameData.Instance.tlActivitySpendInfo = tLActivitySpendInfo;
+    }
+
+    // TLA_GET_CUBE_INFO
+    public void Handle_TLA_Cube_Info(C_TLActivityCubeInfo tLActivityCubeInfo)
+    {
+        GameData.Instance.tlActivityCubeInfo = tLActivityCubeInfo;
+    }
+
+    // TLA_GET_LOGIN_INFO
+    public void Handle_TLA_Login_Info(C_TLActivityLoginInfo tLActivityLoginInfo)
+    {
+        GameData.Instance.tlActivityLoginInfo = tLActivityLoginInfo;
+    }
+
+    // TLA_GET_ALTAR_INFO
+    public void Handle_TLA_Altar_Info(C_TLActivityAltarInfo tLActivityAltarInfo)
+    {
+        GameData.Instance.tlActivityAltarInfo = tLActivityAltarInfo;
+    }
+
+    // ENTER_ACTIVITY
+    public void Handle_EnterActivityResponse(C_EnterActivityResponse enterActivityResponse)
+    {
+        GameData.Instance.enterActivityResponse = enterActivityResponse;
+    }
+
+    // ACTIVITY_ANNOUNCE_INFO
+    public void Handle_Activity_AnnounceInfo(C_ActivityAnnounceInfo activityAnnounceInfo)
+    {
+        GameData.Instance.activityAnnounceInfo = activityAnnounceInfo;
+    }
+
+    // TIMESTARGET_GET_INFO
+    public void Handle_TimesTargetGetInfo(C_TimesTargetInfo timesTargetInfo)
+    {
+        GameData.Instance.timesTargetInfo = timesTargetInfo;
+    }
+
+    // TIMESTARGET_GET_REWARD
+    public void Handle_TimesTargetGetReward(C_TimesGetReward timesGetReward)
+    {
+        GameData.Instance.timesGetReward = timesGetReward;
+    }
+
+    // TIMESTARGET_REACH
+    public void Handle_TimesTargetReach(C_TimesTargetReach timesTargetReach)
+    {
+        GameData.Instance.timesTargetReach = timesTargetReach;
+    }
+
+    // TIMESTARGET_ALERT_NUM
+    public void Handle_TimesTargetAlert(int intValue1, int intValue2)
+    {
+        GameData.Instance.timesTargetAlert = new C_IntPair(intValue1, intValue2);
+    }
+
+    // TIMESTARGET_ID
+    public void Handle_TimesTargetID(C_TimesBriefInfo timesBriefInfo)
+    {
+        GameData.Instance.timesBriefInfo = timesBriefInfo;
+    }
+
+    // TLA_GET_ALTAR
+    public void Handle_TLA_Altar_PrayResponse(C_TLActivityAltarPrayResponse tLActivityAltarPrayResponse)
+    {
+        GameData.Instance.tlActivityAltarPrayResponse = tLActivityAltarPrayResponse;
+    }
+
+    // TLA_GET_EXCHANGE
+    public void Handle_TLA_Exchange_ExchangeResult(C_ActivityExchangeExchangeResult activityExchangeExchangeResult)
+    {
+        GameData.Instance.activityExchangeExchangeResult = activityExchangeExchangeResult;
+    }
+
+    // TLA_GET_RECHARGE
+    public void Handle_TLA_RechargeResult(C_ActivityRechargeGetRewardResult activityRechargeGetRewardResult)
+    {
+        GameData.Instance.activityRechargeGetRewardResult = activityRechargeGetRewardResult;
+    }
+
+    // TLA_GET_CONSUME
+    public void Handle_TLA_ConsumeResult(C_ActivitySpendGetRewardResult activitySpendGetRewardResult)
+    {
+        GameData.Instance.activitySpendGetRewardResult = activitySpendGetRewardResult;
+    }
+
+    // TLA_GET_LOGIN
+    public void Handle_TLA_LoginResult(C_ActivityLogInGetRewardResult activityLogInGetRewardResult)
+    {
+        GameData.Instance.activityLogInGetRewardResult = activityLogInGetRewardResult;
+    }
+
+    // TLA_GET_UPGRADE
+    public void Handle_TLA_UpgradeResult(C_ActivityUpgradeGetRewardResult activityUpgradeGetRewardResult)
+    {
+        GameData.Instance.activityUpgradeGetRewardResult = activityUpgradeGetRewardResult;
+    }
+
+    // TLA_SECKILL_BUY
+    public void Handle_TLA_SecKill_BuyResult(C_SecKillBuyResult secKillBuyResult)
+    {
+        GameData.Instance.secKillBuyResult = secKillBuyResult;
+    }
+
+    // TLA_SECKILL_NUM_CHANGE
+    public void Handle_TLA_SecKill_NumChange(C_SecKillNumChange secKillNumChange)
+    {
+        GameData.Instance.secKillNumChange = secKillNumChange;
+    }
+
+    // TLA_STATUS
+    public void Handle_TLA_Status(C_TLA_Status tLA_Status)
+    {
+        GameData.Instance.tlaStatus = tLA_Status;
+    }
+
+    // SEASON_RANK_LIST
+    public void Handle_SEASON_RANK_LIST(C_RankList rankList)
+    {
+        GameData.Instance.seasonRankList = rankList;
+    }
+
+    // TALKING_DATA_ON_EVENT
+    public void Handle_TalkingData_Reward(C_TalkingDataOnReward talkingDataOnReward)
+    {
+        GameData.Instance.talkingDataOnReward = talkingDataOnReward;
+    }
+
+    // TALKING_DATA_ON_PURCHASE
+    public void Handle_TalkingData_OnPurchase(C_TalkingDataOnPurchase talkingDataOnPurchase)
+    {
+        GameData.Instance.talkingDataOnPurchase = talkingDataOnPurchase;
+    }
+
+    // TALKING_DATA_CHARGE_SUCCESS
+    public void Handle_TalkingData_OnChargeSuccess(C_TalkingDataChargeSuccess talkingDataChargeSuccess)
+    {
+        GameData.Instance.talkingDataChargeSuccess = talkingDataChargeSuccess;
+    }
+
+    // TALKING_DATA_ON_EVENT_X
+    public void Handle_TalkingData_OnEvent(C_TalkingDataOnEvent talkingDataOnEvent)
+    {
+        GameData.Instance.talkingDataOnEvent = talkingDataOnEvent;
+    }
+
+    // END_BATTLE_SKILL
+    public void HandleEndBattleSkillResponse(EndBattleSkillResponseProto packet)
+    {
+        GameData.Instance.endBattleSkillResponse = packet;
+    }
+
+    // WISH
+    public void Handle_WishResponse(C_WishResponse wishResponse)
+    {
+        GameData.Instance.wishResponse = wishResponse;
+    }
+
+    // WISH_SET
+    public void Handle_WishRank(List<C_WishRankDetail> wishRankDetailList)
+    {
+        GameData.Instance.wishRankDetailList = wishRankDetailList;
+    }
+
+    // RULE_UP
+    public void Handle_RuleUp(C_RuleLevelResponse ruleLevelResponse)
+    {
+        GameData.Instance.ruleLevelResponse = ruleLevelResponse;
+    }
+
+    // REALM_UP
+    public void Handle_RealmUp(C_RealmUpResponse realmUpResponse)
+    {
+        GameData.Instance.realmUpResponse = realmUpResponse;
+        if (realmUpResponse.result == 0 && GameData.Instance.playerInfo.rulesInfo != null)
+            GameData.Instance.playerInfo.rulesInfo.realmLevel = realmUpResponse.level;
+    }
+
+    // RETINUE_MYRETINUE_ON
+    public void Handle_RetinueMyRetinue_On(C_RetinueMyRetinueOnResponse retinueMyRetinueOnResponse)
+    {
+        GameData.Instance.retinueMyRetinueOnResponse = retinueMyRetinueOnResponse;
+        C_Retinue retinue = FindRetinue(retinueMyRetinueOnResponse.id);
+        if (retinueMyRetinueOnResponse.result == 0 && retinue != null)
+            retinue.specialRetinueID = retinueMyRetinueOnResponse.myRetinueId;
+    }
+
+    // RETINUE_MYRETINUE_OFF
+    public void Handle_RetinueMyRetinue_Off(C_RetinueMyRetinueOffResponse retinueMyRetinueOffResponse)
+    {
+        GameData.Instance.retinueMyRetinueOffResponse = retinueMyRetinueOffResponse;
+        C_Retinue retinue = FindRetinue(retinueMyRetinueOffResponse.id);
+        if (retinueMyRetinueOffResponse.result == 0 && retinue != null)
+            retinue.specialRetinueID = 0;
+    }
+
+    // RETINUE_MYWEAPON_ON
+    public void Handle_RetinueMyWeapon_On(C_RetinueMyWeaponOnResponse retinueMyWeaponOnResponse)
+    {
+        GameData.Instance.retinueMyWeaponOnResponse = retinueMyWeaponOnResponse;
+        C_Retinue retinue = FindRetinue(retinueMyWeaponOnResponse.id);
+        if (retinueMyWeaponOnResponse.result == 0 && retinue != null)
+            retinue.specialWeaponID = retinueMyWeaponOnResponse.myWeaponId;
+    }
+
+    // RETINUE_MYWEAPON_OFF
+    public void Handle_RetinueMyWeapon_Off(C_RetinueMyWeaponOffResponse retinueMyWeaponOffResponse)
+    {
+        GameData.Instance.retinueMyWeaponOffResponse = retinueMyWeaponOffResponse;
+        C_Retinue retinue = FindRetinue(retinueMyWeaponOffResponse.id);
+        if (retinueMyWeaponOffResponse.result == 0 && retinue != null)
+            retinue.specialWeaponID = 0;
+    }
+
+    // RETINUE_RANKUP
+    public void Handle_Retinue_RankUp(C_RetinueChange retinueChange)
+    {
+        GameData.Instance.retinueRankUp = retinueChange;
+        ApplyRetinueChange(retinueChange);
+    }
+
+    // RETINUE_RUNESINLAY
+    public void Handle_Retinue_RunesInLay(C_RetinueRunesInLay retinueRunesInLay)
+    {
+        GameData.Instance.retinueRunesInLay = retinueRunesInLay;
+        C_Retinue retinue = FindRetinue(retinueRunesInLay.id);
+        // Holes count from 0, as the one-key reply names them runesHole0 ...
+        if (retinueRunesInLay.result == 0 && retinue != null && retinueRunesInLay.runesHole >= 0 && retinueRunesInLay.runesHole < retinue.runeInSlotList.Count)
+            retinue.runeInSlotList[retinueRunesInLay.runesHole] = retinueRunesInLay.runesID;
+    }
+
+    // RETINUE_STARUP
+    public void Handle_Retinue_StarUp(C_RetinueChange retinueChange)
+    {
+        GameData.Instance.retinueStarUp = retinueChange;
+        ApplyRetinueChange(retinueChange);
+    }
+
+    // RETINUE_LEVELUP
+    public void Handle_RetinueLevelUp(C_RetinueChange retinueChange)
+    {
+        GameData.Instance.retinueLevelUp = retinueChange;
+        ApplyRetinueChange(retinueChange);
+    }
+
+    // RETINUE_INBATTLE
+    public void Handle_RetinueInBattle(C_RetinueInBattleResponse retinueInBattleResponse)
+    {
+        GameData.Instance.retinueInBattleResponse = retinueInBattleResponse;
+    }
+
+    // RETINUE_COMPOSE
+    public void Handle_RetinueCompose(C_RetinueComposeResponse retinueComposeResponse)
+    {
+        GameData.Instance.retinueComposeResponse = retinueComposeResponse;
+    }
+
+    // WEAPON_COMPOSE
+    public void Handle_WeaponCompose(C_WeaponComposeResult weaponComposeResult)
+    {
+        GameData.Instance.weaponComposeResult = weaponComposeResult;
+    }
+
+    // RUNE_COMPOSE
+    public void Handle_RuneCompose(C_RuneComposeResult runeComposeResult)
+    {
+        GameData.Instance.runeComposeResult = runeComposeResult;
+    }
+
+    // RETINUE_LEVEL_EXPERIENCE_CHANGE
+    public void Handle_RetinueLevelExpChange(C_RetinueExpChange retinueExpChange)
+    {
+        for (int i = 0; i < retinueExpChange.retinueExpInfoList.Count; i++)
+        {
+            C_RetinueExpInfo info = retinueExpChange.retinueExpInfoList[i];
+            C_Retinue retinue = FindRetinue(info.retinueID);
+            if (retinue != null)
+            {
+                retinue.LV = info.level;
+                retinue.Exp = info.exp;
+            }
+        }
+    }
+
+    // RETINUE_INLAY_ONEKEY
+    public void Handle_RetinueInLayOneKey(C_RetinueInLayOneKey retinueInLayOneKey)
+    {
+        GameData.Instance.retinueInLayOneKey = retinueInLayOneKey;
+        C_Retinue retinue = FindRetinue(retinueInLayOneKey.id);
+        if (retinueInLayOneKey.result != 0 || retinue == null)
+            return;
+        int[] holes = { retinueInLayOneKey.runeHole0, retinueInLayOneKey.runeHole1, retinueInLayOneKey.runeHole2, retinueInLayOneKey.runeHole3, retinueInLayOneKey.runeHole4, retinueInLayOneKey.runeHole5 };
+        for (int i = 0; i < retinue.runeInSlotList.Count && i < holes.Length; i++)
+            retinue.runeInSlotList[i] = holes[i];
+    }
+
+    // RETINUE_DRAWCARD
+    public void Handle_Retinue_DrawCard(int value)
+    {
+        GameData.Instance.retinueDrawCard = value;
+    }
+
+    // DRAWCARD
+    public void Handle_DrawCard(C_DrawCardResponse drawCardResponse)
+    {
+        GameData.Instance.drawCardResponse = drawCardResponse;
+    }
+
+    // STOREENTER
+    public void Handle_StoreEnter(C_EnterStoreResponse enterStoreResponse)
+    {
+        GameData.Instance.enterStoreResponse = enterStoreResponse;
+    }
+
+    // TALENT_CREATE
+    public void Handle_Talent_Create(C_TalentCreateResponse talentCreateResponse)
+    {
+        GameData.Instance.talentCreateResponse = talentCreateResponse;
+    }
+
+    // TATLENT_LEVELUP
+    public void Handle_Talent_Levelup(C_TalentLevelUpResponse talentLevelUpResponse)
+    {
+        GameData.Instance.talentLevelUpResponse = talentLevelUpResponse;
+        C_TalentSkill skill = FindTalentSkill(talentLevelUpResponse.tabID, talentLevelUpResponse.id);
+        if (talentLevelUpResponse.result == 0 && skill != null)
+            skill.level = talentLevelUpResponse.level;
+    }
+
+    // TALENT_REMOVE
+    public void Handle_Talent_Remove(C_TalentRemoveResponse talentRemoveResponse)
+    {
+        GameData.Instance.talentRemoveResponse = talentRemoveResponse;
+        if (talentRemoveResponse.result == 0)
+            GameData.Instance.playerInfo.GetTargetTalentSystem(talentRemoveResponse.tabID).talentSkillList.RemoveAll(skill => talentRemoveResponse.idList.Contains(skill.ID));
+    }
+
+    // DIAMOND_CHANGE
+    public void Handle_DiamondChange(int diamand)
+    {
+        GameData.Instance.playerInfo.Diamond = diamand;
+    }
+
+    // ARENATOKEN
+    public void Handle_ArenaTokenChange(int arenaToken)
+    {
+        GameData.Instance.playerInfo.arenaToken = arenaToken;
+    }
+
+    // DAMAGETOKEN
+    public void Handle_DamageTokenChange(int damageToken)
+    {
+        GameData.Instance.playerInfo.damageToken = damageToken;
+    }
+
+    // MYSTERYSTONE_ORIGINAL_CHANGE
+    public void Handle_MysteryStoneNumChange(int mysteryStoneOriginal)
+    {
+        GameData.Instance.playerInfo.mysteryStoneOre = mysteryStoneOriginal;
+    }
+
+    // TALENTLOCK
+    public void Handle_TalentLock(C_TalentLockResponse talentLockResponse)
+    {
+        GameData.Instance.talentLockResponse = talentLockResponse;
+        C_TalentSkill skill = FindTalentSkill(talentLockResponse.tabID, talentLockResponse.id);
+        if (talentLockResponse.result == 0 && skill != null)
+            skill.isLocked = talentLockResponse.locked != 0;
+    }
+
+    // CHANGE_TALENT_TAB
+    public void HandleChangeTalent(int intValue1, int intValue2)
+    {
+        GameData.Instance.changeTalentTab = new C_IntPair(intValue1, intValue2);
+    }
+
+    // TALENT_CHANGE
+    public void HandleTalentChange(long firstTabRemain, long sencondTabRemain, long humanTalent)
+    {
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        player.talent = humanTalent;
+        // The two remains belong to the first and the second talent page, in list order.
+        if (player.talentSystemList.Count > 0)
+            player.talentSystemList[0].remainTalent = firstTabRemain;
+        if (player.talentSystemList.Count > 1)
+            player.talentSystemList[1].remainTalent = sencondTabRemain;
+    }
+
+    // START_ARENA
+    public void Handle_StartArena(C_StartArenaResponse startArenaResponse)
+    {
+        GameData.Instance.startArenaResponse = startArenaResponse;
+        if (startArenaResponse.result != 0)
+            return;
+        if (GameData.Instance.playerInfo.arenaChallengeInfo != null)
+            GameData.Instance.playerInfo.arenaChallengeInfo.battleTimes = startArenaResponse.battleTimes;
+        if (GameData.Instance.playerInfo.arenaInfo != null)
+            GameData.Instance.playerInfo.arenaInfo.rank = startArenaResponse.rank;
+    }
+
+    // REFRESH_SHOP
+    public void Handle_RefreshShop(C_RefreshShopResponse refreshShopResponse)
+    {
+        GameData.Instance.refreshShopResponse = refreshShopResponse;
+    }
+
+    // BUY_TIMES
+    public void Handle_BuyTimesResponse(C_BuyTimesResponse buyTimesResponse)
+    {
+        GameData.Instance.buyTimesResponse = buyTimesResponse;
+        C_ChallengeInfo info = GetChallengeInfo(buyTimesResponse.type);
+        if (buyTimesResponse.result == 0 && info != null)
+        {
+            info.battleTimes = buyTimesResponse.battleTimes;
+            info.buyTimes = buyTimesResponse.buyTimes;
+        }
+    }
+
+    // REFRESH_OPPONENT
+    public void Handle_Refresh_Opponent(C_RefreshOpponentResponse refreshOpponentResponse)
+    {
+        GameData.Instance.refreshOpponentResponse = refreshOpponentResponse;
+        if (refreshOpponentResponse.result == 0 && GameData.Instance.playerInfo.arenaInfo != null)
+        {
+            GameData.Instance.playerInfo.arenaInfo.opponentList = refreshOpponentResponse.opponentInfoList;
+            GameData.Instance.playerInfo.arenaInfo.refreshTimes = refreshOpponentResponse.alreadyRefreshedTimes;
+        }
+    }
+
+    // ARENA_FORMATION_CHANGE
+    public void HandleArenaFormationChangeResponse(C_ArenaFormationChangeResponse arenaFormationChangeResponse)
+    {
+        GameData.Instance.arenaFormationChangeResponse = arenaFormationChangeResponse;
+        if (arenaFormationChangeResponse.result == 0)
+            GameData.Instance.playerInfo.arenaInfo.retinueFormationList = arenaFormationChangeResponse.retinueFormationList;
+    }
+
+    // PEAK_SET_FORMATION
+    public void HandlePeakFormationChangeResponse(C_ArenaFormationChangeResponse arenaFormationChangeResponse)
+    {
+        GameData.Instance.peakFormationChangeResponse = arenaFormationChangeResponse;
+        if (arenaFormationChangeResponse.result == 0)
+            GameData.Instance.playerInfo.peakFormationList = arenaFormationChangeResponse.retinueFormationList;
+    }
+
+    // BUY_STAGEBOSS_TIMES
+    public void HandleBuyStageBossTimesResponse(C_BuyStageBossResponse buyStageBossResponse)
+    {
+        GameData.Instance.buyStageBossTimesResponse = buyStageBossResponse;
+    }
+
+    // TOTALTIMES_RESET
+    public void HandleTotalTimesReset(List<C_ChallengeInfo> challengeInfoList)
+    {
+        for (int i = 0; i < challengeInfoList.Count; i++)
+            SetChallengeInfo(challengeInfoList[i]);
+    }
+
+    // STAGEBOSSTIMES_RESET
+    public void HandleBossTimesReset()
+    {
+        ResetBossTimes(GameData.Instance.playerInfo.bossIroIroInfo);
+    }
+
+    // CURRENT_OPPONENT
+    public void HandleGetCurrentOpponentResponse(C_CurrentOpponentResponse currentOpponentResponse)
+    {
+        GameData.Instance.currentOpponentResponse = currentOpponentResponse;
+    }
+
+    // DIAMONDBUY_COMMODITY
+    public void HandleDiamondBuyCommodityResponse(C_DiamondBuyCommodityResponse diamondBuyCommodityResponse)
+    {
+        GameData.Instance.diamondBuyCommodityResponse = diamondBuyCommodityResponse;
+    }
+
+    // START_GBL
+    public void Handle_Start_GBL(C_EventGoblinStartResponse eventGoblinStartResponse)
+    {
+        GameData.Instance.eventGoblinStartResponse = eventGoblinStartResponse;
+        if (eventGoblinStartResponse.result == 0 && GameData.Instance.playerInfo.goblinChallengeInfo != null)
+            GameData.Instance.playerInfo.goblinChallengeInfo.battleTimes = eventGoblinStartResponse.battleTimes;
+    }
+
+    // END_GBL
+    public void HandleEndGBL(int result, C_Reward reward)
+    {
+        GameData.Instance.endGBLResult = result;
+        GameData.Instance.endGBLReward = reward;
+    }
+
+    // ENTER_DAMAGE
+    public void HandleEnterDamageLadder(C_DamageLadderEnterResponse damageLadderEnterResponse)
+    {
+        GameData.Instance.damageLadderEnterResponse = damageLadderEnterResponse;
+        if (damageLadderEnterResponse.result == 0)
+            GameData.Instance.playerInfo.damageLadderRank = damageLadderEnterResponse.rank;
+    }
+
+    // START_DAMAGE
+    public void HandleStartDamageLadder(C_DamageLadderStartResponse damageLadderStartResponse)
+    {
+        GameData.Instance.damageLadderStartResponse = damageLadderStartResponse;
+        if (damageLadderStartResponse.result == 0 && GameData.Instance.playerInfo.ladderChallengeInfo != null)
+            GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes = damageLadderStartResponse.battleTimes;
+    }
+
+    // END_DAMAGE
+    public void HandleEndDamageLadder(C_DamageLadderEndResponse damageLadderEndResponse)
+    {
+        GameData.Instance.damageLadderEndResponse = damageLadderEndResponse;
+        if (damageLadderEndResponse.result == 0)
+            GameData.Instance.playerInfo.damageLadderRank = damageLadderEndResponse.rank;
+    }
+
+    // RANK_LIST
+    public void HandleRankList(C_RankListResponse rankListResponse)
+    {
+        GameData.Instance.rankListResponse = rankListResponse;
+    }
+
+    // BUY_MONTHCARD
+    public void HandleBuyMonthCard(C_BuyMonthCardResponse buyMonthCardResponse)
+    {
+        GameData.Instance.buyMonthCardResponse = buyMonthCardResponse;
+    }
+
+    // BUY_DIAMOND
+    public void HandleBuyDiamond(C_BuyDiamandResponse buyDiamandResponse)
+    {
+        GameData.Instance.buyDiamandResponse = buyDiamandResponse;
+    }
+
+    // SOUL_CHANGE
+    public void HandleSoulChange(int value)
+    {
+        GameData.Instance.playerInfo.soulPt = value;
+    }
+
+    // VIP_CHANGE
+    public void HandleVIPExpChange(C_VIPExpChange vIPExpChange)
+    {
+        GameData.Instance.playerInfo.vipLevel = vIPExpChange.vipLevel;
+        GameData.Instance.playerInfo.vipExp = vIPExpChange.vipExp;
+    }
+
+    // FIRSTRECHARGE_REWARD
+    public void HandleFirstRechargeReward(C_FirstRechargeReward firstRechargeReward)
+    {
+        GameData.Instance.firstRechargeReward = firstRechargeReward;
+    }
+
+    // PLAYER_ALIVE
+    public void HandlePlayerAliveResponse()
+    {
+        // The reply carries nothing; Handle_SERVER_MSG reports it to GameMain like every other message.
+    }
+
+    // BEGIN_SECRETPLACE_FIGHT
+    public void HandleBeginSecretPlaceFight(C_BeginSecretPlaceFightResponse beginSecretPlaceFightResponse)
+    {
+        GameData.Instance.beginSecretPlaceFightResponse = beginSecretPlaceFightResponse;
+        if (beginSecretPlaceFightResponse.result != 0)
+            return;
+        GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = beginSecretPlaceFightResponse.currentFloor;
+        GameData.Instance.recentFightingSecretPlaceDropItemList = beginSecretPlaceFightResponse.itemList;
+    }
+
+    // END_SECRETPLACE_FIGHT
+    public void HandleEndSecretPlaceFight(C_EndSecretPlaceResponse endSecretPlaceResponse)
+    {
+        GameData.Instance.endSecretPlaceResponse = endSecretPlaceResponse;
+        if (endSecretPlaceResponse.result == 0)
+        {
+            GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = endSecretPlaceResponse.nextFloor;
+            GameData.Instance.playerInfo.secretPlaceInfo.highestFloor = endSecretPlaceResponse.highestFloor;
+        }
+    }
+
+    // RESET_SECRETPLACE
+    public void HandleSecretPlaceResetResponse(C_ResetResponse resetResponse)
+    {
+        GameData.Instance.secretPlaceResetResponse = resetResponse;
+        if (resetResponse.result == 0 && GameData.Instance.playerInfo.secretPlaceChallengeInfo != null)
+            GameData.Instance.playerInfo.secretPlaceChallengeInfo.battleTimes = resetResponse.battleTimes;
+    }
+
+    // BEGIN_AUTO_UP
+    public void HandleStartAutoUpResponse(C_BeginAutoUpResponse beginAutoUpResponse)
+    {
+        GameData.Instance.beginAutoUpResponse = beginAutoUpResponse;
+        if (beginAutoUpResponse.result == 0)
+        {
+            GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = beginAutoUpResponse.nextFloor;
+            GameData.Instance.playerInfo.secretPlaceInfo.highestFloor = beginAutoUpResponse.highestFloor;
+        }
+    }
+
+    // MINER_RESET
+    public void HandleMineReset(int value)
+    {
+        GameData.Instance.mineReset = value;
+    }
+
+    // RANK_CHANGE
+    public void HandleRankChange(C_RankChange rankChange)
+    {
+        GameData.Instance.rankChange = rankChange;
+    }
+
+    // SECRETSTORE_REFRESH
+    public void HandleSecretStoreRefreshResponse(C_SecretStoreRefreshResponse secretStoreRefreshResponse)
+    {
+        GameData.Instance.secretStoreRefreshResponse = secretStoreRefreshResponse;
+    }
+
+    // SECRETSTORE_BUY
+    public void HandleSecretStoreBuyItemRespose(C_SecretStoreBuyItemResponse secretStoreBuyItemResponse)
+    {
+        GameData.Instance.secretStoreBuyItemResponse = secretStoreBuyItemResponse;
+    }
+
+    // MINER_RESPONSE
+    public void Handle_Mine_Response(C_MineResponse mineResponse)
+    {
+        GameData.Instance.mineResponse = mineResponse;
+        if (mineResponse.result == 0 && GameData.Instance.playerInfo.mineInfo != null)
+        {
+            GameData.Instance.playerInfo.mineInfo.mineTimes = mineResponse.mineTimes;
+            GameData.Instance.playerInfo.mineInfo.level = mineResponse.level;
+        }
+    }
+
+    // MINER_MANULRESET
+    public void Handle_Mine_ManulRest(C_ResetMinerResponse resetMinerResponse)
+    {
+        GameData.Instance.resetMinerResponse = resetMinerResponse;
+        if (resetMinerResponse.result == 0 && GameData.Instance.playerInfo.mineChallengeInfo != null)
+            GameData.Instance.playerInfo.mineChallengeInfo.battleTimes = resetMinerResponse.battleTimes;
+    }
+
+    // MELT
+    public void Handle_BlackSmith_Melt(C_MeltResponse meltResponse)
+    {
+        GameData.Instance.meltResponse = meltResponse;
+    }
+
+    // REBIRTH
+    public void Handle_BlackSmith_Rebirth(C_RebirthResponse rebirthResponse)
+    {
+        GameData.Instance.rebirthResponse = rebirthResponse;
+    }
+
+    // RULEMANA_CHANGE
+    public void Handle_RuneEnergyChange(double rulemana)
+    {
+        GameData.Instance.playerInfo.runeMana = rulemana;
+    }
+
+    // HANGUP_BEGIN
+    public void Handle_HangUpBegin(int result, long startTime)
+    {
+        GameData.Instance.hangUpBeginResult = result;
+        if (result == 0 && GameData.Instance.playerInfo.hangUpInfo != null)
+        {
+            GameData.Instance.playerInfo.hangUpInfo.isHangUp = true;
+            GameData.Instance.playerInfo.hangUpInfo.hangUpBeginTime = startTime;
+        }
+    }
+
+    // HANGUP_END
+    public void Handle_HangUpEnd(int result, long currentHangupTime, long endTime)
+    {
+        GameData.Instance.hangUpEndResult = result;
+        if (result == 0 && GameData.Instance.playerInfo.hangUpInfo != null)
+        {
+            GameData.Instance.playerInfo.hangUpInfo.isHangUp = false;
+            GameData.Instance.playerInfo.hangUpInfo.currentHangUpTime = currentHangupTime;
+            GameData.Instance.playerInfo.hangUpInfo.hangUpEndTime = endTime;
+        }
+    }
+
+    // HANGUP_BAGRECEIVE
+    public void Handle_HangUpBagReveive(C_HangUpBagReceive hangUpBagReceive)
+    {
+        GameData.Instance.hangUpBagReceive = hangUpBagReceive;
+    }
+
+    // HANGUP_ITEM_NUM_CHANGE
+    public void Handle_HangUpItemNumChange(C_HangUpItemNumChange hangUpItemNumChange)
+    {
+        GameData.Instance.playerInfo.hangUpPackageItemList.Clear();
+        GameData.Instance.playerInfo.hangUpPackageItemList.AddRange(hangUpItemNumChange.itemList);
+    }
+
+    // HANGUP_GOLD_CHANGE
+    public void Handle_HangUpGoldChange(double value)
+    {
+        GameData.Instance.playerInfo.hangUpGold = value;
+    }
+
+    // HANGUP_EXP_CHANGE
+    public void Handle_HangUpExpChange(double value)
+    {
+        GameData.Instance.playerInfo.hangUpExp = value;
+    }
+
+    // HANGUP_MONSTERNUM_CHANGE
+    public void Handle_HangUpMonsterNumChange(int value)
+    {
+        GameData.Instance.playerInfo.hangUpKilledMonsterNum = value;
+    }
+
+    // FUNCTION_LOCK_CHANGE
+    public void Handle_FunctionLock(C_FunctionUnlock functionUnlock)
+    {
+        for (int i = 0; i < functionUnlock.functionUnlockItemList.Count; i++)
+        {
+            if (functionUnlock.functionUnlockItemList[i].isUnlocked)
+                GameData.Instance.functionUnlock.AddNewFunctionUnlocked(functionUnlock.functionUnlockItemList[i].functionID);
+        }
+    }
+
+    // ACHIEVEMENT_BOSS_GET_REWARD
+    public void HandleAchievementBossGetReward(C_BossAchievementGetRewardResponse bossAchievementGetRewardResponse)
+    {
+        GameData.Instance.bossAchievementGetRewardResponse = bossAchievementGetRewardResponse;
+    }
+
+    // FIX_SOUL
+    public void HandleFixSoulResponse(C_FixSoulResponse fixSoulResponse)
+    {
+        GameData.Instance.fixSoulResponse = fixSoulResponse;
+        C_FixSoulInfo info = GameData.Instance.playerInfo.fixSoulInfo;
+        if (fixSoulResponse.result == 0 && info != null)
+        {
+            info.soulLevel = fixSoulResponse.soulLevel;
+            info.soulPoint = fixSoulResponse.soulPt;
+            info.soulID = fixSoulResponse.soulID;
+        }
+    }
+
+    // REFRESH_BLACKMARKET
+    public void HandleBlackMarketResponse(C_BlackMarketResponse blackMarketResponse)
+    {
+        GameData.Instance.blackMarketResponse = blackMarketResponse;
+        if (blackMarketResponse.result == 0)
+            GameData.Instance.playerInfo.blackMarketInfo = blackMarketResponse.blackMarket;
+    }
+
+    // HIT_POT
+    public void HandleHitPotResponse(C_HitPotResponse hitPotResponse)
+    {
+        GameData.Instance.hitPotResponse = hitPotResponse;
+        if (hitPotResponse.result != 0)
+            return;
+        GameData.Instance.playerInfo.blackMarketInfo = hitPotResponse.blackMarket;
+        GameData.Instance.playerInfo.blackMarketInfo.showPlayerHitID = hitPotResponse.showPlayerHitId;
+        GameData.Instance.playerInfo.blackMarketInfo.npcPotID = hitPotResponse.npcPotID;
+    }
+
+    // CAPTURE_POT
+    public void HandleCapturePotResponse(C_CapturePotResponse capturePotResponse)
+    {
+        GameData.Instance.capturePotResponse = capturePotResponse;
+        if (capturePotResponse.result == 0)
+            GameData.Instance.playerInfo.blackMarketInfo = capturePotResponse.blackMarket;
+    }
+
+    // UPTOOL_LEVEL
+    public void HandleUpToolLevelResponse(C_UpToolLevelResponse upToolLevelResponse)
+    {
+        GameData.Instance.upToolLevelResponse = upToolLevelResponse;
+        C_MysteryCaveInfo cave = GameData.Instance.playerInfo.mysteryCaveInfo;
+        if (upToolLevelResponse.result != 0 || cave == null)
+            return;
+        for (int i = 0; i < cave.toolList.Count; i++)
+        {
+            if (cave.toolList[i].type == upToolLevelResponse.toolType)
+                cave.toolList[i].level = upToolLevelResponse.newToolLevel;
+        }
+    }
+
+    // MYSTERYCAVE
+    public void HandleMysteryCaveResponse(C_MysteryCaveResponse mysteryCaveResponse)
+    {
+        GameData.Instance.mysteryCaveResponse = mysteryCaveResponse;
+        if (mysteryCaveResponse.result == 0 && mysteryCaveResponse.mysteryCaveInfo != null)
+            GameData.Instance.playerInfo.mysteryCaveInfo = mysteryCaveResponse.mysteryCaveInfo;
+    }
+
+    // MYSTERYCAVE_GETITEM
+    public void HandleMysteryCaveGetItemResponse(C_MysteryCaveGetItem mysteryCaveGetItem)
+    {
+        GameData.Instance.mysteryCaveGetItem = mysteryCaveGetItem;
+        C_MysteryCaveInfo cave = GameData.Instance.playerInfo.mysteryCaveInfo;
+        if (mysteryCaveGetItem.result == 0 && cave != null)
+        {
+            cave.turnRemain = mysteryCaveGetItem.turnRemain;
+            cave.dayRemain = mysteryCaveGetItem.dayRemain;
+            cave.advanceExp = mysteryCaveGetItem.advanceExp;
+            cave.curLevel = mysteryCaveGetItem.curLevel;
+        }
+    }
+
+    // OPERATION_MYSTERYSTONE
+    public void HandleOperateMysteryStoneResponse(C_OperationMysteryStoneResponse operationMysteryStoneResponse)
+    {
+        GameData.Instance.operationMysteryStoneResponse = operationMysteryStoneResponse;
+        if (operationMysteryStoneResponse.result != 0)
+            return;
+        SetMysteryStone(operationMysteryStoneResponse.mysteryStoneInfo);
+        GameData.Instance.playerInfo.mysteryStoneOre = operationMysteryStoneResponse.mysteryStoneOreNum;
+    }
+
+    // SUMMON_CAIN
+    public void HandleSummonCainResponse(C_SummonCainResponse summonCainResponse)
+    {
+        GameData.Instance.summonCainResponse = summonCainResponse;
+        if (summonCainResponse.result == 0)
+            GameData.Instance.playerInfo.gambleStoneMasterInfoList = summonCainResponse.gambleStoneMasterInfoList;
+    }
+
+    // GAMBLE_STONE
+    public void HandleGambleStoneResponse(C_GambleStoneResponse gambleStoneResponse)
+    {
+        GameData.Instance.gambleStoneResponse = gambleStoneResponse;
+    }
+
+    // COMPOSE_STONE
+    public void HandleGambleStoneRefineResponse(C_GambleStoneRefineResponse gambleStoneRefineResponse)
+    {
+        GameData.Instance.gambleStoneRefineResponse = gambleStoneRefineResponse;
+        if (gambleStoneRefineResponse.result != 0)
+            return;
+        for (int i = 0; i < gambleStoneRefineResponse.msInfos.Count; i++)
+            SetMysteryStone(gambleStoneRefineResponse.msInfos[i]);
+    }
+
+    // GUILD_STATUS
+    public void HandleGuildStatus(List<int> values)
+    {
+        GameData.Instance.guildStatus = values;
+    }
+
+    // FUNCTION_LOCK
+    public void HandleServerFunctionLock(List<int> values)
+    {
+        GameData.Instance.functionUnlock.extraServerForbiddenFunctionList.Clear();
+        GameData.Instance.functionUnlock.extraServerForbiddenFunctionList.AddRange(values);
+    }
+
+    // FUNCTION_VERSION
+    public void Handle_FunctionVersion(int value)
+    {
+        FunctionVersionManager.Instance.FunctionVersion = value;
+    }
+
+    // ACTIVITY_DIAL_INFO
+    public void HandleActivityDialInfo(C_ActivityDialInfo activityDialInfo)
+    {
+        GameData.Instance.activityDialInfo = activityDialInfo;
+    }
+
+    // ACTIVITY_DIAL_UPDATE
+    public void HandleActivityLuckyInfoChange(int curTotalNum, int nextNeedTotalNum, List<DialLuckyInfoProto> luckyInfo)
+    {
+        GameData.Instance.dialLuckyInfo = luckyInfo;
+        if (GameData.Instance.activityDialInfo != null)
+        {
+            GameData.Instance.activityDialInfo.curTotalNum = curTotalNum;
+            GameData.Instance.activityDialInfo.nextNeedTotalNum = nextNeedTotalNum;
+        }
+    }
+
+    // ACTIVITY_RECHARGE_COUNT_CHANGE
+    public void HandleActivityDial_ServerRechargeNumChange(int value)
+    {
+        GameData.Instance.dialServerRechargeNum = value;
+    }
+
+    // ACTIVITY_REMAINS
+    public void HandleActivityDial_PlayerRemainsDrawTimesChange(int value)
+    {
+        GameData.Instance.dialRemainDrawTimes = value;
+    }
+
+    // ACTIVITY_DRAW
+    public void HandleActivityDial_DrawResult(C_DialGetRewardResult dialGetRewardResult)
+    {
+        GameData.Instance.dialGetRewardResult = dialGetRewardResult;
+    }
+
+    // ACTIVITY_CONTRACT_QUERRY
+    public void HandleActivityContractQuery(int result, C_ActivityContractInfo activityContractInfo)
+    {
+        GameData.Instance.activityContractResult = result;
+        if (result == 0)
+            GameData.Instance.activityContractInfo = activityContractInfo;
+    }
+
+    // ACTIVITY_CONTRACT_APPROVE
+    public void HandleActivityContractApprove(int result, C_ActivityContractInfo activityContractInfo)
+    {
+        GameData.Instance.activityContractResult = result;
+        if (result == 0)
+            GameData.Instance.activityContractInfo = activityContractInfo;
+    }
+
+    // ACTIVITY_CONTRACT_CANCEL
+    public void HandleActivityContractCancel(int result, C_ActivityContractInfo activityContractInfo)
+    {
+        GameData.Instance.activityContractResult = result;
+        if (result == 0)
+            GameData.Instance.activityContractInfo = activityContractInfo;
+    }
+
+    // ACTIVITY_CONTRACTINFO_CHANGE
+    public void HandleActivityContractInfoChange(C_ContractPlayerInfo contractPlayerInfo)
+    {
+        GameData.Instance.contractPlayerInfo = contractPlayerInfo;
+    }
+
+    // ACITIVITY_CONTRACT_INFO
+    public void HandleActivityContractInfo(C_ActivityContractInfo activityContractInfo)
+    {
+        GameData.Instance.activityContractInfo = activityContractInfo;
+    }
+
+    // ACTIVITY_SIGN_APPLY
+    public void HandleActivityContractSignApply(int value)
+    {
+        GameData.Instance.activityContractSignApply = value;
+    }
+
+    // ENTER_BACKYARDMINE
+    public void HandleEnterBackYardMine(C_BackYardMineInfo backYardMineInfo)
+    {
+        GameData.Instance.backYardMineInfo = backYardMineInfo;
+    }
+
+    // UPGRADE_BACKYARDMINE
+    public void HandleUpgradeBackYardResponse(C_BackYardMineUpgradeResponse backYardMineUpgradeResponse)
+    {
+        GameData.Instance.backYardMineUpgradeResponse = backYardMineUpgradeResponse;
+    }
+
+    // SHOW_BACKYARDMINE_REWARD
+    public void HandleShowBackYardReward(C_BackYardMineShowRewardResponse backYardMineShowRewardResponse)
+    {
+        GameData.Instance.backYardMineShowRewardResponse = backYardMineShowRewardResponse;
+    }
+
+    // GET_BACKYARDMINE_REWARD
+    public void HandleGetBackYardReward(C_BackYardMineGetRewardResponse backYardMineGetRewardResponse)
+    {
+        GameData.Instance.backYardMineGetRewardResponse = backYardMineGetRewardResponse;
+    }
+
+    // ENTER_CLIFFMOUNTAIN
+    public void HandleEnterCliffMountainInfo(C_CliffMountainInfo cliffMountainInfo)
+    {
+        GameData.Instance.cliffMountainInfo = cliffMountainInfo;
+    }
+
+    // OPEN_CLIFFMOUNTAIN
+    public void HandleOpenCliffMountainResponse(int result, C_CliffMountainInfo info)
+    {
+        GameData.Instance.openCliffMountainResult = result;
+        if (result == 0)
+            GameData.Instance.cliffMountainInfo = info;
+    }
+
+    // ROB_CLIFFMOUNTAIN
+    public void HandleRobCliffMountainResponse(C_RobMineResponse robMineResponse)
+    {
+        GameData.Instance.robMineResponse = robMineResponse;
+    }
+
+    // TAKEorGIVEUP_CLIFFMOUNTAIN
+    public void HandleTakeOrGiveUpCliffMountain(C_TakeOrGiveUpMineResponse takeOrGiveUpMineResponse)
+    {
+        GameData.Instance.takeOrGiveUpMineResponse = takeOrGiveUpMineResponse;
+    }
+
+    // SHOW_CLIFFMOUNTAIN_REWARD
+    public void HandleShowCliffMountainReward(C_CliffMountainShowReward cliffMountainShowReward)
+    {
+        GameData.Instance.cliffMountainShowReward = cliffMountainShowReward;
+    }
+
+    // GET_CLIFFMOUNTAIN_REWARD
+    public void HandleGetCliffMountainReward(C_CliffMountainGetReward cliffMountainGetReward)
+    {
+        GameData.Instance.cliffMountainGetReward = cliffMountainGetReward;
+    }
+
+    // REFREASH_CLIFFMOUNTAIN
+    public void HandleRefreshCliffMountainResponse(C_RefreshCliffMountainResponse refreshCliffMountainResponse)
+    {
+        GameData.Instance.refreshCliffMountainResponse = refreshCliffMountainResponse;
+    }
+
+    // CLIFFMOUNTAIN_INFO_CHANGE
+    public void HandleCliffMountainInfoChange(C_CliffMountainInfo cliffMountainInfo)
+    {
+        GameData.Instance.cliffMountainInfo = cliffMountainInfo;
+    }
+
+    // ENTER_ALCHEMY
+    public void HandleEnterAlchemy(C_AlchemyInfo alchemyInfo)
+    {
+        GameData.Instance.alchemyInfo = alchemyInfo;
+    }
+
+    // ALCHEMY
+    public void HandleAlchemy(C_AlchemyResponse alchemyResponse)
+    {
+        GameData.Instance.alchemyResponse = alchemyResponse;
+    }
+
+    // ALCHEMY_BREAK
+    public void HandleAlchemyBreak(C_AlchemyBreakResponse alchemyBreakResponse)
+    {
+        GameData.Instance.alchemyBreakResponse = alchemyBreakResponse;
+    }
+
+    // ALCHEMY_REFRESH
+    public void HandleAlchemyRefresh(int result, C_AlchemyInfo alchemyInfo)
+    {
+        GameData.Instance.alchemyRefreshResult = result;
+        if (result == 0)
+            GameData.Instance.alchemyInfo = alchemyInfo;
+    }
+
+    // ACTIVITY_NEWCUBE_INFO
+    public void HandleActivityNewCubeInfo(C_ActivityNewCubeInfo activityNewCubeInfo)
+    {
+        GameData.Instance.activityNewCubeInfo = activityNewCubeInfo;
+    }
+
+    // ACTIVITY_NEWCUBE_DRAW
+    public void HandleActivityNewCubeDraw(C_ActivityNewCubeDrawResponse activityNewCubeDrawResponse)
+    {
+        GameData.Instance.activityNewCubeDrawResponse = activityNewCubeDrawResponse;
+    }
+
+    // ACTIVITY_ONCERECHARGE_INFO
+    public void HandelActivityOnceRechargeInfo(C_ActivitySingleChargeInfo activitySingleChargeInfo)
+    {
+        GameData.Instance.activitySingleChargeInfo = activitySingleChargeInfo;
+    }
+
+    // ACTIVITY_ONCERECHARGE_GETREWARD
+    public void HandleActvitiyOnceRechargeGetReward(C_ActivitySingleChargeGetRewardResponse activitySingleChargeGetRewardResponse)
+    {
+        GameData.Instance.activitySingleChargeGetRewardResponse = activitySingleChargeGetRewardResponse;
+    }
+
+    // PLANES_ENTER
+    public void HandlePlanesEnter(C_PlanesVote planesVote)
+    {
+        GameData.Instance.planesVote = planesVote;
+    }
+
+    // PLANES_VOTE
+    public void HandlePlanesVote(C_PlanesVote planesVote)
+    {
+        GameData.Instance.planesVote = planesVote;
+    }
+
+    // PLANES_REFRESH_VOTE
+    public void HandlePlanesRefreshVote(C_PlanesVote planesVote)
+    {
+        GameData.Instance.planesVote = planesVote;
+    }
+
+    // BELIEF_INFO
+    public void HandleBeliefInfo(C_BeliefInfo beliefInfo)
+    {
+        GameData.Instance.playerInfo.beliefInfo = beliefInfo;
+    }
+
+    // BELIEF_GO
+    public void HandleBeliefGoResponse(C_BeliefGoResult beliefGoResult)
+    {
+        GameData.Instance.beliefGoResult = beliefGoResult;
+        C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
+        if (beliefGoResult.result == 0 && belief != null)
+        {
+            belief.currentBlockIndex = beliefGoResult.currentIndex;
+            belief.beliefPoint = beliefGoResult.beliefPoint;
+            belief.beliefThisRound = beliefGoResult.beliefThisRound;
+            belief.diceNum = beliefGoResult.diceNum;
+        }
+    }
+
+    // BELIEF_BUILD
+    public void HandleBeliefBuildResponse(C_BeliefUpgradeStructureResponse beliefUpgradeStructureResponse)
+    {
+        GameData.Instance.beliefUpgradeStructureResponse = beliefUpgradeStructureResponse;
+        if (beliefUpgradeStructureResponse.result == 0 && GameData.Instance.playerInfo.beliefInfo != null)
+            GameData.Instance.playerInfo.beliefInfo.beliefThisRound = beliefUpgradeStructureResponse.beliefThisRound;
+    }
+
+    // BELIEF_FIGHT_END
+    public void HandleBeliefFightEndResponse(C_BeliefFightEndResponse beliefFightEndResponse)
+    {
+        GameData.Instance.beliefFightEndResponse = beliefFightEndResponse;
+    }
+
+    // BELIEF_BELIEFVALUE_CHANGE
+    public void HandleBeliefValue_Change(int value)
+    {
+        if (GameData.Instance.playerInfo.beliefInfo != null)
+            GameData.Instance.playerInfo.beliefInfo.beliefPoint = value;
+    }
+
+    // BELIEF_BUY_DICE
+    public void HandleBuyDiceResponse(int result, int buyDiceNumToday, int buyMobileDiceNumToday, int diceNum)
+    {
+        GameData.Instance.buyDiceResult = result;
+        C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
+        if (result == 0 && belief != null)
+        {
+            belief.buyDiceTimes = buyDiceNumToday;
+            belief.buyControlledDiceTimes = buyMobileDiceNumToday;
+            belief.diceNum = diceNum;
+        }
+    }
+
+    // BELIEF_TRAVEL
+    public void HandleBeliefTravelResponse(C_BeliefTravelResult beliefTravelResult)
+    {
+        GameData.Instance.beliefTravelResult = beliefTravelResult;
+    }
+
+    // GODHOOD_SET
+    public void HandleGodHoodSetResponse(C_GodHoodSetResponse godHoodSetResponse)
+    {
+        GameData.Instance.godHoodSetResponse = godHoodSetResponse;
+    }
+
+    // GODHOOD_REFRESH
+    public void HandleGodHoodRefreshResponse(C_GodHoodRefreshReponse godHoodRefreshReponse)
+    {
+        GameData.Instance.godHoodRefreshReponse = godHoodRefreshReponse;
+    }
+
+    // GODHOOD_REFRESH_CONFIRM
+    public void HandleGodHoodRefreshConfirmResponse(C_GodHoodRefreshConfirmResponse godHoodRefreshConfirmResponse)
+    {
+        GameData.Instance.godHoodRefreshConfirmResponse = godHoodRefreshConfirmResponse;
+    }
+
+    // GODHOOD_CHANGE
+    public void HandleGodHoodChange(C_GodHoodsInfo godHoodsInfo)
+    {
+        C_Retinue retinue = FindRetinue(godHoodsInfo.retinueID);
+        if (retinue != null)
+            retinue.godHoodsInfo = godHoodsInfo;
+    }
+
+    // ONEKEY_ITEMS_CHANGE
+    public void HandleOneKeyItemNumChange(int result, List<C_IntPair> intPairList)
+    {
+        GameData.Instance.oneKeyItemsChangeResult = result;
+        GameData.Instance.oneKeyItemsChange = intPairList;
+    }
+
+    // ACTIVITY_GET_RANK_INFO
+    public void HandleActivityGetRankInfo(C_ActivityGetRankInfo activityGetRankInfo)
+    {
+        GameData.Instance.activityGetRankInfo = activityGetRankInfo;
+    }
+
+    // SOUL_CONVERT
+    public void HandleSoulConvertResponse(int result, int sourceSoulId, int sourceFregmentNum, int targetSoulId, int targetFregmentNum, int convertNum)
+    {
+        GameData.Instance.soulConvertResult = result;
+        GameData.Instance.soulConvertSource = new C_IntPair(sourceSoulId, sourceFregmentNum);
+        GameData.Instance.soulConvertTarget = new C_IntPair(targetSoulId, targetFregmentNum);
+        GameData.Instance.soulConvertNum = convertNum;
+    }
+
+    // RESET_GREATESP
+    public void HandleResetGrandSecretResponse(C_ResetGreatSPResponse resetGreatSPResponse)
+    {
+        GameData.Instance.resetGreatSPResponse = resetGreatSPResponse;
+        if (resetGreatSPResponse.result != 0)
+            return;
+        GameData.Instance.playerInfo.grandSecretInfo = resetGreatSPResponse.grandSecretInfo;
+        if (GameData.Instance.playerInfo.grandSecretChallengeInfo != null)
+            GameData.Instance.playerInfo.grandSecretChallengeInfo.battleTimes = resetGreatSPResponse.battleTimes;
+    }
+
+    // BATTLE_GREATESP
+    public void HandleBattleGreateSPResponse(C_BattleGreatSPResponse battleGreatSPResponse)
+    {
+        GameData.Instance.battleGreatSPResponse = battleGreatSPResponse;
+        if (battleGreatSPResponse.result == 0)
+            GameData.Instance.playerInfo.grandSecretInfo = battleGreatSPResponse.grandSecretInfo;
+    }
+
+    // GSP_FORMATION_CHANGE
+    public void HandleGSPFormationChange(C_GrandSecretFormationChangeResponse grandSecretFormationChangeResponse)
+    {
+        GameData.Instance.grandSecretFormationChangeResponse = grandSecretFormationChangeResponse;
+        if (grandSecretFormationChangeResponse.result == 0 && GameData.Instance.playerInfo.grandSecretInfo != null)
+            GameData.Instance.playerInfo.grandSecretInfo.retinueFormationList = grandSecretFormationChangeResponse.retinueFormationList;
+    }
+
+    // GSP_AUTOUP
+    public void HandleGSPAutoUp(C_GrandSecretPlaceAutoUpResponse grandSecretPlaceAutoUpResponse)
+    {
+        GameData.Instance.grandSecretPlaceAutoUpResponse = grandSecretPlaceAutoUpResponse;
+        if (grandSecretPlaceAutoUpResponse.result == 0)
+            GameData.Instance.playerInfo.grandSecretInfo = grandSecretPlaceAutoUpResponse.greateInfo;
+    }
+
+    // MYSTERYSTONE_CHANGE
+    public void HandleMysterStoneNumChange(C_MysteryStoneInfo mysteryStoneInfo)
+    {
+        SetMysteryStone(mysteryStoneInfo);
+    }
+
+    // ONKEY_APRAT
+    public void HandleMysteryStoneOneKeyApart(C_MysteryStoneOneBtnApartResultResponse mysteryStoneOneBtnApartResultResponse)
+    {
+        GameData.Instance.mysteryStoneOneBtnApartResultResponse = mysteryStoneOneBtnApartResultResponse;
+        if (mysteryStoneOneBtnApartResultResponse.result != 0)
+            return;
+        for (int i = 0; i < mysteryStoneOneBtnApartResultResponse.changeInfoList.Count; i++)
+            SetMysteryStone(mysteryStoneOneBtnApartResultResponse.changeInfoList[i]);
+        GameData.Instance.playerInfo.mysteryStoneOre = mysteryStoneOneBtnApartResultResponse.mysteryStoneOreNum;
+    }
+
+    // REFRESH_WANTEDLIST
+    public void Handle_RefreshWantedList(C_RefreshWanted refreshWanted)
+    {
+        GameData.Instance.refreshWanted = refreshWanted;
+    }
+
+    // BEGIN_WANTEDBOSS
+    public void Handle_BeginWantedBoss(C_WantedBattleBegin wantedBattleBegin)
+    {
+        GameData.Instance.wantedBattleBegin = wantedBattleBegin;
+    }
+
+    // END_WANTEDBOSS
+    public void Handle_EndWantedBoss(C_WantedBattleEnd wantedBattleEnd)
+    {
+        GameData.Instance.wantedBattleEnd = wantedBattleEnd;
+    }
+
+    // SHAREWANTED
+    public void Handle_ShareWanted(int result)
+    {
+        GameData.Instance.shareWantedResult = result;
+    }
+
+    // BOSSOPERATE
+    public void Handle_BossOpreate(C_BossOperate bossOperate)
+    {
+        GameData.Instance.bossOperate = bossOperate;
+    }
+
+    // BOSSINFO_CHANGE
+    public void Handle_BossInfoChange(C_BossListChange bossListChange)
+    {
+        GameData.Instance.bossListChange = bossListChange;
+    }
+
+    // WANTED_DAMAGEREWARD
+    public void Handle_WantedDamageReward(C_WantedDamageReward wantedDamageReward)
+    {
+        GameData.Instance.wantedDamageReward = wantedDamageReward;
+    }
+
+    // WANTED_CHALLENGETIMES
+    public void Handle_WantedChallengeTimes(int challengeTimes)
+    {
+        if (GameData.Instance.playerInfo.wantedInfo != null)
+            GameData.Instance.playerInfo.wantedInfo.diamondTimes = challengeTimes;
+    }
+
+    // STORE_REFRESH_ALERT
+    public void Handle_StoreRefreshAlert(bool refreshArenaShop, bool refreshSecretShop, bool refreshDamageShop, bool refreshDeathShop, bool refreshRelicShop)
+    {
+        GameData.Instance.arenaShopRefreshAlert = refreshArenaShop;
+        GameData.Instance.secretShopRefreshAlert = refreshSecretShop;
+        GameData.Instance.damageShopRefreshAlert = refreshDamageShop;
+        GameData.Instance.deathShopRefreshAlert = refreshDeathShop;
+        // The relic shop offers its free refresh while this flag is up; the shop clears it when used.
+        GameData.Instance.relicFreeRefresh = refreshRelicShop;
+    }
+
+    // ZERO_OCLOCK_REFRESH
+    public void Handle_Zero0ClockRefresh(C_ZeroClockRefreshResponse zeroClockRefreshResponse)
+    {
+        GameData.Instance.zeroClockRefreshResponse = zeroClockRefreshResponse;
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        if (player.mysteryCaveInfo != null)
+        {
+            player.mysteryCaveInfo.advanceExp = zeroClockRefreshResponse.mysteryCaveAdvanceExp;
+            player.mysteryCaveInfo.curLevel = zeroClockRefreshResponse.mysteryCaveCurLevel;
+            player.mysteryCaveInfo.dayRemain = zeroClockRefreshResponse.mysteryCaveDayRemain;
+            player.mysteryCaveInfo.turnRemain = zeroClockRefreshResponse.mysteryCaveTurnRemain;
+            player.mysteryCaveInfo.toolList = zeroClockRefreshResponse.mysteryCaveTool;
+        }
+        if (player.blackMarketInfo != null)
+        {
+            player.blackMarketInfo.captureNum = zeroClockRefreshResponse.blackMarketCaptureNum;
+            player.blackMarketInfo.hitNum = zeroClockRefreshResponse.blackMarketHitNum;
+            player.blackMarketInfo.refreshNum = zeroClockRefreshResponse.blackMarketRefreshNum;
+        }
+        if (player.grandSecretChallengeInfo != null)
+            player.grandSecretChallengeInfo.battleTimes = zeroClockRefreshResponse.greateSecretPlaceBattleTimes;
+        if (player.wantedInfo != null)
+        {
+            player.wantedInfo.alreadyGotList = zeroClockRefreshResponse.wantedAlreadyGot;
+            player.wantedInfo.diamondTimes = zeroClockRefreshResponse.wantedChallengeTimes;
+            player.wantedInfo.killNum = zeroClockRefreshResponse.wantedBossKillNum;
+        }
+        player.buyWishTimes = zeroClockRefreshResponse.wishTimes;
+    }
+
+    // WEEKLYGIFT
+    public void HandleWeeklyGiftClaimRewardResponse(C_WeeklyGiftResponse weeklyGiftResponse)
+    {
+        GameData.Instance.weeklyGiftResponse = weeklyGiftResponse;
+    }
+
+    // WEEKLYGIFT_SHOW
+    public void HandleWeeklyGiftInfo(C_WeeklyGift weeklyGift)
+    {
+        GameData.Instance.weeklyGift = weeklyGift;
+    }
+
+    // DAILYGIFT
+    public void HanldeDailyGiftClaimRewardResponse(C_DailyGiftResponse dailyGiftResponse)
+    {
+        GameData.Instance.dailyGiftResponse = dailyGiftResponse;
+    }
+
+    // DAILYGIFT_SHOW
+    public void HandleDailyGiftInfo(C_DailyGift dailyGift)
+    {
+        GameData.Instance.dailyGift = dailyGift;
+    }
+
+    // ONCEGIFT
+    public void HandleOnceGiftClaimRewardResponse(C_OnceGiftResponse onceGiftResponse)
+    {
+        GameData.Instance.onceGiftResponse = onceGiftResponse;
+    }
+
+    // ONCEGIFT_SHOW
+    public void HandleOnceGiftInfo(C_OnceGift onceGift)
+    {
+        GameData.Instance.onceGift = onceGift;
+    }
+
+    // GUILDBOSS_BEGIN
+    public void HandleGuildBossBegin(C_GuildBossBegin guildBossBegin)
+    {
+        GameData.Instance.guildBossBegin = guildBossBegin;
+        if (guildBossBegin.result == 0)
+            GameData.Instance.unionBossInfo = guildBossBegin.bossInfo;
+    }
+
+    // GUILDBOSS_END
+    public void HandleGuildBossEnd(C_GuildBossEnd guildBossEnd)
+    {
+        GameData.Instance.guildBossEnd = guildBossEnd;
+        if (guildBossEnd.result == 0 && GameData.Instance.playerInfo.unionInfo != null)
+            GameData.Instance.playerInfo.unionInfo.bossChallengeTimes = guildBossEnd.challengeTimes;
+    }
+
+    // GUILDBOSS_REWARDINFO
+    public void HandleGuildBossRewardInfo(C_GuildBossRewardInfo guildBossRewardInfo)
+    {
+        GameData.Instance.guildBossRewardInfo = guildBossRewardInfo;
+    }
+
+    // UNION_BOSS_GETREWARD
+    public void HandleGuildBossGetReward(C_GuildBossGetRewardResponse guildBossGetRewardResponse)
+    {
+        GameData.Instance.guildBossGetRewardResponse = guildBossGetRewardResponse;
+    }
+
+    // WEAPONENCHANT_REFRESH
+    public void HandleWeaponEnchantRefresh(C_WeaponEnchantRefresh weaponEnchantRefresh)
+    {
+        GameData.Instance.weaponEnchantRefresh = weaponEnchantRefresh;
+        C_Weapon weapon = FindWeapon(weaponEnchantRefresh.weaponID);
+        if (weaponEnchantRefresh.result != 0 || weapon == null || weaponEnchantRefresh.enchantInfo == null)
+            return;
+        // An enchant's ID is its slot number.
+        int index = weapon.enchantInfoList.FindIndex(e => e != null && e.ID == weaponEnchantRefresh.enchantInfo.ID);
+        if (index >= 0)
+            weapon.enchantInfoList[index] = weaponEnchantRefresh.enchantInfo;
+        else
+            weapon.enchantInfoList.Add(weaponEnchantRefresh.enchantInfo);
+    }
+
+    // WEAPONENCHANT_CHANGE
+    public void HandleWeaponEnchantTempChange(C_WeaponEnchantChange weaponEnchantChange)
+    {
+        GameData.Instance.playerInfo.tempWeaponEnchant = weaponEnchantChange;
+    }
+
+    // WEAPONENCHANT_ALLREFRESH
+    public void HandleWeaponEnchantAllRefresh(C_WeaponEnchantRefreshAll weaponEnchantRefreshAll)
+    {
+        GameData.Instance.weaponEnchantRefreshAll = weaponEnchantRefreshAll;
+        C_Weapon weapon = FindWeapon(weaponEnchantRefreshAll.weaponId);
+        if (weaponEnchantRefreshAll.result == 0 && weapon != null)
+            weapon.enchantInfoList = weaponEnchantRefreshAll.enchantInfoList;
+    }
+
+    // JL_CREATE_ORDER
+    public void HandleJLCreateOrderResponse(int intValue, string stringValue)
+    {
+        GameData.Instance.jlOrderResult = intValue;
+        GameData.Instance.jlOrderID = stringValue;
+    }
+
+    // MZ_CREATE_ORDER
+    public void HandleMZCreateOrderResponse(string value)
+    {
+        // The server signs the order cached by ChannelMZ.RegisterPurchasePara.
+        GameData.Instance.mzOrderSign = value;
+        ChannelMZ.PurchaseGoods(value);
+    }
+
+    // VIVO_CREATE_ORDER
+    public void HandleVIVOCreateOrderResponse(string stringValue1, string stringValue2)
+    {
+        GameData.Instance.vivoOrder = new C_StringString { stringValue1 = stringValue1, stringValue2 = stringValue2 };
+    }
+
+    // JZ_CREATE_ORDER
+    public void handleJZCreateOrderResponse(string value)
+    {
+        GameData.Instance.jzOrderSign = value;
+        ChannelJZ.PurchaseGoods(value);
+    }
+
+    // NUBIA_CREATE_ORDER
+    public void HandleNubiaCreateOrderResponse(string value)
+    {
+        GameData.Instance.nubiaOrder = value;
+    }
+
+    // GODWEAPON_AWAKEN
+    public void Handle_WEAPON_AWAKE(C_WeaponChange weaponChange)
+    {
+        GameData.Instance.weaponAwake = weaponChange;
+        ApplyWeaponChange(weaponChange);
+        C_Weapon weapon = FindWeapon(weaponChange.weaponID);
+        if (weaponChange.result == 0 && weapon != null)
+            weapon.awakeLevel = weaponChange.weaponAwakeLevel;
+    }
+
+    // RETINUE_AWAKEN
+    public void Handle_Retinue_Awake(C_RetinueChange retinueChange)
+    {
+        GameData.Instance.retinueAwake = retinueChange;
+        ApplyRetinueChange(retinueChange);
+        C_Retinue retinue = FindRetinue(retinueChange.id);
+        if (retinueChange.result == 0 && retinue != null)
+            retinue.awakeLevel = retinueChange.retinueAwakeLevel;
+    }
+
+    // UNION_ENTERSHOP
+    public void HandleUnionGuildShop(C_GuildShop guildShop)
+    {
+        GameData.Instance.guildShop = guildShop;
+    }
+
+    // UNION_BUYITEM
+    public void HandleUnionGuildShopBuy(C_GuildShopBuyResponse guildShopBuyResponse)
+    {
+        GameData.Instance.guildShopBuyResponse = guildShopBuyResponse;
+    }
+
+    // SetHangUpTalentPage
+    public void HandleSetHangUpTalentPageResult(int intValue1, int intValue2)
+    {
+        GameData.Instance.setHangUpTalentPage = new C_IntPair(intValue1, intValue2);
+    }
+
+    // WEAPON_EQUIP_EXTRA
+    public void HandleWeaponEquipExtraResult(C_WeaponEquipExtraResponse extraResponse)
+    {
+        GameData.Instance.weaponEquipExtraResponse = extraResponse;
+    }
+
+    // WEAPON_UNEQUIP_EXTRA
+    public void HandleWeaponUnEquipExtraResult(C_WeaponEquipExtraResponse extraResponse)
+    {
+        GameData.Instance.weaponUnEquipExtraResponse = extraResponse;
+    }
+
+    // WEAPON_EXTRA_INIT
+    public void HandleExtraWeaponInit(int value)
+    {
+        GameData.Instance.extraWeaponInit = value;
+    }
+
+    // UNION_INFO_CHANGE
+    public void HandleUnionInfoChange(C_UnionInfoChange unionInfoChange)
+    {
+        GameData.Instance.unionInfoChange = unionInfoChange;
+    }
+
+    // UNION_LIST
+    public void HandleUnionList(C_UnionListResponse unionListResponse)
+    {
+        GameData.Instance.unionListResponse = unionListResponse;
+    }
+
+    // UNION_DETAIL
+    public void HandleUnionDetail(C_UnionDetailResponse unionDetailResponse)
+    {
+        GameData.Instance.unionDetailResponse = unionDetailResponse;
+    }
+
+    // UNION_LOG
+    public void HandleUnionMessage(C_UnionMessageResponse unionMessageResponse)
+    {
+        GameData.Instance.unionMessageResponse = unionMessageResponse;
+    }
+
+    // UNION_MEMBER_CHANGE
+    public void HandleUnionMemberChange(int id, int type, int action)
+    {
+        GameData.Instance.unionMemberChangeID = id;
+        GameData.Instance.unionMemberChangeType = type;
+        GameData.Instance.unionMemberChangeAction = action;
+    }
+
+    // UNION_EXP_CHANGE
+    public void HandleUnionExpChange(C_UnionExpChange unionExpChange)
+    {
+        GameData.Instance.unionExpChange = unionExpChange;
+    }
+
+    // UNION_CREATE
+    public void HandleUnionCreateResponse(C_UnionCreateResponse unionCreateResponse)
+    {
+        GameData.Instance.unionCreateResponse = unionCreateResponse;
+        if (unionCreateResponse.result != 0)
+            return;
+        if (GameData.Instance.playerInfo.unionInfo == null)
+            GameData.Instance.playerInfo.unionInfo = new C_UnionInfo();
+        GameData.Instance.playerInfo.unionInfo.unionID = unionCreateResponse.id;
+    }
+
+    // UNION_SEARCH
+    public void HandleUnionSearchResponse(C_UnionSearchResponse unionSearchResponse)
+    {
+        GameData.Instance.unionSearchResponse = unionSearchResponse;
+    }
+
+    // UNION_APPLY
+    public void HandleUnionApply(C_UnionApplyResponse unionApplyResponse)
+    {
+        GameData.Instance.unionApplyResponse = unionApplyResponse;
+    }
+
+    // UNION_APPLY_REQUEST
+    public void HandleUnionApplyRequest(C_UnionMemeber unionMemeber, int action)
+    {
+        GameData.Instance.unionApplyRequestMember = unionMemeber;
+        GameData.Instance.unionApplyRequestAction = action;
+    }
+
+    // UNION_APPLY_PROCESS
+    public void HandleUnionApplyProcess(C_UnionApplyProcessResponse unionApplyProcessResponse, bool isChairman)
+    {
+        if (isChairman)
+            GameData.Instance.unionApplyProcessChairmanResponse = unionApplyProcessResponse;
+        else
+            GameData.Instance.unionApplyProcessResponse = unionApplyProcessResponse;
+    }
+
+    // UNION_KICK_MEMBER
+    public void HandleUnionKickMember(int intValue1, int intValue2)
+    {
+        GameData.Instance.unionKickMember = new C_IntPair(intValue1, intValue2);
+    }
+
+    // UNION_KICK_MEMBER_INFORM
+    public void HandleUnionKickMemberInform(int value)
+    {
+        GameData.Instance.unionKickMemberInform = value;
+    }
+
+    // UNION_RETIRE
+    public void HandleUnionRetire(int value)
+    {
+        GameData.Instance.unionRetire = value;
+    }
+
+    // UNION_DONATE
+    public void HandleUnionDonateResponse(C_UnionDonateResponse unionDonateResponse)
+    {
+        GameData.Instance.unionDonateResponse = unionDonateResponse;
+    }
+
+    // UNION_DONATE_GETREWARD
+    public void HandleUnionDonateGetRewardResponse(C_UnionDonateGetRewardResponse unionDonateGetRewardResponse)
+    {
+        GameData.Instance.unionDonateGetRewardResponse = unionDonateGetRewardResponse;
+    }
+
+    // UNION_DONATE_INFO
+    public void HandleUnionDonateGetInfo(C_UnionDonateInfoResponse unionDonateInfoResponse)
+    {
+        GameData.Instance.unionDonateInfoResponse = unionDonateInfoResponse;
+    }
+
+    // UNION_BOSS_INFO
+    public void HandleUnionBossGetInfo(C_UnionBossList unionBossList)
+    {
+        GameData.Instance.unionBossList = unionBossList;
+        if (GameData.Instance.playerInfo.unionInfo != null)
+            GameData.Instance.playerInfo.unionInfo.bossChallengeTimes = unionBossList.challengeTimes;
+    }
+
+    // UNION_BOSS_SET_TARGET
+    public void HandleUnionBossSetTarget(C_UnionBossSetTargetResponse unionBossSetTargetResponse)
+    {
+        GameData.Instance.unionBossSetTargetResponse = unionBossSetTargetResponse;
+    }
+
+    // UNION_MEMBER_QUIT
+    public void HandleUnionQuit(C_UnionMemberQuitResponse unionMemberQuitResponse)
+    {
+        GameData.Instance.unionMemberQuitResponse = unionMemberQuitResponse;
+        if (unionMemberQuitResponse.result == 0 && GameData.Instance.playerInfo.unionInfo != null)
+        {
+            GameData.Instance.playerInfo.unionInfo.unionID = 0;
+            GameData.Instance.playerInfo.unionInfo.lastQuitTime = unionMemberQuitResponse.lastQuitTime;
+        }
+    }
+
+    // UNION_APOINT_VICECHAIREMEN
+    public void HandleUnionVicePresidentChange(C_UnionViceChairmenResponse unionViceChairmenResponse)
+    {
+        GameData.Instance.unionViceChairmenResponse = unionViceChairmenResponse;
+    }
+
+    // UNION_IMPEACH_CHAIREMEN
+    public void HandleUnionImpeach(int result, int chairman)
+    {
+        GameData.Instance.unionImpeach = new C_IntPair(result, chairman);
+    }
+
+    // UNION_CHAIREMEN_DEMISE
+    public void HandleUnionChairmanDemise(int result, int memberId, int chairman)
+    {
+        GameData.Instance.unionChairmanDemiseResult = result;
+        GameData.Instance.unionChairmanDemiseMemberID = memberId;
+        GameData.Instance.unionChairmanDemiseChairman = chairman;
+    }
+
+    // EVENT_SURVIVOR_ENTER
+    public void HandleEnterSurvivorTrial(C_SurvivorEnterResponse survivorEnterResponse)
+    {
+        GameData.Instance.survivorEnterResponse = survivorEnterResponse;
+    }
+
+    // EVENT_SURVIVOR_BATTLE_BEGIN
+    public void HandleStartSurvivorTrial(C_SurvivorTrialBeginResponse survivorTrialBeginResponse)
+    {
+        GameData.Instance.survivorTrialBeginResponse = survivorTrialBeginResponse;
+    }
+
+    // FAIL_SURVIVOREVENT
+    public void HandleFailSurvivorTrial(int value)
+    {
+        GameData.Instance.failSurvivorTrial = value;
+    }
+
+    // EVENT_SURVIVOR_SKILL_ENTER
+    public void HandleEnterSkillBattle(C_SkillBattleEnterResponse skillBattleEnterResponse)
+    {
+        GameData.Instance.skillBattleEnterResponse = skillBattleEnterResponse;
+    }
+
+    // SKILL_BATTLE_BEGIN
+    public void HandleStartSkillBattle(C_SkillBattleBeginResponse skillBattleBeginResponse)
+    {
+        GameData.Instance.skillBattleBeginResponse = skillBattleBeginResponse;
+    }
+
+    // SKILL_BATTLE_END
+    public void HandleEndSkillBattle(C_SkillBattleEndResponse skillBattleEndResponse)
+    {
+        GameData.Instance.skillBattleEndResponse = skillBattleEndResponse;
+    }
+
+    // SEND_CHAT_RESULT
+    public void HandleReceiveChatContent(C_ReceiveChatContentResponse receiveChatContentResponse)
+    {
+        GameData.Instance.AddChatContent(receiveChatContentResponse, true);
+    }
+
+    // SEND_CHAT_RESULT_OBSOLETE
+    public void HandleReceiveChatResult(C_SendChatResponse sendChatResponse)
+    {
+        GameData.Instance.sendChatResponse = sendChatResponse;
+    }
+
+    // RELIC_CHANGE
+    public void HandleRelicChange(C_RelicChange relicChange)
+    {
+        // A relic not yet in the package is a new one and is marked so for the package screen.
+        List<C_Relic> package = GameData.Instance.playerInfo.relicPackageList;
+        for (int i = 0; i < relicChange.relicList.Count; i++)
+        {
+            C_Relic relic = relicChange.relicList[i];
+            int index = package.FindIndex(r => r.instID == relic.instID);
+            if (index >= 0)
+            {
+                relic.isNew = package[index].isNew;
+                package[index] = relic;
+            }
+            else
+            {
+                relic.isNew = true;
+                package.Add(relic);
+            }
+        }
+        GameData.Instance.playerInfo.PrepareRelicInfo();
+    }
+
+    // RELIC_ENHANCE_RESULT
+    public void HandleRelicEnhanceResult(int value)
+    {
+        GameData.Instance.relicEnhanceResult = value;
+    }
+
+    // RELIC_SPIRIT_CHANGE
+    public void HandleRelicSpiritChange(long value)
+    {
+        GameData.Instance.playerInfo.relicSpirit = value;
+    }
+
+    // RELIC_INLAY
+    public void HandleRelicInlay(int result, int instId, int retinueId, int slotId)
+    {
+        GameData.Instance.relicInlayResult = result;
+        C_Retinue retinue = FindRetinue(retinueId);
+        if (result != 0 || retinue == null || slotId < 1)
+            return;
+        // Slots count from 1; instId 0 empties the slot.
+        while (retinue.relicList.Count < slotId)
+            retinue.relicList.Add(0);
+        retinue.relicList[slotId - 1] = instId;
+        GameData.Instance.playerInfo.PrepareRelicInfo();
+    }
+
+    // RELIC_DECOMPOSITION_RESULT
+    public void HandleRelicDecomposition(int result, List<int> values, long returnedRelicSpirit)
+    {
+        GameData.Instance.relicDecompositionResult = result;
+        GameData.Instance.relicDecompositionReturnedSpirit = returnedRelicSpirit;
+        if (result == 0)
+            GameData.Instance.playerInfo.relicPackageList.RemoveAll(r => values.Contains(r.instID));
+    }
+
+    // RELIC_PALACE_RESET
+    public void HandleRelicPalaceReset(C_ResetExchangeResponse resetExchangeResponse)
+    {
+        GameData.Instance.resetExchangeResponse = resetExchangeResponse;
+        C_RelicPalaceInfo palace = GameData.Instance.playerInfo.relicPalaceInfo;
+        if (resetExchangeResponse.result == 0 && palace != null)
+        {
+            palace.resetTimes = resetExchangeResponse.resetTimes;
+            palace.beliefExhchangeTimes = resetExchangeResponse.beliefExchangeTimes;
+            palace.diamondExchangeTimes = resetExchangeResponse.diamondExchangeTimes;
+        }
+    }
+
+    // RELIC_EXCHANGE
+    public void HandleRelicSpiritExchange(C_RelicSpiritExchangeResponse relicSpiritExchangeResponse)
+    {
+        GameData.Instance.relicSpiritExchangeResponse = relicSpiritExchangeResponse;
+    }
+
+    // RELIC_PALACE_STATUE_INFO_CHANGE
+    public void HandleRelicPalaceStatueChange(C_RelicStatue relicStatue)
+    {
+        List<C_RelicStatue> statues = GameData.Instance.playerInfo.relicPalaceInfo.relicStatueList;
+        int index = statues.FindIndex(s => s.ID == relicStatue.ID);
+        if (index >= 0)
+            statues[index] = relicStatue;
+        else
+            statues.Add(relicStatue);
+    }
+
+    // RELIC_PALACE_CHANGE_STATUE
+    public void HandleChangeStatueResponse(int result, List<C_RelicStatue> relicStatue)
+    {
+        GameData.Instance.changeStatueResult = result;
+        if (result == 0)
+            GameData.Instance.playerInfo.relicPalaceInfo.relicStatueList = relicStatue;
+    }
+
+    // RELIC_PALACE_RESET_TIMES
+    public void HandleRelicPalaceResetTimes(int value)
+    {
+        GameData.Instance.playerInfo.relicPalaceInfo.resetTimes = value;
+    }
+
+    // ENTER_MYSTERYCAVE
+    public void HandleEnterMysterCave(List<int> values)
+    {
+        GameData.Instance.mysteryCaveEnterValues = values;
+    }
+
+    // ERROR_STRING
+    public void HandleErrorString(string value)
+    {
+        GameData.Instance.errorString = value;
+    }
+
+    // SERVER_FORCE_ACTION
+    public void HandleServerForceAction(int intValue1, int intValue2)
+    {
+        GameData.Instance.serverForceAction = new C_IntPair(intValue1, intValue2);
+    }
+
+    // PEAK_FIGHT_RESULT
+    public void HandlePeakFightResult(C_PeakFightResultResponse peakFightResultResponse)
+    {
+        GameData.Instance.peakFightResultResponse = peakFightResultResponse;
+        if (peakFightResultResponse.result == 0)
+        {
+            GameData.Instance.PVPResult = peakFightResultResponse.fightInfo;
+            GameData.Instance.PVPBossBattle = false;
+        }
+    }
+
+    // PA_ARENA_BATTLE_RESULT
+    public void HandlePeakArenaBattleResult(C_PeakFightResultResponse peakFightResultResponse, bool isBoss)
+    {
+        GameData.Instance.peakArenaBattleResultResponse = peakFightResultResponse;
+        if (peakFightResultResponse.result == 0)
+        {
+            GameData.Instance.PVPResult = peakFightResultResponse.fightInfo;
+            GameData.Instance.PVPBossBattle = isBoss;
+        }
+    }
+
+    // PA_NEW_SEASON
+    public void HandlePeakArenaNewSeason()
+    {
+        GameData.Instance.peakArenaNewSeason = true;
+    }
+
+    // PA_ENTER
+    public void HandleEnterPeakArenaPanel(C_EnterPeakArenaResponse enterPeakArenaResponse)
+    {
+        GameData.Instance.enterPeakArenaResponse = enterPeakArenaResponse;
+    }
+
+    // PA_REFRESH_OPPONENT
+    public void HandleRefreshPeakArenaOpponent(C_PARefreshOpponent pARefreshOpponent)
+    {
+        GameData.Instance.paRefreshOpponent = pARefreshOpponent;
+    }
+
+    // PA_REFRESH_TIMES_CHANGE
+    public void HandlePARefreshTimesChange(int value)
+    {
+        GameData.Instance.paRefreshTimes = value;
+    }
+
+    // PA_GET_REWARD
+    public void HandlePAGetReward(C_PeakArenaRewardResponse peakArenaRewardResponse)
+    {
+        GameData.Instance.peakArenaRewardResponse = peakArenaRewardResponse;
+    }
+
+    // PA_SHOP_BUY_RESPONSE
+    public void HandlePAExchanged(int result)
+    {
+        GameData.Instance.paShopBuyResult = result;
+    }
+
+    // PA_WARRIORGOLD_CHANGE
+    public void HandlePAWarriorGoldChange(int value)
+    {
+        GameData.Instance.playerInfo.warroridGold = value;
+    }
+
+    // PA_CHALLENGETIME_CHANGE
+    public void HandlePAChallengeTimeChange(int value)
+    {
+        GameData.Instance.paChallengeTimes = value;
+    }
+
+    // PA_BUYTIME_CHANGE
+    public void HandlePABuyTimeChange(int value)
+    {
+        GameData.Instance.paBuyTimes = value;
+    }
+
+    // OVER_SERVER_RESPONSE
+    public void HandleOverServerResponse(C_OverServerResponse overServerResponse)
+    {
+        GameData.Instance.overServerResponse = overServerResponse;
+    }
+
+    // every message taken from the queue, after its own handler
+    public void Handle_SERVER_MSG(int msgType)
+    {
+        GameMain.instance.ReceiveServerMsg(msgType);
+    }
+}

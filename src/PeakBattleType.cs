@@ -1,0 +1,10 @@
+/// <summary>
+/// Which kind of fight the peak (PvP) scene is loaded for.
+/// </summary>
+public enum PeakBattleType
+{
+    PeakArena,
+    PeakArenaForBoss,
+    PeakTest,
+    Test
+}

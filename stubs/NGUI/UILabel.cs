@@ -1,0 +1,168 @@
+// Stand-in for NGUI's UILabel: a text widget that keeps its text and measures it with a plain font metric; nothing is drawn.
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using UnityEngine;
+
+/// <summary>
+/// The text is measured as the font would print it: colour and style codes ([ff0000], [-], [b] ...) take no room,
+/// a wide (CJK, full-width) character is fontSize units wide, any other fontSize / 2, a line is fontSize units tall,
+/// and lines break at '\n' and, unless the label resizes freely, where a line would pass the width.
+/// </summary>
+public class UILabel : UIWidget
+{
+    public enum Overflow
+    {
+        ShrinkContent,
+        ClampContent,
+        ResizeFreely,
+        ResizeHeight
+    }
+
+    private static readonly Regex Codes = new Regex(@"\[(?:[0-9a-fA-F]{6}|[0-9a-fA-F]{8}|-|/?[bius]|/?sub|/?sup|/?c|url=[^\]]*|/url)\]");
+
+    [SerializeField] private string mText = "";
+    [SerializeField] private int mFontSize = 16;
+    [SerializeField] private Overflow mOverflow = Overflow.ShrinkContent;
+
+    private Vector2 mPrinted;
+
+    public string text
+    {
+        get { return mText; }
+        set
+        {
+            mText = value ?? "";
+            Layout();
+        }
+    }
+
+    public int fontSize
+    {
+        get { return mFontSize; }
+        set
+        {
+            mFontSize = Math.Max(1, value);
+            Layout();
+        }
+    }
+
+    /// <summary>What happens when the text needs more room than the widget: smaller print, cut lines, or the widget grows.</summary>
+    public Overflow overflowMethod
+    {
+        get { return mOverflow; }
+        set
+        {
+            mOverflow = value;
+            Layout();
+        }
+    }
+
+    public override int width
+    {
+        get { return mWidth; }
+        set
+        {
+            mWidth = value;
+            Layout();
+        }
+    }
+
+    public override int height
+    {
+        get { return mHeight; }
+        set
+        {
+            mHeight = value;
+            Layout();
+        }
+    }
+
+    /// <summary>The size of the text as printed, in the label's local units.</summary>
+    public Vector2 printedSize
+    {
+        get
+        {
+            Layout();
+            return mPrinted;
+        }
+    }
+
+    private void Layout()
+    {
+        string plain = Codes.Replace(mText ?? "", "");
+        switch (mOverflow)
+        {
+            case Overflow.ResizeFreely:
+                mPrinted = Measure(plain, mFontSize, 0f, int.MaxValue);
+                mWidth = (int)Math.Ceiling(mPrinted.x);
+                mHeight = (int)Math.Ceiling(mPrinted.y);
+                break;
+            case Overflow.ResizeHeight:
+                mPrinted = Measure(plain, mFontSize, mWidth, int.MaxValue);
+                mHeight = (int)Math.Ceiling(mPrinted.y);
+                break;
+            case Overflow.ClampContent:
+                mPrinted = Measure(plain, mFontSize, mWidth, Math.Max(1, mHeight / mFontSize));
+                break;
+            default:
+                // The print gets smaller until the text fits the height.
+                int size = mFontSize;
+                mPrinted = Measure(plain, size, mWidth, int.MaxValue);
+                while (size > 1 && mPrinted.y > mHeight)
+                {
+                    size--;
+                    mPrinted = Measure(plain, size, mWidth, int.MaxValue);
+                }
+                break;
+        }
+    }
+
+    private static float GlyphWidth(char c, int size)
+    {
+        bool wide = (c >= '\u2E80' && c <= '\uD7FF') || (c >= '\uF900' && c <= '\uFAFF') || (c >= '\uFE30' && c <= '\uFE4F') || (c >= '\uFF00' && c <= '\uFF60') || (c >= '\uFFE0' && c <= '\uFFE6');
+        return wide ? size : size * 0.5f;
+    }
+
+    /// <summary>Width of the widest line and height of the lines; wrapWidth 0 means no wrapping.</summary>
+    private static Vector2 Measure(string plain, int size, float wrapWidth, int maxLines)
+    {
+        if (plain.Length == 0)
+        {
+            return new Vector2(0f, 0f);
+        }
+        List<float> lines = new List<float>();
+        float line = 0f;
+        bool lineHasText = false;
+        foreach (char c in plain)
+        {
+            if (c == '\r')
+            {
+                continue;
+            }
+            if (c == '\n')
+            {
+                lines.Add(line);
+                line = 0f;
+                lineHasText = false;
+                continue;
+            }
+            float w = GlyphWidth(c, size);
+            if (wrapWidth > 0f && lineHasText && line + w > wrapWidth)
+            {
+                lines.Add(line);
+                line = 0f;
+            }
+            line += w;
+            lineHasText = true;
+        }
+        lines.Add(line);
+        int count = Math.Min(lines.Count, maxLines);
+        float widest = 0f;
+        for (int i = 0; i < count; i++)
+        {
+            widest = Math.Max(widest, lines[i]);
+        }
+        return new Vector2(widest, count * size);
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for NGUI's UITexture: a widget showing a whole texture through a material; it keeps both and draws nothing.
+using UnityEngine;
+
+public class UITexture : UIWidget
+{
+    [SerializeField] private Texture mTexture;
+    [SerializeField] private Material mMaterial;
+
+    /// <summary>The texture shown: the one given, else the material's own.</summary>
+    public Texture mainTexture
+    {
+        get
+        {
+            if (mTexture != null)
+            {
+                return mTexture;
+            }
+            return mMaterial != null ? mMaterial.mainTexture : null;
+        }
+        set { mTexture = value; }
+    }
+
+    public Material material
+    {
+        get { return mMaterial; }
+        set { mMaterial = value; }
+    }
+}

@@ -1,0 +1,82 @@
+// Stand-in for UnityEngine.Material: a shader with named colours, numbers and textures; nothing is drawn.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Material : Object
+    {
+        private Dictionary<string, Color> _colors = new Dictionary<string, Color>();
+        private Dictionary<string, float> _floats = new Dictionary<string, float>();
+        private Dictionary<string, Texture> _textures = new Dictionary<string, Texture>();
+
+        internal Material()
+        {
+        }
+
+        public Material(Shader shader)
+        {
+            this.shader = shader;
+            name = "";
+        }
+
+        /// <summary>A copy of another material's shader and values.</summary>
+        public Material(Material source)
+        {
+            shader = source.shader;
+            renderQueue = source.renderQueue;
+            name = source.name;
+            _colors = new Dictionary<string, Color>(source._colors);
+            _floats = new Dictionary<string, float>(source._floats);
+            _textures = new Dictionary<string, Texture>(source._textures);
+        }
+
+        public Shader shader { get; set; }
+
+        public int renderQueue { get; set; } = 2000;
+
+        /// <summary>The colour named _Color (white when unset).</summary>
+        public Color color
+        {
+            get { return GetColor("_Color"); }
+            set { SetColor("_Color", value); }
+        }
+
+        /// <summary>The texture named _MainTex.</summary>
+        public Texture mainTexture
+        {
+            get { return GetTexture("_MainTex"); }
+            set { SetTexture("_MainTex", value); }
+        }
+
+        public void SetColor(string name, Color value) { _colors[name] = value; }
+        public void SetFloat(string name, float value) { _floats[name] = value; }
+        public void SetTexture(string name, Texture value) { _textures[name] = value; }
+
+        public Color GetColor(string name)
+        {
+            Color c;
+            return _colors.TryGetValue(name, out c) ? c : Color.white;
+        }
+
+        public float GetFloat(string name)
+        {
+            float f;
+            return _floats.TryGetValue(name, out f) ? f : 0f;
+        }
+
+        public Texture GetTexture(string name)
+        {
+            Texture t;
+            return _textures.TryGetValue(name, out t) ? t : null;
+        }
+
+        internal override Object CloneAsset()
+        {
+            Material copy = (Material)base.CloneAsset();
+            copy._colors = new Dictionary<string, Color>(_colors);
+            copy._floats = new Dictionary<string, float>(_floats);
+            copy._textures = new Dictionary<string, Texture>(_textures);
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,159 @@
+// Stand-in for UnityEngine.Physics, Ray, RaycastHit, Collider, BoxCollider, Rigidbody and ForceMode: rays hit box colliders; bodies hold their state and do not move.
+using System;
+
+namespace UnityEngine
+{
+    public struct Ray
+    {
+        private Vector3 _direction;
+
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            this.origin = origin;
+            _direction = direction.normalized;
+        }
+
+        public Vector3 origin { get; set; }
+
+        public Vector3 direction
+        {
+            get { return _direction; }
+            set { _direction = value.normalized; }
+        }
+    }
+
+    public struct RaycastHit
+    {
+        public Collider collider { get; internal set; }
+        public Vector3 point { get; internal set; }
+        public float distance { get; internal set; }
+
+        public Transform transform
+        {
+            get { return collider == null ? null : collider.transform; }
+        }
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled { get; set; } = true;
+    }
+
+    /// <summary>A box of size around center, in the transform's local space.</summary>
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+    }
+
+    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+
+    /// <summary>Holds its velocities; no simulation moves it.</summary>
+    public class Rigidbody : Component
+    {
+        public bool useGravity { get; set; } = true;
+        public float mass { get; set; } = 1f;
+        public Vector3 velocity { get; set; }
+        public Vector3 angularVelocity { get; set; }
+
+        public void AddForce(Vector3 force, ForceMode mode)
+        {
+            switch (mode)
+            {
+                case ForceMode.VelocityChange: velocity += force; break;
+                case ForceMode.Impulse: velocity += force / mass; break;
+                case ForceMode.Acceleration: velocity += force * Time.deltaTime; break;
+                default: velocity += force * Time.deltaTime / mass; break;
+            }
+        }
+    }
+
+    public static class Physics
+    {
+        public const int DefaultRaycastLayers = ~4;
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers);
+        }
+
+        /// <summary>The nearest enabled box collider on an active object of a layer in layerMask that the ray meets within maxDistance.</summary>
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = new RaycastHit();
+            bool found = false;
+            foreach (GameObject go in Engine.SceneObjects())
+            {
+                if (!go.activeInHierarchy || (layerMask & (1 << go.layer)) == 0)
+                {
+                    continue;
+                }
+                foreach (BoxCollider box in go.GetComponents<BoxCollider>())
+                {
+                    float distance;
+                    if (box.enabled && Hit(box, ray, out distance) && distance <= maxDistance && (!found || distance < hitInfo.distance))
+                    {
+                        found = true;
+                        hitInfo = new RaycastHit { collider = box, distance = distance, point = ray.origin + ray.direction * distance };
+                    }
+                }
+            }
+            return found;
+        }
+
+        /// <summary>Slab test in the box's local space; distance is in world units along the ray.</summary>
+        private static bool Hit(BoxCollider box, Ray ray, out float distance)
+        {
+            distance = 0f;
+            Transform t = box.transform;
+            Vector3 o = t.InverseTransformPoint(ray.origin) - box.center;
+            Vector3 end = t.InverseTransformPoint(ray.origin + ray.direction) - box.center;
+            Vector3 d = end - o;
+            Vector3 half = box.size * 0.5f;
+            float near = float.NegativeInfinity;
+            float far = float.PositiveInfinity;
+            float[] os = { o.x, o.y, o.z };
+            float[] ds = { d.x, d.y, d.z };
+            float[] hs = { Math.Abs(half.x), Math.Abs(half.y), Math.Abs(half.z) };
+            for (int i = 0; i < 3; i++)
+            {
+                if (Math.Abs(ds[i]) < 1e-8f)
+                {
+                    if (os[i] < -hs[i] || os[i] > hs[i])
+                    {
+                        return false;
+                    }
+                    continue;
+                }
+                float a = (-hs[i] - os[i]) / ds[i];
+                float b = (hs[i] - os[i]) / ds[i];
+                near = Math.Max(near, Math.Min(a, b));
+                far = Math.Min(far, Math.Max(a, b));
+            }
+            if (far < Math.Max(near, 0f))
+            {
+                return false;
+            }
+            distance = Math.Max(near, 0f);
+            return true;
+        }
+    }
+
+    /// <summary>Layer names: the engine's built-in ones, and those the host gives (project settings are not shipped).</summary>
+    public struct LayerMask
+    {
+        private static readonly string[] Names = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null };
+
+        /// <summary>Host hook: names a user layer (8 to 31).</summary>
+        public static void SetLayerName(int layer, string name)
+        {
+            Names[layer] = name;
+        }
+
+        /// <summary>The layer's index, or -1 when no layer has that name.</summary>
+        public static int NameToLayer(string layerName)
+        {
+            return Array.IndexOf(Names, layerName);
+        }
+    }
+}
