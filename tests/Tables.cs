@@ -1,18 +1,28 @@
-/// <summary>Loads the shipped tables once for every test that reads them, as the game's start does.</summary>
+using UnityEngine;
+
+/// <summary>
+/// Loads the shipped tables once for every test that reads them, the way the game's start does: the object
+/// named "Global" gets GameMain (with the music source the scene gives it), whose Awake runs ConfigInit.
+/// </summary>
 public static class Tables
 {
-    private static bool loaded;
+    private static GameMain game;
     private static readonly object gate = new object();
 
-    public static void Load()
+    public static GameMain Load()
     {
         lock (gate)
         {
-            if (!loaded)
+            if (game == null)
             {
-                LSCManager.Init();
-                loaded = true;
+                Engine.Build(() =>
+                {
+                    GameObject global = new GameObject("Global");
+                    game = global.AddComponent<GameMain>();
+                    game.bgmAudioSource = global.AddComponent<AudioSource>();
+                });
             }
+            return game;
         }
     }
 }
