@@ -1,4 +1,8 @@
 using UnityEngine;
+using Xunit;
+
+// The tests share one engine, one GameMain and one connection: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// Loads the shipped tables once for every test that reads them, the way the game's start does: the object

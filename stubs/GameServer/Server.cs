@@ -1,0 +1,383 @@
+// Stand-in for the login server and the game server: the HTTP login with its server list, and the game connection.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using ProtoBuf;
+using lanmetia;
+
+namespace GameServer
+{
+    /// <summary>One request frame as the game port read it.</summary>
+    public class Request
+    {
+        public int Type;
+        public byte[] Body;
+
+        public T Read<T>()
+        {
+            using (MemoryStream ms = new MemoryStream(Body, false))
+            {
+                return Serializer.Deserialize<T>(ms);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Listens on 127.0.0.1: the login port answers the login POST (and takes the device info the client posts
+    /// after it) over HTTP; the game port speaks the client's frames (4-byte big-endian length of what follows,
+    /// 4-byte big-endian type, protobuf body). A login request gets the session, the enter-game snapshot of the
+    /// player file and the ten login-data messages; from then on REALTIME goes out every few seconds. Every
+    /// request is logged and kept in Requests.
+    /// </summary>
+    public class Server
+    {
+        public const int ServerID = 1;
+        public const string ServerName = "Stand-in";
+
+        public int LoginPort { get; private set; }
+        public int GamePort { get; private set; }
+        public int RealTimeSeconds = 5;
+        public readonly BlockingCollection<Request> Requests = new BlockingCollection<Request>();
+
+        readonly string mPlayerPath;
+        HttpListener mHttp;
+        TcpListener mGame;
+        volatile bool mRunning;
+        readonly List<TcpClient> mClients = new List<TcpClient>();
+
+        /// <param name="loginPort">0 takes a free port.</param>
+        public Server(string playerPath, int loginPort, int gamePort)
+        {
+            mPlayerPath = playerPath;
+            LoginPort = loginPort;
+            GamePort = gamePort;
+        }
+
+        public void Start()
+        {
+            mRunning = true;
+            mGame = new TcpListener(IPAddress.Loopback, GamePort);
+            mGame.Start();
+            GamePort = ((IPEndPoint)mGame.LocalEndpoint).Port;
+            if (LoginPort == 0)
+                LoginPort = FreePort();
+            mHttp = new HttpListener();
+            mHttp.Prefixes.Add("http://127.0.0.1:" + LoginPort + "/");
+            mHttp.Start();
+
+            StartThread("GameServer.Accept", AcceptLoop);
+            StartThread("GameServer.Http", HttpLoop);
+            Log("login http://127.0.0.1:" + LoginPort + "/  game 127.0.0.1:" + GamePort + "  player " + mPlayerPath);
+        }
+
+        public void Stop()
+        {
+            mRunning = false;
+            try { mHttp.Close(); } catch (Exception) { }
+            mGame.Stop();
+            lock (mClients)
+            {
+                foreach (TcpClient c in mClients)
+                    c.Close();
+                mClients.Clear();
+            }
+        }
+
+        /// <summary>Ends every game connection, as a server going away does.</summary>
+        public void DropClients()
+        {
+            lock (mClients)
+            {
+                foreach (TcpClient c in mClients)
+                    c.Close();
+                mClients.Clear();
+            }
+        }
+
+        public static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        static void StartThread(string name, ThreadStart body)
+        {
+            Thread t = new Thread(body);
+            t.IsBackground = true;
+            t.Name = name;
+            t.Start();
+        }
+
+        static void Log(string line)
+        {
+            Console.WriteLine("[server] " + line);
+        }
+
+        #region Login server (HTTP)
+
+        void HttpLoop()
+        {
+            while (mRunning)
+            {
+                HttpListenerContext ctx;
+                try
+                {
+                    ctx = mHttp.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                string path = ctx.Request.Url.AbsolutePath;
+                string form;
+                using (StreamReader r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                    form = r.ReadToEnd();
+                Log("POST " + path + " " + form);
+
+                string reply;
+                if (path.EndsWith("/projectg_login/pc"))
+                    reply = ServerList();
+                else if (path.EndsWith("/projectg_info"))
+                    reply = "{\"result\":0}";
+                else
+                {
+                    ctx.Response.StatusCode = 404;
+                    reply = "{\"result\":-1}";
+                }
+                byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                ctx.Response.ContentType = "application/json; charset=utf-8";
+                ctx.Response.ContentLength64 = bytes.Length;
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            }
+        }
+
+        /// <summary>
+        /// result 0 with the one server, this one: serverid and serverstatus are strings, the port a number.
+        /// </summary>
+        string ServerList()
+        {
+            return "{\"result\":0,\"error\":0,\"notice\":\"Stand-in server on this machine\",\"servers\":[{" +
+                "\"serverid\":\"" + ServerID + "\"," +
+                "\"serverip\":\"127.0.0.1\"," +
+                "\"serverport\":" + GamePort + "," +
+                "\"servername\":\"" + ServerName + "\"," +
+                "\"serverstatus\":\"0\"," +
+                "\"servermessage\":\"\"}]}";
+        }
+
+        #endregion
+
+        #region Game server (TCP frames)
+
+        void AcceptLoop()
+        {
+            while (mRunning)
+            {
+                TcpClient client;
+                try
+                {
+                    client = mGame.AcceptTcpClient();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                client.NoDelay = true;
+                lock (mClients)
+                    mClients.Add(client);
+                Log("game connection from " + client.Client.RemoteEndPoint);
+                StartThread("GameServer.Client", () => ClientLoop(client));
+            }
+        }
+
+        void ClientLoop(TcpClient client)
+        {
+            NetworkStream stream = client.GetStream();
+            Timer realTime = null;
+            try
+            {
+                byte[] head = new byte[4];
+                for (; ; )
+                {
+                    if (!ReadFully(stream, head, 4))
+                        break;
+                    int length = ReadInt(head, 0);
+                    if (length < 4)
+                        break;
+                    byte[] rest = new byte[length];
+                    if (!ReadFully(stream, rest, length))
+                        break;
+                    Request request = new Request();
+                    request.Type = ReadInt(rest, 0);
+                    request.Body = new byte[length - 4];
+                    Buffer.BlockCopy(rest, 4, request.Body, 0, request.Body.Length);
+
+                    string name = Enum.IsDefined(typeof(ClientMsgDefine), request.Type) ? ((ClientMsgDefine)request.Type).ToString() : request.Type.ToString();
+                    Log("request " + name + " (" + request.Body.Length + " bytes)");
+                    Requests.Add(request);
+
+                    if (request.Type == (int)ClientMsgDefine.CLIENT_MSG_EGF_LOGIN)
+                    {
+                        Login(stream, request.Read<LoginRequestProto>());
+                        if (realTime == null)
+                        {
+                            realTime = new Timer(_ => SendRealTime(client, stream), null, 0, RealTimeSeconds * 1000);
+                        }
+                    }
+                }
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException || e is InvalidOperationException)
+            {
+            }
+            if (realTime != null)
+                realTime.Dispose();
+            lock (mClients)
+                mClients.Remove(client);
+            client.Close();
+            Log("game connection closed");
+        }
+
+        /// <summary>The session, the snapshot of the player file, then the ten login-data messages.</summary>
+        void Login(NetworkStream stream, LoginRequestProto login)
+        {
+            Log("login session=" + login.session + " user=" + login.userName + " server=" + login.serverId + " version=" + login.version);
+
+            LoginUserInfoProto session = new LoginUserInfoProto();
+            session.session = Guid.NewGuid().ToString("N");
+            session.userInfo = "{}";
+            Send(stream, ServerMsgDefine.SERVER_MSG_EGF_SESSION, session);
+
+            EnterGameRetProto enter = new EnterGameRetProto();
+            enter.data = Bytes(PlayerFile.Load(mPlayerPath));
+            Send(stream, ServerMsgDefine.SERVER_MSG_EGF_ENTERGAMERET, enter);
+
+            StringValueProto newConfig = new StringValueProto();
+            newConfig.value = string.Empty;
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_NEW_CONFIG, newConfig);
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_RELATION, Empty<RelationProto>());
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_MAILNUM, Empty<MailNumProto>());
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_INVITATIONNUM, Empty<InvitationNumProto>());
+            StringValueProto notice = new StringValueProto();
+            notice.value = "Welcome to the stand-in server.";
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_NOTICE, notice);
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_EVENT, Empty<EventBriefInfoProto>());
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_BROADCAST, Empty<WorldBroadcastProto>());
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_BOSS, Empty<BossListDetailProto>());
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_PVP, Empty<PvPBriefProto>());
+            Send(stream, ServerMsgDefine.SERVER_MSG_LOGIN_EXTRA, Empty<EnterGameCharExtraProto>());
+        }
+
+        void SendRealTime(TcpClient client, NetworkStream stream)
+        {
+            LongValueProto now = new LongValueProto();
+            now.value = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            try
+            {
+                Send(stream, ServerMsgDefine.SERVER_MSG_EGF_REALTIME, now);
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException || e is InvalidOperationException)
+            {
+                client.Close();
+            }
+        }
+
+        static T Empty<T>() where T : new()
+        {
+            T message = new T();
+            PlayerFile.FillEmpty(message, 0);
+            return message;
+        }
+
+        #endregion
+
+        #region Frames
+
+        public static byte[] Bytes(IExtensible body)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                Serializer.NonGeneric.Serialize(ms, body);
+                return ms.ToArray();
+            }
+        }
+
+        public static byte[] Frame(int type, IExtensible body)
+        {
+            byte[] bodyBytes = body == null ? new byte[0] : Bytes(body);
+            byte[] frame = new byte[8 + bodyBytes.Length];
+            WriteInt(frame, 0, 4 + bodyBytes.Length);
+            WriteInt(frame, 4, type);
+            Buffer.BlockCopy(bodyBytes, 0, frame, 8, bodyBytes.Length);
+            return frame;
+        }
+
+        static void Send(NetworkStream stream, ServerMsgDefine type, IExtensible body)
+        {
+            byte[] frame = Frame((int)type, body);
+            lock (stream)
+            {
+                stream.Write(frame, 0, frame.Length);
+            }
+        }
+
+        /// <summary>Sends one frame to every game connection (for tests and for messages typed at the console).</summary>
+        public void Broadcast(int type, IExtensible body)
+        {
+            byte[] frame = Frame(type, body);
+            lock (mClients)
+            {
+                foreach (TcpClient c in mClients)
+                {
+                    try
+                    {
+                        NetworkStream s = c.GetStream();
+                        lock (s)
+                        {
+                            s.Write(frame, 0, frame.Length);
+                        }
+                    }
+                    catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException || e is InvalidOperationException)
+                    {
+                    }
+                }
+            }
+        }
+
+        static bool ReadFully(Stream stream, byte[] buffer, int count)
+        {
+            int read = 0;
+            while (read < count)
+            {
+                int n = stream.Read(buffer, read, count - read);
+                if (n <= 0)
+                    return false;
+                read += n;
+            }
+            return true;
+        }
+
+        static void WriteInt(byte[] buffer, int offset, int value)
+        {
+            buffer[offset] = (byte)(value >> 24);
+            buffer[offset + 1] = (byte)(value >> 16);
+            buffer[offset + 2] = (byte)(value >> 8);
+            buffer[offset + 3] = (byte)value;
+        }
+
+        static int ReadInt(byte[] buffer, int offset)
+        {
+            return (buffer[offset] << 24) | (buffer[offset + 1] << 16) | (buffer[offset + 2] << 8) | buffer[offset + 3];
+        }
+
+        #endregion
+    }
+}

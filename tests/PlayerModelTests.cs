@@ -1,0 +1,442 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using lanmetia;
+using Xunit;
+
+/// <summary>
+/// The player model (issue 3): the enter-game snapshot and the feature replies decoded by ClientClass, the player's
+/// stats and battle power, function unlock and enemy stats, each through the shipped tables.
+/// </summary>
+public class PlayerModelTests
+{
+    // The server sends every part of a message; a part it leaves empty still arrives as an empty message. This
+    // fills each message-typed member left null with an empty message, as protobuf-net would decode it.
+    private static T Filled<T>(T message) where T : class
+    {
+        Fill(message, new List<Type>());
+        return message;
+    }
+
+    private static void Fill(object message, List<Type> path)
+    {
+        path.Add(message.GetType());
+        foreach (PropertyInfo p in message.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+        {
+            Type t = p.PropertyType;
+            if (t.Namespace != "lanmetia" || !t.IsClass || !p.CanRead || p.GetIndexParameters().Length > 0)
+            {
+                continue;
+            }
+            object value = p.GetValue(message);
+            if (value == null && p.CanWrite && !path.Contains(t) && t.GetConstructor(Type.EmptyTypes) != null)
+            {
+                value = Activator.CreateInstance(t);
+                p.SetValue(message, value);
+            }
+            if (value != null && !path.Contains(t))
+            {
+                Fill(value, path);
+            }
+        }
+        path.RemoveAt(path.Count - 1);
+    }
+
+    // As NetReceiver receives it: protobuf-net bytes decoded into a fresh message.
+    private static T RoundTrip<T>(T message)
+    {
+        using (MemoryStream stream = new MemoryStream())
+        {
+            ProtoBuf.Serializer.Serialize(stream, message);
+            stream.Position = 0;
+            return ProtoBuf.Serializer.Deserialize<T>(stream);
+        }
+    }
+
+    private static WeaponProto Weapon(int id, int lv)
+    {
+        return Filled(new WeaponProto { id = id, lv = lv, rank = 1, raise = 1 });
+    }
+
+    private static RetinueProto Retinue(int id, int lv, int rank)
+    {
+        return Filled(new RetinueProto { id = id, lv = lv, rank = rank, star = 1 });
+    }
+
+    [Fact]
+    public void EnterGameSnapshotBuildsThePlayer()
+    {
+        Tables.Load();
+        EnterGameCharProto proto = new EnterGameCharProto
+        {
+            cid = 4711,
+            name = "Tester",
+            isMale = true,
+            lv = 35,
+            reborns = 0,
+            exp = 1234,
+            gold = 98765,
+            diamond = 321,
+            stamina = 42,
+            viplevel = 2,
+        };
+        proto.honours.Add(7);
+        proto.weapons = new WeaponsProto();
+        proto.weapons.weapons.Add(Weapon(1001, 10));
+        proto.weapons.weapons.Add(Weapon(1002, 12));
+        proto.weapons.equippedIds = new IntValuesProto();
+        proto.weapons.equippedIds.values.Add(1001);
+        proto.retinues.Add(Retinue(301, 8, 0));
+        proto.retinues.Add(Retinue(307, 9, 3));
+        proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 307 });
+        proto.retinueFormation.Add(new RetinueFormationProto { formationId = 1, retinueId = 0 });
+        proto.handbook = new HandBookProto { bitSet1 = new byte[] { 0x01, 0x80 }, bitSet2 = new byte[] { 0x02 } };
+        Filled(proto);
+
+        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(RoundTrip(proto));
+
+        Assert.Equal(4711, player.ID);
+        Assert.Equal("Tester", player.Name);
+        Assert.True(player.IsMale);
+        Assert.Equal(35, player.Lv);
+        Assert.Equal(1234, player.Exp);
+        Assert.Equal(98765, player.Gold);
+        Assert.Equal(321, player.Diamond);
+        Assert.Equal(42, player.Stamina);
+        Assert.Equal(2, player.vipLevel);
+        Assert.Equal(new[] { 7 }, player.Honours);
+
+        // Weapons, with their type and name from EquipmentConfig (1001 長剑 type 1, 1002 戒指 type 2).
+        Assert.Equal(2, player.Weapons.Weapons.Count);
+        Assert.Equal(1001, player.Weapons.Weapons[0].ItemID);
+        Assert.Equal(10, player.Weapons.Weapons[0].LV);
+        Assert.Equal(1, player.Weapons.Weapons[0].equipmentType);
+        Assert.Equal("长剑", player.Weapons.Weapons[0].name);
+        Assert.Equal(1002, player.Weapons.Weapons[1].ItemID);
+        Assert.Equal(2, player.Weapons.Weapons[1].equipmentType);
+        // PrepareEquipmentInfo ran after the weapons were set: only 1001 is equipped.
+        Assert.Single(player.equippedWeaponList);
+        Assert.Equal(1001, player.equippedWeaponList[0].ItemID);
+        Assert.True(player.Weapons.Weapons[0].Equipped);
+        Assert.Single(player.notEquipppedWeaponList);
+        Assert.Equal(1002, player.notEquipppedWeaponList[0].ItemID);
+        Assert.False(player.Weapons.Weapons[1].Equipped);
+
+        // Retinues, with their hero type from EntourageConfig (301 type 1, 307 type 2); rank 0 shows as 1.
+        Assert.Equal(2, player.retinueList.Count);
+        Assert.Equal(301, player.retinueList[0].ItemID);
+        Assert.Equal(8, player.retinueList[0].LV);
+        Assert.Equal(1, player.retinueList[0].rank);
+        Assert.Equal(1, player.retinueList[0].retinueType);
+        Assert.Equal(307, player.retinueList[1].ItemID);
+        Assert.Equal(3, player.retinueList[1].rank);
+        Assert.Equal(2, player.retinueList[1].retinueType);
+
+        // The formation, and the attend state worked out after both lists were filled.
+        Assert.Equal(2, player.retinueFormationList.Count);
+        Assert.Equal(307, player.retinueFormationList[0].retinueID);
+        Assert.Equal(1, player.retinueFormationList[1].formationID);
+        Assert.Equal(-1, player.retinueList[0].relatedFormationID);
+        Assert.Equal(0, player.retinueList[1].relatedFormationID);
+
+        // The handbook's bit sets read as big-endian numbers: {0x01, 0x80} sets bits 7 and 8.
+        Assert.True(player.Handbook.BitArray1[7]);
+        Assert.True(player.Handbook.BitArray1[8]);
+        Assert.False(player.Handbook.BitArray1[0]);
+        Assert.True(player.Handbook.BitArray2[1]);
+    }
+
+    private const double Tolerance = 1e-6;
+
+    private static void Near(double expected, double actual)
+    {
+        Assert.True(Math.Abs(expected - actual) <= Tolerance * Math.Max(1, Math.Abs(expected)),
+            "expected " + expected + ", got " + actual);
+    }
+
+    [Fact]
+    public void EnemyStatsComeFromTheirRowsAndTheDifficulty()
+    {
+        Tables.Load();
+        BattleLogic.Instance.HPMultiplier = 1;
+        BattleLogic.Instance.criticalLevel = 1;
+        BattleLogic.Instance.parryLevel = 1;
+        GameData.Instance.playerInfo = new C_PlayerInfo { Lv = 15 };
+
+        // Boss 3002 (火龙: HPMultiplier 15, AttackMultiplier 3, CriticalRate 5, CriticalDamage 50, ParryRate 5,
+        // ParryDamage 0.3, skills 502 503, D-mode skill 501) at level 10 on difficulty 2 (+5 levels, HP and
+        // ability x1.5, D-mode x3): level 15, so level squared is 225; no reborn stage, so tuning is 1.
+        BossConfigManager.BossConfig boss = BossConfigManager.GetBossConfig(3002);
+        DifficultyConfigManager.DifficultyConfig difficulty2 = DifficultyConfigManager.GetDifficultyConfig(2);
+        EnemyBattleInfo bossInfo = new EnemyBattleInfo(10, boss, difficulty2);
+        Near(15 * 225 * 1.5, bossInfo.HP);
+        Near(15 * 225 * 1.5, bossInfo.recentHP);
+        Near(3 * 225 * 1.5, bossInfo.damageAttack);
+        Near(225 * 5, bossInfo.criticalRate);
+        Near(225 * 5, bossInfo.parryRate);
+        Near(3 * 225 * 1.5 * 50, bossInfo.criticalDamage);
+        Assert.Equal(3 * 225 * 1.5 * 0.3, (double)bossInfo.parryDamage, 3);
+        Assert.Equal(15, bossInfo.finalLevel);
+        Assert.Equal("15", bossInfo.levelToShow);
+        Assert.Equal("火龙", bossInfo.name);
+        Assert.Equal(3002, bossInfo.enemyID);
+        Assert.Equal(2, bossInfo.race);
+        Assert.Equal(new List<int> { 502, 503 }, bossInfo.skillIDList);
+        Assert.Equal(10 / 30f, bossInfo.attackDamageDelayInSecond, 5);
+
+        EnemyBattleInfo bossDMode = new EnemyBattleInfo(10, boss, difficulty2, true);
+        Near(15 * 225 * 3, bossDMode.HP);
+        Near(3 * 225 * 3, bossDMode.damageAttack);
+        Assert.Equal(new List<int> { 502, 503, 501 }, bossDMode.skillIDList);
+
+        // Difficulty 1 adds no levels, so boss 3001 takes its NBossConfig row (HP 500, attack 20).
+        EnemyBattleInfo newbieBoss = new EnemyBattleInfo(3, BossConfigManager.GetBossConfig(3001), DifficultyConfigManager.GetDifficultyConfig(1));
+        Near(500, newbieBoss.HP);
+        Near(20, newbieBoss.damageAttack);
+        Assert.Equal(3, newbieBoss.finalLevel);
+
+        // Monster 2003 (骷髅: HP x1.5, damage x1.2, critical damage and parry damage x1) with prefix 2 (狂暴的, rarity
+        // 2: HP x1.2, damage x1.5, speed x1.2, critical rate x1.5, extra critical damage 1, extra skill 501) at level
+        // 10 on difficulty 3 (+10 levels, HP and ability x2): level 20, level squared 400.
+        MonsterConfigManager.MonsterConfig monster = MonsterConfigManager.GetMonsterConfig(2003);
+        EnemyBattleInfo monsterInfo = new EnemyBattleInfo(10, monster, 2, DifficultyConfigManager.GetDifficultyConfig(3));
+        Near(1.5 * 400 * 1.2 * 2, monsterInfo.HP);
+        Near(1.2 * 400 * 1.5 * 2, monsterInfo.damageAttack);
+        Near(400 * 1.5, monsterInfo.criticalRate);
+        Near(400, monsterInfo.parryRate);
+        Near(1.2 * 400 * 1.5 * 2 * (1 + 1), monsterInfo.criticalDamage);
+        Near(1.2 * 400 * 1.5 * 2 * 1, monsterInfo.parryDamage);
+        Assert.Equal(20, monsterInfo.finalLevel);
+        Assert.Equal(2, monsterInfo.race);
+        Assert.EndsWith("狂暴的", monsterInfo.name);
+        Assert.DoesNotContain("骷髅", monsterInfo.name);
+        Assert.Equal(new List<int> { 501 }, monsterInfo.skillIDList);
+        Assert.Equal(1.2f, monsterInfo.coolDownMultiplier, 5);
+
+        // Without a prefix the name carries the monster's; difficulty 1 takes NMonsterConfig's level-3 row (HP 90,
+        // attack 9).
+        EnemyBattleInfo newbieMonster = new EnemyBattleInfo(3, MonsterConfigManager.GetMonsterConfig(2001), 0, DifficultyConfigManager.GetDifficultyConfig(1));
+        Near(90, newbieMonster.HP);
+        Near(9, newbieMonster.damageAttack);
+        Assert.EndsWith("史莱姆", newbieMonster.name);
+    }
+
+    [Fact]
+    public void FunctionUnlockNeedsUnlockNoServerBanAndTheFunctionVersion()
+    {
+        Tables.Load();
+        // A function that a later client version brings: its UnlockConfig row asks for function version 2.
+        UnlockConfigManager.unlockConfigDic[C_FunctionUnlock.RetinueAwake] =
+            new UnlockConfigManager.UnlockConfig(new m.UnlockConfig { UnlockFunctionID = C_FunctionUnlock.RetinueAwake, FunctionVersionNeeded = 2 });
+        int savedVersion = FunctionVersionManager.Instance.FunctionVersion;
+        try
+        {
+            FunctionVersionManager.Instance.FunctionVersion = 2;
+            C_FunctionUnlock unlock = new C_FunctionUnlock();
+
+            // Nothing is unlocked at first; the shipped row of RetinueRaiseUp (4) asks for no version.
+            Assert.False(unlock.targetFunctionIDIsUnlocked(C_FunctionUnlock.RetinueRaiseUp));
+            unlock.AddNewFunctionUnlocked(C_FunctionUnlock.RetinueRaiseUp);
+            Assert.True(unlock.targetFunctionIDIsUnlocked(C_FunctionUnlock.RetinueRaiseUp));
+            Assert.False(unlock.targetFunctionIDIsUnlocked(C_FunctionUnlock.RetinueRankUp));
+
+            // The server can hide an unlocked function.
+            unlock.extraServerForbiddenFunctionList.Add(C_FunctionUnlock.RetinueRaiseUp);
+            Assert.True(unlock.targetFunctionIDIsForbiddenByServer(C_FunctionUnlock.RetinueRaiseUp));
+            Assert.False(unlock.targetFunctionIDIsUnlocked(C_FunctionUnlock.RetinueRaiseUp));
+
+            // The function version must reach the row's need.
+            unlock.AddNewFunctionUnlocked(C_FunctionUnlock.RetinueAwake);
+            Assert.True(unlock.targetFunctionIDIsUnlocked(C_FunctionUnlock.RetinueAwake));
+            FunctionVersionManager.Instance.FunctionVersion = 1;
+            Assert.False(unlock.targetFunctionIDIsUnlocked(C_FunctionUnlock.RetinueAwake));
+
+            // An id past the pre-filled ones (1-99) is never unlocked.
+            unlock.AddNewFunctionUnlocked(100);
+            Assert.False(unlock.targetFunctionIDIsUnlocked(100));
+        }
+        finally
+        {
+            FunctionVersionManager.Instance.FunctionVersion = savedVersion;
+            UnlockConfigManager.unlockConfigDic.Remove(C_FunctionUnlock.RetinueAwake);
+        }
+    }
+
+    // A level-5 first-life player wearing the given equipment (1001 and 1002, level 5) with companions 301 and 307,
+    // only 307 (level 5, rank 1) in formation; the hang-up set wears both pieces.
+    private static C_PlayerInfo LevelFivePlayer(params int[] worn)
+    {
+        EnterGameCharProto proto = new EnterGameCharProto { cid = 1, name = "P", lv = 5 };
+        proto.weapons = new WeaponsProto();
+        proto.weapons.weapons.Add(Weapon(1001, 5));
+        proto.weapons.weapons.Add(Weapon(1002, 5));
+        proto.weapons.equippedIds = new IntValuesProto();
+        proto.weapons.equippedIds.values.AddRange(worn);
+        proto.weapons.equippedIdsHangup = new IntValuesProto();
+        proto.weapons.equippedIdsHangup.values.AddRange(new[] { 1001, 1002 });
+        proto.weapons.equippedIdsPeak = new IntValuesProto();
+        proto.retinues.Add(Retinue(301, 5, 1));
+        proto.retinues.Add(Retinue(307, 5, 1));
+        proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 307 });
+        proto.handbook = new HandBookProto { bitSet1 = new byte[0], bitSet2 = new byte[0] };
+        Filled(proto);
+        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(proto);
+        GameData.Instance.playerInfo = player;
+        return player;
+    }
+
+    [Fact]
+    public void PlayerStatsAndBattlePowerFollowTheTables()
+    {
+        Tables.Load();
+        BattleLogic logic = BattleLogic.Instance;
+        logic.HPMultiplier = logic.damageMultiplier = logic.playerDamageMultiplier = logic.damageReduction = 1;
+        logic.dpsMultiplier = logic.hppsMultiplier = logic.criticalLevel = logic.criticalDamage = 1;
+        logic.parryLevel = logic.parryDamage = 1;
+
+        // Base (NPlayerConfig level 5): HP 330, attack 33. Equipment 1001 (Damage 10, CriticalRate 2) at level 5,
+        // rank 1 and raise 1 (multipliers 1): +250 attack, +50 critical rate. Companion 307 (hp 30, dps 15, hps 1)
+        // at level 5: +750 HP, +375 dps, +25 recovery; its passive 202 (rank 1) raises attack 5%.
+        C_PlayerInfo one = LevelFivePlayer(1001);
+        one.CalculateBattleInfo();
+        BaseBattleInfo b1 = one.playerBattleInfo;
+        Near(330 + 750, b1.HP);
+        Near((33 + 250) * 1.05, b1.damageAttack);
+        Near(375, b1.dps);
+        Near(25, b1.hpps);
+        Near(50, b1.criticalRate);
+        Near((33 + 250) * 1.05, b1.criticalDamage); // click damage is added to critical damage
+        Near(1, b1.parryRate);                      // rates are floored at 1
+        Near(0, b1.parryDamage);
+        double power1 = 1080 + 297.15 + 375 + 25 + 50 + 297.15 + 1;
+        Near(power1, b1.battlePower);
+        Assert.False(one.Weapons.Weapons[0].setInfoList[0].isTriggered);
+        Assert.Equal(0, one.CalculatePVPGP());
+
+        // A second piece, 1002 (HP 20, CriticalDamage 5): +500 HP, +125 critical damage, and it completes both set
+        // pieces: 1001's "1002:2:5" (attack +5%) and 1002's "1001:1:5" (HP +5%).
+        C_PlayerInfo two = LevelFivePlayer(1001, 1002);
+        two.CalculateBattleInfo();
+        BaseBattleInfo b2 = two.playerBattleInfo;
+        double attack2 = (33 + 250) * 1.05 * 1.05;
+        Near((330 + 750 + 500) * 1.05, b2.HP);
+        Near(attack2, b2.damageAttack);
+        Near(125 + attack2, b2.criticalDamage);
+        Near(50, b2.criticalRate);
+        Near(1659 + attack2 + 375 + 25 + 50 + 125 + attack2 + 1, b2.battlePower);
+        Assert.True(b2.battlePower > b1.battlePower);
+        Assert.True(b2.HP > b1.HP);
+        Assert.True(two.Weapons.Weapons[0].setInfoList[0].isTriggered);
+        // Arena figure: 5% of 1002's table HP (20) is 1 point.
+        Assert.Equal(1, two.CalculatePVPGP());
+
+        // The hang-up variant reads the hang-up set, which wears both pieces.
+        one.CalculateBattleInfo(true);
+        Near(b2.HP, one.playerBattleInfoHang.HP);
+        Near(b2.battlePower, one.playerBattleInfoHang.battlePower);
+        Near(power1, one.playerBattleInfo.battlePower);
+    }
+
+    [Fact]
+    public void FeatureRepliesCarryBothItemsOfTheirLists()
+    {
+        Tables.Load();
+
+        // ClientClass.2: weapon ability changes, one pair each.
+        WeaponAbilityChangeProto abilityChange = new WeaponAbilityChangeProto();
+        abilityChange.changes.Add(new IntIntProto { intValue1 = 1, intValue2 = 40 });
+        abilityChange.changes.Add(new IntIntProto { intValue1 = 2, intValue2 = 15 });
+        C_WeaponAbilityChange c2 = ClientClass.S2C_Build_WeaponAbilityChange(RoundTrip(abilityChange));
+        Assert.Equal(2, c2.WeaponAbilityChange.Count);
+        Assert.Equal(1, c2.WeaponAbilityChange[0].Value1);
+        Assert.Equal(15, c2.WeaponAbilityChange[1].Value2);
+
+        // ClientClass.3: a card pack with two show cards.
+        StoreCardBagProto cardBag = Filled(new StoreCardBagProto { cardBagId = 9, name = "Pack", diamondPrice = 300 });
+        cardBag.showCards.values.AddRange(new[] { 301, 307 });
+        C_StoreCardBag c3 = ClientClass.S2C_Build_StoreCardBag(RoundTrip(cardBag));
+        Assert.Equal(9, c3.CardBagID);
+        Assert.Equal(300, c3.DiamondPrice);
+        Assert.Equal(new List<int> { 301, 307 }, c3.ShowCards);
+
+        // ClientClass.4: the grand secret place's formation reply.
+        GSPFormationChangeResponseProto formation = new GSPFormationChangeResponseProto { result = 0 };
+        formation.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 311 });
+        formation.retinueFormation.Add(new RetinueFormationProto { formationId = 1, retinueId = 314 });
+        C_GrandSecretFormationChangeResponse c4 = ClientClass.S2C_BuildGrandSecretFormationChangeResponse(RoundTrip(formation));
+        Assert.Equal(2, c4.retinueFormationList.Count);
+        Assert.Equal(311, c4.retinueFormationList[0].retinueID);
+        Assert.Equal(1, c4.retinueFormationList[1].formationID);
+        Assert.Equal(314, c4.retinueFormationList[1].retinueID);
+
+        // ClientClass.5: an activity's special items.
+        ActivitySpecialItemChangeProto special = new ActivitySpecialItemChangeProto { tabId = 6 };
+        special.specialItems.Add(new ItemProto { id = 50001, type = 4, num = 3 });
+        special.specialItems.Add(new ItemProto { id = 50004, type = 4, num = 7 });
+        C_ActivitySepcialItemChange c5 = ClientClass.S2C_BuildSpecialItemChange(RoundTrip(special));
+        Assert.Equal(6, c5.mainID);
+        Assert.Equal(2, c5.specialItemList.Count);
+        Assert.Equal(50001, c5.specialItemList[0].ItemID);
+        Assert.Equal(7, c5.specialItemList[1].Num);
+
+        // ClientClass.6: a rank list in the server's order.
+        TreasureTotalLevelRankListProto rankList = new TreasureTotalLevelRankListProto { rankType = 2 };
+        rankList.list.Add(new TreasureTotalLevelRankInfoProto { playerId = 11, playerName = "A", rank = 1, totalLevel = 90 });
+        rankList.list.Add(new TreasureTotalLevelRankInfoProto { playerId = 12, playerName = "B", rank = 2, totalLevel = 80 });
+        C_TreasureTotalLevelRankList c6 = ClientClass.S2C_Build_TreasureTotalLevelRankList(RoundTrip(rankList));
+        Assert.Equal(2, c6.RankType);
+        Assert.Equal(2, c6.List.Count);
+        Assert.Equal("A", c6.List[0].PlayerName);
+        Assert.Equal(80, c6.List[1].TotalLevel);
+
+        // ClientClass.7: a card bag's rewards.
+        CardBagDetailProto detail = new CardBagDetailProto { cardType = 1, cardName = "Recruit" };
+        detail.reward.Add(new DrawCardRewardProto { id = 301, type = 2, num = 1 });
+        detail.reward.Add(new DrawCardRewardProto { id = 1001, type = 1, num = 5, isFragment = true });
+        C_CardBagDetail c7 = ClientClass.S2C_BuildCardBagDetail(RoundTrip(detail));
+        Assert.Equal("Recruit", c7.cardName);
+        Assert.Equal(2, c7.drawCardRewardList.Count);
+        Assert.Equal(301, c7.drawCardRewardList[0].id);
+        Assert.Equal(5, c7.drawCardRewardList[1].amount);
+        Assert.True(c7.drawCardRewardList[1].isFragMent);
+
+        // ClientClass.8: a refreshed wanted list.
+        WantedRefreshResponseProto wanted = new WantedRefreshResponseProto { result = 0, isAuto = true };
+        wanted.wantedInfo.Add(Filled(new WantedBossDetailProto { instId = 71, bossId = 3001, level = 20 }));
+        wanted.wantedInfo.Add(Filled(new WantedBossDetailProto { instId = 72, bossId = 3002, level = 25 }));
+        C_RefreshWanted c8 = ClientClass.S2C_Build_RefreshWanted(RoundTrip(wanted));
+        Assert.True(c8.isAuto);
+        Assert.Equal(2, c8.wantedList.Count);
+        Assert.Equal(71, c8.wantedList[0].instanceID);
+        Assert.Equal(3002, c8.wantedList[1].bossID);
+        Assert.Equal(25, c8.wantedList[1].level);
+
+        // ClientClass.9 with C_ClientClass's C_PAShopInfo: two peak-arena shop rows, each with its items.
+        List<ShopInfoProto> shop = new List<ShopInfoProto>
+        {
+            new ShopInfoProto { id = 1, exchangeNum = 2, totalNum = 5, needGrade = 3 },
+            new ShopInfoProto { id = 2, exchangeNum = 0, totalNum = 1, needGrade = 4 },
+        };
+        shop[0].source.Add(new ActivityItemProto { id = 50001, type = 4, num = 10 });
+        shop[0].target.Add(new ActivityItemProto { id = 1001, type = 1, num = 1 });
+        shop[1].source.Add(new ActivityItemProto { id = 50004, type = 4, num = 20 });
+        shop[1].target.Add(new ActivityItemProto { id = 307, type = 2, num = 1 });
+        List<C_PAShopInfo> c9 = ClientClass.S2C_BuildPAShopInfos(shop.ConvertAll(RoundTrip));
+        Assert.Equal(2, c9.Count);
+        Assert.Equal(2, c9[0].exchangeTimes);
+        Assert.Equal(50001, c9[0].sourceItems[0].ItemID);
+        Assert.Equal(4, c9[1].gradeNeeded);
+        Assert.Equal(307, c9[1].targetItems[0].ItemID);
+
+        // C_ClientClass: a treasure library with two treasures.
+        TreasureLibProto lib = new TreasureLibProto();
+        lib.treasures.Add(Filled(new TreasureProto { id = 1, ownerId = 11, ownerName = "A" }));
+        lib.treasures.Add(Filled(new TreasureProto { id = 2, ownerId = 12, ownerName = "B" }));
+        C_PlaneTreasureLibInfo cc = ClientClass.S2C_BuildPlaneTreasureLibInfo(RoundTrip(lib));
+        Assert.Equal(2, cc.planeTreasureInfoList.Count);
+        Assert.Equal(11, cc.planeTreasureInfoList[0].playerID);
+        Assert.Equal("B", cc.planeTreasureInfoList[1].playerName);
+    }
+}
