@@ -42,6 +42,9 @@ namespace GameServer
         public int LoginPort { get; private set; }
         public int GamePort { get; private set; }
         public int RealTimeSeconds = 5;
+        /// <summary>When not 0, a login is answered with this LOGINERROR (-4 wrong password, -3 banned ...) and the
+        /// connection is closed, as the real server refuses an account.</summary>
+        public int LoginError;
         public readonly BlockingCollection<Request> Requests = new BlockingCollection<Request>();
 
         readonly string mPlayerPath;
@@ -225,6 +228,14 @@ namespace GameServer
                     Log("request " + name + " (" + request.Body.Length + " bytes)");
                     Requests.Add(request);
 
+                    if (request.Type == (int)ClientMsgDefine.CLIENT_MSG_EGF_LOGIN && LoginError != 0)
+                    {
+                        IntValueProto error = new IntValueProto();
+                        error.value = LoginError;
+                        Log("login refused: " + LoginError);
+                        Send(stream, ServerMsgDefine.SERVER_MSG_EGF_LOGINERROR, error);
+                        break;
+                    }
                     if (request.Type == (int)ClientMsgDefine.CLIENT_MSG_EGF_LOGIN)
                     {
                         Login(stream, request.Read<LoginRequestProto>());
