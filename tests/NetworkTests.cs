@@ -45,11 +45,9 @@ public class NetworkTests
                 File.WriteAllText(playerPath, PlayerJson);
                 server = new Server(playerPath, 0, 0);
                 server.Start();
-                string root = "http://127.0.0.1:" + server.LoginPort;
-                GameDefine.LOGIN_ADDRESS = root + "/projectg_login/pc";
-                GameDefine.COLLECT_ADDRESS = root + "/projectg_info";
             }
         }
+        PointAt(server);
         Client.Instance.Close();
         while (Client.Instance.Receive() != null)
         {
@@ -59,6 +57,66 @@ public class NetworkTests
         {
         }
         return server;
+    }
+
+    private static void PointAt(Server s)
+    {
+        string root = "http://127.0.0.1:" + s.LoginPort;
+        GameDefine.LOGIN_ADDRESS = root + "/projectg_login/pc";
+        GameDefine.COLLECT_ADDRESS = root + "/projectg_info";
+        GameDefine.ResVersion_ADDRESS = root + "/ResVersion";
+    }
+
+    private static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    /// <summary>
+    /// The start screen, entered the way the code enters it: LoadingManager loads RestartScene, which holds UIStart
+    /// (notice, login part, message box, wait panel), so LoadingManager knows it is on the start scene. UIStart
+    /// asks the login server that GameDefine points at for its list as it starts.
+    /// </summary>
+    private static UIStart EnterStartScreen()
+    {
+        Application.RegisterScene("RestartScene", () =>
+        {
+            GameObject root = new GameObject("UIStart");
+            UIStart start = root.AddComponent<UIStart>();
+            start.noticeLabel = Child(root, "Notice").AddComponent<UILabel>();
+            start.loginPartPanel = Child(root, "LoginPart").AddComponent<LoginPartPanel>();
+            start.loginPartPanel.serverNameLabel = Child(root, "ServerName").AddComponent<UILabel>();
+            start.waitingServerPanel = Child(root, "Waiting").AddComponent<WaitingServerPanel>();
+            GameObject box = Child(root, "PopUp");
+            start.popUpPanel = box.AddComponent<GeneralPopUpPanel>();
+            start.popUpPanel.titleLabel = Child(box, "Title").AddComponent<UILabel>();
+            start.popUpPanel.contentLabel = Child(box, "Content").AddComponent<UILabel>();
+            start.popUpPanel.singleBtnRoot = Child(box, "SingleBtn");
+            start.popUpPanel.twoBtnRoot = Child(box, "TwoBtn");
+            box.SetActive(false);
+        });
+        Engine.Build(() =>
+        {
+            GameObject go = new GameObject("LoadingManager");
+            LoadingManager loading = go.AddComponent<LoadingManager>();
+            loading.loadingBlackScreen = Child(go, "LoadingBlackScreen");
+            loading.loadingBlackScreen.AddComponent<UIPanel>();
+            loading.cameraOnLoadingBlackScreen = Child(go, "LoadingCamera");
+            loading.tipsLabelOnLoadingBlackScreen = Child(loading.loadingBlackScreen, "Tips").AddComponent<UILabel>();
+        });
+        Engine.Step();
+        LoadingManager.Instance.StartLoadRestartScene();
+        Assert.True(RunUntil(() => UIStart.instance != null && LoadingManager.Instance.RecentSceneType == SCENE_TYPE.LoadingScene, 10));
+        return UIStart.instance;
+    }
+
+    /// <summary>Leaves RestartScene for an empty scene (so the next test loads it again) and drops the LoadingManager.</summary>
+    private static void LeaveStartScreen()
+    {
+        Application.LoadLevel("MainScene_Empty");
+        UnityEngine.Object.DestroyImmediate(LoadingManager.Instance.gameObject);
     }
 
     private static Request NextRequest(Server s, int type)
@@ -183,6 +241,7 @@ public class NetworkTests
             Assert.Equal(Server.ServerName, ui.loginPartPanel.serverNameLabel.text);
 
             GameData.Instance.playerInfo = null;
+            GameData.Instance.notice = null;
             ui.StartWaitForServer();
 
             // Account type 2 logs in with "account|password" on the listed server, which points at the stand-in.
@@ -217,5 +276,168 @@ public class NetworkTests
         C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(proto);
         Assert.Equal(new[] { 1001, 1002, 1003, 1004 }, player.Weapons.Weapons.Select(w => w.ItemID).ToArray());
         Assert.Equal(new[] { 301, 307, 311, 314 }, player.retinueList.Select(r => r.ItemID).ToArray());
+    }
+
+    [Theory]
+    [InlineData(1, false)]
+    [InlineData(3, false)]
+    [InlineData(2, true)]
+    public void ALoginServerErrorShowsTheLoginFailedBoxWhoseButtonAsksAgain(int error, bool maintenance)
+    {
+        Server s = Setup();
+        s.LoginServerError = error;
+        try
+        {
+            UIStart ui = EnterStartScreen();
+            GeneralPopUpPanel box = ui.popUpPanel;
+            // Errors 1 and 3 reach GameMain as its codes 3 and 4, which have no text of their own; others as 2, maintenance.
+            Assert.True(RunUntil(() => box.gameObject.activeSelf, 10));
+            Assert.Equal(LSCManager.GetLS(LSInfo.登陆失败), box.titleLabel.text);
+            Assert.Equal(maintenance ? LSCManager.GetLS(LSInfo.服务器维护中) : string.Empty, box.contentLabel.text);
+
+            s.LoginServerError = 0;
+            box.OnSingleBtnClicked();
+            Assert.True(RunUntil(() => ui.noticeLabel.text == "Stand-in server on this machine", 10));
+            Assert.False(box.gameObject.activeSelf);
+        }
+        finally
+        {
+            s.LoginServerError = 0;
+            LeaveStartScreen();
+        }
+    }
+
+    [Fact]
+    public void LoginServerErrorFiveAsksForTheNewClientWhoseButtonOpensItsAddress()
+    {
+        Server s = Setup();
+        s.LoginServerError = 5;
+        s.NewVersionUrl = "http://127.0.0.1/client-" + Guid.NewGuid().ToString("N") + ".apk";
+        try
+        {
+            UIStart ui = EnterStartScreen();
+            GeneralPopUpPanel box = ui.popUpPanel;
+            Assert.True(RunUntil(() => box.gameObject.activeSelf, 10));
+            Assert.Equal(LSCManager.GetLS(LSInfo.版本升级), box.titleLabel.text);
+            Assert.Equal(LSCManager.GetLS(LSInfo.请更新至最新游戏版本), box.contentLabel.text);
+
+            box.OnSingleBtnClicked();
+            Assert.True(RunUntil(() => Debug.Logged().Any(l => l.Value == "OpenURL: " + s.NewVersionUrl), 5));
+        }
+        finally
+        {
+            s.LoginServerError = 0;
+            LeaveStartScreen();
+        }
+    }
+
+    [Theory]
+    [InlineData(1, true)]
+    [InlineData(2, true)]
+    [InlineData(3, true)]
+    [InlineData(0, false)]
+    public void ARefusedConnectionShowsTheServersOwnMessageForNoticeAndMaintenance(int status, bool ownMessage)
+    {
+        Setup();
+        // A second stand-in whose login server lists its game server, which is down.
+        Server down = new Server(playerPath, 0, 0);
+        down.ServerStatus = status;
+        down.ServerMessage = "Down for maintenance until 12:00.";
+        down.Start();
+        down.StopGame();
+        PointAt(down);
+        try
+        {
+            UIStart ui = EnterStartScreen();
+            Assert.True(RunUntil(() => ui.loginPartPanel.serverNameLabel.text == Server.ServerName, 10));
+            ui.StartWaitForServer();
+
+            NetworkSys.instance.SetAccountPassword(2, "acc", "pw", "user", "type", string.Empty, string.Empty);
+            NetworkSys.instance.ConnectGameServer(Server.ServerID);
+
+            Assert.True(ui.popUpPanel.gameObject.activeSelf);
+            Assert.Equal(ownMessage ? down.ServerMessage : LSCManager.GetLS(LSInfo.登录失败), ui.popUpPanel.contentLabel.text);
+            Assert.False(ui.waitingServerPanel.gameObject.activeSelf);
+        }
+        finally
+        {
+            LeaveStartScreen();
+            down.Stop();
+        }
+    }
+
+    [Fact]
+    public void TheResourceVersionCheckReportsEachResultToTheUpdateScreen()
+    {
+        Server s = Setup();
+        string folder = Path.Combine(Path.GetTempPath(), "network-tests-res-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(folder, "android"));
+        byte[] config = System.Text.Encoding.UTF8.GetBytes("ui_main.bundle|2048");
+        File.WriteAllBytes(Path.Combine(folder, "android", "resconfig.txt"), config);
+        s.ResFolder = folder;
+        UIStart_AssetBundle screen = null;
+        Engine.Build(() => screen = new GameObject("UIStart_AssetBundle").AddComponent<UIStart_AssetBundle>());
+        try
+        {
+            // -1: the client itself is too old; the box's button goes to the app store.
+            s.ResResult = -1;
+            NetworkSys.instance.GetResList(GameDefine.VERSION_CODE);
+            Assert.True(RunUntil(() => screen.errorMessage != null, 10));
+            Assert.Equal("请去应用商店更新最新版本", screen.errorMessage);
+            Assert.NotNull(screen.errorCallback);
+
+            // 0: a newer resource version, with the address and MD5 of its config file.
+            s.ResResult = 0;
+            s.ResVersion = GameDefine.VERSION_CODE + 1;
+            s.ResMessage = "New resources";
+            s.ResConfigFile = "android/resconfig.txt";
+            NetworkSys.instance.GetResList(GameDefine.VERSION_CODE);
+            Assert.True(RunUntil(() => screen.newResVersion == s.ResVersion, 10));
+            Assert.Equal("New resources", screen.updateMessage);
+            Assert.Equal("http://127.0.0.1:" + s.LoginPort + "/Res/android/resconfig.txt", screen.configFilePath);
+            Assert.Equal(Convert.ToHexString(System.Security.Cryptography.MD5.HashData(config)).ToLowerInvariant(), screen.configFileMd5);
+            Assert.True(screen.gameObject.activeSelf);
+
+            // 1: up to date; the update screen closes.
+            s.ResResult = 1;
+            NetworkSys.instance.GetResList(GameDefine.VERSION_CODE);
+            Assert.True(RunUntil(() => !screen.gameObject.activeSelf, 10));
+        }
+        finally
+        {
+            s.ResResult = 1;
+            s.ResFolder = null;
+            UnityEngine.Object.DestroyImmediate(screen.gameObject);
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void DownLoadAndCacheWritesTheBundleUnderPersistentDataPath()
+    {
+        Server s = Setup();
+        string folder = Path.Combine(Path.GetTempPath(), "network-tests-res-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(folder, "android"));
+        byte[] bundle = Guid.NewGuid().ToByteArray();
+        File.WriteAllBytes(Path.Combine(folder, "android", "ui_main.bundle"), bundle);
+        s.ResFolder = folder;
+        string saved = Application.persistentDataPath;
+        string data = Path.Combine(Path.GetTempPath(), "network-tests-data-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = data;
+        try
+        {
+            NetworkSys.instance.DownLoadAndCache("http://127.0.0.1:" + s.LoginPort + "/Res/", "android/", "ui_main.bundle");
+            string cached = Path.Combine(data, "android", "ui_main.bundle");
+            Assert.True(RunUntil(() => File.Exists(cached) && new FileInfo(cached).Length == bundle.Length, 10));
+            Assert.Equal(bundle, File.ReadAllBytes(cached));
+        }
+        finally
+        {
+            Application.persistentDataPath = saved;
+            s.ResFolder = null;
+            Directory.Delete(folder, true);
+            if (Directory.Exists(data))
+                Directory.Delete(data, true);
+        }
     }
 }

@@ -5,7 +5,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json;
 using System.Threading;
 using ProtoBuf;
 using lanmetia;
@@ -29,8 +31,8 @@ namespace GameServer
 
     /// <summary>
     /// Listens on 127.0.0.1: the login port answers the login POST (and takes the device info the client posts
-    /// after it) over HTTP; the game port speaks the client's frames (4-byte big-endian length of what follows,
-    /// 4-byte big-endian type, protobuf body). A login request gets the session, the enter-game snapshot of the
+    /// after it), the resource version check and the files under ResFolder over HTTP; the game port speaks the
+    /// client's frames (4-byte big-endian length of what follows, 4-byte big-endian type, protobuf body). A login request gets the session, the enter-game snapshot of the
     /// player file and the ten login-data messages; from then on REALTIME goes out every few seconds. Every
     /// request is logged and kept in Requests.
     /// </summary>
@@ -45,6 +47,25 @@ namespace GameServer
         /// <summary>When not 0, a login is answered with this LOGINERROR (-4 wrong password, -3 banned ...) and the
         /// connection is closed, as the real server refuses an account.</summary>
         public int LoginError;
+
+        /// <summary>When not 0, the login POST is answered with result 1 and this error (the login server's numbers:
+        /// 1 … 4 refusals, 5 a newer client to fetch from NewVersionUrl) instead of the server list.</summary>
+        public int LoginServerError;
+        public string NewVersionUrl = string.Empty;
+        /// <summary>The listed server's status and message (SERVER_STATUS: 0 open, 1 notice, 2 and 3 maintenance).</summary>
+        public int ServerStatus;
+        public string ServerMessage = string.Empty;
+
+        /// <summary>
+        /// The resource version check (/ResVersion): ResResult 1 up to date, 0 a newer ResVersion whose config file
+        /// is ResConfigFile under ResFolder, -1 the client itself must be updated. GET /Res/&lt;path&gt; serves the
+        /// files under ResFolder (the bundles).
+        /// </summary>
+        public int ResResult = 1;
+        public int ResVersion;
+        public string ResMessage = string.Empty;
+        public string ResConfigFile = string.Empty;
+        public string ResFolder;
         public readonly BlockingCollection<Request> Requests = new BlockingCollection<Request>();
 
         readonly string mPlayerPath;
@@ -89,6 +110,14 @@ namespace GameServer
                     c.Close();
                 mClients.Clear();
             }
+        }
+
+        /// <summary>The game server goes down: its port stops listening (connections are refused) while the login
+        /// server still lists it.</summary>
+        public void StopGame()
+        {
+            mGame.Stop();
+            DropClients();
         }
 
         /// <summary>Ends every game connection, as a server going away does.</summary>
@@ -143,20 +172,28 @@ namespace GameServer
                 string form;
                 using (StreamReader r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
                     form = r.ReadToEnd();
-                Log("POST " + path + " " + form);
+                Log(ctx.Request.HttpMethod + " " + path + " " + form);
 
-                string reply;
+                string reply = null;
+                byte[] bytes = null;
                 if (path.EndsWith("/projectg_login/pc"))
-                    reply = ServerList();
+                    reply = LoginServerError != 0 ? LoginErrorReply() : ServerList();
                 else if (path.EndsWith("/projectg_info"))
                     reply = "{\"result\":0}";
+                else if (path.EndsWith("/ResVersion"))
+                    reply = ResVersionReply();
+                else if (path.StartsWith("/Res/") && (bytes = ResFile(path.Substring(5))) != null)
+                    ctx.Response.ContentType = "application/octet-stream";
                 else
                 {
                     ctx.Response.StatusCode = 404;
                     reply = "{\"result\":-1}";
                 }
-                byte[] bytes = Encoding.UTF8.GetBytes(reply);
-                ctx.Response.ContentType = "application/json; charset=utf-8";
+                if (reply != null)
+                {
+                    bytes = Encoding.UTF8.GetBytes(reply);
+                    ctx.Response.ContentType = "application/json; charset=utf-8";
+                }
                 ctx.Response.ContentLength64 = bytes.Length;
                 ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 ctx.Response.Close();
@@ -173,8 +210,36 @@ namespace GameServer
                 "\"serverip\":\"127.0.0.1\"," +
                 "\"serverport\":" + GamePort + "," +
                 "\"servername\":\"" + ServerName + "\"," +
-                "\"serverstatus\":\"0\"," +
-                "\"servermessage\":\"\"}]}";
+                "\"serverstatus\":\"" + ServerStatus + "\"," +
+                "\"servermessage\":" + JsonSerializer.Serialize(ServerMessage) + "}]}";
+        }
+
+        string LoginErrorReply()
+        {
+            return "{\"result\":1,\"error\":" + LoginServerError + ",\"url\":" + JsonSerializer.Serialize(NewVersionUrl) + "}";
+        }
+
+        /// <summary>The answer to the resource version check; a newer version comes with its config file's address and MD5.</summary>
+        string ResVersionReply()
+        {
+            if (ResResult != 0)
+                return "{\"result\":" + ResResult + "}";
+            byte[] config = ResFile(ResConfigFile);
+            string md5 = config == null ? string.Empty : Convert.ToHexString(MD5.HashData(config)).ToLowerInvariant();
+            return "{\"result\":0,\"version\":" + ResVersion + "," +
+                "\"configFilePath\":" + JsonSerializer.Serialize("http://127.0.0.1:" + LoginPort + "/Res/" + ResConfigFile) + "," +
+                "\"configFileMD5\":\"" + md5 + "\"," +
+                "\"message\":" + JsonSerializer.Serialize(ResMessage) + "}";
+        }
+
+        /// <summary>A file under ResFolder, or null when there is none (paths leaving the folder included).</summary>
+        byte[] ResFile(string relative)
+        {
+            if (string.IsNullOrEmpty(ResFolder) || string.IsNullOrEmpty(relative))
+                return null;
+            string root = Path.GetFullPath(ResFolder) + Path.DirectorySeparatorChar;
+            string file = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(relative)));
+            return file.StartsWith(root) && File.Exists(file) ? File.ReadAllBytes(file) : null;
         }
 
         #endregion
