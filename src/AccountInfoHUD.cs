@@ -503,7 +503,7 @@ public class AccountInfoHUD : MonoBehaviour
         {
             if (GameData.Instance.playerInfo.rebornTimes > 0)
             {
-                if (BattleManager.Instance.RecentBattleStageTypeCache == BattleManager.BattleStageType.NormalBattle)
+                if (BattleManager.Instance.RecentBattleStageTypeCache == BattleStageType.NormalStage)
                 {
                     LoadingManager.Instance.StartLoadMainScene(FadeToAfterLoadMainScene.RebornPanel);
                 }

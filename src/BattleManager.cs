@@ -9,6 +9,17 @@ public class BattleManager : MonoBehaviour
 {
     private static BattleManager instance;
 
+    /// <summary>
+    /// One particle to play: its config, the transform it is placed from, and the object spawned
+    /// for it (kept so it can be destroyed when its duration ends).
+    /// </summary>
+    public class PlayParticleInfo
+    {
+        public SkillParticleConfigManager.PARTICLE_DATA pd;
+        public Transform selfTransform;
+        public GameObject go;
+    }
+
     public static BattleManager Instance
     {
         get { return instance; }
@@ -22,6 +33,21 @@ public class BattleManager : MonoBehaviour
     // The battle's background picture.
     public UITexture sceneBgTexture;
 
+    // The HUDs of the battle scene.
+    public AccountInfoHUD theAccountInfoHUD;
+    public PlayerHUD thePlayerHUD;
+    public SealManager theSealManager;
+
+    // Fixed points in front of the main camera where skill projectiles fly to.
+    public GameObject mainCameraEffectTargetLow;
+    public GameObject mainCameraEffectTargetMid;
+    public GameObject mainCameraEffectTargetHigh;
+    // Where a picked-up item flies to.
+    public GameObject recentGotDestinationForGetItemEffect;
+
+    public AudioClip levelUpClip;
+    public AudioClip strengthenClip;
+
     // BattleBlockingReason bits now set.
     private int blockingReasons = 0;
 
@@ -30,7 +56,13 @@ public class BattleManager : MonoBehaviour
 
     // The player the battle is fought for, and the stats it fights with.
     private C_PlayerInfo playerInfo;
-    private BaseBattleInfo playerBattleInfo;
+    private PlayerBattleInfo playerBattleInfo;
+
+    // The enemy the player fights, made from the stage's tables; its attack is what enemy skills
+    // hit with.
+    private EnemyBattleInfo recentEnemyBattleInfo;
+
+    private BattleAreaType recentBattleAreaType = BattleAreaType.NormalArea;
 
     // The boss wave the survivor trial fights next.
     private C_SurvivorWaveInfo recentSurvivorWave;
@@ -38,6 +70,26 @@ public class BattleManager : MonoBehaviour
     void Awake()
     {
         instance = this;
+    }
+
+    /// <summary>
+    /// While nothing holds the battle, the skills recharge and the buffs, shields and damage over
+    /// time run on the frame time.
+    /// </summary>
+    void Update()
+    {
+        if (IsPaused || playerBattleInfo == null)
+        {
+            return;
+        }
+
+        float deltaTime = Time.deltaTime;
+        playerBattleInfo.UpdatePlayerSkillInfo(deltaTime);
+        thePlayerHUD.ApplyPlayerSkillInfo(playerBattleInfo);
+        BuffManager.Instance.ExternalUpdate(deltaTime);
+        DOTManager.Instance.ExternalUpdate(deltaTime);
+        // The HP bar follows the figures, a shield that ran out too.
+        thePlayerHUD.ApplyInfo(playerBattleInfo.recentHP);
     }
 
     void OnDestroy()
@@ -90,6 +142,16 @@ public class BattleManager : MonoBehaviour
         recentBattleStageType = battleStageType;
     }
 
+    public BattleAreaType BattleAreaType
+    {
+        get { return recentBattleAreaType; }
+    }
+
+    public void ChangeBattleAreaType(BattleAreaType battleAreaType)
+    {
+        recentBattleAreaType = battleAreaType;
+    }
+
     /// <summary>
     /// Shows the background named by the stage (HelperTools falls back to the main one).
     /// </summary>
@@ -102,9 +164,27 @@ public class BattleManager : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The account HUD shows the player and the stage the battle is fought for.
+    /// </summary>
     public void InitAccountInfo()
     {
         playerInfo = GameData.Instance.playerInfo;
+
+        theAccountInfoHUD.ApplyPlayerInfo(playerInfo, false);
+        switch (recentBattleStageType)
+        {
+            case BattleStageType.NormalStage: theAccountInfoHUD.ApplyNormalStageBrief(); break;
+            case BattleStageType.BossStage: theAccountInfoHUD.ApplyBossStageBrief(); break;
+            case BattleStageType.DModeBossStage: theAccountInfoHUD.ApplyDModeBossStageBrief(); break;
+            case BattleStageType.GoblinBattleStage: theAccountInfoHUD.ApplyGoblinStageInfo(); break;
+            case BattleStageType.LadderStage: theAccountInfoHUD.ApplyLadderStageInfo(); break;
+            case BattleStageType.SkillBattle: theAccountInfoHUD.ApplySkillStageInfo(); break;
+            case BattleStageType.SecretPlace: theAccountInfoHUD.ApplySecretPlaceInfo(); break;
+            case BattleStageType.WantedStage: theAccountInfoHUD.ApplyWantedStageInfo(); break;
+            case BattleStageType.GuildBoss: theAccountInfoHUD.ApplyGuildBossStageInfo(); break;
+            case BattleStageType.PreachingBattle: theAccountInfoHUD.ApplyPreachingStageInfo(); break;
+        }
     }
 
     /// <summary>
@@ -113,8 +193,160 @@ public class BattleManager : MonoBehaviour
     /// </summary>
     public void InitBattleInfo()
     {
-        playerBattleInfo = new BaseBattleInfo();
+        playerBattleInfo = new PlayerBattleInfo();
         playerBattleInfo.CopyFrom(playerInfo.playerBattleInfo);
+        playerBattleInfo.recentHP = playerBattleInfo.HP;
+        playerBattleInfo.InitSkillIDList(playerInfo.retinueList, playerInfo.playerSkillInfoList,
+                playerInfo.lastTimeStoreIntoPlayerSkillInfoListForLongServerTime);
+
+        BuffManager.Instance.Clear();
+        DOTManager.Instance.Clear();
+        theSealManager.Clear();
+
+        // A stage fights its first monster, a boss stage its boss, at the stage's monster level
+        // and the difficulty played.
+        recentEnemyBattleInfo = null;
+        recentBattleAreaType = BattleAreaType.NormalArea;
+        if (recentBattleStageType == BattleStageType.NormalStage)
+        {
+            C_NormalStageBrief brief = GameData.Instance.recentNormalStageBrief;
+            StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(brief.stageID);
+            recentEnemyBattleInfo = new EnemyBattleInfo(smallStageConfig.monsterLevel,
+                    MonsterConfigManager.GetMonsterConfig(smallStageConfig.availableEnemyIDList[0]), 0,
+                    DifficultyConfigManager.GetDifficultyConfig(brief.rankID));
+        }
+        else if (recentBattleStageType == BattleStageType.BossStage
+                 || recentBattleStageType == BattleStageType.DModeBossStage)
+        {
+            C_BossStageBrief brief = GameData.Instance.recentBossStageBrief;
+            StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(brief.stageID);
+            recentEnemyBattleInfo = new EnemyBattleInfo(smallStageConfig.monsterLevel,
+                    BossConfigManager.GetBossConfig(smallStageConfig.bossID),
+                    DifficultyConfigManager.GetDifficultyConfig(brief.rankID),
+                    recentBattleStageType == BattleStageType.DModeBossStage);
+            recentBattleAreaType = BattleAreaType.BossArea;
+        }
+
+        thePlayerHUD.Init(playerBattleInfo, true);
+    }
+
+    //==================================================================
+    //================FIGHT=============================================
+    //==================================================================
+
+    /// <summary>
+    /// A skill slot fires: it spends a charge (which starts its recharge), gives the shield and
+    /// self buffs its config names, and shortens the other skills' cool down when it says so.
+    /// </summary>
+    public void TriggerSkill(int retinueID, int skillID, bool isAdvance)
+    {
+        for (int i = 0; i < playerBattleInfo.playerSkillInfoList.Count; i++)
+        {
+            PlayerSkillInfo skillInfo = playerBattleInfo.playerSkillInfoList[i];
+            if (skillInfo.retinueID == retinueID && skillInfo.skillID == skillID && skillInfo.chargeTimes > 0)
+            {
+                skillInfo.chargeTimes--;
+
+                RetinueSkillConfigManager.RetinueActiveSkillConfig skillConfig
+                        = RetinueSkillConfigManager.GetRetinueActiveSkill(skillID, isAdvance ? 2 : 1);
+                if (skillConfig.shieldMultiplier > 0)
+                {
+                    BuffManager.Instance.AddShield(playerBattleInfo.HP * (BigDecimal)(double)skillConfig.shieldMultiplier,
+                            skillConfig.shieldTimeInMilliSecond / 1000f);
+                }
+                for (int j = 0; j < skillConfig.selfBuffStructList.Count; j++)
+                {
+                    BuffManager.Instance.AddBuff(skillConfig.selfBuffStructList[j]);
+                }
+                if (skillConfig.fastCoolDownTimeInMilliSecond > 0)
+                {
+                    playerBattleInfo.FastCoolDown(skillConfig.fastCoolDownTarget, skillConfig.fastCoolDownTimeInMilliSecond);
+                }
+
+                thePlayerHUD.ApplyPlayerSkillInfo(playerBattleInfo);
+                thePlayerHUD.ApplyInfo(playerBattleInfo.recentHP);
+                return;
+            }
+        }
+    }
+
+    /// <summary>
+    /// A damage-over-time tick of the enemy's skill: the enemy's attack times the skill's damage
+    /// multiplier, less the player's damage reduction; the shields take it first.
+    /// </summary>
+    public void DOTTriggerEnemySkill(int skillID)
+    {
+        MosASkillConfigManager.MonsterActiveSkillConfig skillConfig = MosASkillConfigManager.GetMonsterActiveSkill(skillID);
+        BigDecimal damage = recentEnemyBattleInfo.damageAttack * (BigDecimal)(double)skillConfig.damageMultiplier
+                - playerBattleInfo.damageReduction;
+        damage = HelperTools.Max(damage, (BigDecimal)0);
+        damage = BuffManager.Instance.AbsorbDamageByShield(damage);
+        playerBattleInfo.recentHP = HelperTools.Max(playerBattleInfo.recentHP - damage, (BigDecimal)0);
+
+        thePlayerHUD.ApplyInfo(playerBattleInfo.recentHP);
+    }
+
+    /// <summary>
+    /// The area is cleared: the boss of the stage is asked of the server and fought in the battle
+    /// scene loaded for it (its HUD reads the boss brief that the answer brings).
+    /// </summary>
+    public void OnFightBossBtnClicked()
+    {
+        C_NormalStageBrief brief = GameData.Instance.recentNormalStageBrief;
+        NetSender.instance.SEND_STAGE_BATTLEBEGIN(brief.stageID, brief.rankID);
+        LoadingManager.Instance.StartLoadBattleSceneForBoss(recentSceneBgName);
+    }
+
+    /// <summary>
+    /// The player keeps fighting at the stage it is at.
+    /// </summary>
+    public void StayAtRecentLevel()
+    {
+        theAccountInfoHUD.UpdateProgressBar(false);
+    }
+
+    /// <summary>
+    /// The player leaves the battle for the main scene, where rebirth stones are got.
+    /// </summary>
+    public void GotoGetRebornStone()
+    {
+        LoadingManager.Instance.StartLoadMainScene(FadeToAfterLoadMainScene.RebornPanel);
+    }
+
+    /// <summary>
+    /// Plays one effect of a skill at the main camera target its socket names (the middle one by
+    /// default) after its delay, and removes it when its duration is over.
+    /// </summary>
+    public void PlaySingleParticle(SkillParticleConfigManager.PARTICLE_DATA particleData)
+    {
+        PlayParticleInfo ppi = new PlayParticleInfo();
+        ppi.pd = particleData;
+        if (particleData.socketName == "MainCameraEffectTargetLow")
+        {
+            ppi.selfTransform = mainCameraEffectTargetLow.transform;
+        }
+        else if (particleData.socketName == "MainCameraEffectTargetHigh")
+        {
+            ppi.selfTransform = mainCameraEffectTargetHigh.transform;
+        }
+        else
+        {
+            ppi.selfTransform = mainCameraEffectTargetMid.transform;
+        }
+        StartCoroutine(PlaySingleParticleImpl(ppi));
+    }
+
+    System.Collections.IEnumerator PlaySingleParticleImpl(PlayParticleInfo ppi)
+    {
+        yield return new WaitForSeconds(ppi.pd.time);
+
+        ppi.go = HelperTools.NewSkillParticle(ppi.pd.particle);
+        ppi.go.transform.parent = ppi.selfTransform;
+        ppi.go.transform.localPosition = ppi.pd.offset;
+        ppi.go.transform.localScale = ppi.pd.localScale;
+
+        yield return new WaitForSeconds(ppi.pd.duration);
+        Destroy(ppi.go);
     }
 
     /// <summary>
@@ -125,7 +357,10 @@ public class BattleManager : MonoBehaviour
     {
         playerInfo = null;
         playerBattleInfo = null;
+        recentEnemyBattleInfo = null;
         recentSurvivorWave = null;
+        BuffManager.Instance.Clear();
+        DOTManager.Instance.Clear();
         blockingReasons = 0;
     }
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Data;
-using DataTable;
 
 /// <summary>
 /// BlackmarketeerDescription 黑市商人描述

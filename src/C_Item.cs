@@ -5,7 +5,7 @@ using System.Globalization;
 /// An item and its count. The type says which kind of thing ItemID names; -1 marks an item
 /// whose type could not be resolved from the item table.
 /// </summary>
-public class C_Item
+public class C_Item : HusKkaPropData
 {
     public int ItemID;
     public int type;

@@ -141,6 +141,18 @@ namespace ProjectL.Network
         }
 
         /// <summary>
+        /// Queues a server message as the reading thread does when a frame arrives; Receive hands
+        /// it out in turn. Lets a host or a test feed in a frame without a socket.
+        /// </summary>
+        public void EnqueueReceived(ProtoMessage message)
+        {
+            lock (mLock)
+            {
+                mMessages.Enqueue(message);
+            }
+        }
+
+        /// <summary>
         /// The next queued server message, or null when none is waiting.
         /// </summary>
         public ProtoMessage Receive()

@@ -358,7 +358,7 @@ public class EquipmentDetailPanel : MonoBehaviour
         {
             C_Item targetGemItem = new C_Item();
             targetGemItem.ItemID = targetGemItemID;
-            targetGemItem.type = (int)HelperTools.ItemType.Gem;
+            targetGemItem.type = (int)ItemTypeCode.Gem;
             targetGemItem.Num = 1;
             UIMain.Instance.ShowTips(targetGemItem, TipsFromScreenType.Reward);
             return;

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 using System.Numerics;
-using StatefulDataClasses;
+using Vector3 = UnityEngine.Vector3;
 
 
 /// <summary>
@@ -52,43 +52,43 @@ public class EquipmentInfoPopUp : UIBasePopUpPanel
         theGeneralEquipment.ApplyInfo(targetEquipment);
 
         //Attribute
-        if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Weapon)
+        if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_FIRSTWEAPON)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.武器);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Ring)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_RING)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.戒指);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Necklace)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_NECKLACE)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.项链);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Glove)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_GLOVES)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.手套);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.OffHand)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_SECONDWEAPON)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.副手);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Armor)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_ARMOUR)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.护甲);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Trousers)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_PANTS)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.裤子);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Shoes)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_SHOES)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.鞋子);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Beret)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_HAT)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.帽子);
         }
-        else if (targetEquipment.equipmentType == (int)HelperTools.FightingEquipmentType.Epaulet)
+        else if (targetEquipment.equipmentType == HelperTools.WEAPON_TYPE_SHOULDER)
         {
             equipmentTypeLabel.text = LSCManager.GetLS(LSInfo.肩甲);
         }

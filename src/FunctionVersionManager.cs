@@ -19,4 +19,63 @@ public class FunctionVersionManager
     }
 
     public int FunctionVersion;
+
+    /// <summary>
+    /// The skill battle (function 46) is offered when this client's version reaches its row's.
+    /// </summary>
+    public bool SkillBattleAvailable()
+    {
+        return FunctionVersion >= UnlockConfigManager.GetUnlockConfig(46).functionVersionNeeded;
+    }
+
+    /// <summary>
+    /// The survivor trial (function 45) is offered when this client's version reaches its row's.
+    /// </summary>
+    public bool SurvivorTrialAvailable()
+    {
+        return FunctionVersion >= UnlockConfigManager.GetUnlockConfig(45).functionVersionNeeded;
+    }
+
+    /// <summary>
+    /// Function IDs named after what they open (the UnlockConfig IDs of C_FunctionUnlock).
+    /// </summary>
+    public static class FunctionType
+    {
+        // The gear's shine (辉印) popup of the equipment list.
+        public const int Equipment_Value_2 = C_FunctionUnlock.HuiYin;
+    }
+
+    /// <summary>
+    /// A function is offered on this client when its version reaches the one its UnlockConfig row
+    /// needs.
+    /// </summary>
+    bool FunctionAvailable(int functionID)
+    {
+        return FunctionVersion >= UnlockConfigManager.GetUnlockConfig(functionID).functionVersionNeeded;
+    }
+
+    public bool HuiYinAvailable()
+    {
+        return FunctionAvailable(C_FunctionUnlock.HuiYin);
+    }
+
+    public bool RelicAvailable()
+    {
+        return FunctionAvailable(C_FunctionUnlock.Relic);
+    }
+
+    public bool PeakFormationAvailable()
+    {
+        return FunctionAvailable(C_FunctionUnlock.PeakFormation);
+    }
+
+    public bool DeityAvailable()
+    {
+        return FunctionAvailable(C_FunctionUnlock.Deity);
+    }
+
+    public bool RetinueAwakeAvailable()
+    {
+        return FunctionAvailable(C_FunctionUnlock.RetinueAwake);
+    }
 }

@@ -346,6 +346,8 @@ public class GameData
     public C_CurrentOpponentResponse currentOpponentResponse; // CURRENT_OPPONENT
     public C_DiamondBuyCommodityResponse diamondBuyCommodityResponse; // DIAMONDBUY_COMMODITY
     public C_EventGoblinStartResponse eventGoblinStartResponse; // START_GBL
+    // The gold one click gives in the goblin battle (START_GBL's goldRatio).
+    public double goblinClickGoldNum;
     public int endGBLResult; // END_GBL
     public C_Reward endGBLReward; // END_GBL
     public C_DamageLadderEnterResponse damageLadderEnterResponse; // ENTER_DAMAGE

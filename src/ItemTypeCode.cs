@@ -5,5 +5,7 @@
 /// </summary>
 public enum ItemTypeCode
 {
+    // A gem (type 3; runes are type 4): SmeltItemInfo shows both from the gem atlases.
+    Gem = 3,
     EquipCoreItem = 6,
 }

@@ -3,11 +3,12 @@ using UnityEngine;
 
 /// <summary>
 /// The mystery cave's rewards: the items each level of the cave may give (the goodsconfig table),
-/// kept by level in table order.
+/// kept by level in table order; and the experience each level needs (the MysteryCaveLevelConfig table).
 /// </summary>
 public class MysteryCaveConfigManager : ProtoBase
 {
     public static Dictionary<int, List<MysteryCaveGoodsConfig>> mysteryCaveGoodsConfigDic = new Dictionary<int, List<MysteryCaveGoodsConfig>>();
+    public static Dictionary<int, MysteryCaveLevelConfig> mysteryCaveLevelConfigDic = new Dictionary<int, MysteryCaveLevelConfig>();
 
     public static void Init()
     {
@@ -28,6 +29,28 @@ public class MysteryCaveConfigManager : ProtoBase
             }
             levelGoods.Add(config);
         }
+
+        List<m.MysteryCaveLevelConfig> levelSource = LoadPoto<m.MysteryCaveLevelConfig>("MysteryCaveLevelConfig");
+        for (int i = 0; i < levelSource.Count; i++)
+        {
+            MysteryCaveLevelConfig config = new MysteryCaveLevelConfig(levelSource[i]);
+            mysteryCaveLevelConfigDic[config.level] = config;
+        }
+    }
+
+    /// <summary>
+    /// The row of the given cave level; a level the table lacks is logged and gives an empty row
+    /// (needing 0), as the other managers' lookups do.
+    /// </summary>
+    public static MysteryCaveLevelConfig GetMysteryCaveLevelConfig(int level)
+    {
+        MysteryCaveLevelConfig config;
+        if (mysteryCaveLevelConfigDic.TryGetValue(level, out config))
+        {
+            return config;
+        }
+        Debug.LogError("GetMysteryCaveLevelConfig failed level = " + level);
+        return new MysteryCaveLevelConfig();
     }
 
     /// <summary>
@@ -67,6 +90,22 @@ public class MysteryCaveConfigManager : ProtoBase
             itemType = s.ItemType;
             itemID = s.ItemID;
             itemNum = s.ItemNum;
+        }
+    }
+
+    public class MysteryCaveLevelConfig
+    {
+        public int level;
+        public double value;    //此层所需的探险经验
+
+        public MysteryCaveLevelConfig()
+        {
+        }
+
+        public MysteryCaveLevelConfig(m.MysteryCaveLevelConfig s)
+        {
+            level = s.Level;
+            value = s.Value;
         }
     }
 }

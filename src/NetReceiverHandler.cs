@@ -483,6 +483,8 @@ public class NetReceiverHandler
         weapon.gemSlotList = new List<int> { weaponInlayOneKeyResponse.inlay1, weaponInlayOneKeyResponse.inlay2, weaponInlayOneKeyResponse.inlay3, weaponInlayOneKeyResponse.inlay4 };
         weapon.mysteryStoneID1 = weaponInlayOneKeyResponse.inlay5;
         weapon.mysteryStoneID2 = weaponInlayOneKeyResponse.inlay6;
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
     }
 
     // WEAPON_ADD
@@ -509,6 +511,8 @@ public class NetReceiverHandler
     {
         GameData.Instance.weaponRankUp = weaponChange;
         ApplyWeaponChange(weaponChange);
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
     }
 
     // WEAPON_RAISEUP
@@ -532,12 +536,17 @@ public class NetReceiverHandler
             weapon.mysteryStoneID1 = weaponInlayChange.itemId;
         else if (weaponInlayChange.inlayNum == 6)
             weapon.mysteryStoneID2 = weaponInlayChange.itemId;
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
     }
 
     // DIAMOND_COMPOSE
     public void Handle_DIAMOND_COMPOSE(C_DiamondComposeResult diamondComposeResult)
     {
         GameData.Instance.diamondComposeResult = diamondComposeResult;
+        // The merged gem goes straight into the socket the detail screen chose.
+        if (diamondComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentDetailPanel.OnGemComposeResult(diamondComposeResult);
     }
 
     // WEAPON_EQUIP
@@ -547,6 +556,10 @@ public class NetReceiverHandler
         if (!player.Weapons.EquippedIDs.Contains(value))
             player.Weapons.EquippedIDs.Add(value);
         player.PrepareEquipmentInfo();
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentListPanelForChangingEquipment.Refresh();
+        if (UIMain.Instance != null && UIMain.Instance.theLeadingPanel != null && UIMain.Instance.theLeadingPanel.gameObject.activeSelf)
+            UIMain.Instance.theLeadingPanel.ApplyInfo(player);
     }
 
     // WEAPON_UNEQUIP
@@ -629,6 +642,23 @@ public class NetReceiverHandler
     public void Handle_StageBossClearResult(C_StageBossClearResult stageBossClearResult)
     {
         GameData.Instance.stageBossClearResult = stageBossClearResult;
+        if (stageBossClearResult.result != 0)
+            return;
+        // The sweep used attempts: the boss detail shows the tries left again.
+        int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(stageBossClearResult.stageID).ID;
+        GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(stageBossClearResult.rankID, bigStageID).GetInfo(stageBossClearResult.stageID).times = stageBossClearResult.stageTimes;
+        RefreshSmallLevelDetailPanel();
+    }
+
+    // The boss stage detail popup, if it is open, reads its stage's data again.
+    void RefreshSmallLevelDetailPanel()
+    {
+        if (UIMain.Instance != null && UIMain.Instance.theSmallLevelSelectPanel != null && UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel != null
+            && UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel.gameObject.activeSelf)
+        {
+            LevelSelectSmallLevelDetailPanel detailPanel = UIMain.Instance.theSmallLevelSelectPanel.theSmallLevelDetailPanel;
+            detailPanel.Refresh(detailPanel.exploreBtn.gameObject.activeSelf);
+        }
     }
 
     // HARDSTAGEBOSS_BATTLE_BEGIN_INFO_RESPONSE
@@ -987,6 +1017,8 @@ public class NetReceiverHandler
     public void Handle_COUPON_REWARD(C_CouponReward couponReward)
     {
         GameData.Instance.couponReward = couponReward;
+        if (couponReward.Result == 0 && UIMain.Instance != null && UIMain.Instance.theCouponPanel != null)
+            UIMain.Instance.theCouponPanel.OnServerConfirmed(couponReward);
     }
 
     // RECHARGE_INFO
@@ -1446,6 +1478,8 @@ public class NetReceiverHandler
     public void Handle_VITALITY_REWARD(C_VitalityGetReward vitalityGetReward)
     {
         GameData.Instance.vitalityGetReward = vitalityGetReward;
+        if (vitalityGetReward.result == 0 && UIMain.Instance != null && UIMain.Instance.theDailyTaskListPanel != null)
+            UIMain.Instance.theDailyTaskListPanel.OnClaimRewardServerConfirm();
     }
 
     // VITALITY_ALERT_NUM
@@ -1504,6 +1538,8 @@ public class NetReceiverHandler
     public void Handle_Achievement_Get_Reward(C_AchievementGetReward achievementGetReward)
     {
         GameData.Instance.achievementGetReward = achievementGetReward;
+        if (achievementGetReward.result == 0 && UIMain.Instance != null && UIMain.Instance.theAchievementPanel != null)
+            UIMain.Instance.theAchievementPanel.RefreshAfterServerConfirmClaimReward(achievementGetReward.nextItemCurNum);
     }
 
     // SEVENDAYSTARGET_GET_INFO
@@ -1642,6 +1678,8 @@ public class NetReceiverHandler
     public void Handle_TLA_RechargeResult(C_ActivityRechargeGetRewardResult activityRechargeGetRewardResult)
     {
         GameData.Instance.activityRechargeGetRewardResult = activityRechargeGetRewardResult;
+        if (activityRechargeGetRewardResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitRechargeActivityPanel != null)
+            UIMain.Instance.theTimeLimitRechargeActivityPanel.OnServerConfirm();
     }
 
     // TLA_GET_CONSUME
@@ -1660,12 +1698,21 @@ public class NetReceiverHandler
     public void Handle_TLA_UpgradeResult(C_ActivityUpgradeGetRewardResult activityUpgradeGetRewardResult)
     {
         GameData.Instance.activityUpgradeGetRewardResult = activityUpgradeGetRewardResult;
+        if (activityUpgradeGetRewardResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitReachLevelPropRoot != null)
+            UIMain.Instance.theTimeLimitReachLevelPropRoot.OnServerConfirmed();
     }
 
     // TLA_SECKILL_BUY
     public void Handle_TLA_SecKill_BuyResult(C_SecKillBuyResult secKillBuyResult)
     {
         GameData.Instance.secKillBuyResult = secKillBuyResult;
+        if (UIMain.Instance != null && UIMain.Instance.theTimeLimitSecKillActivityPanel != null)
+        {
+            if (secKillBuyResult.result == 0)
+                UIMain.Instance.theTimeLimitSecKillActivityPanel.OnServerConfirm();
+            else
+                UIMain.Instance.theTimeLimitSecKillActivityPanel.OnServerFailedConfirm();
+        }
     }
 
     // TLA_SECKILL_NUM_CHANGE
@@ -1732,6 +1779,25 @@ public class NetReceiverHandler
     public void Handle_RuleUp(C_RuleLevelResponse ruleLevelResponse)
     {
         GameData.Instance.ruleLevelResponse = ruleLevelResponse;
+        C_RulesInfo rulesInfo = GameData.Instance.playerInfo.rulesInfo;
+        if (ruleLevelResponse.result != 0 || rulesInfo == null)
+            return;
+        for (int i = 0; i < rulesInfo.singleRuleInfoList.Count; i++)
+        {
+            C_SingleRuleInfo rule = rulesInfo.singleRuleInfoList[i];
+            if (rule.rule == ruleLevelResponse.rule)
+            {
+                rule.level = ruleLevelResponse.level;
+                rule.status = ruleLevelResponse.status;
+                rule.talentIdList = ruleLevelResponse.talentIdList;
+                rule.ownedTalentedIdList = ruleLevelResponse.ownedTalentedIdList;
+            }
+        }
+        if (UIMain.Instance != null && UIMain.Instance.theRulePanel != null && UIMain.Instance.theRulePanel.gameObject.activeSelf)
+        {
+            UIMain.Instance.theRulePanel.OnLevelUpRuleServerResponse();
+            UIMain.Instance.theRulePanel.ApplyInfo();
+        }
     }
 
     // REALM_UP
@@ -1740,6 +1806,8 @@ public class NetReceiverHandler
         GameData.Instance.realmUpResponse = realmUpResponse;
         if (realmUpResponse.result == 0 && GameData.Instance.playerInfo.rulesInfo != null)
             GameData.Instance.playerInfo.rulesInfo.realmLevel = realmUpResponse.level;
+        if (realmUpResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theRulePanel != null && UIMain.Instance.theRulePanel.gameObject.activeSelf)
+            UIMain.Instance.theRulePanel.ApplyInfo();
     }
 
     // RETINUE_MYRETINUE_ON
@@ -1783,6 +1851,8 @@ public class NetReceiverHandler
     {
         GameData.Instance.retinueRankUp = retinueChange;
         ApplyRetinueChange(retinueChange);
+        if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
     }
 
     // RETINUE_RUNESINLAY
@@ -1793,6 +1863,8 @@ public class NetReceiverHandler
         // Holes count from 0, as the one-key reply names them runesHole0 ...
         if (retinueRunesInLay.result == 0 && retinue != null && retinueRunesInLay.runesHole >= 0 && retinueRunesInLay.runesHole < retinue.runeInSlotList.Count)
             retinue.runeInSlotList[retinueRunesInLay.runesHole] = retinueRunesInLay.runesID;
+        if (retinueRunesInLay.result == 0 && UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
     }
 
     // RETINUE_STARUP
@@ -1807,6 +1879,8 @@ public class NetReceiverHandler
     {
         GameData.Instance.retinueLevelUp = retinueChange;
         ApplyRetinueChange(retinueChange);
+        if (UIMain.Instance != null && UIMain.Instance.theRetinueStrengthenPanel != null && UIMain.Instance.theRetinueStrengthenPanel.gameObject.activeSelf)
+            UIMain.Instance.theRetinueStrengthenPanel.RefreshScreen();
     }
 
     // RETINUE_INBATTLE
@@ -1825,12 +1899,17 @@ public class NetReceiverHandler
     public void Handle_WeaponCompose(C_WeaponComposeResult weaponComposeResult)
     {
         GameData.Instance.weaponComposeResult = weaponComposeResult;
+        if (weaponComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theEquipmentListPanel != null && UIMain.Instance.theEquipmentListPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentListPanel.Refresh();
     }
 
     // RUNE_COMPOSE
     public void Handle_RuneCompose(C_RuneComposeResult runeComposeResult)
     {
         GameData.Instance.runeComposeResult = runeComposeResult;
+        // The composed rune goes straight into the slot the retinue screen chose.
+        if (runeComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.OnRuneComposeResult(runeComposeResult);
     }
 
     // RETINUE_LEVEL_EXPERIENCE_CHANGE
@@ -1858,6 +1937,8 @@ public class NetReceiverHandler
         int[] holes = { retinueInLayOneKey.runeHole0, retinueInLayOneKey.runeHole1, retinueInLayOneKey.runeHole2, retinueInLayOneKey.runeHole3, retinueInLayOneKey.runeHole4, retinueInLayOneKey.runeHole5 };
         for (int i = 0; i < retinue.runeInSlotList.Count && i < holes.Length; i++)
             retinue.runeInSlotList[i] = holes[i];
+        if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
     }
 
     // RETINUE_DRAWCARD
@@ -1980,6 +2061,8 @@ public class NetReceiverHandler
             info.battleTimes = buyTimesResponse.battleTimes;
             info.buyTimes = buyTimesResponse.buyTimes;
         }
+        if (buyTimesResponse.result == 0 && UIMain.Instance != null)
+            UIMain.Instance.OnBuyTimesServerResponse();
     }
 
     // REFRESH_OPPONENT
@@ -2013,6 +2096,16 @@ public class NetReceiverHandler
     public void HandleBuyStageBossTimesResponse(C_BuyStageBossResponse buyStageBossResponse)
     {
         GameData.Instance.buyStageBossTimesResponse = buyStageBossResponse;
+        if (buyStageBossResponse.result != 0)
+            return;
+        int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(buyStageBossResponse.stageID).ID;
+        C_BossIroIroInfoOfTargetSmallStage smallStageInfo = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(buyStageBossResponse.rankID, bigStageID).GetInfo(buyStageBossResponse.stageID);
+        smallStageInfo.buyTimes = buyStageBossResponse.buyTimes;
+        smallStageInfo.times = buyStageBossResponse.battleTimes;
+        RefreshSmallLevelDetailPanel();
+        // The button that asked for the purchase carries on (a challenge or a sweep).
+        if (UIMain.Instance != null)
+            UIMain.Instance.OnBuyTimesServerResponse();
     }
 
     // TOTALTIMES_RESET
@@ -2044,6 +2137,8 @@ public class NetReceiverHandler
     public void Handle_Start_GBL(C_EventGoblinStartResponse eventGoblinStartResponse)
     {
         GameData.Instance.eventGoblinStartResponse = eventGoblinStartResponse;
+        if (eventGoblinStartResponse.result == 0)
+            GameData.Instance.goblinClickGoldNum = eventGoblinStartResponse.goldRatio;
         if (eventGoblinStartResponse.result == 0 && GameData.Instance.playerInfo.goblinChallengeInfo != null)
             GameData.Instance.playerInfo.goblinChallengeInfo.battleTimes = eventGoblinStartResponse.battleTimes;
     }
@@ -2061,6 +2156,11 @@ public class NetReceiverHandler
         GameData.Instance.damageLadderEnterResponse = damageLadderEnterResponse;
         if (damageLadderEnterResponse.result == 0)
             GameData.Instance.playerInfo.damageLadderRank = damageLadderEnterResponse.rank;
+        if (damageLadderEnterResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
+        {
+            UIMain.Instance.FadeToUIState(UIState.DamageLadderState);
+            UIMain.Instance.theDamageLadderPanel.ApplyInfo(damageLadderEnterResponse);
+        }
     }
 
     // START_DAMAGE
@@ -2083,6 +2183,16 @@ public class NetReceiverHandler
     public void HandleRankList(C_RankListResponse rankListResponse)
     {
         GameData.Instance.rankListResponse = rankListResponse;
+        // A rank list that comes while the peak arena shows fills its rank rows.
+        if (UIMain.Instance != null && UIMain.Instance.RecentUISTate == UIState.PeakArenaState && UIMain.Instance.peakArenaPanel != null)
+            UIMain.Instance.peakArenaPanel.ApplyRankList(rankListResponse);
+        // The damage ladder (1), wanted boss (3) and survivor trial (7) lists go to their screens.
+        if (rankListResponse.rankType == 1 && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
+            UIMain.Instance.theDamageLadderPanel.ApplyRankList(rankListResponse);
+        else if (rankListResponse.rankType == 3 && UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
+            UIMain.Instance.theWantedBossPanel.ReceiveRankList(rankListResponse);
+        else if (rankListResponse.rankType == 7 && UIMain.Instance != null && UIMain.Instance.theSurvivorTrialPanel != null)
+            UIMain.Instance.theSurvivorTrialPanel.ApplyRankList(rankListResponse);
     }
 
     // BUY_MONTHCARD
@@ -2114,6 +2224,11 @@ public class NetReceiverHandler
     public void HandleFirstRechargeReward(C_FirstRechargeReward firstRechargeReward)
     {
         GameData.Instance.firstRechargeReward = firstRechargeReward;
+        if (firstRechargeReward.result != 0)
+            return;
+        GameData.Instance.playerInfo.VIPFirstHasClaimed = true;
+        if (UIMain.Instance != null && UIMain.Instance.theFirstChargeRewardPanel != null)
+            UIMain.Instance.theFirstChargeRewardPanel.ApplyInfo();
     }
 
     // PLAYER_ALIVE
@@ -2178,12 +2293,17 @@ public class NetReceiverHandler
     public void HandleSecretStoreRefreshResponse(C_SecretStoreRefreshResponse secretStoreRefreshResponse)
     {
         GameData.Instance.secretStoreRefreshResponse = secretStoreRefreshResponse;
+        if (secretStoreRefreshResponse.result == 0 && secretStoreRefreshResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop
+            && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
+            UIMain.Instance.theDamageLadderPanel.FadeToLadderShopStateImpl(secretStoreRefreshResponse);
     }
 
     // SECRETSTORE_BUY
     public void HandleSecretStoreBuyItemRespose(C_SecretStoreBuyItemResponse secretStoreBuyItemResponse)
     {
         GameData.Instance.secretStoreBuyItemResponse = secretStoreBuyItemResponse;
+        if (secretStoreBuyItemResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
+            UIMain.Instance.theDamageLadderPanel.OnServerConfirmed(secretStoreBuyItemResponse);
     }
 
     // MINER_RESPONSE
@@ -2209,6 +2329,8 @@ public class NetReceiverHandler
     public void Handle_BlackSmith_Melt(C_MeltResponse meltResponse)
     {
         GameData.Instance.meltResponse = meltResponse;
+        if (UIMain.Instance != null && UIMain.Instance.theSmeltPanel != null && UIMain.Instance.theSmeltPanel.gameObject.activeSelf)
+            UIMain.Instance.theSmeltPanel.ApplyMeltReward(meltResponse);
     }
 
     // REBIRTH
@@ -2250,6 +2372,12 @@ public class NetReceiverHandler
     public void Handle_HangUpBagReveive(C_HangUpBagReceive hangUpBagReceive)
     {
         GameData.Instance.hangUpBagReceive = hangUpBagReceive;
+        if (hangUpBagReceive.result != 0)
+            return;
+        // The bag was emptied into the player's items; the hang-up panel shows what came.
+        GameData.Instance.playerInfo.hangUpPackageItemList.Clear();
+        if (UIMain.Instance != null && UIMain.Instance.theOnHookPanel != null)
+            UIMain.Instance.theOnHookPanel.OnTakeAllBtnServerConfirmed(hangUpBagReceive.itemList);
     }
 
     // HANGUP_ITEM_NUM_CHANGE
@@ -2291,6 +2419,14 @@ public class NetReceiverHandler
     public void HandleAchievementBossGetReward(C_BossAchievementGetRewardResponse bossAchievementGetRewardResponse)
     {
         GameData.Instance.bossAchievementGetRewardResponse = bossAchievementGetRewardResponse;
+        if (bossAchievementGetRewardResponse.result != 0)
+            return;
+        // The claimed star reward is kept with its big stage, and its popup shows what it gave.
+        C_BossIroIroInfoOfTargetBigStage bigStageInfo = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(bossAchievementGetRewardResponse.rankID, bossAchievementGetRewardResponse.bigStageID);
+        if (!bigStageInfo.sentLevels.Contains(bossAchievementGetRewardResponse.level))
+            bigStageInfo.sentLevels.Add(bossAchievementGetRewardResponse.level);
+        if (UIMain.Instance != null && UIMain.Instance.theSmallLevelSelectPanel != null && UIMain.Instance.theSmallLevelSelectPanel.theStarNumRewardPopUp != null)
+            UIMain.Instance.theSmallLevelSelectPanel.theStarNumRewardPopUp.OnServerConfirmed();
     }
 
     // FIX_SOUL
@@ -2304,6 +2440,8 @@ public class NetReceiverHandler
             info.soulPoint = fixSoulResponse.soulPt;
             info.soulID = fixSoulResponse.soulID;
         }
+        if (fixSoulResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theFixSoulPanel != null && UIMain.Instance.theFixSoulPanel.gameObject.activeSelf)
+            UIMain.Instance.theFixSoulPanel.ApplyInfo(fixSoulResponse);
     }
 
     // REFRESH_BLACKMARKET
@@ -2323,14 +2461,19 @@ public class NetReceiverHandler
         GameData.Instance.playerInfo.blackMarketInfo = hitPotResponse.blackMarket;
         GameData.Instance.playerInfo.blackMarketInfo.showPlayerHitID = hitPotResponse.showPlayerHitId;
         GameData.Instance.playerInfo.blackMarketInfo.npcPotID = hitPotResponse.npcPotID;
+        if (UIMain.Instance != null && UIMain.Instance.theBlackMarketeerPanel != null)
+            UIMain.Instance.theBlackMarketeerPanel.OnServerConfirmed(true);
     }
 
     // CAPTURE_POT
     public void HandleCapturePotResponse(C_CapturePotResponse capturePotResponse)
     {
         GameData.Instance.capturePotResponse = capturePotResponse;
-        if (capturePotResponse.result == 0)
-            GameData.Instance.playerInfo.blackMarketInfo = capturePotResponse.blackMarket;
+        if (capturePotResponse.result != 0)
+            return;
+        GameData.Instance.playerInfo.blackMarketInfo = capturePotResponse.blackMarket;
+        if (UIMain.Instance != null && UIMain.Instance.theBlackMarketeerPanel != null)
+            UIMain.Instance.theBlackMarketeerPanel.OnServerConfirmed(false);
     }
 
     // UPTOOL_LEVEL
@@ -2345,6 +2488,8 @@ public class NetReceiverHandler
             if (cave.toolList[i].type == upToolLevelResponse.toolType)
                 cave.toolList[i].level = upToolLevelResponse.newToolLevel;
         }
+        if (UIMain.Instance != null && UIMain.Instance.theEnchantingRockCaveExplorationPanel != null)
+            UIMain.Instance.theEnchantingRockCaveExplorationPanel.ApplyInfo(false);
     }
 
     // MYSTERYCAVE
@@ -2353,6 +2498,8 @@ public class NetReceiverHandler
         GameData.Instance.mysteryCaveResponse = mysteryCaveResponse;
         if (mysteryCaveResponse.result == 0 && mysteryCaveResponse.mysteryCaveInfo != null)
             GameData.Instance.playerInfo.mysteryCaveInfo = mysteryCaveResponse.mysteryCaveInfo;
+        if (mysteryCaveResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theEnchantingRockCaveExplorationPanel != null)
+            UIMain.Instance.theEnchantingRockCaveExplorationPanel.ApplyInfo(false);
     }
 
     // MYSTERYCAVE_GETITEM
@@ -2621,6 +2768,8 @@ public class NetReceiverHandler
     public void HandleActvitiyOnceRechargeGetReward(C_ActivitySingleChargeGetRewardResponse activitySingleChargeGetRewardResponse)
     {
         GameData.Instance.activitySingleChargeGetRewardResponse = activitySingleChargeGetRewardResponse;
+        if (activitySingleChargeGetRewardResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitSingleChargeActivityPanel != null)
+            UIMain.Instance.theTimeLimitSingleChargeActivityPanel.OnServerConfirm();
     }
 
     // PLANES_ENTER
@@ -2658,6 +2807,8 @@ public class NetReceiverHandler
             belief.beliefPoint = beliefGoResult.beliefPoint;
             belief.beliefThisRound = beliefGoResult.beliefThisRound;
             belief.diceNum = beliefGoResult.diceNum;
+            if (UIMain.Instance != null && UIMain.Instance.thePreachingAreaRoot != null)
+                UIMain.Instance.thePreachingAreaRoot.StepForward(beliefGoResult.step, beliefGoResult);
         }
     }
 
@@ -2805,18 +2956,39 @@ public class NetReceiverHandler
     public void Handle_RefreshWantedList(C_RefreshWanted refreshWanted)
     {
         GameData.Instance.refreshWanted = refreshWanted;
+        if (refreshWanted.result != 0)
+            return;
+        GameData.Instance.playerInfo.wantedInfo.wantedList = refreshWanted.wantedList;
+        if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
+            UIMain.Instance.theWantedBossPanel.ReceiveRefreshWantedList(refreshWanted);
     }
 
     // BEGIN_WANTEDBOSS
     public void Handle_BeginWantedBoss(C_WantedBattleBegin wantedBattleBegin)
     {
         GameData.Instance.wantedBattleBegin = wantedBattleBegin;
+        if (wantedBattleBegin.result == 0 && UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
+            UIMain.Instance.theWantedBossPanel.ReceiveWantedBattleBegin(wantedBattleBegin);
     }
 
     // END_WANTEDBOSS
     public void Handle_EndWantedBoss(C_WantedBattleEnd wantedBattleEnd)
     {
         GameData.Instance.wantedBattleEnd = wantedBattleEnd;
+        if (wantedBattleEnd.result != 0)
+            return;
+        C_Wanted wanted = GameData.Instance.playerInfo.wantedInfo;
+        wanted.killNum = wantedBattleEnd.killNum;
+        for (int i = 0; i < wanted.shareList.Count; i++)
+        {
+            if (wanted.shareList[i].instanceID == wantedBattleEnd.instanceID)
+            {
+                wanted.shareList[i].curHp = wantedBattleEnd.bossCurHp;
+                wanted.shareList[i].isAttack = true;
+            }
+        }
+        if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
+            UIMain.Instance.theWantedBossPanel.ReceiveWantedBattleEnd(wantedBattleEnd);
     }
 
     // SHAREWANTED
@@ -2829,18 +3001,32 @@ public class NetReceiverHandler
     public void Handle_BossOpreate(C_BossOperate bossOperate)
     {
         GameData.Instance.bossOperate = bossOperate;
+        if (bossOperate.result != 0)
+            return;
+        // The boss handled (its reward taken, or dismissed) leaves the shared list.
+        GameData.Instance.playerInfo.wantedInfo.shareList.RemoveAll(boss => boss.instanceID == bossOperate.instanceID);
+        if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
+            UIMain.Instance.theWantedBossPanel.ReceiveBossOparete(bossOperate);
     }
 
     // BOSSINFO_CHANGE
     public void Handle_BossInfoChange(C_BossListChange bossListChange)
     {
         GameData.Instance.bossListChange = bossListChange;
+        if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
+            UIMain.Instance.theWantedBossPanel.ReceiveBossInfoChange(bossListChange);
     }
 
     // WANTED_DAMAGEREWARD
     public void Handle_WantedDamageReward(C_WantedDamageReward wantedDamageReward)
     {
         GameData.Instance.wantedDamageReward = wantedDamageReward;
+        if (wantedDamageReward.result != 0)
+            return;
+        if (!GameData.Instance.playerInfo.wantedInfo.alreadyGotList.Contains(wantedDamageReward.reward.id))
+            GameData.Instance.playerInfo.wantedInfo.alreadyGotList.Add(wantedDamageReward.reward.id);
+        if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
+            UIMain.Instance.theWantedBossPanel.ReceiveWantedDamageReward(wantedDamageReward);
     }
 
     // WANTED_CHALLENGETIMES
@@ -2895,6 +3081,8 @@ public class NetReceiverHandler
     public void HandleWeeklyGiftClaimRewardResponse(C_WeeklyGiftResponse weeklyGiftResponse)
     {
         GameData.Instance.weeklyGiftResponse = weeklyGiftResponse;
+        if (weeklyGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPWeeklyRewardActivity != null)
+            UIMain.Instance.theVIPWeeklyRewardActivity.OnServerConfirmed(weeklyGiftResponse);
     }
 
     // WEEKLYGIFT_SHOW
@@ -2907,6 +3095,8 @@ public class NetReceiverHandler
     public void HanldeDailyGiftClaimRewardResponse(C_DailyGiftResponse dailyGiftResponse)
     {
         GameData.Instance.dailyGiftResponse = dailyGiftResponse;
+        if (dailyGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPDailyRewardActivity != null)
+            UIMain.Instance.theVIPDailyRewardActivity.OnServerConfirmed(dailyGiftResponse);
     }
 
     // DAILYGIFT_SHOW
@@ -2919,6 +3109,8 @@ public class NetReceiverHandler
     public void HandleOnceGiftClaimRewardResponse(C_OnceGiftResponse onceGiftResponse)
     {
         GameData.Instance.onceGiftResponse = onceGiftResponse;
+        if (onceGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPSingleTimeRewardActivity != null)
+            UIMain.Instance.theVIPSingleTimeRewardActivity.OnServerConfirmed(onceGiftResponse);
     }
 
     // ONCEGIFT_SHOW
@@ -3027,6 +3219,8 @@ public class NetReceiverHandler
         C_Weapon weapon = FindWeapon(weaponChange.weaponID);
         if (weaponChange.result == 0 && weapon != null)
             weapon.awakeLevel = weaponChange.weaponAwakeLevel;
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentAwakeDetailPanel != null && UIMain.Instance.theEquipmentAwakeDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentAwakeDetailPanel.RefreshScreen();
     }
 
     // RETINUE_AWAKEN
@@ -3237,6 +3431,11 @@ public class NetReceiverHandler
     public void HandleEnterSurvivorTrial(C_SurvivorEnterResponse survivorEnterResponse)
     {
         GameData.Instance.survivorEnterResponse = survivorEnterResponse;
+        if (UIMain.Instance != null && UIMain.Instance.theSurvivorTrialPanel != null)
+        {
+            UIMain.Instance.FadeToUIState(UIState.SurvivorTrialState);
+            UIMain.Instance.theSurvivorTrialPanel.ApplyInfo(survivorEnterResponse);
+        }
     }
 
     // EVENT_SURVIVOR_BATTLE_BEGIN
@@ -3349,6 +3548,8 @@ public class NetReceiverHandler
             palace.resetTimes = resetExchangeResponse.resetTimes;
             palace.beliefExhchangeTimes = resetExchangeResponse.beliefExchangeTimes;
             palace.diamondExchangeTimes = resetExchangeResponse.diamondExchangeTimes;
+            if (UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null)
+                UIMain.Instance.theRelicPalacePanel.theSCMiningRoot.OnResetServerResponse();
         }
     }
 
@@ -3356,6 +3557,8 @@ public class NetReceiverHandler
     public void HandleRelicSpiritExchange(C_RelicSpiritExchangeResponse relicSpiritExchangeResponse)
     {
         GameData.Instance.relicSpiritExchangeResponse = relicSpiritExchangeResponse;
+        if (relicSpiritExchangeResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null)
+            UIMain.Instance.theRelicPalacePanel.theSCMiningRoot.OnMineResponse(relicSpiritExchangeResponse);
     }
 
     // RELIC_PALACE_STATUE_INFO_CHANGE
@@ -3373,8 +3576,11 @@ public class NetReceiverHandler
     public void HandleChangeStatueResponse(int result, List<C_RelicStatue> relicStatue)
     {
         GameData.Instance.changeStatueResult = result;
-        if (result == 0)
-            GameData.Instance.playerInfo.relicPalaceInfo.relicStatueList = relicStatue;
+        if (result != 0)
+            return;
+        GameData.Instance.playerInfo.relicPalaceInfo.relicStatueList = relicStatue;
+        if (UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null)
+            UIMain.Instance.theRelicPalacePanel.theSCMiningRoot.OnChangeStatueResponse();
     }
 
     // RELIC_PALACE_RESET_TIMES
@@ -3409,6 +3615,8 @@ public class NetReceiverHandler
         {
             GameData.Instance.PVPResult = peakFightResultResponse.fightInfo;
             GameData.Instance.PVPBossBattle = false;
+            // The fight asked for from the formation screen is replayed in the peak scene.
+            LoadingManager.Instance.StartLoadPeakSceneForTest();
         }
     }
 
@@ -3420,6 +3628,7 @@ public class NetReceiverHandler
         {
             GameData.Instance.PVPResult = peakFightResultResponse.fightInfo;
             GameData.Instance.PVPBossBattle = isBoss;
+            LoadingManager.Instance.StartLoadPeakSceneForArena(isBoss ? PeakBattleType.PeakArenaForBoss : PeakBattleType.PeakArena);
         }
     }
 
@@ -3451,12 +3660,16 @@ public class NetReceiverHandler
     public void HandlePAGetReward(C_PeakArenaRewardResponse peakArenaRewardResponse)
     {
         GameData.Instance.peakArenaRewardResponse = peakArenaRewardResponse;
+        if (UIMain.Instance != null && UIMain.Instance.peakArenaPanel != null)
+            UIMain.Instance.peakArenaPanel.RefreshAfterServerConfirmClaimReward(peakArenaRewardResponse);
     }
 
     // PA_SHOP_BUY_RESPONSE
     public void HandlePAExchanged(int result)
     {
         GameData.Instance.paShopBuyResult = result;
+        if (UIMain.Instance != null && UIMain.Instance.peakArenaPanel != null)
+            UIMain.Instance.peakArenaPanel.OnExchangeServerConfirmed(result);
     }
 
     // PA_WARRIORGOLD_CHANGE

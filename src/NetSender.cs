@@ -327,6 +327,14 @@ public class NetSender
         Send(ClientMsgDefine.CLIENT_MSG_TLA_GET_RECHARGE, request);
     }
 
+    public void SEND_ACTIVITY_UPGRADE_GET_REWARD(int mainID, int id)
+    {
+        ActivityIntValueProto request = new ActivityIntValueProto();
+        request.mainId = mainID;
+        request.singleId = id;
+        Send(ClientMsgDefine.CLIENT_MSG_TLA_GET_UPGRADE, request);
+    }
+
     /// <summary>Values: activity id, offer id, then the ids of the cost items.</summary>
     public void SEND_ACTIVITY_SECKILL(int id, List<int> costItemIDList, int mainID)
     {
@@ -356,6 +364,17 @@ public class NetSender
     public void SEND_ACTIVITY_ONCE_GIFT_CLAIM(int level)
     {
         Send(ClientMsgDefine.CLIENT_MSG_ONCEGIFT, IntValue(level));
+    }
+
+    public void SEND_ACTIVITY_WEEKLY_GIFT_CLAIM(int level)
+    {
+        Send(ClientMsgDefine.CLIENT_MSG_WEEKLYGIFT, IntValue(level));
+    }
+
+    /// <summary>Values: shop item id, count.</summary>
+    public void SendDiamondBuyCommodity(int itemID, int num)
+    {
+        Send(ClientMsgDefine.CLIENT_MSG_DIAMONDBUY_COMMODITY, IntValues(itemID, num));
     }
 
     public void SendWishRank()
@@ -421,6 +440,12 @@ public class NetSender
     public void Send_RuneCompose(int runeID, int num)
     {
         Send(ClientMsgDefine.CLIENT_MSG_RUNE_COMPOSE, IntInt(runeID, num));
+    }
+
+    /// <summary>Values: the gem to merge up to, how many.</summary>
+    public void SEND_DIAMOND_COMPOSE(int gemItemID, int num)
+    {
+        Send(ClientMsgDefine.CLIENT_MSG_DIAMOND_COMPOSE, IntInt(gemItemID, num));
     }
 
     public void Send_RetinueInLayOneKey(int retinueID, int manner)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using ProjectL;
 using ProjectL.Network;
-using ProjectL.EGData;
 
 /// <summary>
 /// Offline-reward panel with single, double and triple claims.

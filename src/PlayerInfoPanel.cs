@@ -1,5 +1,4 @@
 using UnityEngine;
-using LocalServer;
 
 public class PlayerInfoPanel : UIBasePopUpPanel
 {

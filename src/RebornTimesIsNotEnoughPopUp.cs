@@ -27,13 +27,13 @@ public class RebornTimesIsNotEnoughPopUp : MonoBehaviour {
     /// </summary>
     public void OnStayAtStageBtnClicked() {
         gameObject.SetActive(false);
-        BattleManager.Instance.Resume(BattlePauseType.ChooseLevelForMemoryImprint);
+        BattleManager.Instance.Resume(BattleBlockingReason.ChooseLevelForMemoryImprint);
         BattleManager.Instance.StayAtRecentLevel();
     }
 
     public void OnGoToRebornBtnClicked() {
         gameObject.SetActive(false);
-        BattleManager.Instance.Resume(BattlePauseType.ChooseLevelForMemoryImprint);
+        BattleManager.Instance.Resume(BattleBlockingReason.ChooseLevelForMemoryImprint);
         BattleManager.Instance.GotoGetRebornStone();
     }
 }

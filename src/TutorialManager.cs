@@ -76,6 +76,36 @@ public class TutorialManager
         }
     }
 
+    // The guide under way (-1 when none).
+    int recentGuideID = -1;
+
+    /// <summary>
+    /// Starts the guide guideID where the screen that calls it is reached, unless the player has
+    /// been through it (the player's GuideList) or it is the one under way: its first step shows.
+    /// </summary>
+    public void CheckTutorial(int guideID)
+    {
+        if (GameData.Instance.playerInfo.GuideList.Contains(guideID) || recentGuideID == guideID)
+        {
+            return;
+        }
+        recentGuideID = guideID;
+        recentGuide = GuideConfigManager.GetGuideConfig(guideID);
+        OnTutorialStepForEmptyStep();
+    }
+
+    /// <summary>
+    /// The guide under way is done: the player has been through it, and what it shows goes.
+    /// </summary>
+    public void EndTutorial()
+    {
+        if (recentGuideID != -1 && !GameData.Instance.playerInfo.GuideList.Contains(recentGuideID))
+        {
+            GameData.Instance.playerInfo.GuideList.Add(recentGuideID);
+        }
+        Clear();
+    }
+
     /// <summary>
     /// Drops the guide under way and what it shows (before a return to the start scene or a
     /// relogin).
@@ -84,5 +114,6 @@ public class TutorialManager
     {
         DestroyGuidePrefab();
         recentGuide = null;
+        recentGuideID = -1;
     }
 }

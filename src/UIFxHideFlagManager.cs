@@ -7,6 +7,14 @@ using UnityEngine;
 /// </summary>
 public class UIFxHideFlagManager : MonoBehaviour
 {
+    /// <summary>
+    /// Flag bits of the panels that name theirs (NGUIHideFlag holds 1; 2 and 64 are passed bare).
+    /// </summary>
+    public static class PANEL_TYPE
+    {
+        public const int PLAYER_INFO_PANEL = 4;
+    }
+
     int hideFlag = 0;
 
     public void Hide(int flag)

@@ -23,6 +23,83 @@ public class UIMain : MonoBehaviour
     // Carries the WaitingServerPanel that GameMain shows while a request waits for its answer.
     public GameObject waitingServerPanel;
 
+    // The shared popups and the icon atlases of the main UI.
+    public PopUpManager thePopUpManager;
+    public AtlasManager theAtlasManager;
+    public VIPHoneyTrapPanel theVIPHoneyTrapPanel;
+    public SelfDisappearPopUpPanel theSelfDisappearPopUpPanel;
+    public GetItemPanel theGetItemPanel;
+    public TipsPanel theTipsPanel;
+    public PlayerInfoPanel thePlayerInfoPopUp;
+    public BuyCommodityPopUp theBuyCommodityPopUp;
+    public QuickBuyStaminaPopUpPanel theQuickBuyStaminaPopUpPanel;
+    public RelicDetailPopUp theRelicDetailPopUp;
+    public SevenDayTargetPanel theSevenDayTargetPanel;
+
+    // The peak arena screen (the server's replies reach its rows through it).
+    public PeakArenaPanel peakArenaPanel;
+
+    // The screens of achievements, daily tasks, chat, coupons, friends, first charge, the VIP gifts,
+    // the time-limited activities, the black market and the relic palace (their items and the
+    // server's replies reach them through these).
+    public AchievementPanel theAchievementPanel;
+    public DailyTaskListPanel theDailyTaskListPanel;
+    public ChatPanel theChatPanel;
+    public CouponPanel theCouponPanel;
+    public FriendPanel theFriendPanel;
+    public FirstChargeRewardPanel theFirstChargeRewardPanel;
+    public VIPDailyRewardActivity theVIPDailyRewardActivity;
+    public VIPSingleTimeRewardActivity theVIPSingleTimeRewardActivity;
+    public VIPWeeklyRewardActivity theVIPWeeklyRewardActivity;
+    public TimeLimitRechargeActivityPanel theTimeLimitRechargeActivityPanel;
+    public TimeLimitSecKillActivityPanel theTimeLimitSecKillActivityPanel;
+    public TimeLimitSingleChargeActivityPanel theTimeLimitSingleChargeActivityPanel;
+    public TimeLimitReachLevelPropRoot theTimeLimitReachLevelPropRoot;
+    public BlackMarketeerPanel theBlackMarketeerPanel;
+    public RelicPalacePanel theRelicPalacePanel;
+    public RelicPackagePanel theRelicPackagePanel;
+    // The main screen's first-charge button, plain and shining (shining while the reward waits).
+    public GameObject firstChargeBtn;
+    public GameObject firstChargeShinningBtn;
+    // A full-screen plate that swallows input while an animation runs.
+    public GameObject bafflePlate;
+
+    // The stage, challenge, ladder, survivor trial, wanted boss, mystery cave, hang-up and
+    // preaching screens (their items and the server's replies reach them through these).
+    public SmallLevelSelectPanel theSmallLevelSelectPanel;
+    public ChallengePanel theChallengePanel;
+    public DamageLadderPanel theDamageLadderPanel;
+    public SurvivorTrialPanel theSurvivorTrialPanel;
+    public WantedBossPanel theWantedBossPanel;
+    public EnchantingRockCaveExplorationPanel theEnchantingRockCaveExplorationPanel;
+    public OnHooKPanel theOnHookPanel;
+    public PreachingAreaRoot thePreachingAreaRoot;
+
+    // The equipment, retinue, rules and realm, fix-soul and smelting screens and their popups (their
+    // items and the server's replies reach them through these). theLeadingPanel is the leading
+    // screen's equipment part; theEquipmentListPanelForChangingEquipment is the list that picks gear
+    // for a slot; theAccountPanel is the account bar the retinue screen hides.
+    public EquipmentHUD theLeadingPanel;
+    public EquipmentListPanel theEquipmentListPanel;
+    public EquipmentListPanel theEquipmentListPanelForChangingEquipment;
+    public EquipmentDetailPanel theEquipmentDetailPanel;
+    public EquipmentInfoPopUp theEquipmentInfoPopUp;
+    public EquipmentAwakeDetailPanel theEquipmentAwakeDetailPanel;
+    public EquipmentStrengthenPanel theEquipmentStrengthenPanel;
+    public EnchantPanel theEnchantPanel;
+    public AlchemyPanel theAlchemyPanel;
+    public EntourageDetailPanel theRetinueDetailPanel;
+    public RetinueInfoPopUp theRetinueInfoPopUp;
+    public RetinueStrengthenPanel theRetinueStrengthenPanel;
+    public RulePanel theRulePanel;
+    public FixSoulPanel theFixSoulPanel;
+    public SmeltPanel theSmeltPanel;
+    public GameObject theAccountPanel;
+    // The retinue list (also the one that picks a retinue for a formation slot) and the peak
+    // formation screen.
+    public RetinueListPanel theRetinueListPanel;
+    public PVPFormationPanel pvpFormationPanel;
+
     /// <summary>
     /// What shows each state's screen, for the screens that are joined to UIMain; FadeToUIState
     /// runs it when it enters the state.
@@ -160,6 +237,192 @@ public class UIMain : MonoBehaviour
         FadeToUIState(UIState.ArenaState);
     }
 
+    public void FadeToShopPanel()
+    {
+        FadeToUIState(UIState.ShopState);
+    }
+
+    public void FadeToNoticePanel()
+    {
+        FadeToUIState(UIState.NoticeState);
+    }
+
+    public void FadeToGuildPanel()
+    {
+        FadeToUIState(UIState.GuildState);
+    }
+
+    /// <summary>
+    /// The retinue detail screen with the formation's retinue list on top.
+    /// </summary>
+    public void FadeToRetinueDetailPanelWithTop()
+    {
+        FadeToUIState(UIState.RetinueDetailState);
+    }
+
+    // What the last FadeToSmeltPanel asked for: true when the smelt screen opens to add items
+    // (SmeltDetail's add button), false from the navigation bar. The smelt screen reads it.
+    public bool smeltPanelForAddingItem;
+
+    public void FadeToSmeltPanel(bool forAddingItem)
+    {
+        smeltPanelForAddingItem = forAddingItem;
+        FadeToUIState(UIState.SmeltState);
+    }
+
+    public void FadeToEquipmentDetailPanel(C_Weapon targetEquipment, bool showChangeEquipmentBtn)
+    {
+        FadeToUIState(UIState.EquipmentDetailState);
+        theEquipmentDetailPanel.ApplyInfo(targetEquipment, showChangeEquipmentBtn);
+    }
+
+    /// <summary>
+    /// The list that picks gear of one type for a slot of the given set.
+    /// </summary>
+    public void FadeToEquipmentListChangeEquipmentPanel(int equipmentType, EquipmentHUD.EquipmentSetType equipmentSetType)
+    {
+        FadeToUIState(UIState.EquipmentListState);
+        theEquipmentListPanelForChangingEquipment.ApplyInfo(GameData.Instance.playerInfo, equipmentType, equipmentSetType);
+    }
+
+    /// <summary>
+    /// The gear set being worked on: the one the leading screen shows (the player's own gear when
+    /// there is no leading screen).
+    /// </summary>
+    public EquipmentHUD.EquipmentSetType GetRecentOperatingEquipmentSetType()
+    {
+        if (theLeadingPanel == null)
+        {
+            return EquipmentHUD.EquipmentSetType.GlobalEquipment;
+        }
+        return theLeadingPanel.recentSelectingType;
+    }
+
+    public void FadeToEquipmentStrengthenPanel(C_Weapon targetEquipment)
+    {
+        FadeToUIState(UIState.EquipmentStrengthenState);
+        theEquipmentStrengthenPanel.UpdateRecentOperatingEquipmentCache(targetEquipment);
+    }
+
+    // The gear, retinue and PVP formation slot that the last FadeTo* below asked for; the raise-up,
+    // awakening and retinue list screens read them.
+    public C_Weapon raiseUpEquipmentCache;
+    public C_Retinue raiseRetinueCache;
+    public C_Retinue awakeRetinueCache;
+    public int changingPVPFormationIndex;
+
+    public void FadeToEquipmentRaiseUpPanel(C_Weapon targetEquipment)
+    {
+        raiseUpEquipmentCache = targetEquipment;
+        FadeToUIState(UIState.EquipmentRaiseUpState);
+    }
+
+    public void FadeToAwakeDetailPanel(C_Retinue targetRetinue)
+    {
+        awakeRetinueCache = targetRetinue;
+        FadeToUIState(UIState.AwakeDetailState);
+    }
+
+    public void FadeToRetinueStrengthenPanel(C_Retinue targetRetinue)
+    {
+        FadeToUIState(UIState.RetinueStrengthenState);
+        theRetinueStrengthenPanel.ApplyInfo(targetRetinue);
+    }
+
+    public void FadeToRetinueRaisePanel(C_Retinue targetRetinue)
+    {
+        raiseRetinueCache = targetRetinue;
+        FadeToUIState(UIState.RetinueRaiseState);
+    }
+
+    /// <summary>
+    /// The retinue detail screen for one retinue, without the formation's list on top.
+    /// </summary>
+    public void FadeToRetinueDetailPanelNoTop(C_Retinue targetRetinue)
+    {
+        FadeToUIState(UIState.RetinueDetailState);
+        theRetinueDetailPanel.ApplyInfoNoTop(targetRetinue);
+    }
+
+    /// <summary>
+    /// The retinue list, picking a retinue for the formation slot that the retinue detail screen
+    /// works on.
+    /// </summary>
+    public void FadeToRetinueListPanelForChangingRetinue(int formationSlot)
+    {
+        theRetinueDetailPanel.SetRecentOperatingFormationSlot(formationSlot);
+        FadeToUIState(UIState.RetinueListState);
+        theRetinueListPanel.ApplyInfoImple(GameData.Instance.playerInfo, 0, true);
+    }
+
+    /// <summary>
+    /// The retinue list, picking a retinue for a slot of the peak formation.
+    /// </summary>
+    public void FadeToRetinueListPanelForChangingPVPFormation(int formationIndex)
+    {
+        changingPVPFormationIndex = formationIndex;
+        FadeToUIState(UIState.RetinueListState);
+        theRetinueListPanel.ApplyInfoImple(GameData.Instance.playerInfo, 0, true);
+    }
+
+    /// <summary>
+    /// The peak formation screen.
+    /// </summary>
+    public void PVPBtn()
+    {
+        FadeToUIState(UIState.PVPFormationState);
+    }
+
+    /// <summary>
+    /// The red dots of gear and retinues are worked out again (after gear or retinues changed).
+    /// </summary>
+    public void UpdateAlerts()
+    {
+        SasayakiSystem sasayaki = GameData.Instance.theSasayakiSystem;
+        sasayaki.CheckAllCWeaponSasayakiMark();
+        sasayaki.CheckAllRetinueSasayakiMark();
+        sasayaki.CheckEquipmentToEquipAndToCompose();
+        sasayaki.CheckRetinueToEquipAndToCompose();
+    }
+
+    public void ShowTips(C_Item targetItem, TipsFromScreenType fromScreenType)
+    {
+        theTipsPanel.ShowTips(targetItem, fromScreenType);
+    }
+
+    /// <summary>
+    /// Where gear of one type comes from.
+    /// </summary>
+    public void ShowHowToGetIt(int equipmentType)
+    {
+        theTipsPanel.ShowHowToGetIt(equipmentType);
+    }
+
+    // Screens made from their prefab (UIPrefab/UI/<class name>) the first time they are needed.
+    private Dictionary<UIState, Component> loadedScreens = new Dictionary<UIState, Component>();
+
+    /// <summary>
+    /// The screen of targetState: the one given if the scene holds it, else the one made for the
+    /// state before, else a new one made from its prefab under UIMain.
+    /// </summary>
+    public T GetHelp<T>(UIState targetState, T screen) where T : Component
+    {
+        if (screen != null)
+        {
+            return screen;
+        }
+        Component loaded;
+        if (loadedScreens.TryGetValue(targetState, out loaded) && loaded != null)
+        {
+            return (T)loaded;
+        }
+        GameObject screenGO = HelperTools.NewUI(typeof(T).Name);
+        screenGO.transform.parent = transform;
+        T newScreen = screenGO.GetComponent<T>();
+        loadedScreens[targetState] = newScreen;
+        return newScreen;
+    }
+
     //==================================================================
     //================MESSAGE BOX=======================================
     //==================================================================
@@ -178,7 +441,149 @@ public class UIMain : MonoBehaviour
         thePopUpPanel.RegisterClickEvent(onConfirm, onCancel);
     }
 
+    /// <summary>
+    /// A notice with one button.
+    /// </summary>
+    public void PopUpMessageBox(string title, string content)
+    {
+        PopUpSingelBtnMessageBox(title, content);
+    }
+
+    /// <summary>
+    /// A two-button box with the box's own button texts; onConfirm runs on confirm, cancel only
+    /// closes it.
+    /// </summary>
+    public void PopUpMessageBox(string title, string content, Action onConfirm)
+    {
+        PopUpMessageBox(title, content, onConfirm, null);
+    }
+
+    public void PopUpMessageBox(string title, string content, Action onConfirm, Action onCancel)
+    {
+        PopUpMessageBox(title, content, thePopUpPanel.confirmBtnLabel.text, thePopUpPanel.cancelBtnLabel.text, onConfirm, onCancel);
+    }
+
+    /// <summary>
+    /// The stamina shop; onBought runs once stamina has been bought.
+    /// </summary>
+    public void PopUpQuickBuyStaminaPopUp(Action onBought)
+    {
+        theQuickBuyStaminaPopUpPanel.PopUp(onBought);
+    }
+
+    /// <summary>
+    /// What each awakening level of the gear gives, those reached marked as active.
+    /// </summary>
+    public void PopUpAwakePreView(C_Weapon targetEquipment)
+    {
+        EquipmentConfigManger.EquipmentConfig config = EquipmentConfigManger.GetEquipmentConfig(targetEquipment.ItemID);
+        string content = string.Empty;
+        for (int i = 0; i < config.awakePowerIDList.Count; i++)
+        {
+            if (i > 0)
+            {
+                content += "\n";
+            }
+            content += AwakePowerConfigManager.GetAwakePowerConfig(config.awakePowerIDList[i]).GetDesc(i < targetEquipment.awakeLevel);
+        }
+        PopUpSingelBtnMessageBox(LSCManager.GetLS(LSInfo.觉醒技能), content);
+    }
+
+    /// <summary>
+    /// The buy popup for retinue experience books.
+    /// </summary>
+    public void PopUpBuyExpBook()
+    {
+        C_Item expBook = new C_Item();
+        expBook.ItemID = HelperTools.EXPBookID;
+        expBook.Num = 1;
+        theBuyCommodityPopUp.PopUp(expBook);
+        thePopUpManager.RegisterPopUpPanel(PopUpManager.PopUpType.BuyCommodityPopUp);
+    }
+
+    /// <summary>
+    /// A whole card (a retinue the player does not own) shown in the item popup as a preview.
+    /// </summary>
+    public void PopUpgetEntireCardBoxForPreview(C_Item cardItem)
+    {
+        List<C_Item> itemList = new List<C_Item>();
+        itemList.Add(cardItem);
+        PopUpGetItemPanel(itemList);
+    }
+
+    /// <summary>
+    /// A notice that hides itself after a moment.
+    /// </summary>
+    public void PopUpSelfDisappearPopUpPanel(string content)
+    {
+        theSelfDisappearPopUpPanel.PopUp(content);
+    }
+
+    /// <summary>
+    /// The items just got, as a notice that hides itself after a moment.
+    /// </summary>
+    public void PopUpSelfDisappearPopUpPanel(List<C_Item> itemList)
+    {
+        theSelfDisappearPopUpPanel.PopUp(itemList);
+    }
+
+    /// <summary>
+    /// The "you got" popup with one row per item.
+    /// </summary>
+    public void PopUpGetItemPanel(List<C_Item> itemList)
+    {
+        theGetItemPanel.PopUp(itemList);
+    }
+
+    public void PopUpGetItemPanel(C_Reward reward)
+    {
+        List<C_Item> itemList = new List<C_Item>();
+        for (int i = 0; i < reward.Items.Count; i++)
+        {
+            itemList.Add(reward.Items[i].GetCItemVersion());
+        }
+        PopUpGetItemPanel(itemList);
+    }
+
     //==================================================================
+
+    public void ShowBafflePlate()
+    {
+        bafflePlate.SetActive(true);
+    }
+
+    public void HideBafflePlate()
+    {
+        bafflePlate.SetActive(false);
+    }
+
+    /// <summary>
+    /// Buys num of a shop item for diamonds; the answer comes as DIAMONDBUY_COMMODITY.
+    /// </summary>
+    public void BuyCommodity(int itemID, int num)
+    {
+        GameMain.instance.EnterWaitServerPanel();
+        NetSender.instance.SendDiamondBuyCommodity(itemID, num);
+    }
+
+    // Run after each successful buy-times reply, until another one is registered (null: nothing).
+    private Action buyTimesServerResponse;
+
+    public void RegisterBuyTimesServerResponse(Action onServerResponse)
+    {
+        buyTimesServerResponse = onServerResponse;
+    }
+
+    /// <summary>
+    /// Run by NetReceiverHandler when a purchase of times has gone through.
+    /// </summary>
+    public void OnBuyTimesServerResponse()
+    {
+        if (buyTimesServerResponse != null)
+        {
+            buyTimesServerResponse();
+        }
+    }
 
     public void SetAccountInfo()
     {

@@ -37,5 +37,14 @@ public enum UIState
     GrandSecret,
     FriendState,
     ChatState,
-    OptionState
+    OptionState,
+    ShopState,
+    NoticeState,
+    GuildState,
+    SurvivorTrialState,
+    EquipmentStrengthenState,
+    EquipmentRaiseUpState,
+    RetinueStrengthenState,
+    RetinueRaiseState,
+    AwakeDetailState
 }

@@ -1,4 +1,3 @@
-using COSMOS;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using COSMOS;
 using UnityEngine;
 
 /// <summary>

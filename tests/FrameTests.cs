@@ -1,0 +1,528 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GameServer;
+using ProjectL.Network;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The main screen's frame through the game's own code: UIMain's screen state machine and the
+/// navigation buttons (NavBtnClick) behind the function-unlock gate, the message boxes, the
+/// popups' depth order (PopUpManager), the red-dot checks (SasayakiSystem), the broadcast banner
+/// (BroadCastManager, BroadCastProp) and HelperTools' formatting and error popup. UIMain is built
+/// as the main scene would hold it, with stand-in widgets in the fields the code reads.
+/// </summary>
+[Collection("Engine")]
+public class FrameTests
+{
+    private const string PlayerJson = @"{ ""cid"": 7070, ""name"": ""FrameTester"", ""lv"": 30 }";
+
+    private static readonly object gate = new object();
+    private static Server server;
+
+    private class MainUI
+    {
+        public UIMain uiMain;
+        public LoadingManager loading;
+        public PopUpManager popUps;
+    }
+
+    private static T Child<T>(GameObject parent, string name) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go.AddComponent<T>();
+    }
+
+    private static GameObject ChildGO(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    /// <summary>
+    /// Tables, a LoadingManager on the main scene, and a "UIMain" object with UIMain and the
+    /// widgets its fields name, set before Awake runs.
+    /// </summary>
+    private static MainUI BuildMainUI()
+    {
+        Tables.Load();
+        MainUI s = new MainUI();
+        Engine.Build(() =>
+        {
+            GameObject lm = new GameObject("LoadingManager");
+            s.loading = lm.AddComponent<LoadingManager>();
+            s.loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
+            s.loading.loadingBlackScreen.AddComponent<UIPanel>();
+            s.loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
+            s.loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(s.loading.loadingBlackScreen, "Tips");
+
+            GameObject root = new GameObject("UIMain");
+            UIMain ui = root.AddComponent<UIMain>();
+            s.uiMain = ui;
+
+            GeneralPopUpPanel box = Child<GeneralPopUpPanel>(root, "PopUpPanel");
+            box.titleLabel = Child<UILabel>(box.gameObject, "Title");
+            box.contentLabel = Child<UILabel>(box.gameObject, "Content");
+            box.singleBtnRoot = ChildGO(box.gameObject, "SingleBtn");
+            box.twoBtnRoot = ChildGO(box.gameObject, "TwoBtn");
+            box.confirmBtnLabel = Child<UILabel>(box.twoBtnRoot, "ConfirmLabel");
+            box.cancelBtnLabel = Child<UILabel>(box.twoBtnRoot, "CancelLabel");
+            box.gameObject.SetActive(false);
+            ui.thePopUpPanel = box;
+
+            ui.theAttributeChangeManager = Child<AttributeChangeManager>(root, "AttributeChange");
+            ui.theFxHideFlagManager = Child<UIFxHideFlagManager>(root, "FxHideFlag");
+            ui.waitingServerPanel = Child<WaitingServerPanel>(root, "WaitingServer").gameObject;
+            ui.waitingServerPanel.SetActive(false);
+
+            PopUpManager popUps = Child<PopUpManager>(root, "PopUpManager");
+            popUps.UIPanelOnTipsDetailInfo = Child<UIPanel>(root, "TipsDetail");
+            popUps.UIPanelOnTipsHowToGetPanel = Child<UIPanel>(root, "HowToGet");
+            popUps.UIPanelOnTipsHowToGetPanel2 = Child<UIPanel>(root, "HowToGet2");
+            popUps.UIPanelOnSmallLevelDetail = Child<UIPanel>(root, "SmallLevelDetail");
+            popUps.UIPanelOnBigLevelDetail = Child<UIPanel>(root, "BigLevelDetail");
+            popUps.equipmentInfoPopUp = Child<UIPanel>(root, "EquipmentInfo");
+            popUps.equipmentInfoPopUp2 = Child<UIPanel>(root, "EquipmentInfo2");
+            popUps.retinueInfoPopUp = Child<UIPanel>(root, "RetinueInfo");
+            popUps.retinueInfoPopUp2 = Child<UIPanel>(root, "RetinueInfo2");
+            popUps.UIPanelOnGetItemPanel = Child<UIPanel>(root, "GetItem");
+            popUps.UIPanelOnGetItemPanel2 = Child<UIPanel>(root, "GetItem2");
+            popUps.UIPanelOnGetItemPanel2_DraggablePart = Child<UIPanel>(root, "GetItemDrag");
+            ui.thePopUpManager = popUps;
+            s.popUps = popUps;
+
+            VIPHoneyTrapPanel trap = Child<VIPHoneyTrapPanel>(root, "VIPHoneyTrap");
+            trap.gameObject.AddComponent<UIPanel>();
+            trap.diamondNotEnoughRoot = ChildGO(trap.gameObject, "Diamond");
+            trap.diamondLackNumLabel = Child<UILabel>(trap.diamondNotEnoughRoot, "Num");
+            trap.vipNotEnoughRoot = ChildGO(trap.gameObject, "VIP");
+            trap.vipNeededLabel = Child<UILabel>(trap.vipNotEnoughRoot, "Needed");
+            trap.newRetinueRoot = ChildGO(trap.gameObject, "NewRetinue");
+            trap.gameObject.SetActive(false);
+            ui.theVIPHoneyTrapPanel = trap;
+
+            ui.theTipsPanel = Child<TipsPanel>(root, "Tips");
+            ui.theTipsPanel.gameObject.AddComponent<UIPanel>();
+        });
+        s.loading.mainSceneGO = s.uiMain.gameObject;
+        Engine.Step();
+        return s;
+    }
+
+    private static void Drop(MainUI s)
+    {
+        UnityEngine.Object.Destroy(s.uiMain.gameObject);
+        UnityEngine.Object.Destroy(s.loading.gameObject);
+        Engine.Step();
+    }
+
+    /// <summary>The stand-in server with the game's Client connected to it; stale requests dropped.</summary>
+    private static Server Connect()
+    {
+        lock (gate)
+        {
+            GameMain game = Tables.Load();
+            if (game.GetComponent<NetworkSys>() == null)
+            {
+                game.gameObject.AddComponent<NetworkSys>();
+                Engine.Step();
+            }
+            if (server == null)
+            {
+                string playerPath = Path.Combine(Path.GetTempPath(), "frame-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
+                File.WriteAllText(playerPath, PlayerJson);
+                server = new Server(playerPath, 0, 0);
+                server.Start();
+            }
+        }
+        Client.Instance.Close();
+        while (Client.Instance.Receive() != null)
+        {
+        }
+        Request stale;
+        while (server.Requests.TryTake(out stale))
+        {
+        }
+        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
+        return server;
+    }
+
+    private static Request NextRequest(Server s, ClientMsgDefine type)
+    {
+        Request request;
+        while (s.Requests.TryTake(out request, 10000))
+        {
+            if (request.Type == (int)type)
+                return request;
+        }
+        throw new TimeoutException("no request of type " + type);
+    }
+
+    private static void SetUnlocked(int functionID, bool unlocked)
+    {
+        foreach (C_FunctionUnlockItem item in GameData.Instance.functionUnlock.functionUnlockItemList)
+        {
+            if (item.functionID == functionID)
+            {
+                item.isUnlocked = unlocked;
+            }
+        }
+    }
+
+    private static NavBtnClick NavButton(MainUI s, int navBtn, int playerSkillBtnNum)
+    {
+        NavBtnClick btn = null;
+        Engine.Build(() =>
+        {
+            btn = Child<NavBtnClick>(s.uiMain.gameObject, "NavBtn");
+            btn.navBtn = navBtn;
+            btn.playerSkillBtnNum = playerSkillBtnNum;
+        });
+        return btn;
+    }
+
+    /// <summary>Runs frames until the message box's close animation has ended.</summary>
+    private static void CloseBox(Action click, GeneralPopUpPanel box)
+    {
+        click();
+        Assert.True(Engine.RunUntil(() => !box.gameObject.activeSelf, 200));
+    }
+
+    // ------------------------------------------------------------------ navigation
+
+    [Fact]
+    public void FadeToUIState_shows_the_screen_with_the_players_data_and_returns_back()
+    {
+        MainUI s = BuildMainUI();
+        try
+        {
+            GameData.Instance.playerInfo.Name = "FrameTester";
+            UILabel friendScreenName = null;
+            Engine.Build(() => { friendScreenName = Child<UILabel>(s.uiMain.gameObject, "FriendScreenName"); });
+            friendScreenName.gameObject.SetActive(false);
+            int challengeShown = 0;
+            s.uiMain.uiStateScreens[UIState.FriendState] = () =>
+            {
+                friendScreenName.gameObject.SetActive(true);
+                friendScreenName.text = GameData.Instance.playerInfo.Name;
+            };
+            s.uiMain.uiStateScreens[UIState.ChallengeState] = () => challengeShown++;
+
+            s.uiMain.Init(FadeToAfterLoadMainScene.None);
+            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
+
+            s.uiMain.FadeToUIState(UIState.ChallengeState);
+            s.uiMain.FadeToUIState(UIState.FriendState);
+            Assert.Equal(UIState.FriendState, s.uiMain.RecentUISTate);
+            Assert.True(friendScreenName.gameObject.activeSelf);
+            Assert.Equal("FrameTester", friendScreenName.text);
+
+            // Back to the state left, and its screen is shown again.
+            s.uiMain.ReturnToLastUIState();
+            Assert.Equal(UIState.ChallengeState, s.uiMain.RecentUISTate);
+            Assert.Equal(2, challengeShown);
+
+            // With the stack cleared, back goes to the main state.
+            s.uiMain.FadeToUIState(UIState.FriendState);
+            s.uiMain.ClearUIStateStack();
+            s.uiMain.ReturnToLastUIState();
+            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
+        }
+        finally
+        {
+            Drop(s);
+        }
+    }
+
+    [Fact]
+    public void NavBtnClick_goes_to_its_state_or_sends_its_request_behind_the_unlock_gate()
+    {
+        Server srv = Connect();
+        MainUI s = BuildMainUI();
+        try
+        {
+            s.uiMain.Init(FadeToAfterLoadMainScene.None);
+
+            // Challenge (nav 5) goes straight to its state; nav 6 to level select with no way back.
+            UICamera.Click(NavButton(s, 5, 0).gameObject);
+            Assert.Equal(UIState.ChallengeState, s.uiMain.RecentUISTate);
+            UICamera.Click(NavButton(s, 6, 0).gameObject);
+            Assert.Equal(UIState.LevelSelectState, s.uiMain.RecentUISTate);
+            s.uiMain.ReturnToLastUIState();
+            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
+
+            // The mine (function 22) while locked: no state change, the "not unlocked" box instead.
+            SetUnlocked(22, false);
+            NavBtnClick mine = NavButton(s, 0, 8);
+            UICamera.Click(mine.gameObject);
+            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
+            Assert.True(s.uiMain.thePopUpPanel.gameObject.activeSelf);
+            Assert.Equal(LSCManager.GetLS(LSInfo.功能未解锁), s.uiMain.thePopUpPanel.titleLabel.text);
+            CloseBox(s.uiMain.thePopUpPanel.OnSingleBtnClicked, s.uiMain.thePopUpPanel);
+
+            SetUnlocked(22, true);
+            UICamera.Click(mine.gameObject);
+            Assert.Equal(UIState.MineState, s.uiMain.RecentUISTate);
+
+            // Achievements (skill button 9): the wait cover and the request.
+            UICamera.Click(NavButton(s, 0, 9).gameObject);
+            Assert.True(s.uiMain.waitingServerPanel.activeSelf);
+            NextRequest(srv, ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
+
+            // Relic palace (nav 25, function 64): the request-free gate both ways.
+            SetUnlocked(64, false);
+            UICamera.Click(NavButton(s, 25, 0).gameObject);
+            Assert.Equal(UIState.MineState, s.uiMain.RecentUISTate);
+            CloseBox(s.uiMain.thePopUpPanel.OnSingleBtnClicked, s.uiMain.thePopUpPanel);
+            SetUnlocked(64, true);
+            UICamera.Click(NavButton(s, 25, 0).gameObject);
+            Assert.Equal(UIState.RelicPalaceState, s.uiMain.RecentUISTate);
+        }
+        finally
+        {
+            Drop(s);
+        }
+    }
+
+    // ------------------------------------------------------------------ message boxes
+
+    [Fact]
+    public void A_two_button_box_runs_its_action_on_confirm_only()
+    {
+        MainUI s = BuildMainUI();
+        try
+        {
+            GeneralPopUpPanel box = s.uiMain.thePopUpPanel;
+            int confirmed = 0;
+
+            s.uiMain.PopUpMessageBox("Title", "Sure?", "Yes", "No", () => confirmed++, null);
+            Assert.True(box.twoBtnRoot.activeSelf);
+            Assert.False(box.singleBtnRoot.activeSelf);
+            Assert.Equal("Sure?", box.contentLabel.text);
+            Assert.Equal("Yes", box.confirmBtnLabel.text);
+            CloseBox(box.OnCancelBtnClicked, box);
+            Assert.Equal(0, confirmed);
+
+            s.uiMain.PopUpMessageBox("Title", "Sure?", "Yes", "No", () => confirmed++, null);
+            CloseBox(box.OnConfirmBtnClicked, box);
+            Assert.Equal(1, confirmed);
+        }
+        finally
+        {
+            Drop(s);
+        }
+    }
+
+    [Fact]
+    public void PopUpManager_stacks_the_popups_by_depth_latest_on_top()
+    {
+        MainUI s = BuildMainUI();
+        try
+        {
+            PopUpManager m = s.popUps;
+            m.RegisterPopUpPanel(PopUpManager.PopUpType.SmallLevelDetail);
+            m.RegisterPopUpPanel(PopUpManager.PopUpType.EquipmentInfoPopUp);
+            Assert.Equal(91, m.UIPanelOnSmallLevelDetail.depth);
+            Assert.Equal(92, m.equipmentInfoPopUp.depth);
+            Assert.Equal(93, m.equipmentInfoPopUp2.depth);
+
+            // Registering again moves it to the top.
+            m.RegisterPopUpPanel(PopUpManager.PopUpType.SmallLevelDetail);
+            Assert.Equal(91, m.equipmentInfoPopUp.depth);
+            Assert.Equal(93, m.UIPanelOnSmallLevelDetail.depth);
+
+            // The honey trap sits eight above its place; the tips panel goes under its part.
+            m.DeregisterPopUpPanel(PopUpManager.PopUpType.EquipmentInfoPopUp);
+            m.RegisterPopUpPanel(PopUpManager.PopUpType.VIPHoneyTrap);
+            Assert.Equal(100, s.uiMain.theVIPHoneyTrapPanel.GetComponent<UIPanel>().depth);
+            m.RegisterPopUpPanel(PopUpManager.PopUpType.TipsDetailInfo);
+            Assert.Equal(93, s.uiMain.theTipsPanel.GetComponent<UIPanel>().depth);
+            Assert.Equal(94, m.UIPanelOnTipsDetailInfo.depth);
+        }
+        finally
+        {
+            Drop(s);
+        }
+    }
+
+    // ------------------------------------------------------------------ red dots
+
+    [Fact]
+    public void Sasayaki_red_dots_follow_what_the_player_can_do()
+    {
+        Tables.Load();
+        SasayakiSystem sasayaki = new SasayakiSystem();
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+
+        // Sign-in: today's sign still open and day 1 unclaimed, against everything claimed today.
+        player.ContSign = new C_ContSign();
+        player.ContSign.signNum = 0;
+        player.ContSign.lastSignDay = 0;
+        C_ContSignDetail day1 = new C_ContSignDetail();
+        day1.day = 1;
+        day1.isGottenState = 0;
+        player.ContSign.contSignDetailList.Add(day1);
+        Assert.True(sasayaki.CanClaimSignInReward());
+        day1.isGottenState = 2;
+        player.ContSign.signNum = 1;
+        player.ContSign.lastSignDay = (int)((GameTimeManager.instance.Local_MS + GameTimeManager.Jetlag) / GameTimeManager.One_Day);
+        Assert.False(sasayaki.CanClaimSignInReward());
+
+        // Claims: daily tasks only count once the function is unlocked.
+        GameData.Instance.availableAchievement = 0;
+        Assert.False(sasayaki.HaveAchievementToClaim());
+        GameData.Instance.availableAchievement = 2;
+        Assert.True(sasayaki.HaveAchievementToClaim());
+        GameData.Instance.availableDailyTaskNum = 1;
+        SetUnlocked(37, false);
+        Assert.False(sasayaki.HaveDailyMissionToClaim());
+        SetUnlocked(37, true);
+        Assert.True(sasayaki.HaveDailyMissionToClaim());
+        GameData.Instance.availableDailyTaskNum = 0;
+        Assert.False(sasayaki.HaveDailyMissionToClaim());
+
+        // Upgrade: a retinue in the formation three levels under the player, with or without
+        // the experience books for those levels.
+        player.Lv = 30;
+        C_Retinue retinue = new C_Retinue();
+        retinue.ItemID = 301;
+        retinue.LV = 10;
+        player.retinueList = new List<C_Retinue> { retinue };
+        C_RetinueFormation slot = new C_RetinueFormation();
+        slot.retinueID = 301;
+        player.retinueFormationList = new List<C_RetinueFormation> { slot };
+        int needed = 0;
+        for (int j = 0; j < 3; j++)
+            needed += RetinueConfigManger.GetRetinueLevelUpNeedExpBookNum(retinue.LV + j);
+        SetItem(player, HelperTools.EXPBookID, needed - 1);
+        Assert.False(sasayaki.HaveRetinueCanLevelUp(3));
+        SetItem(player, HelperTools.EXPBookID, needed);
+        Assert.True(sasayaki.HaveRetinueCanLevelUp(3));
+    }
+
+    private static void SetItem(C_PlayerInfo player, int itemID, double num)
+    {
+        if (player.Items == null)
+            player.Items = new C_Items();
+        player.Items.Items.RemoveAll(i => i.ItemID == itemID);
+        C_Item item = new C_Item();
+        item.ItemID = itemID;
+        item.type = 5;
+        item.Num = num;
+        player.Items.Items.Add(item);
+    }
+
+    // ------------------------------------------------------------------ broadcast banner
+
+    [Fact]
+    public void A_broadcast_added_to_GameData_scrolls_by_within_the_five_second_poll()
+    {
+        Tables.Load();
+        BroadCastManager manager = null;
+        GameObject template = null;
+        Engine.Build(() =>
+        {
+            GameObject root = new GameObject("BroadCast");
+            manager = root.AddComponent<BroadCastManager>();
+            manager.blackBack = ChildGO(root, "BlackBack");
+            manager.broadCastContentRoot = ChildGO(root, "Content");
+            BroadCastProp prop = Child<BroadCastProp>(root, "PropTemplate");
+            prop.contentLabel = Child<UILabel>(prop.gameObject, "Label");
+            prop.pixelLengthPerSecond = 100;
+            prop.gameObject.SetActive(false);
+            template = prop.gameObject;
+            manager.broadCastPropTemplate = template;
+        });
+        float oldDelta = Time.deltaTime;
+        try
+        {
+            Time.deltaTime = 0.5f;
+            GameData.Instance.broadcastList.Clear();
+            Engine.RunFrames(12);
+            Assert.Equal(0, manager.broadCastContentRoot.transform.childCount);
+            Assert.False(manager.blackBack.activeSelf);
+
+            C_Broadcast broadcast = new C_Broadcast();
+            broadcast.BroadcastID = 5;
+            broadcast.PlayNum = 1;
+            broadcast.Content = "Server maintenance at noon";
+            GameData.Instance.AddBroadcast(broadcast);
+
+            // Ten half-second frames cover the poll.
+            Assert.True(Engine.RunUntil(() => manager.broadCastContentRoot.transform.childCount > 0, 11));
+            UILabel shown = manager.broadCastContentRoot.transform.GetChild(0).GetComponent<BroadCastProp>().contentLabel;
+            Assert.Equal("Server maintenance at noon", shown.text);
+            Engine.Step();
+            Assert.True(manager.blackBack.activeSelf);
+
+            // Played once: it scrolls out, goes away, and the dark backing with it.
+            Assert.True(Engine.RunUntil(() => manager.broadCastContentRoot.transform.childCount == 0, 400));
+            Engine.Step();
+            Assert.False(manager.blackBack.activeSelf);
+            Assert.Empty(GameData.Instance.broadcastList);
+        }
+        finally
+        {
+            Time.deltaTime = oldDelta;
+            UnityEngine.Object.Destroy(manager.gameObject);
+            Engine.Step();
+        }
+    }
+
+    // ------------------------------------------------------------------ helpers
+
+    [Fact]
+    public void HelperTools_formats_numbers_times_and_rarities()
+    {
+        Tables.Load();
+        Assert.Equal("01:02:03", HelperTools.TranslateDeltaTimeToString((3600 + 120 + 3) * 1000L));
+        Assert.Equal("00:00:09", HelperTools.TranslateDeltaTimeToString(9000));
+        Assert.Equal("999", HelperTools.TranslateDoubleToGString(999));
+        Assert.NotEqual(HelperTools.TranslateDoubleToGString(1234567), "1234567");
+        Assert.Equal("Blue", HelperTools.GetRarityName(3));
+        Assert.Equal("Blue", HelperTools.GetRarityName(11));
+        Assert.StartsWith("[00FF00]", HelperTools.GetRarityChineseName(2));
+        Assert.Contains(LSCManager.GetLS(LSInfo.优秀), HelperTools.GetRarityChineseName(2));
+    }
+
+    [Fact]
+    public void HelperTools_function_gate_and_server_errors()
+    {
+        MainUI s = BuildMainUI();
+        try
+        {
+            GeneralPopUpPanel box = s.uiMain.thePopUpPanel;
+
+            SetUnlocked(41, true);
+            Assert.True(HelperTools.CheckFunctionUnlocked(41));
+            Assert.False(box.gameObject.activeSelf);
+            SetUnlocked(41, false);
+            Assert.False(HelperTools.CheckFunctionUnlocked(41));
+            Assert.True(box.gameObject.activeSelf);
+            CloseBox(box.OnSingleBtnClicked, box);
+
+            // Below 900: a warning, and the player stays.
+            HelperTools.HandleErrorMessge(12);
+            Assert.Equal(LSCManager.GetLS(LSInfo.警告), box.titleLabel.text);
+            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(12), box.contentLabel.text);
+            CloseBox(box.OnSingleBtnClicked, box);
+            Engine.RunFrames(5);
+            Assert.Equal(SCENE_TYPE.MainScene, s.loading.RecentSceneType);
+
+            // 900 or more: a serious error, and its button goes back to the title.
+            bool restarted = false;
+            Application.RegisterScene("RestartScene", () => { restarted = true; });
+            HelperTools.HandleErrorMessge(901);
+            Assert.Equal(LSCManager.GetLS(LSInfo.严重错误), box.titleLabel.text);
+            CloseBox(box.OnSingleBtnClicked, box);
+            Assert.True(Engine.RunUntil(() => restarted, 600));
+        }
+        finally
+        {
+            Drop(s);
+        }
+    }
+}

@@ -1,0 +1,669 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GameServer;
+using lanmetia;
+using ProjectL.Network;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The peak arena through the game's own code: the battle replay that the peak fight's reply loads
+/// (LoadingManager, the UI_PVP prefab, PVPBattleManager and its states and labels), the arena's
+/// reward, shop and rank rows (PeakArenaPanel shown through UIMain), and the peak formation.
+/// Requests go to the stand-in server; the server's replies are fed in as frames that NetReceiver
+/// reads, as the reading thread would queue them.
+/// </summary>
+[Collection("Engine")]
+public class PeakArenaTests
+{
+    private const string PlayerJson = @"{ ""cid"": 5151, ""name"": ""PeakTester"", ""lv"": 20,
+  ""retinues"": [ { ""id"": 301, ""lv"": 2 }, { ""id"": 314, ""lv"": 1 } ] }";
+
+    private const int MyRetinue = 301;
+    private const int EnemyRetinue = 314;
+
+    private static readonly object gate = new object();
+    private static Server server;
+
+    // ------------------------------------------------------------------ frame
+
+    /// <summary>
+    /// Tables, NetworkSys on "Global", the stand-in server with the game's Client connected to it,
+    /// a LoadingManager with its black screen, and the peak scene and the UI_PVP prefab registered.
+    /// </summary>
+    private static LoadingManager Setup()
+    {
+        lock (gate)
+        {
+            GameMain game = Tables.Load();
+            if (game.GetComponent<NetworkSys>() == null)
+            {
+                game.gameObject.AddComponent<NetworkSys>();
+                Engine.Step();
+            }
+            if (server == null)
+            {
+                string playerPath = Path.Combine(Path.GetTempPath(), "peak-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
+                File.WriteAllText(playerPath, PlayerJson);
+                server = new Server(playerPath, 0, 0);
+                server.Start();
+            }
+        }
+        Client.Instance.Close();
+        while (Client.Instance.Receive() != null)
+        {
+        }
+        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
+        NetSender.instance.SEND_SERVER_TEST(1);
+        NextRequest(ClientMsgDefine.CLIENT_MSG_EGF_SERVERTEST);
+
+        Application.RegisterScene("PeakScene", () => { });
+        Resources.RegisterPrefab("UIPrefab/UI/UI_PVP", BuildPvpUI);
+
+        LoadingManager loading = null;
+        Engine.Build(() =>
+        {
+            GameObject go = new GameObject("LoadingManager");
+            loading = go.AddComponent<LoadingManager>();
+            loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
+            loading.loadingBlackScreen.AddComponent<UIPanel>();
+            loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
+            loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(loading.loadingBlackScreen, "Tips");
+        });
+        Engine.Step();
+        GameData.Instance.peakBattleSpeed = 0;
+        return loading;
+    }
+
+    private static Request NextRequest(ClientMsgDefine type)
+    {
+        Request request;
+        while (server.Requests.TryTake(out request, 10000))
+        {
+            if (request.Type == (int)type)
+                return request;
+        }
+        throw new TimeoutException("no request of type " + type);
+    }
+
+    /// <summary>Queues a server frame as the reading thread does and lets NetReceiver take it.</summary>
+    private static void Feed(ServerMsgDefine type, IExtensible body)
+    {
+        byte[] bytes;
+        using (MemoryStream ms = new MemoryStream())
+        {
+            Serializer.NonGeneric.Serialize(ms, body);
+            bytes = ms.ToArray();
+        }
+        Client.Instance.EnqueueReceived(new ProtoMessage((int)type, bytes));
+        Engine.Step();
+    }
+
+    private static T Child<T>(GameObject parent, string name) where T : Component
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go.AddComponent<T>();
+    }
+
+    private static GameObject ChildGO(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
+
+    // ------------------------------------------------------------------ the peak scene's UI
+
+    /// <summary>The UI_PVP prefab: the fields PVPBattleManager and its parts read, as stand-in widgets.</summary>
+    private static GameObject BuildPvpUI()
+    {
+        GameObject root = new GameObject("UI_PVP");
+        GameObject cam = ChildGO(root, "UICamera");
+        cam.AddComponent<Camera>();
+        cam.AddComponent<UICamera>();
+        root.AddComponent<PVPBattleDefine>();
+        PVPBattleManager m = root.AddComponent<PVPBattleManager>();
+
+        m.retinuess = new PVPBattleRetinueItem[12];
+        m.retinuesDies = new GameObject[12];
+        m.states = new PVPState[12];
+        m.damageRoots = new PeakLabelEffectManager[12];
+        for (int i = 0; i < 12; i++)
+        {
+            GameObject slot = ChildGO(root, "Slot" + i);
+            PVPBattleRetinueItem item = Child<PVPBattleRetinueItem>(slot, "Retinue");
+            item.entourageNameLabel = Child<UILabel>(item.gameObject, "Name");
+            item.retinueTypeIcon = Child<UISprite>(item.gameObject, "Type");
+            item.retinueTexture = Child<UITexture>(item.gameObject, "Texture");
+            item.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+            item.retinueBorder = Child<UISprite>(item.gameObject, "Border");
+            item.battlePowerLabel = Child<UILabel>(item.gameObject, "BattlePower");
+            m.retinuess[i] = item;
+            m.retinuesDies[i] = ChildGO(slot, "Die");
+            m.states[i] = BuildState(slot, "State");
+            PeakLabelEffectManager labels = Child<PeakLabelEffectManager>(slot, "Labels");
+            labels.labelTemplate = Child<UILabel>(labels.gameObject, "Template");
+            m.damageRoots[i] = labels;
+        }
+        m.normal7Sate = m.states[7];
+        m.bossState = BuildState(root, "BossState");
+        m.bossPeak = ChildGO(root, "BossPeak");
+        m.battlePowerRoot = ChildGO(root, "BattlePowerRoot");
+        m.battlePowerLabels = new UILabel[] { Child<UILabel>(m.battlePowerRoot, "BP0"), Child<UILabel>(m.battlePowerRoot, "BP1") };
+        m.roundLabel = Child<UILabel>(root, "Round");
+        m.speedLabel = Child<UILabel>(root, "Speed");
+        m.bottomRoot = BuildProperty(root, "Bottom", true);
+        m.topRoot = BuildProperty(root, "Top", false);
+        m.panelTrigger = ChildGO(root, "PanelTrigger");
+        m.triggerLabel = Child<UILabel>(m.panelTrigger, "Label");
+
+        PeakBattleResultPanel result = Child<PeakBattleResultPanel>(root, "Result");
+        result.winRoot = ChildGO(result.gameObject, "Win");
+        result.drawRoot = ChildGO(result.gameObject, "Draw");
+        result.loseRoot = ChildGO(result.gameObject, "Lose");
+        result.warriorGoldLabel = Child<UILabel>(result.gameObject, "WarriorGold");
+        result.pointsLabel = Child<UILabel>(result.gameObject, "Points");
+        result.gameObject.SetActive(false);
+        m.peakBattleResultPanel = result;
+        return root;
+    }
+
+    private static PVPState BuildState(GameObject parent, string name)
+    {
+        PVPState state = Child<PVPState>(parent, name);
+        state.hpSlider = Child<UISlider>(state.gameObject, "Hp");
+        state.shieldSlider = Child<UISlider>(state.gameObject, "Shield");
+        state.skillIconRoot = ChildGO(state.gameObject, "Icons");
+        state.buffs = new List<SingleBuff>();
+        SingleBuff buff = Child<SingleBuff>(state.gameObject, "BuffTemplate");
+        buff.icon = Child<UISprite>(buff.gameObject, "Icon");
+        buff.levelLabel = Child<UILabel>(buff.gameObject, "Level");
+        buff.gameObject.AddComponent<TweenAlpha>();
+        state.singleBuffTemplate = buff;
+        return state;
+    }
+
+    private static PVPProperty BuildProperty(GameObject parent, string name, bool bottom)
+    {
+        PVPProperty p = Child<PVPProperty>(parent, name);
+        p.isBottom = bottom;
+        p.head = Child<UISprite>(p.gameObject, "Head");
+        p.Border = Child<UISprite>(p.gameObject, "Border");
+        p.AR = Child<UILabel>(p.gameObject, "AR");
+        p.DR = Child<UILabel>(p.gameObject, "DR");
+        p.HR = Child<UILabel>(p.gameObject, "HR");
+        p.ER = Child<UILabel>(p.gameObject, "ER");
+        p.CR = Child<UILabel>(p.gameObject, "CR");
+        p.WR = Child<UILabel>(p.gameObject, "WR");
+        p.GP = Child<UILabel>(p.gameObject, "GP");
+        p.SR = Child<UILabel>(p.gameObject, "SR");
+        p.playerName = Child<UILabel>(p.gameObject, "Name");
+        p.gameObject.AddComponent<TweenPosition>();
+        p.gameObject.AddComponent<TweenPosition>();
+        return p;
+    }
+
+    // ------------------------------------------------------------------ the peak fight's reply
+
+    private static PVPMessageProto Message(int type, IExtensible body)
+    {
+        using (MemoryStream ms = new MemoryStream())
+        {
+            Serializer.NonGeneric.Serialize(ms, body);
+            PVPMessageProto msg = new PVPMessageProto();
+            msg.type = type;
+            msg.data = ms.ToArray();
+            return msg;
+        }
+    }
+
+    private static PVPMessageProto Effect(int target, int type, long damage, int timing, bool die = false)
+    {
+        BeEffectProto e = new BeEffectProto();
+        e.targetIndex = target;
+        e.type = type;
+        e.damage = damage;
+        e.timing = timing;
+        e.die = die;
+        return Message(1, e);
+    }
+
+    private static PVPMessageProto Buff(int target, int buffId, int type, int level, int leftRound)
+    {
+        BuffChangeProto b = new BuffChangeProto();
+        b.targetIndex = target;
+        b.buffId = buffId;
+        b.type = type;
+        b.level = level;
+        b.leftRound = leftRound;
+        return Message(2, b);
+    }
+
+    private static PVPHeroProto Hero(string name, int sex, long ar)
+    {
+        PVPHeroProto h = new PVPHeroProto();
+        h.name = name;
+        h.sex = sex;
+        h.AR = ar;
+        h.grade = 2;
+        return h;
+    }
+
+    /// <summary>
+    /// My retinue in slot 1 (max HP 1000) and the enemy's in slot 7 (max HP 500). Round 1: slot 1
+    /// hits slot 7 for 200 and puts a buff on it; slot 7 shields itself for 100, then hits slot 1
+    /// critically for 300. Round 2: slot 1 hits slot 7 for 400, which kills it. I win.
+    /// </summary>
+    private static PeakFightResultProto FightReply()
+    {
+        PVPResultProto fight = new PVPResultProto();
+        PVPRetinueProto mine = new PVPRetinueProto();
+        mine.index = 1; mine.retinueId = MyRetinue; mine.maxHp = 1000; mine.bp = 12000;
+        PVPRetinueProto theirs = new PVPRetinueProto();
+        theirs.index = 7; theirs.retinueId = EnemyRetinue; theirs.maxHp = 500; theirs.bp = 9000;
+        fight.retinues.Add(mine);
+        fight.retinues.Add(theirs);
+
+        PVPRoundProto round1 = new PVPRoundProto();
+        round1.round = 1;
+        PVPActionProto a1 = new PVPActionProto();
+        a1.actorIndex = 1;
+        a1.pvpMessages.Add(Effect(7, 0, 200, 1));
+        a1.pvpMessages.Add(Buff(7, 999001, 0, 2, 3));
+        round1.pvpActions.Add(a1);
+        PVPActionProto a2 = new PVPActionProto();
+        a2.actorIndex = 7;
+        a2.pvpMessages.Add(Effect(7, 5, 100, 0));
+        a2.pvpMessages.Add(Effect(1, 1, 300, 1));
+        round1.pvpActions.Add(a2);
+        fight.pvpRounds.Add(round1);
+
+        PVPRoundProto round2 = new PVPRoundProto();
+        round2.round = 2;
+        PVPActionProto a3 = new PVPActionProto();
+        a3.actorIndex = 1;
+        a3.pvpMessages.Add(Effect(7, 0, 400, 1, true));
+        round2.pvpActions.Add(a3);
+        fight.pvpRounds.Add(round2);
+
+        fight.winner = 1;
+        fight.me = Hero("S1. PeakTester", 1, 321);
+        fight.enemy = Hero("S2. Rival", 0, 123);
+        fight.statistic = new PVPStatisticProto();
+
+        PeakFightResultProto reply = new PeakFightResultProto();
+        reply.result = 0;
+        reply.fightInfo = fight;
+        reply.curWarriorGold = 150;
+        reply.increaseWarriorGold = 50;
+        reply.curPoints = 1020;
+        reply.increasePointsNum = 20;
+        return reply;
+    }
+
+    /// <summary>Feeds the arena fight's reply and runs frames until the peak scene's UI is up.</summary>
+    private static PVPBattleManager LoadReplay(LoadingManager loading)
+    {
+        Feed(ServerMsgDefine.SERVER_MSG_PA_ARENA_BATTLE_RESULT, FightReply());
+        Assert.True(Engine.RunUntil(() => loading.peakBattleSceneGO != null && PVPBattleManager.Instance != null
+            && PVPBattleManager.Instance.gameObject == loading.peakBattleSceneGO, 600));
+        Engine.Step();
+        return PVPBattleManager.Instance;
+    }
+
+    private static string[] Shown(PeakLabelEffectManager labels)
+    {
+        return labels.GetComponentsInChildren<UILabel>()
+            .Where(l => l != labels.labelTemplate)
+            .Select(l => l.text).ToArray();
+    }
+
+    // ------------------------------------------------------------------ battle replay
+
+    [Fact]
+    public void APeakFightReplayPlaysItsRoundsToTheResultPanel()
+    {
+        LoadingManager loading = Setup();
+        PVPBattleManager m = LoadReplay(loading);
+
+        // The fight from the reply is set up: both retinues shown, both heroes' panels filled.
+        Assert.Equal(PeakBattleType.PeakArena, m.battleType);
+        Assert.True(m.retinuess[1].gameObject.activeSelf);
+        Assert.True(m.retinuess[7].gameObject.activeSelf);
+        Assert.False(m.retinuess[0].gameObject.activeSelf);
+        Assert.Equal(HelperTools.TranslateLongToGString(12000), m.retinuess[1].battlePowerLabel.text);
+        Assert.Equal("S1. PeakTester", m.bottomRoot.playerName.text);
+        Assert.Equal("321", m.bottomRoot.AR.text);
+        Assert.Equal("S2. Rival", m.topRoot.playerName.text);
+        Assert.Equal("00/20", m.roundLabel.text);
+        Assert.Equal(2, GameData.Instance.peakBattleSpeed);
+
+        m.StartSimulateRounds();
+        Assert.Equal(2f, Time.timeScale);
+
+        // Round 1, slot 1's action: 200 damage to slot 7 (of 500), and the buff on it.
+        Assert.True(Engine.RunUntil(() => m.states[7].damageList.Count == 1, 2000));
+        Assert.Contains("[ffffff]-" + HelperTools.TranslateLongToGString(200) + "[-]", Shown(m.damageRoots[7]));
+        Assert.True(Engine.RunUntil(() => m.states[7].buffs.Count == 1, 200));
+        Assert.Equal(999001, m.states[7].buffs[0].buffId);
+        Assert.Equal("2", m.states[7].buffs[0].levelLabel.text);
+        Assert.True(m.states[7].buffs[0].gameObject.activeSelf);
+
+        // Slot 7's action: its shield of 100, then a critical 300 on slot 1 (of 1000).
+        Assert.True(Engine.RunUntil(() => m.states[1].damageList.Count == 1, 2000));
+        Assert.Equal(new double[] { 100 }, m.states[7].shieldList);
+        Assert.Contains("[ff0000]-" + HelperTools.TranslateLongToGString(300) + "[-]", Shown(m.damageRoots[1]));
+        // Round 2 kills slot 7 and the result panel opens at normal speed.
+        Assert.True(Engine.RunUntil(() => m.peakBattleResultPanel.gameObject.activeSelf, 3000));
+        Assert.Equal("02/20", m.roundLabel.text);
+        Assert.True(m.states[7].hasDie);
+        Assert.Empty(m.states[7].buffs);
+        Assert.False(m.retinuess[7].gameObject.activeSelf);
+        Assert.True(m.retinuesDies[7].activeSelf);
+        Assert.False(m.retinuesDies[1].activeSelf);
+        Assert.Equal(1f, Time.timeScale);
+        Assert.True(m.peakBattleResultPanel.winRoot.activeSelf);
+        Assert.False(m.peakBattleResultPanel.loseRoot.activeSelf);
+        Assert.Equal("150 (+50)", m.peakBattleResultPanel.warriorGoldLabel.text);
+        Assert.Equal("1020 (+20)", m.peakBattleResultPanel.pointsLabel.text);
+        Assert.Equal(new double[] { 200, 400 }, m.states[7].damageList);
+
+        // Slot 1 lived: its health bar settles at 700 of 1000.
+        Engine.RunFrames(100);
+        Assert.InRange(m.states[1].hpSlider.value, 0.69f, 0.71f);
+        Assert.Equal(0f, m.states[1].shieldSlider.value);
+    }
+
+    [Fact]
+    public void TheReplaySpeedCyclesAndCarriesToTheNextReplay()
+    {
+        LoadingManager loading = Setup();
+        PVPBattleManager m = LoadReplay(loading);
+        string speed = LSCManager.GetLS(LSInfo.速度) + "：";
+        Assert.Equal(speed + "2X", m.speedLabel.text);
+
+        m.AdjustSpeed1X2X3X();
+        Assert.Equal(speed + "3X", m.speedLabel.text);
+        Assert.Equal(3f, Time.timeScale);
+        m.AdjustSpeed1X2X3X();
+        Assert.Equal(speed + "1X", m.speedLabel.text);
+        Assert.Equal(1f, Time.timeScale);
+
+        // Replay: the peak scene loads again and the new replay starts at the speed chosen.
+        m.ReplayTheBattle();
+        Assert.True(Engine.RunUntil(() => PVPBattleManager.Instance != m && PVPBattleManager.Instance != null, 600));
+        Engine.Step();
+        PVPBattleManager again = PVPBattleManager.Instance;
+        Assert.Equal(speed + "1X", again.speedLabel.text);
+        Assert.Equal("00/20", again.roundLabel.text);
+
+        // Back: normal time, and the main scene is asked for with the peak arena to open on it.
+        Time.timeScale = 3f;
+        again.OnBackToMainSceneBtnClick();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(FadeToAfterLoadMainScene.PeakArenaState, loading.targetPanelAfterLoadToMainScene);
+    }
+
+    // ------------------------------------------------------------------ arena rows
+
+    private class ArenaScreen
+    {
+        public UIMain uiMain;
+        public PeakArenaPanel panel;
+    }
+
+    private static GeneralItem BuildGeneralItem(GameObject parent, string name)
+    {
+        GeneralItem item = Child<GeneralItem>(parent, name);
+        item.iconSprite = Child<UISprite>(item.gameObject, "Icon");
+        item.raritySprite = Child<UISprite>(item.gameObject, "Rarity");
+        item.numLabel = Child<UILabel>(item.gameObject, "Num");
+        return item;
+    }
+
+    /// <summary>UIMain holding the peak arena screen (two reward rows, two shop rows, two rank rows).</summary>
+    private static ArenaScreen BuildArenaScreen(LoadingManager loading)
+    {
+        ArenaScreen s = new ArenaScreen();
+        Engine.Build(() =>
+        {
+            GameObject root = new GameObject("UIMain");
+            s.uiMain = root.AddComponent<UIMain>();
+            s.uiMain.waitingServerPanel = ChildGO(root, "WaitingServerPanel");
+            s.uiMain.waitingServerPanel.AddComponent<WaitingServerPanel>();
+            s.uiMain.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(root, "SelfDisappearPopUpPanel");
+            s.uiMain.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(s.uiMain.theSelfDisappearPopUpPanel.gameObject, "Content");
+            s.panel = Child<PeakArenaPanel>(root, "PeakArenaPanel");
+            s.uiMain.peakArenaPanel = s.panel;
+
+            s.panel.rewardItems = new PeakRewardItem[2];
+            for (int i = 0; i < 2; i++)
+            {
+                PeakRewardItem r = Child<PeakRewardItem>(s.panel.gameObject, "Reward" + i);
+                r.titleLabel = Child<UILabel>(r.gameObject, "Title");
+                r.CurPCTNum = Child<UILabel>(r.gameObject, "Progress");
+                r.GetRewardBtn = Child<UIButton>(r.gameObject, "GetBtn");
+                r.GetIcon1 = ChildGO(r.gameObject, "Got1");
+                r.GetIcon2 = ChildGO(r.gameObject, "Got2");
+                r.RewardItem1 = BuildGeneralItem(r.gameObject, "Item1");
+                r.RewardItem2 = BuildGeneralItem(r.gameObject, "Item2");
+                s.panel.rewardItems[i] = r;
+            }
+
+            s.panel.shopItems = new PeakShopItem[2];
+            for (int i = 0; i < 2; i++)
+            {
+                PeakShopItem p = Child<PeakShopItem>(s.panel.gameObject, "Shop" + i);
+                p.progressLabel = Child<UILabel>(p.gameObject, "Progress");
+                p.rewardGeneralItems = new GeneralItem[] { BuildGeneralItem(p.gameObject, "Target"), BuildGeneralItem(p.gameObject, "Source0"), BuildGeneralItem(p.gameObject, "Source1") };
+                p.exchangeItemCountLabel = new UILabel[] { Child<UILabel>(p.gameObject, "Count0"), Child<UILabel>(p.gameObject, "Count1") };
+                p.claimRewardBtn = ChildGO(p.gameObject, "Claim");
+                p.notAchievedBtn = ChildGO(p.gameObject, "NotAchieved");
+                p.claimedMark = ChildGO(p.gameObject, "Claimed");
+                p.notAchievedLabel = Child<UILabel>(p.notAchievedBtn, "Label");
+                p.openTimeRoot = ChildGO(p.gameObject, "OpenTime");
+                p.openTimeLabel = Child<SelfUpdateTimeLabel>(p.openTimeRoot, "Label");
+                p.exchangeBtnIcon = Child<UISprite>(p.gameObject, "Icon");
+                p.andIconObj = ChildGO(p.gameObject, "And");
+                s.panel.shopItems[i] = p;
+            }
+
+            s.panel.rankItems = new PeakRankItem[2];
+            for (int i = 0; i < 2; i++)
+            {
+                PeakRankItem k = Child<PeakRankItem>(s.panel.gameObject, "Rank" + i);
+                k.Name = Child<UILabel>(k.gameObject, "Name");
+                k.Points = Child<UILabel>(k.gameObject, "Points");
+                k.reward1Root = ChildGO(k.gameObject, "Reward1");
+                k.reward2Root = ChildGO(k.gameObject, "Reward2");
+                k.Reward1 = Child<UILabel>(k.reward1Root, "Num");
+                k.Reward2 = Child<UILabel>(k.reward2Root, "Num");
+                k.Level = Child<UILabel>(k.gameObject, "Level");
+                k.RankNum = Child<UILabel>(k.gameObject, "RankNum");
+                k.RankIcon = Child<UISprite>(k.gameObject, "RankIcon");
+                k.Icon = Child<UISprite>(k.gameObject, "Icon");
+                k.Border = Child<UISprite>(k.gameObject, "Border");
+                s.panel.rankItems[i] = k;
+            }
+        });
+        PeakArenaPanel panel = s.panel;
+        s.uiMain.uiStateScreens[UIState.PeakArenaState] = () =>
+        {
+            panel.gameObject.SetActive(true);
+            panel.ApplyInfo();
+        };
+        loading.mainSceneGO = s.uiMain.gameObject;
+        Engine.Step();
+        return s;
+    }
+
+    private static ActivityItemProto Item(int type, int id, int num)
+    {
+        ActivityItemProto item = new ActivityItemProto();
+        item.type = type;
+        item.id = id;
+        item.num = num;
+        item.dNum = num;
+        return item;
+    }
+
+    /// <summary>
+    /// The arena as the server's enter reply gives it: reward 71 (5 of 5 wins, unclaimed), reward
+    /// 72 (3 of 5 challenges), shop row 81 (50 warrior points for one item, 2 of 5 used) and shop
+    /// row 82 (grade 4 needed; the player is grade 2).
+    /// </summary>
+    private static void EnterArena()
+    {
+        PARewardProto r1 = new PARewardProto();
+        r1.id = 71; r1.type = 1; r1.reachNum = 5; r1.totalNum = 5; r1.hasGot = false;
+        r1.reward.Add(Item(1, 30, 20));
+        PARewardProto r2 = new PARewardProto();
+        r2.id = 72; r2.type = 2; r2.reachNum = 3; r2.totalNum = 5; r2.hasGot = false;
+        r2.reward.Add(Item(1, 29, 10));
+
+        ShopInfoProto s1 = new ShopInfoProto();
+        s1.id = 81; s1.exchangeNum = 2; s1.totalNum = 5; s1.needGrade = 1;
+        s1.source.Add(Item((int)REWARD_ITEM_TYPE.WarriorGold, 29, 50));
+        s1.target.Add(Item(1, 30, 1));
+        ShopInfoProto s2 = new ShopInfoProto();
+        s2.id = 82; s2.exchangeNum = 0; s2.totalNum = -1; s2.needGrade = 4;
+        s2.source.Add(Item((int)REWARD_ITEM_TYPE.WarriorGold, 29, 10));
+        s2.target.Add(Item(1, 30, 1));
+
+        C_PAPlayerInfo player = new C_PAPlayerInfo();
+        player.grade = 2;
+        player.paRewards = new List<C_PARewardInfo> { new C_PARewardInfo(r1), new C_PARewardInfo(r2) };
+        player.shopInfos = new List<C_PAShopInfo> { new C_PAShopInfo(s1), new C_PAShopInfo(s2) };
+        C_EnterPeakArenaResponse enter = new C_EnterPeakArenaResponse();
+        enter.result = 0;
+        enter.peakArenaInfo = new C_PeakArenaInfoResponse();
+        enter.peakArenaInfo.paPlayerInfo = player;
+        NetReceiverHandler.instance.HandleEnterPeakArenaPanel(enter);
+        GameData.Instance.playerInfo.warroridGold = 120;
+    }
+
+    [Fact]
+    public void ClaimingAReachedArenaRewardSendsItAndTheReplyMarksItClaimed()
+    {
+        LoadingManager loading = Setup();
+        ArenaScreen s = BuildArenaScreen(loading);
+        EnterArena();
+        s.uiMain.FadeToUIState(UIState.PeakArenaState);
+
+        PeakRewardItem reached = s.panel.rewardItems[0];
+        PeakRewardItem short_ = s.panel.rewardItems[1];
+        Assert.Equal(LSCManager.GetLS(LSInfo.胜利次数), reached.titleLabel.text);
+        Assert.Equal("5/5", reached.CurPCTNum.text);
+        Assert.Equal("btn", reached.GetRewardBtn.normalSprite);
+        Assert.Equal("3/5", short_.CurPCTNum.text);
+        Assert.Equal("btnGray", short_.GetRewardBtn.normalSprite);
+        Assert.False(reached.GetIcon1.activeSelf);
+
+        // The unfinished row sends nothing; the reached one asks for its reward.
+        short_.OnGetRewardBtnClick();
+        reached.OnGetRewardBtnClick();
+        Assert.Equal(71, NextRequest(ClientMsgDefine.CLIENT_MSG_PA_GET_REWARD).Read<IntValueProto>().value);
+
+        PeakArenaRewardResponseProto reply = new PeakArenaRewardResponseProto();
+        reply.result = 0;
+        Feed(ServerMsgDefine.SERVER_MSG_PA_GET_REWARD, reply);
+
+        Assert.True(reached.theReward.hasGot);
+        Assert.False(reached.GetRewardBtn.gameObject.activeSelf);
+        Assert.True(reached.GetIcon1.activeSelf);
+        Assert.True(short_.GetRewardBtn.gameObject.activeSelf);
+        Assert.Null(s.panel.operatingRewardItem);
+        UnityEngine.Object.Destroy(s.uiMain.gameObject);
+    }
+
+    [Fact]
+    public void ExchangingInTheArenaShopSendsItAndTheReplyCountsIt()
+    {
+        LoadingManager loading = Setup();
+        ArenaScreen s = BuildArenaScreen(loading);
+        EnterArena();
+        s.uiMain.FadeToUIState(UIState.PeakArenaState);
+
+        PeakShopItem row = s.panel.shopItems[0];
+        PeakShopItem gated = s.panel.shopItems[1];
+        string left = "[ffd995]" + LSCManager.GetLS(LSInfo.剩余) + ": [-]";
+        Assert.Equal(left + "3/5", row.progressLabel.text);
+        Assert.Equal("120/50", row.exchangeItemCountLabel[0].text);
+        Assert.True(row.claimRewardBtn.activeSelf);
+        Assert.Equal(left + LSCManager.GetLS(LSInfo.无限), gated.progressLabel.text);
+        Assert.False(gated.claimRewardBtn.activeSelf);
+        Assert.Equal(LSCManager.GetLS(LSInfo.需要) + HelperTools.GetPeakGradeName(4), gated.notAchievedLabel.text);
+
+        row.OnClaimRewardBtnClicked();
+        Assert.Equal(81, NextRequest(ClientMsgDefine.CLIENT_MSG_PA_SHOP_BUY).Read<IntValueProto>().value);
+
+        // The warrior points the server takes, then the exchange's confirmation.
+        IntValueProto gold = new IntValueProto();
+        gold.value = 70;
+        Feed(ServerMsgDefine.SERVER_MSG_PA_WARRIORGOLD_CHANGE, gold);
+        PAShopBuyResponseProto reply = new PAShopBuyResponseProto();
+        reply.result = 0;
+        Feed(ServerMsgDefine.SERVER_MSG_PA_SHOP_BUY_RESPONSE, reply);
+
+        Assert.Equal(left + "2/5", row.progressLabel.text);
+        Assert.Equal("70/50", row.exchangeItemCountLabel[0].text);
+        Assert.True(row.claimRewardBtn.activeSelf);
+        // The other row only redraws: its count is unchanged.
+        Assert.Equal(left + LSCManager.GetLS(LSInfo.无限), gated.progressLabel.text);
+        UnityEngine.Object.Destroy(s.uiMain.gameObject);
+    }
+
+    private static C_RewardItem RewardItem(REWARD_ITEM_TYPE type, double num)
+    {
+        C_RewardItem item = new C_RewardItem();
+        item.Type = type;
+        item.Num = num;
+        return item;
+    }
+
+    [Fact]
+    public void ARankListWhileThePeakArenaShowsFillsItsRankRows()
+    {
+        LoadingManager loading = Setup();
+        ArenaScreen s = BuildArenaScreen(loading);
+        EnterArena();
+        s.uiMain.FadeToUIState(UIState.PeakArenaState);
+        GameData.Instance.playerInfo.ID = 5151;
+
+        C_RankListResponse list = new C_RankListResponse();
+        C_RankListResponseDetail first = new C_RankListResponseDetail();
+        first.rank = 1; first.playerID = 7; first.serverName = "S2"; first.playerName = "Rival"; first.reborns = 3;
+        first.hitNum = 3; first.isMale = true; first.damage = new BigDecimal(2400);
+        first.rewardItems = new C_Reward();
+        first.rewardItems.Items.Add(RewardItem(REWARD_ITEM_TYPE.WarriorGold, 500));
+        first.rewardItems.Items.Add(RewardItem(REWARD_ITEM_TYPE.PeakGold, 80));
+        C_RankListResponseDetail me = new C_RankListResponseDetail();
+        me.rank = 2; me.playerID = 5151; me.serverName = "S1"; me.playerName = "PeakTester"; me.reborns = 1;
+        me.hitNum = 0; me.isMale = false; me.damage = new BigDecimal(1020);
+        me.rewardItems = new C_Reward();
+        me.rewardItems.Items.Add(RewardItem(REWARD_ITEM_TYPE.WarriorGold, 300));
+        list.rankListDetailList.Add(first);
+        list.rankListDetailList.Add(me);
+        NetReceiverHandler.instance.HandleRankList(list);
+
+        PeakRankItem row1 = s.panel.rankItems[0];
+        PeakRankItem row2 = s.panel.rankItems[1];
+        Assert.Equal("S2. Rival", row1.Name.text);
+        Assert.Equal(Color.yellow, row1.Name.color);
+        Assert.Equal("2400", row1.Points.text);
+        Assert.Equal("1", row1.RankNum.text);
+        Assert.Equal("ItemBack3", row1.Border.spriteName);
+        Assert.Equal("500", row1.Reward1.text);
+        Assert.Equal("80", row1.Reward2.text);
+        Assert.Equal(Color.green, row2.Name.color);
+        Assert.Equal("FemalePortrait", row2.Icon.spriteName);
+        Assert.Equal("ItemBack", row2.Border.spriteName);
+        Assert.True(row2.reward1Root.activeSelf);
+        Assert.False(row2.reward2Root.activeSelf);
+        UnityEngine.Object.Destroy(s.uiMain.gameObject);
+    }
+}
