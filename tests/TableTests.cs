@@ -38,6 +38,13 @@ public class TableTests
         Assert.True(ErrorCodeConfigManager.errorCodeConfigDic.Count > 0);
         Assert.True(UnlockConfigManager.unlockConfigDic.Count > 0);
         Assert.True(TalentConfigManger.talentConfigDic.Count > 0);
+
+        // The skill particles come from two files: the older proto file and the newer table.
+        SkillParticleConfigManager.SKILL_PARTICLE fromProtoFile = SkillParticleConfigManager.LoadSkillParticle(903);
+        Assert.Equal("FX_Hit", fromProtoFile.HitParticleList[0].particle);
+        Assert.Equal(new List<int> { 1 }, fromProtoFile.HitPointList[0]);
+        Assert.Equal(903, fromProtoFile.skillID);
+        Assert.Equal(901, SkillParticleConfigManager.LoadSkillParticle(901).skillID);
     }
 
     [Fact]

@@ -1,5 +1,7 @@
 // Writes the table files that the game loads (Assets/Resources/Config/ClientProto/<Table>.bytes) from their
 // readable source rows (Assets/TableSource/<Table>.json: an array of objects named by the m.<Table> properties).
+// SkillParticleConfig.json is one SkillParticleProto.SKILL_PARTICLES object, written to
+// Config/SkillParticleConfig/SkillParticleConfig.bytes.
 // usage: dotnet run --project tools/TableMaker [-- Table ...]   (no names: every source file)
 using System;
 using System.Collections;
@@ -29,6 +31,19 @@ public static class Program
         Assembly game = typeof(ProtoBase).Assembly;
         foreach (string name in names)
         {
+            if (name == "SkillParticleConfig")
+            {
+                object particles = Fill(typeof(SkillParticleProto.SKILL_PARTICLES),
+                    JsonMapper.ToObject(File.ReadAllText(Path.Combine(source, name + ".json"))));
+                string folder = Path.Combine(root, "Assets", "Resources", "Config", "SkillParticleConfig");
+                Directory.CreateDirectory(folder);
+                using (FileStream stream = File.Create(Path.Combine(folder, name + ".bytes")))
+                {
+                    Serializer.NonGeneric.Serialize(stream, particles);
+                }
+                Console.WriteLine(name + " written");
+                continue;
+            }
             Type row = game.GetType("m." + name, true);
             IList list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(row));
             JsonData rows = JsonMapper.ToObject(File.ReadAllText(Path.Combine(source, name + ".json")));
@@ -55,7 +70,18 @@ public static class Program
             {
                 throw new InvalidDataException(type.Name + " has no column " + key);
             }
-            property.SetValue(obj, Value(property.PropertyType, data[key]));
+            if (!property.CanWrite && typeof(IList).IsAssignableFrom(property.PropertyType))
+            {
+                // protogen lists have no setter: their rows are added to the list the object holds.
+                IList list = (IList)property.GetValue(obj);
+                Type item = property.PropertyType.GetGenericArguments()[0];
+                for (int i = 0; i < data[key].Count; i++)
+                {
+                    list.Add(data[key][i].IsObject ? Fill(item, data[key][i]) : Value(item, data[key][i]));
+                }
+                continue;
+            }
+            property.SetValue(obj, data[key].IsObject ? Fill(property.PropertyType, data[key]) : Value(property.PropertyType, data[key]));
         }
         return obj;
     }
