@@ -473,7 +473,7 @@ public class LoadingManager : MonoBehaviour
         }
 
         mTargetSceneType = SCENE_TYPE.PeakScene;
-        recentPeakBattleType = PeakBattleType.Test;
+        recentPeakBattleType = PeakBattleType.PeakTest;
 
         startToLoad = true;
         StartLoadScene("PeakScene");

@@ -2090,6 +2090,9 @@ public class NetReceiverHandler
         GameData.Instance.peakFormationChangeResponse = arenaFormationChangeResponse;
         if (arenaFormationChangeResponse.result == 0)
             GameData.Instance.playerInfo.peakFormationList = arenaFormationChangeResponse.retinueFormationList;
+        // The peak formation screen rebuilds if the server's formation differs from what it shows.
+        if (UIMain.Instance != null && UIMain.Instance.pvpFormationPanel != null)
+            UIMain.Instance.pvpFormationPanel.ReceivePeakFormationChange();
     }
 
     // BUY_STAGEBOSS_TIMES
@@ -2439,6 +2442,8 @@ public class NetReceiverHandler
             info.soulLevel = fixSoulResponse.soulLevel;
             info.soulPoint = fixSoulResponse.soulPt;
             info.soulID = fixSoulResponse.soulID;
+            // The soul fragments left after the lighting, as the login snapshot's "soul".
+            GameData.Instance.playerInfo.soulPt = fixSoulResponse.soul;
         }
         if (fixSoulResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theFixSoulPanel != null && UIMain.Instance.theFixSoulPanel.gameObject.activeSelf)
             UIMain.Instance.theFixSoulPanel.ApplyInfo(fixSoulResponse);
@@ -2513,6 +2518,12 @@ public class NetReceiverHandler
             cave.dayRemain = mysteryCaveGetItem.dayRemain;
             cave.advanceExp = mysteryCaveGetItem.advanceExp;
             cave.curLevel = mysteryCaveGetItem.curLevel;
+            // The cave screen shows the new counts and plays its reward effect.
+            if (UIMain.Instance != null && UIMain.Instance.theEnchantingRockCaveExplorationPanel != null)
+            {
+                UIMain.Instance.theEnchantingRockCaveExplorationPanel.ApplyInfo(false);
+                UIMain.Instance.theEnchantingRockCaveExplorationPanel.PlayGetRewardFx();
+            }
         }
     }
 
@@ -3472,6 +3483,9 @@ public class NetReceiverHandler
     public void HandleReceiveChatContent(C_ReceiveChatContentResponse receiveChatContentResponse)
     {
         GameData.Instance.AddChatContent(receiveChatContentResponse, true);
+        // The open chat screen shows the new line and its channel's unread marks.
+        if (UIMain.Instance != null && UIMain.Instance.theChatPanel != null && UIMain.Instance.RecentUISTate == UIState.ChatState)
+            UIMain.Instance.theChatPanel.ApplyInfo();
     }
 
     // SEND_CHAT_RESULT_OBSOLETE

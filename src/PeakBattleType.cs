@@ -5,6 +5,5 @@ public enum PeakBattleType
 {
     PeakArena,
     PeakArenaForBoss,
-    PeakTest,
-    Test
+    PeakTest
 }

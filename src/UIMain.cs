@@ -281,7 +281,7 @@ public class UIMain : MonoBehaviour
     /// </summary>
     public void FadeToEquipmentListChangeEquipmentPanel(int equipmentType, EquipmentHUD.EquipmentSetType equipmentSetType)
     {
-        FadeToUIState(UIState.EquipmentListState);
+        FadeToUIState(UIState.EquipmentListStateForChangingEquipment);
         theEquipmentListPanelForChangingEquipment.ApplyInfo(GameData.Instance.playerInfo, equipmentType, equipmentSetType);
     }
 

@@ -16,6 +16,8 @@ public enum UIState
     EquipmentListState,
     EquipmentListStateForEnchantPanel,
     EquipmentListStateForAlchemyPanel,
+    // The list that picks gear for a slot (its rows equip the gear clicked).
+    EquipmentListStateForChangingEquipment,
     EquipmentDetailState,
     EnchantState,
     SmeltState,

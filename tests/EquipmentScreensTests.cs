@@ -302,4 +302,718 @@ public class EquipmentScreensTests
             Drop(ui);
         }
     }
+
+    // ------------------------------------------------------------------ equipment list
+
+    private static void SetItem(C_PlayerInfo player, int id, double num)
+    {
+        if (player.Items == null)
+            player.Items = new C_Items();
+        player.Items.Items.RemoveAll(i => i.ItemID == id);
+        C_Item item = new C_Item();
+        item.ItemID = id;
+        item.type = ItemConfigManager.GetItemConfig(id).itemType;
+        item.Num = num;
+        player.Items.Items.Add(item);
+    }
+
+    /// <summary>
+    /// An equipment list screen as its prefab gives it: the seven type tabs, the row root with a row
+    /// prefab (one EquipmentListPanelSingleEquipmentProp with its widgets).
+    /// </summary>
+    private static EquipmentListPanel EquipmentList(UIMain ui, string name)
+    {
+        EquipmentListPanel list = null;
+        Engine.Build(() =>
+        {
+            list = Child<EquipmentListPanel>(ui.gameObject, name);
+            list.theTypeSelectRootKai = Child<EquipmentListPanelEquipmentTypeSelectRootKai>(list.gameObject, "Types");
+            list.theTypeSelectRootKai.theEquipmentListPanel = list;
+            list.theTypeSelectRootKai.propKais = new EquipmentListPanelEquipmentTypeSelectPropKai[7];
+            for (int i = 0; i < 7; i++)
+            {
+                list.theTypeSelectRootKai.propKais[i] = Child<EquipmentListPanelEquipmentTypeSelectPropKai>(list.theTypeSelectRootKai.gameObject, "Type" + i);
+                FillFields(list.theTypeSelectRootKai.propKais[i], 2);
+            }
+            list.theEquipmentPropRoot = Child<EquipmentListPanelSingleEquipmentPropRoot>(list.gameObject, "Rows");
+            list.theEquipmentPropRoot.cellHeight = 170;
+            list.theEquipmentPropRoot.cellWidth = 400;
+            FillFields(list, 2);
+            FillFields(list.theTypeSelectRootKai, 2);
+            FillFields(list.theEquipmentPropRoot, 2);
+            GameObject prefabs = new GameObject(name + "Prefabs");
+            prefabs.SetActive(false);
+            EquipmentListPanelSingleEquipmentProp row = Child<EquipmentListPanelSingleEquipmentProp>(prefabs, "Row");
+            row.theEquipmentListPanel = list;
+            FillFields(row, 2);
+            list.theEquipmentPropRoot.propPrefab = row.gameObject;
+        });
+        Engine.Step();
+        return list;
+    }
+
+    /// <summary>The rows the list shows, top to bottom.</summary>
+    private static List<EquipmentListPanelSingleEquipmentProp> Rows(EquipmentListPanel list)
+    {
+        List<EquipmentListPanelSingleEquipmentProp> rows = new List<EquipmentListPanelSingleEquipmentProp>();
+        foreach (ImprovedUICustomProp prop in list.theEquipmentPropRoot.propObejctArray)
+        {
+            if (prop.gameObject.activeSelf && prop.RelatedPropData != null)
+                rows.Add((EquipmentListPanelSingleEquipmentProp)prop);
+        }
+        rows.Sort((a, b) => b.transform.localPosition.y.CompareTo(a.transform.localPosition.y));
+        return rows;
+    }
+
+    /// <summary>What each row shows: "gear:ID" for owned gear, "shard:ID n/need" for shards.</summary>
+    private static List<string> Shown(EquipmentListPanel list)
+    {
+        List<string> shown = new List<string>();
+        foreach (EquipmentListPanelSingleEquipmentProp row in Rows(list))
+        {
+            if (row.gotRoot.activeSelf)
+                shown.Add("gear:" + row.equipmentIconSprite.spriteName);
+            else
+                shown.Add("shard:" + row.equipmentIconSprite.spriteName + " " + row.crackNumLabel.text);
+        }
+        return shown;
+    }
+
+    private static C_PlayerInfo GearPlayer()
+    {
+        C_PlayerInfo player = NewPlayer();
+        player.Handbook = new C_Handbook();
+        player.Handbook.BitArray1 = new System.Collections.BitArray(4096);
+        player.Handbook.BitArray2 = new System.Collections.BitArray(4096);
+        player.Items = new C_Items();
+        player.fixSoulInfo = new C_FixSoulInfo { soulID = 1, soulLevel = 1 };
+        player.PrepareEquipmentInfo();
+        return player;
+    }
+
+    /// <summary>
+    /// Browsing: the list opens on all types with shards that make a whole gear first, then owned gear
+    /// (worn before spare), then shards still short; shards of gear never seen are left out. A type tab
+    /// narrows the list to that type. Clicking a full shard row sends Send_WeaponCompose for its gear;
+    /// the reply redraws the list, where the gear now shows as owned.
+    /// </summary>
+    [Fact]
+    public void EquipmentList_BrowseByType_SortOrder_AndCompose()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            AddWeapon(player, 1004, 1);
+            AddWeapon(player, 1002, 1);
+            player.Weapons.EquippedIDs.Add(1002);
+            player.PrepareEquipmentInfo();
+            SetItem(player, 1001, 12);
+            SetItem(player, 1003, 3);
+
+            EquipmentListPanel list = EquipmentList(ui, "EquipmentList");
+            ui.theEquipmentListPanel = list;
+            ui.uiStateScreens[UIState.EquipmentListState] = () => list.ApplyInfo(GameData.Instance.playerInfo);
+            ui.FadeToUIState(UIState.EquipmentListState);
+
+            Assert.Equal(new[] { "shard:1001 12/10", "gear:1002", "gear:1004", "shard:1003 3/10" }, Shown(list));
+            Assert.True(list.theTypeSelectRootKai.propKais[0].checkSrite.activeSelf);
+
+            list.theTypeSelectRootKai.propKais[6].OnClick();
+            Assert.Equal(new[] { "shard:1003 3/10" }, Shown(list));
+            Assert.True(list.theTypeSelectRootKai.propKais[6].checkSrite.activeSelf);
+            Assert.False(list.theTypeSelectRootKai.propKais[0].checkSrite.activeSelf);
+
+            list.theTypeSelectRootKai.propKais[1].OnClick();
+            Assert.Equal(new[] { "shard:1001 12/10" }, Shown(list));
+            Assert.True(Rows(list)[0].progressFrontForCrackEnough.activeSelf);
+
+            Rows(list)[0].OnClick();
+            Assert.Equal(1001, NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_COMPOSE).Read<IntValueProto>().value);
+
+            // The server's item and gear messages come first; the compose reply redraws the list.
+            AddWeapon(player, 1001, 1);
+            player.PrepareEquipmentInfo();
+            SetItem(player, 1001, 2);
+            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_COMPOSE, new WeaponComposeResultProto { result = 0, weaponId = 1001 });
+            Assert.Equal(new[] { "gear:1001" }, Shown(list));
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    /// <summary>
+    /// Changing gear: the list opened from a gear slot shows that slot's type; a click on a row sends
+    /// SEND_WEAPON_EQUIP for it, and the reply marks the gear as worn in the player and on its row.
+    /// </summary>
+    [Fact]
+    public void EquipmentList_ChangingEquipment_ClickEquips_AndTheReplyMarksTheRow()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            AddWeapon(player, 1001, 1);
+            AddWeapon(player, 1002, 1);
+            player.PrepareEquipmentInfo();
+
+            EquipmentListPanel browse = EquipmentList(ui, "EquipmentList");
+            ui.theEquipmentListPanel = browse;
+            EquipmentListPanel changing = EquipmentList(ui, "EquipmentListForChanging");
+            changing.isForChangingEquipment = true;
+            ui.theEquipmentListPanelForChangingEquipment = changing;
+
+            ui.FadeToEquipmentListChangeEquipmentPanel(1, EquipmentHUD.EquipmentSetType.GlobalEquipment);
+            Assert.Equal(new[] { "gear:1001" }, Shown(changing));
+            Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
+
+            Rows(changing)[0].OnClick();
+            Assert.Equal(1001, NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_EQUIP).Read<IntValueProto>().value);
+
+            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_EQUIP, new IntValueProto { value = 1001 });
+            Assert.True(player.GetWeapon(1001).Equipped);
+            Assert.Contains(player.GetWeapon(1001), player.equippedWeaponList);
+            Assert.True(Rows(changing)[0].isEquippedMark.activeSelf);
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    /// <summary>
+    /// Picking gear for alchemy keeps only owned gear of rank 22 or more (no shards); picking for
+    /// enchanting keeps owned gear that reaches the first enchant slot's rank.
+    /// </summary>
+    [Fact]
+    public void EquipmentList_PickForAlchemyOrEnchanting_KeepsOnlyGearOfTheRankNeeded()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            int enchantRank = HelperTools.GetRankNeededForTargetEnchantSlot(1);
+            AddWeapon(player, 1001, 22);
+            AddWeapon(player, 1002, 21);
+            AddWeapon(player, 1003, enchantRank);
+            AddWeapon(player, 1004, enchantRank - 1);
+            player.PrepareEquipmentInfo();
+            SetItem(player, 1001, 12);
+
+            EquipmentListPanel list = EquipmentList(ui, "EquipmentList");
+            ui.theEquipmentListPanel = list;
+            ui.FadeToUIState(UIState.EquipmentListStateForAlchemyPanel);
+            list.ApplyInfo(player, 0, EquipmentHUD.EquipmentSetType.GlobalEquipment, false, true);
+            List<string> alchemy = Shown(list);
+            Assert.Contains("gear:1001", alchemy);
+            Assert.DoesNotContain("gear:1002", alchemy);
+            Assert.All(alchemy, s => Assert.StartsWith("gear:", s));
+            Assert.Equal(enchantRank >= 22 ? 2 : 1, alchemy.Count);
+
+            ui.FadeToUIState(UIState.EquipmentListStateForEnchantPanel);
+            list.ApplyInfo(player, 0, EquipmentHUD.EquipmentSetType.GlobalEquipment, true, false);
+            List<string> enchant = Shown(list);
+            Assert.Contains("gear:1003", enchant);
+            Assert.DoesNotContain("gear:1004", enchant);
+            Assert.All(enchant, s => Assert.StartsWith("gear:", s));
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    // ------------------------------------------------------------------ retinue strengthen
+
+    private static C_Retinue AddRetinue(C_PlayerInfo player, int id, int lv)
+    {
+        C_Retinue retinue = new C_Retinue();
+        retinue.ItemID = id;
+        retinue.LV = lv;
+        retinue.rank = 1;
+        retinue.raise = 1;
+        retinue.runeAbility = new C_WeaponAbility();
+        retinue.godHoodsInfo = new C_GodHoodsInfo();
+        player.retinueList.Add(retinue);
+        return retinue;
+    }
+
+    /// <summary>
+    /// Strengthening a retinue: the screen shows its level against the player's and the book cost; one
+    /// level sends Send_RetinueLevelUp with count 1, auto sends as many levels as the books pay for
+    /// (12 books at 5 a level: 2). The reply sets the retinue's level and the screen redraws.
+    /// </summary>
+    [Fact]
+    public void RetinueStrengthen_OnceOrRepeated_AndTheReplyRedraws()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            player.Lv = 104;
+            C_Retinue knight = AddRetinue(player, 301, 101);
+            SetItem(player, 50004, 12);
+
+            RetinueStrengthenPanel panel = Screen<RetinueStrengthenPanel>(ui.gameObject, 5);
+            panel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+            ui.theRetinueStrengthenPanel = panel;
+            ui.FadeToRetinueStrengthenPanel(knight);
+
+            Assert.Equal("101/104", panel.beforeLevelLabel.text);
+            Assert.Equal(HelperTools.TranslateLongToGString(5), panel.costEXPBookLabel.text);
+            Assert.Equal(HelperTools.TranslateLongToGString(12), panel.totalEXPBookLabel.text);
+            Assert.Equal("Btn", panel.autoStrengthenButton.normalSprite);
+
+            panel.OnStrengthenBtnClicked();
+            IntValuesProto once = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_LEVELUP).Read<IntValuesProto>();
+            Assert.Equal(new[] { 301, 101, 1 }, once.values.ToArray());
+
+            panel.OnAutoStrengthenBtnClicked();
+            IntValuesProto auto = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_LEVELUP).Read<IntValuesProto>();
+            Assert.Equal(new[] { 301, 101, 2 }, auto.values.ToArray());
+
+            SetItem(player, 50004, 2);
+            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_LEVELUP, new RetinueLevelUpResponseProto { result = 0, id = 301, level = 103 });
+            Assert.Equal(103, player.GetRetinue(301).LV);
+            Assert.Equal("103/104", panel.beforeLevelLabel.text);
+            // Two books left pay for no level: the auto button greys.
+            Assert.Equal("BtnGray", panel.autoStrengthenButton.normalSprite);
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    // ------------------------------------------------------------------ rules and realm
+
+    /// <summary>
+    /// Upgrading a rule whose talents are not all owned: the popup counts the talents missing and the
+    /// fruit needed (10 a talent); the fruit and diamond buttons ask in a confirm box first and only
+    /// the confirm sends SendRuleLevelUp (way 1 fruit, 2 diamonds). The reply raises the rule in the
+    /// player and closes the popup.
+    /// </summary>
+    [Fact]
+    public void RuleUpgrade_WithFruitOrDiamonds_BehindAConfirmBox_AndTheReplyClosesThePopUp()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            player.rulesInfo = new C_RulesInfo();
+            player.rulesInfo.realmLevel = 1;
+            C_SingleRuleInfo rule = new C_SingleRuleInfo { rule = 1, level = 1 };
+            rule.talentIdList.AddRange(new[] { 1, 2 });
+            player.rulesInfo.singleRuleInfoList.Add(rule);
+            C_TalentSystem talents = new C_TalentSystem { tabID = 1, isEnabled = true };
+            talents.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
+            player.talentSystemList.Add(talents);
+            player.buyRebornStoneInfo = new C_ChallengeInfo();
+            player.ruleBuyTimesChallengeInfo = new C_ChallengeInfo();
+            player.vipLevel = 1;
+            player.Diamond = 1000;
+            SetItem(player, 61001, 15);
+
+            RulePanel panel = Screen<RulePanel>(ui.gameObject, 3);
+            ui.theRulePanel = panel;
+            panel.ApplyInfo();
+
+            panel.OnSingleRulePropClicked(rule);
+            RulePanelUpgradeRulePopUp popUp = panel.thePopUp;
+            Assert.True(popUp.gameObject.activeSelf);
+            Assert.Equal("1/2", popUp.talentNumLabel.text);
+            Assert.Equal(HelperTools.TranslateDoubleToGString(15) + "/10", popUp.fruitNumLabel.text);
+            Assert.True(popUp.fruitEnoughRoot.activeSelf);
+            Assert.Equal("50", popUp.diamondCostLabel.text);
+
+            popUp.OnRuleForceLevelUpBtnClicked();
+            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+            Assert.Contains("10", ui.thePopUpPanel.contentLabel.text);
+            ui.thePopUpPanel.OnConfirmBtnClicked();
+            Engine.RunFrames(30);
+            RuleUpLevelRequestProto fruit = NextRequest(ClientMsgDefine.CLIENT_MSG_RULE_UP).Read<RuleUpLevelRequestProto>();
+            Assert.Equal(1, fruit.rule);
+            Assert.Equal(1, fruit.manner);
+
+            popUp.OnDiamondBuyBtnClicked();
+            Assert.Contains("50", ui.thePopUpPanel.contentLabel.text);
+            ui.thePopUpPanel.OnConfirmBtnClicked();
+            Engine.RunFrames(30);
+            RuleUpLevelRequestProto diamonds = NextRequest(ClientMsgDefine.CLIENT_MSG_RULE_UP).Read<RuleUpLevelRequestProto>();
+            Assert.Equal(2, diamonds.manner);
+
+            RuleUpLevelResponseProto reply = new RuleUpLevelResponseProto { result = 0, rule = 1, level = 2 };
+            Feed(ServerMsgDefine.SERVER_MSG_RULE_UP, reply);
+            Engine.RunFrames(30);
+            Assert.Equal(2, player.rulesInfo.singleRuleInfoList[0].level);
+            Assert.False(popUp.gameObject.activeSelf);
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    // ------------------------------------------------------------------ talent creation
+
+    /// <summary>
+    /// Talent creation: the part shows the talents of the active page out of 32 and the cost of the
+    /// next one (by the count held), and its button sends SendTalentCreate.
+    /// </summary>
+    [Fact]
+    public void TalentCreate_ShowsTheCount_AndTheCost_AndSendsTheRequest()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            C_TalentSystem talents = new C_TalentSystem { tabID = 1, isEnabled = true };
+            talents.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
+            talents.talentSkillList.Add(new C_TalentSkill { ID = 2, level = 1 });
+            player.talentSystemList.Add(new C_TalentSystem { tabID = 2, isEnabled = false });
+            player.talentSystemList.Add(talents);
+
+            CreateNewTalentProp prop = Screen<CreateNewTalentProp>(ui.gameObject, 2);
+            prop.ApplyInfo(player);
+            Assert.Equal("2/32", prop.recentTalentNumberLabel.text);
+            Assert.Equal("30", prop.talentCostLabel.text);
+
+            prop.OnCreateNewTalentBtnClicked();
+            NextRequest(ClientMsgDefine.CLIENT_MSG_TALENT_CREATE);
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    // ------------------------------------------------------------------ fix-soul
+
+    /// <summary>
+    /// Fix-soul: the screen shows the soul fragments against the next point's cost, the points lit
+    /// on the six-point path and the next one; lighting sends SendFixSoul, and the reply moves the
+    /// player's soul on (point, ID, fragments left), lights the next point and greys the button when
+    /// the fragments no longer pay. With too few fragments the button asks to go to the stages.
+    /// </summary>
+    [Fact]
+    public void FixSoul_LightsTheNextPoint_AndTheReplyMovesThePathOn()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            player.fixSoulInfo = new C_FixSoulInfo { soulLevel = 1, soulPoint = 1, soulID = 2 };
+            player.soulPt = 3;
+
+            FixSoulPanel panel = Screen<FixSoulPanel>(ui.gameObject, 6);
+            Engine.Build(() =>
+            {
+                FixSoulLightPathStatus path = panel.theFixSoulLightPathStatus;
+                path.talentArray = new FixSoulPointTips[6];
+                for (int i = 0; i < 6; i++)
+                {
+                    path.talentArray[i] = Child<FixSoulPointTips>(path.gameObject, "Point" + i);
+                    FillFields(path.talentArray[i], 2);
+                }
+            });
+            ui.theFixSoulPanel = panel;
+            panel.ApplyInfo(true);
+
+            FixSoulPointTips[] points = panel.theFixSoulLightPathStatus.talentArray;
+            Assert.Equal("3/2", panel.consumeLightPathLabel.text);
+            Assert.True(panel.lightPatnBtnGo.activeSelf);
+            Assert.True(points[0].activatedTalentMark.activeSelf);
+            Assert.True(points[1].frontierTalentMark.activeSelf);
+            Assert.True(points[2].lockedTalentMark.activeSelf);
+            Assert.Equal("LightBar", panel.theFixSoulLightPathStatus.lightPathIcon[0].spriteName);
+            Assert.Equal("DarkBar", panel.theFixSoulLightPathStatus.lightPathIcon[1].spriteName);
+
+            panel.OnLightSoulClick();
+            NextRequest(ClientMsgDefine.CLIENT_MSG_FIX_SOUL);
+
+            Feed(ServerMsgDefine.SERVER_MSG_FIX_SOUL, new FixSoulResponseProto { result = 0, soulLevel = 1, soulPoint = 2, soul = 1, id = 3 });
+            Assert.Equal(2, player.fixSoulInfo.soulPoint);
+            Assert.Equal(3, player.fixSoulInfo.soulID);
+            Assert.Equal(1, player.soulPt);
+            Assert.True(points[1].activatedTalentMark.activeSelf);
+            Assert.True(points[1].BoomLightFx.gameObject.activeSelf);
+            Assert.True(points[2].frontierTalentMark.activeSelf);
+            Assert.Equal("LightBar", panel.theFixSoulLightPathStatus.lightPathIcon[1].spriteName);
+            Assert.Equal("1/3", panel.consumeLightPathLabel.text);
+            Assert.False(panel.lightPatnBtnGo.activeSelf);
+
+            panel.OnLightSoulClick();
+            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    // ------------------------------------------------------------------ smelting
+
+    /// <summary>
+    /// Smelting: auto-pick takes up to six items of the type asked, lowest rarity first, and leaves
+    /// out shards of gear that is worn or not owned; a type with nothing to take tells the player so.
+    /// The smelt sends SendBlackSmithMelt with the picked items; the reply clears the slots and pops
+    /// the reward popup with what was got.
+    /// </summary>
+    [Fact]
+    public void Smelt_AutoPicksSixOfAType_LowestRarityFirst_AndTheReplyPopsTheReward()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            AddWeapon(player, 1001, 1);
+            AddWeapon(player, 1002, 1);
+            player.Weapons.EquippedIDs.Add(1001);
+            player.PrepareEquipmentInfo();
+            SetItem(player, 1001, 5);
+            SetItem(player, 1002, 7);
+            SetItem(player, 1003, 9);
+            foreach (int id in new[] { 50003, 50002, 50001, 50005, 50004, 50007, 50006, 50012 })
+                SetItem(player, id, 2);
+
+            SmeltPanel panel = Screen<SmeltPanel>(ui.gameObject, 2);
+            SmeltDetail detail = panel.smeltRoot;
+            Engine.Build(() =>
+            {
+                detail.theSmeltItemDetail = Child<SmeltItemDetail>(detail.gameObject, "Slots");
+                detail.theSmeltItemDetail.theSmeltItemInfo = new SmeltItemInfo[6];
+                for (int i = 0; i < 6; i++)
+                {
+                    SmeltItemInfo slot = Child<SmeltItemInfo>(detail.theSmeltItemDetail.gameObject, "Slot" + i);
+                    FillFields(slot, 2);
+                    slot.smeltPlusIconObj.AddComponent<Animation>();
+                    detail.theSmeltItemDetail.theSmeltItemInfo[i] = slot;
+                }
+                detail.smeltRewardRoot = Child<SmeltRewardDetail>(detail.gameObject, "Reward");
+                FillFields(detail.smeltRewardRoot, 2);
+                AtlasManager atlases = Child<AtlasManager>(ui.gameObject, "Atlases");
+                FillFields(atlases, 2);
+                ui.theAtlasManager = atlases;
+                GetItemPanel getItem = Child<GetItemPanel>(ui.gameObject, "GetItem");
+                getItem.theItemPropRoot = Child<UICustomPropRoot>(getItem.gameObject, "Rows");
+                GeneralItem template = Child<GeneralItem>(getItem.theItemPropRoot.gameObject, "Template");
+                template.iconSprite = Child<UISprite>(template.gameObject, "Icon");
+                template.raritySprite = Child<UISprite>(template.gameObject, "Rarity");
+                template.numLabel = Child<UILabel>(template.gameObject, "Num");
+                template.gameObject.SetActive(false);
+                getItem.theItemPropRoot.propTemplate = template.gameObject;
+                getItem.gameObject.SetActive(false);
+                ui.theGetItemPanel = getItem;
+                PopUpManager popUps = Child<PopUpManager>(ui.gameObject, "PopUpManager");
+                popUps.UIPanelOnGetItemPanel = Child<UIPanel>(ui.gameObject, "GetItemDepth");
+                popUps.UIPanelOnGetItemPanel2 = Child<UIPanel>(ui.gameObject, "GetItemDepth2");
+                popUps.UIPanelOnGetItemPanel2_DraggablePart = Child<UIPanel>(ui.gameObject, "GetItemDrag");
+                ui.thePopUpManager = popUps;
+            });
+            ui.theSmeltPanel = panel;
+            ui.uiStateScreens[UIState.SmeltState] = () => panel.ApplyInfo();
+            ui.FadeToSmeltPanel(false);
+            SmeltItemInfo[] slots = detail.theSmeltItemDetail.theSmeltItemInfo;
+            Assert.True(slots[0].smeltPlusIconObj.activeSelf);
+
+            // Items (type 4): eight, six taken, the rarest (50003) left out.
+            detail.AddRune();
+            List<int> picked = CheckedItemRecord.checkedItemList.ConvertAll(i => i.ItemID);
+            Assert.Equal(6, picked.Count);
+            Assert.DoesNotContain(50003, picked);
+            Assert.Equal(new[] { 50001, 50004, 50006, 50012 }, picked.GetRange(0, 4).ToArray());
+            Assert.Equal(ItemConfigManager.GetItemConfig(50001).icon, slots[0].smeltItemIcon.spriteName);
+            Assert.Equal("2", slots[0].smeltItemCountLabel.text);
+            Assert.False(slots[5].smeltPlusIconObj.activeSelf);
+
+            // Gear shards: the worn sword's and the unowned armour's are kept back.
+            detail.AddEquipmentClip();
+            Assert.Equal(new[] { 1002 }, CheckedItemRecord.checkedItemList.ConvertAll(i => i.ItemID).ToArray());
+            Assert.Equal("7", slots[0].smeltItemCountLabel.text);
+            Assert.True(slots[0].clipIconObj.activeSelf);
+            Assert.True(slots[1].smeltPlusIconObj.activeSelf);
+
+            // No retinue shards: a notice.
+            detail.AddRetinueClip();
+            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+            ui.thePopUpPanel.OnSingleBtnClicked();
+            Engine.RunFrames(30);
+
+            detail.AddEquipmentClip();
+            detail.BeginSmelt();
+            MeltRequestProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_MELT).Read<MeltRequestProto>();
+            Assert.Single(sent.items);
+            Assert.Equal(1002, sent.items[0].id);
+            Assert.Equal(7, sent.items[0].num);
+            Assert.Equal(1, sent.items[0].type);
+
+            MeltResponseProto reply = new MeltResponseProto { result = 0 };
+            reply.items.Add(new ItemProto { id = 50001, num = 3, type = 4 });
+            Feed(ServerMsgDefine.SERVER_MSG_MELT, reply);
+            Assert.Empty(CheckedItemRecord.checkedItemList);
+            Assert.True(slots[0].smeltPlusIconObj.activeSelf);
+            Assert.True(ui.theGetItemPanel.gameObject.activeSelf);
+            Assert.Single(ui.theGetItemPanel.theItemPropRoot.customPropList);
+        }
+        finally
+        {
+            CheckedItemRecord.checkedItemList.Clear();
+            Drop(ui);
+        }
+    }
+
+    // ------------------------------------------------------------------ equipment awakening
+
+    /// <summary>
+    /// Awakening gear: the screen shows the next awakening's needs (level, stars, rank, stones) and
+    /// power; the button sends SendEquipmentAwake; the reply raises the gear's awakening in the player
+    /// and the screen moves on to the next one, or to its top once all are reached.
+    /// </summary>
+    [Fact]
+    public void EquipmentAwake_SendsTheRequest_AndTheReplyMovesTheScreenOn()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            C_Weapon sword = AddWeapon(player, 1001, 1);
+            sword.LV = 12;
+            player.PrepareEquipmentInfo();
+            SetItem(player, 50003, 4);
+
+            EquipmentAwakeDetailPanel panel = Screen<EquipmentAwakeDetailPanel>(ui.gameObject, 2);
+            ui.theEquipmentAwakeDetailPanel = panel;
+            panel.ApplyInfo(sword);
+
+            Assert.True(panel.normalAwakeRoot.activeSelf);
+            Assert.Equal("[00FF00]12", panel.retinueLevelBeforeLabel.text);
+            Assert.Equal("10", panel.retinueLevelAfterLabel.text);
+            Assert.True(panel.notReachedMark.activeSelf);
+            Assert.Equal("1", panel.consumeInfoLabel.text);
+            Assert.Equal(HelperTools.TranslateDoubleToGString(4), panel.ownInfoLabel.text);
+            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(1).GetDesc(true), panel.awakeSkillLabel.text);
+
+            panel.OnAwakeBtnClicked();
+            IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_GODWEAPON_AWAKEN).Read<IntIntProto>();
+            Assert.Equal(1001, sent.intValue1);
+            Assert.Equal(0, sent.intValue2);
+
+            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 1 });
+            Assert.Equal(1, player.GetWeapon(1001).awakeLevel);
+            Assert.Equal("[FF0000]12", panel.retinueLevelBeforeLabel.text);
+            Assert.Equal("20", panel.retinueLevelAfterLabel.text);
+            Assert.Equal("2", panel.consumeInfoLabel.text);
+            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(2).GetDesc(true), panel.awakeSkillLabel.text);
+
+            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 2 });
+            Assert.False(panel.normalAwakeRoot.activeSelf);
+            Assert.True(panel.awakeMaxRoot.activeSelf);
+            Assert.Equal("---", panel.consumeInfoLabel.text);
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    // ------------------------------------------------------------------ retinue detail
+
+    /// <summary>
+    /// The retinue detail screen: with empty rune slots it offers the one-key inlay instead of
+    /// rank-up and sends Send_RetinueInLayOneKey; the reply fills the runes and rank-up shows. Rank-up
+    /// is refused with a message while the player's rebirths are below the rank's need (rank 3 needs
+    /// one), sent as Send_RetinueRankUp once they are enough; the reply raises the retinue's rank and
+    /// the screen redraws its name.
+    /// </summary>
+    [Fact]
+    public void RetinueDetail_OneKeyRunes_ThenRankUpGatedByRebirths()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = GearPlayer();
+            player.Lv = 30;
+            C_Retinue knight = AddRetinue(player, 301, 10);
+            knight.rank = 3;
+            player.rebornTimes = 0;
+            GameData.Instance.functionUnlock.AddNewFunctionUnlocked(5);
+
+            EntourageDetailPanel panel = Screen<EntourageDetailPanel>(ui.gameObject, 4);
+            Engine.Build(() =>
+            {
+                panel.gemSlots = new EntourageDetailGemSlot[4];
+                for (int i = 0; i < 4; i++)
+                {
+                    panel.gemSlots[i] = Child<EntourageDetailGemSlot>(panel.gameObject, "Rune" + i);
+                    FillFields(panel.gemSlots[i], 2);
+                }
+                panel.relicSetProp = new RetinueDetailRelicSetProp[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    panel.relicSetProp[i] = Child<RetinueDetailRelicSetProp>(panel.gameObject, "RelicSet" + i);
+                    FillFields(panel.relicSetProp[i], 2);
+                }
+                // The parts' own parts, as the prefab holds them.
+                foreach (FieldInfo f in typeof(EntourageDetailPanel).GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    Component part = f.GetValue(panel) as Component;
+                    if (part != null && part.GetType().Assembly == typeof(UIMain).Assembly)
+                        FillFields(part, 2);
+                }
+                // The formation's row on top is not shown here (no formation).
+                panel.theTopEntourageList.retinueDetailArray = new EntourageSingleDetail[0];
+                panel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+                panel.theRetinueZoomInPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+                ui.theAccountPanel = new GameObject("Account");
+                ui.theRetinueInfoPopUp = Child<RetinueInfoPopUp>(ui.gameObject, "RetinueInfo");
+            });
+            ui.theRetinueDetailPanel = panel;
+            ui.FadeToRetinueDetailPanelNoTop(knight);
+
+            Assert.Equal(HelperTools.AssembleRetinueName(3, "骑士", 0), panel.entourageNameLabel.text);
+            Assert.True(panel.oneBtnInsertBtnGO.activeSelf);
+            Assert.False(panel.rankUpBtnGO.activeSelf);
+
+            panel.OnOneBtnInsertBtnClicked();
+            IntIntProto oneKey = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_INLAY_ONEKEY).Read<IntIntProto>();
+            Assert.Equal(301, oneKey.intValue1);
+            Assert.Equal(1, oneKey.intValue2);
+
+            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_INLAY_ONEKEY, new RetinueInlayOneKeyResponseProto { result = 0, id = 301, runesHole0 = 59101, runesHole1 = 59102, runesHole2 = 59103, runesHole3 = 59104 });
+            Assert.Equal(new[] { 59101, 59102, 59103, 59104 }, player.GetRetinue(301).runeInSlotList.ToArray());
+            Assert.True(panel.rankUpBtnGO.activeSelf);
+            Assert.False(panel.oneBtnInsertBtnGO.activeSelf);
+
+            panel.OnRankupBtnClicked();
+            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.转生次数不足_需要_转才能进阶), 1), ui.thePopUpPanel.contentLabel.text);
+
+            player.rebornTimes = 1;
+            panel.OnRankupBtnClicked();
+            IntValuesProto rankUp = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_RANKUP).Read<IntValuesProto>();
+            Assert.Equal(new[] { 301, 3, 1 }, rankUp.values.ToArray());
+
+            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_RANKUP, new RetinueRankUpResponseProto { result = 0, id = 301, rank = 4 });
+            Assert.Equal(4, player.GetRetinue(301).rank);
+            Assert.Equal(HelperTools.AssembleRetinueName(4, "骑士", 0), panel.entourageNameLabel.text);
+        }
+        finally
+        {
+            // Function 5 (retinue rank-up) back to locked, as a new GameData holds it.
+            GameData.Instance.functionUnlock.functionUnlockItemList.Find(u => u.functionID == 5).isUnlocked = false;
+            Drop(ui);
+        }
+    }
 }

@@ -75,6 +75,8 @@ public class PeakArenaTests
         });
         Engine.Step();
         GameData.Instance.peakBattleSpeed = 0;
+        // Each test starts from its own player, as the enter-game snapshot builds it.
+        FormationPlayer();
         return loading;
     }
 
@@ -665,5 +667,373 @@ public class PeakArenaTests
         Assert.True(row2.reward1Root.activeSelf);
         Assert.False(row2.reward2Root.activeSelf);
         UnityEngine.Object.Destroy(s.uiMain.gameObject);
+    }
+
+    // ------------------------------------------------------------------ peak formation
+
+    private class FormationScreen
+    {
+        public UIMain uiMain;
+        public PVPFormationPanel panel;
+    }
+
+    private static PVPFormationRetinueItem BuildFormationCard(GameObject parent, string name, int index)
+    {
+        PVPFormationRetinueItem card = Child<PVPFormationRetinueItem>(parent, name);
+        card.index = index;
+        card.entourageNameLabel = Child<UILabel>(card.gameObject, "Name");
+        card.retinueTypeIcon = Child<UISprite>(card.gameObject, "Type");
+        card.retinueTexture = Child<UITexture>(card.gameObject, "Texture");
+        card.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        card.retinueBorder = Child<UISprite>(card.gameObject, "Border");
+        card.battlePowerLabel = Child<UILabel>(card.gameObject, "BattlePower");
+        card.theStarRoot = Child<EntourageStarRoot>(card.gameObject, "Stars");
+        card.theStarRoot.stars = new UISprite[5];
+        for (int i = 0; i < 5; i++)
+            card.theStarRoot.stars[i] = Child<UISprite>(card.theStarRoot.gameObject, "Star" + i);
+        return card;
+    }
+
+    private static EntourageSingleDetailFetter BuildBondSlot(GameObject go, PVPFormationPanel panel, int slot)
+    {
+        EntourageSingleDetailFetter d = go.AddComponent<EntourageSingleDetailFetter>();
+        d.slotNum = slot;
+        d.pvpFormationPanel = panel;
+        d.dragRetinueRoot = ChildGO(go, "DragRoot").transform;
+        d.retinueIcon = Child<UISprite>(d.dragRetinueRoot.gameObject, "Icon");
+        d.retinueRarityMark = Child<UISprite>(d.dragRetinueRoot.gameObject, "Rarity");
+        d.retinueNameLabel = Child<UILabel>(d.dragRetinueRoot.gameObject, "Name");
+        d.rarityPlusNumLabel = Child<UILabel>(d.dragRetinueRoot.gameObject, "RarityPlus");
+        d.lockMark = ChildGO(go, "Lock");
+        d.plusSign = ChildGO(go, "Plus");
+        d.highLightMark = ChildGO(go, "HighLight");
+        d.theSingleAlertMark = Child<SingleAlertMark>(go, "Alert");
+        return d;
+    }
+
+    /// <summary>
+    /// UIMain holding the peak formation screen: six slots (a plus sprite 100 pixels wide at each
+    /// slot's place, as the UI camera sees it), their cards, the remove zone under them, five bond
+    /// slots, the bond text and the eight attribute labels.
+    /// </summary>
+    private static FormationScreen BuildFormationScreen(LoadingManager loading)
+    {
+        FormationScreen s = new FormationScreen();
+        Engine.Build(() =>
+        {
+            GameObject root = new GameObject("UIMain");
+            s.uiMain = root.AddComponent<UIMain>();
+            s.uiMain.waitingServerPanel = ChildGO(root, "WaitingServerPanel");
+            s.uiMain.waitingServerPanel.AddComponent<WaitingServerPanel>();
+            s.uiMain.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(root, "SelfDisappearPopUpPanel");
+            s.uiMain.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(s.uiMain.theSelfDisappearPopUpPanel.gameObject, "Content");
+            GameObject cam = ChildGO(root, "UICamera");
+            cam.AddComponent<Camera>();
+            cam.AddComponent<UICamera>();
+
+            PVPFormationPanel p = Child<PVPFormationPanel>(root, "PVPFormationPanel");
+            s.panel = p;
+            s.uiMain.pvpFormationPanel = p;
+            p.SRLabel = Child<UILabel>(p.gameObject, "SR");
+            p.ARLabel = Child<UILabel>(p.gameObject, "AR");
+            p.HRLabel = Child<UILabel>(p.gameObject, "HR");
+            p.CRLabel = Child<UILabel>(p.gameObject, "CR");
+            p.GPLabel = Child<UILabel>(p.gameObject, "GP");
+            p.DRLabel = Child<UILabel>(p.gameObject, "DR");
+            p.ERLabel = Child<UILabel>(p.gameObject, "ER");
+            p.WRLabel = Child<UILabel>(p.gameObject, "WR");
+            p.setInfoLabel = Child<UILabel>(p.gameObject, "SetInfo");
+            p.fetterNumLabel = Child<UILabel>(p.gameObject, "FetterNum");
+            p.fetterBtn = ChildGO(p.gameObject, "FetterBtn");
+            p.autoSelectBtn = ChildGO(p.gameObject, "AutoSelectBtn");
+            p.titleLabel = Child<UILabel>(p.gameObject, "Title");
+            p.topRetinueRoot = ChildGO(p.gameObject, "TopRetinues");
+            p.centerRootFormation = ChildGO(p.gameObject, "CenterFormation");
+            p.centerRootFetter = ChildGO(p.gameObject, "CenterFetter");
+            p.titleGO = ChildGO(p.gameObject, "TitleGO");
+            p.fightGO = ChildGO(p.gameObject, "FightGO");
+            p.enemyplayerid = Child<UILabel>(p.fightGO, "EnemyID");
+
+            // The slots: two rows of three, 0.4 world units (256 pixels) apart; the remove zone
+            // below them.
+            p.pluss = new GameObject[PVPFormationPanel.formationCount];
+            for (int i = 0; i < PVPFormationPanel.formationCount; i++)
+            {
+                UISprite plus = Child<UISprite>(p.centerRootFormation, "Plus" + i);
+                plus.width = 100;
+                plus.height = 100;
+                plus.transform.position = new Vector3(-0.4f + 0.4f * (i % 3), 0.5f - 0.4f * (i / 3), 0f);
+                p.pluss[i] = plus.gameObject;
+            }
+            UISprite down = Child<UISprite>(p.gameObject, "DownFormation");
+            down.width = 400;
+            down.height = 100;
+            down.transform.position = new Vector3(0f, -0.6f, 0f);
+            p.downFormation = down.gameObject;
+            p.dfFlashSprite = Child<UISprite>(down.gameObject, "Flash");
+            p.dfFlashSprite.spriteName = "HighLight";
+
+            PVPChangeFormation c = Child<PVPChangeFormation>(p.centerRootFormation, "ChangeFormation");
+            c.formationPanel = p;
+            c.retinueItems = new PVPFormationRetinueItem[PVPChangeFormation.formationCount];
+            for (int i = 0; i < PVPChangeFormation.formationCount; i++)
+                c.retinueItems[i] = BuildFormationCard(c.gameObject, "Card" + i, i);
+            c.moveRetinue = BuildFormationCard(c.gameObject, "MoveCard", -1);
+            p.changeFormation = c;
+
+            p.retinueDetails = new EntourageSingleDetailFetter[PVPFormationPanel.fetterCount];
+            for (int i = 0; i < PVPFormationPanel.fetterCount; i++)
+                p.retinueDetails[i] = BuildBondSlot(ChildGO(p.centerRootFetter, "Bond" + i), p, i);
+            // Dropping a bond on the remove zone: the zone is a slot numbered -2.
+            BuildBondSlot(down.gameObject, p, -2);
+            down.gameObject.SetActive(false);
+        });
+        PVPFormationPanel panel = s.panel;
+        s.uiMain.uiStateScreens[UIState.PVPFormationState] = () =>
+        {
+            panel.gameObject.SetActive(true);
+            panel.ApplyInfo();
+        };
+        loading.mainSceneGO = s.uiMain.gameObject;
+        Engine.Step();
+        return s;
+    }
+
+    private static C_RetinueFormation Slot(int formationID, int retinueID)
+    {
+        C_RetinueFormation f = new C_RetinueFormation();
+        f.formationID = formationID;
+        f.retinueID = retinueID;
+        return f;
+    }
+
+    /// <summary>
+    /// A player with four retinues whose peak bonds pair them: 301 with 307, 311 with 314 (each
+    /// bond of 307 and 311 adds 5 attack). The peak formation: the given slots.
+    /// </summary>
+    private static C_PlayerInfo FormationPlayer(params C_RetinueFormation[] slots)
+    {
+        // Built as the enter-game snapshot builds it: every sub-message present, as the server sends them.
+        EnterGameCharProto proto = new EnterGameCharProto { cid = 5151, name = "PeakTester", lv = 20 };
+        foreach (int id in new[] { 301, 307, 311, 314 })
+            proto.retinues.Add(Filled(new RetinueProto { id = id, lv = 1, rank = 1, star = 1 }));
+        proto.handbook = new HandBookProto { bitSet1 = new byte[0], bitSet2 = new byte[0] };
+        Filled(proto);
+        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(proto);
+        player.peakFormationList = new List<C_RetinueFormation>(slots);
+        GameData.Instance.playerInfo = player;
+        return player;
+    }
+
+    /// <summary>Every protocol sub-message of message made present (empty), as a server's snapshot carries them.</summary>
+    private static T Filled<T>(T message) where T : class
+    {
+        Fill(message, new List<Type>());
+        return message;
+    }
+
+    private static void Fill(object message, List<Type> path)
+    {
+        path.Add(message.GetType());
+        foreach (System.Reflection.PropertyInfo p in message.GetType().GetProperties())
+        {
+            Type t = p.PropertyType;
+            if (t.Namespace != "lanmetia" || !t.IsClass || !p.CanRead || p.GetIndexParameters().Length > 0)
+                continue;
+            object value = p.GetValue(message);
+            if (value == null && p.CanWrite && !path.Contains(t) && t.GetConstructor(Type.EmptyTypes) != null)
+            {
+                value = Activator.CreateInstance(t);
+                p.SetValue(message, value);
+            }
+            if (value != null && !path.Contains(t))
+                Fill(value, path);
+        }
+        path.RemoveAt(path.Count - 1);
+    }
+
+    private static Vector2 ScreenPoint(GameObject go)
+    {
+        Vector3 p = UICamera.mainCamera.WorldToScreenPoint(go.transform.position);
+        return new Vector2(p.x, p.y);
+    }
+
+    /// <summary>A finger pressing the card of a slot, moving to a point and lifting there, one frame each.</summary>
+    private static void DragCard(PVPChangeFormation c, int from, Vector2 start, Vector2 end)
+    {
+        c.retinueItems[from].OnPressChangingIndex();
+        Input.SimulateTouches(new Touch { position = start, phase = TouchPhase.Began });
+        Engine.Step();
+        Input.SimulateTouches(new Touch { position = end, phase = TouchPhase.Moved });
+        Engine.Step();
+        Input.SimulateTouches(new Touch { position = end, phase = TouchPhase.Ended });
+        Engine.Step();
+    }
+
+    /// <summary>The peak formation sent to the server: retinue id by slot (0 to 5, then bond slots 6 to 10).</summary>
+    private static int[] SentFormation()
+    {
+        ArenaFormationChangeRequestProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_PEAK_SET_FORMATION).Read<ArenaFormationChangeRequestProto>();
+        int[] ids = new int[11];
+        foreach (RetinueFormationProto f in sent.retinueFormation)
+            ids[f.formationId] = f.retinueId;
+        return ids;
+    }
+
+    private static void FeedFormationReply(int[] ids)
+    {
+        ArenaFormationChangeResponseProto reply = new ArenaFormationChangeResponseProto();
+        reply.result = 0;
+        for (int i = 0; i < ids.Length; i++)
+        {
+            RetinueFormationProto f = new RetinueFormationProto();
+            f.formationId = i;
+            f.retinueId = ids[i];
+            reply.retinueFormation.Add(f);
+        }
+        Feed(ServerMsgDefine.SERVER_MSG_PEAK_SET_FORMATION, reply);
+    }
+
+    private static string BondCount(int reached, int total)
+    {
+        return "[FFD995]" + LSCManager.GetLS(LSInfo.已激活羁绊) + string.Format("（{0}/{1}）\n", reached, total);
+    }
+
+    [Fact]
+    public void PeakFormationSlotsDragToSwapOrRemoveAndEachChangeIsSaved()
+    {
+        LoadingManager loading = Setup();
+        C_PlayerInfo saved = GameData.Instance.playerInfo;
+        FormationScreen s = BuildFormationScreen(loading);
+        try
+        {
+            FormationPlayer(Slot(0, 301), Slot(2, 311), Slot(6, 307));
+            s.uiMain.PVPBtn();
+            PVPFormationPanel p = s.panel;
+            PVPChangeFormation c = p.changeFormation;
+
+            // Slots 0 and 2 hold their cards, the others a plus; bond slot 0 holds 307.
+            Assert.Equal(LSCManager.GetLS(LSInfo.巅峰阵容), p.titleLabel.text);
+            Assert.True(c.retinueItems[0].gameObject.activeSelf);
+            Assert.Contains(RetinueConfigManger.GetRetinueConfig(301).name, c.retinueItems[0].entourageNameLabel.text);
+            Assert.Contains(RetinueConfigManger.GetRetinueConfig(311).name, c.retinueItems[2].entourageNameLabel.text);
+            Assert.False(c.retinueItems[1].gameObject.activeSelf);
+            Assert.False(p.pluss[0].activeSelf);
+            Assert.True(p.pluss[1].activeSelf);
+            Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
+            Assert.False(p.retinueDetails[0].plusSign.activeSelf);
+            Assert.True(p.retinueDetails[1].plusSign.activeSelf);
+            // Bonds of 301, 311 and 307: 301-307 both ways reached, 311-314 not.
+            Assert.StartsWith(BondCount(2, 3), p.setInfoLabel.text);
+            Assert.Equal(LSCManager.GetLS(LSInfo.羁绊) + "（2）", p.fetterNumLabel.text);
+
+            // 301's card dragged from slot 0 onto slot 4: the two swap and the formation is saved.
+            DragCard(c, 0, ScreenPoint(p.pluss[0]), ScreenPoint(p.pluss[4]));
+            Assert.Equal(new[] { 0, 0, 311, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
+            Assert.True(c.retinueItems[4].gameObject.activeSelf);
+            Assert.Contains(RetinueConfigManger.GetRetinueConfig(301).name, c.retinueItems[4].entourageNameLabel.text);
+            Assert.False(c.retinueItems[0].gameObject.activeSelf);
+            Assert.True(p.pluss[0].activeSelf);
+            Assert.False(p.pluss[4].activeSelf);
+
+            // 311's card dragged onto the remove zone (two are fielded, so it counts): slot 2 empties.
+            DragCard(c, 2, ScreenPoint(p.pluss[2]), ScreenPoint(p.downFormation));
+            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
+            Assert.False(p.downFormation.activeSelf);
+            Assert.False(c.retinueItems[2].gameObject.activeSelf);
+            Assert.Equal(1, p.GetCurrentInFormationRetinueNum());
+            Assert.StartsWith(BondCount(2, 2), p.setInfoLabel.text);
+
+            // The last one fielded can't be removed: the drop misses and its card comes back.
+            DragCard(c, 4, ScreenPoint(p.pluss[4]), ScreenPoint(p.downFormation));
+            Assert.Equal(301, p.formationRetinueIDs[4]);
+            Assert.True(c.retinueItems[4].gameObject.activeSelf);
+
+            // Bond 307 dragged from bond slot 0 onto bond slot 3, then onto the remove zone.
+            p.FadeInnerStateToFetter();
+            Assert.Equal(LSCManager.GetLS(LSInfo.巅峰伙伴), p.titleLabel.text);
+            GameObject bond0 = p.retinueDetails[0].gameObject;
+            UICamera.Notify(bond0, "OnDragStart", null);
+            Assert.True(p.downFormation.activeSelf);
+            UICamera.Notify(p.retinueDetails[3].gameObject, "OnDragOver", bond0);
+            UICamera.Notify(bond0, "OnDragEnd", null);
+            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 307, 0 }, SentFormation());
+            Assert.Equal(307, p.retinueDetails[3].operatingRetinue.ItemID);
+            Assert.Null(p.retinueDetails[0].operatingRetinue);
+            Assert.False(p.downFormation.activeSelf);
+
+            GameObject bond3 = p.retinueDetails[3].gameObject;
+            UICamera.Notify(bond3, "OnDragStart", null);
+            UICamera.Notify(p.downFormation, "OnDragOver", bond3);
+            Assert.Equal("HighLight2", p.dfFlashSprite.spriteName);
+            UICamera.Notify(bond3, "OnDragEnd", null);
+            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 0, 0 }, SentFormation());
+            Assert.True(p.retinueDetails[3].plusSign.activeSelf);
+            Assert.StartsWith(BondCount(0, 1), p.setInfoLabel.text);
+        }
+        finally
+        {
+            UnityEngine.Object.Destroy(s.uiMain.gameObject);
+            Engine.Step();
+            GameData.Instance.playerInfo = saved;
+        }
+    }
+
+    [Fact]
+    public void AutoSelectFillsTheBondSlotsAndTheSavedReplyRefreshesTheTotals()
+    {
+        LoadingManager loading = Setup();
+        C_PlayerInfo saved = GameData.Instance.playerInfo;
+        FormationScreen s = BuildFormationScreen(loading);
+        try
+        {
+            C_PlayerInfo player = FormationPlayer(Slot(0, 301), Slot(2, 311));
+            s.uiMain.PVPBtn();
+            PVPFormationPanel p = s.panel;
+            string ar = p.ARLabel.text;
+            Assert.Equal(player.CalculatePVPAR().ToString(), ar);
+            Assert.Equal(player.CalculatePVPSR().ToString(), p.SRLabel.text);
+            Assert.StartsWith(BondCount(0, 2), p.setInfoLabel.text);
+
+            // Auto-select: 307 (bond of 301) first, then 314 (bond of 311); nothing is left for
+            // the other three slots.
+            p.FadeInnerStateToFetter();
+            Assert.True(p.autoSelectBtn.activeSelf);
+            p.OnAutoSelectFettersBtnClick();
+            int[] sent = SentFormation();
+            Assert.Equal(new[] { 301, 0, 311, 0, 0, 0, 307, 314, 0, 0, 0 }, sent);
+            Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
+            Assert.Equal(314, p.retinueDetails[1].operatingRetinue.ItemID);
+            Assert.True(p.retinueDetails[2].plusSign.activeSelf);
+            Assert.StartsWith(BondCount(4, 4), p.setInfoLabel.text);
+            Assert.Equal(LSCManager.GetLS(LSInfo.羁绊) + "（4）", p.fetterNumLabel.text);
+            // The totals follow the server's formation, which has not changed yet.
+            Assert.Equal(ar, p.ARLabel.text);
+
+            // The server confirms: the player's peak formation is the new one, and the totals count
+            // the two bonds that add 5 attack each.
+            FeedFormationReply(sent);
+            Assert.Equal(307, player.peakFormationList.Single(f => f.formationID == 6).retinueID);
+            Assert.Equal(player.CalculatePVPAR().ToString(), p.ARLabel.text);
+            Assert.Equal(long.Parse(ar) + 10, long.Parse(p.ARLabel.text));
+
+            // Picking again finds nothing better: nothing is sent and a notice says so.
+            p.OnAutoSelectFettersBtnClick();
+            Assert.Equal(LSCManager.GetLS(LSInfo.当前已是羁绊条目最多的组合), s.uiMain.theSelfDisappearPopUpPanel.contentLabel.text);
+
+            // A reply whose formation differs from the screen's (bond slot 1 empty) redraws it.
+            FeedFormationReply(new[] { 301, 0, 311, 0, 0, 0, 307, 0, 0, 0, 0 });
+            Assert.Null(p.retinueDetails[1].operatingRetinue);
+            Assert.True(p.retinueDetails[1].plusSign.activeSelf);
+            Assert.Equal(0, p.fetterRetinueIDs[1]);
+            Assert.StartsWith(BondCount(2, 3), p.setInfoLabel.text);
+            Assert.Equal(long.Parse(ar) + 5, long.Parse(p.ARLabel.text));
+        }
+        finally
+        {
+            UnityEngine.Object.Destroy(s.uiMain.gameObject);
+            Engine.Step();
+            GameData.Instance.playerInfo = saved;
+        }
     }
 }

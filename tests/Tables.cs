@@ -1,8 +1,10 @@
 using UnityEngine;
 using Xunit;
+using Xunit.Sdk;
 
 // The tests share one engine, one GameMain and one connection: they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CleanWorld]
 
 /// <summary>
 /// Loads the shipped tables once for every test that reads them, the way the game's start does: the object
@@ -28,5 +30,22 @@ public static class Tables
             }
             return game;
         }
+    }
+}
+
+/// <summary>
+/// Every test ends with a clean world, so that nothing one test leaves reaches the next: the connection is
+/// closed and what it queued is dropped (a server of an earlier test can't send into a later one), and the
+/// engine's objects are destroyed.
+/// </summary>
+public class CleanWorldAttribute : BeforeAfterTestAttribute
+{
+    public override void After(System.Reflection.MethodInfo methodUnderTest)
+    {
+        ProjectL.Network.Client.Instance.Close();
+        while (ProjectL.Network.Client.Instance.Receive() != null)
+        {
+        }
+        Engine.Reset();
     }
 }

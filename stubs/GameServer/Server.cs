@@ -168,36 +168,49 @@ namespace GameServer
                 {
                     return;
                 }
-                string path = ctx.Request.Url.AbsolutePath;
-                string form;
-                using (StreamReader r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                    form = r.ReadToEnd();
-                Log(ctx.Request.HttpMethod + " " + path + " " + form);
-
-                string reply = null;
-                byte[] bytes = null;
-                if (path.EndsWith("/projectg_login/pc"))
-                    reply = LoginServerError != 0 ? LoginErrorReply() : ServerList();
-                else if (path.EndsWith("/projectg_info"))
-                    reply = "{\"result\":0}";
-                else if (path.EndsWith("/ResVersion"))
-                    reply = ResVersionReply();
-                else if (path.StartsWith("/Res/") && (bytes = ResFile(path.Substring(5))) != null)
-                    ctx.Response.ContentType = "application/octet-stream";
-                else
+                try
                 {
-                    ctx.Response.StatusCode = 404;
-                    reply = "{\"result\":-1}";
+                    Answer(ctx);
                 }
-                if (reply != null)
+                catch (Exception e)
                 {
-                    bytes = Encoding.UTF8.GetBytes(reply);
-                    ctx.Response.ContentType = "application/json; charset=utf-8";
+                    // The client went away (or the server is stopping) while the request was answered.
+                    Log("request dropped: " + e.Message);
                 }
-                ctx.Response.ContentLength64 = bytes.Length;
-                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                ctx.Response.Close();
             }
+        }
+
+        void Answer(HttpListenerContext ctx)
+        {
+            string path = ctx.Request.Url.AbsolutePath;
+            string form;
+            using (StreamReader r = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                form = r.ReadToEnd();
+            Log(ctx.Request.HttpMethod + " " + path + " " + form);
+
+            string reply = null;
+            byte[] bytes = null;
+            if (path.EndsWith("/projectg_login/pc"))
+                reply = LoginServerError != 0 ? LoginErrorReply() : ServerList();
+            else if (path.EndsWith("/projectg_info"))
+                reply = "{\"result\":0}";
+            else if (path.EndsWith("/ResVersion"))
+                reply = ResVersionReply();
+            else if (path.StartsWith("/Res/") && (bytes = ResFile(path.Substring(5))) != null)
+                ctx.Response.ContentType = "application/octet-stream";
+            else
+            {
+                ctx.Response.StatusCode = 404;
+                reply = "{\"result\":-1}";
+            }
+            if (reply != null)
+            {
+                bytes = Encoding.UTF8.GetBytes(reply);
+                ctx.Response.ContentType = "application/json; charset=utf-8";
+            }
+            ctx.Response.ContentLength64 = bytes.Length;
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            ctx.Response.Close();
         }
 
         /// <summary>
