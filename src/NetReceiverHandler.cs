@@ -2299,6 +2299,10 @@ public class NetReceiverHandler
         if (secretStoreRefreshResponse.result == 0 && secretStoreRefreshResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop
             && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
             UIMain.Instance.theDamageLadderPanel.FadeToLadderShopStateImpl(secretStoreRefreshResponse);
+        // The relic palace opens its shop tab on the list (and shows a refreshed one).
+        if (secretStoreRefreshResponse.result == 0 && secretStoreRefreshResponse.storeID == (int)SecretShopPanel.SecretShopType.RelicShop
+            && UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null)
+            UIMain.Instance.theRelicPalacePanel.OnRelicShopResponse(secretStoreRefreshResponse);
     }
 
     // SECRETSTORE_BUY
@@ -3550,6 +3554,9 @@ public class NetReceiverHandler
         GameData.Instance.relicDecompositionReturnedSpirit = returnedRelicSpirit;
         if (result == 0)
             GameData.Instance.playerInfo.relicPackageList.RemoveAll(r => values.Contains(r.instID));
+        // The relic palace's package list (where the bulk decompose is sent from) drops them too.
+        if (result == 0 && UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null)
+            UIMain.Instance.theRelicPalacePanel.ApplyRecentFilter();
     }
 
     // RELIC_PALACE_RESET
@@ -3571,6 +3578,16 @@ public class NetReceiverHandler
     public void HandleRelicSpiritExchange(C_RelicSpiritExchangeResponse relicSpiritExchangeResponse)
     {
         GameData.Instance.relicSpiritExchangeResponse = relicSpiritExchangeResponse;
+        // The exchange is counted under its kind (1 belief points, 2 diamonds, as the mining screen
+        // sends them), so the screen shows the next exchange's cost.
+        C_RelicPalaceInfo palace = GameData.Instance.playerInfo.relicPalaceInfo;
+        if (relicSpiritExchangeResponse.result == 0 && palace != null)
+        {
+            if (relicSpiritExchangeResponse.exchangeType == 1)
+                palace.beliefExhchangeTimes = relicSpiritExchangeResponse.curExchangeTimes;
+            else if (relicSpiritExchangeResponse.exchangeType == 2)
+                palace.diamondExchangeTimes = relicSpiritExchangeResponse.curExchangeTimes;
+        }
         if (relicSpiritExchangeResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null)
             UIMain.Instance.theRelicPalacePanel.theSCMiningRoot.OnMineResponse(relicSpiritExchangeResponse);
     }
