@@ -1,11 +1,15 @@
 // The host's entry point: dotnet run --project start [-- host port]
 using System;
+using System.Collections.Concurrent;
+using System.Threading;
+using UnityEngine;
 
 public static class Program
 {
     /// <summary>
     /// The login server's address comes from the arguments (host, port), else the settings
-    /// GAME_LOGIN_HOST / GAME_LOGIN_PORT, else 127.0.0.1:18088. Runs until Ctrl+C.
+    /// GAME_LOGIN_HOST / GAME_LOGIN_PORT, else 127.0.0.1:18088. Runs until Ctrl+C. The console stands in for the
+    /// touch screen: each line typed names an object to tap (e.g. UIStart/LoginPart/EnterBtn).
     /// </summary>
     public static int Main(string[] args)
     {
@@ -17,8 +21,29 @@ public static class Program
 
         Host.PointAt(string.IsNullOrEmpty(host) ? Host.DefaultHost : host,
             string.IsNullOrEmpty(port) ? Host.DefaultPort : int.Parse(port));
+        ConcurrentQueue<string> taps = new ConcurrentQueue<string>();
+        Thread reader = new Thread(() =>
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                taps.Enqueue(line.Trim());
+            }
+        });
+        reader.IsBackground = true;
+        reader.Start();
+
         Host.Build();
-        Host.Run(() => stop);
+        Host.Run(() =>
+        {
+            string name;
+            while (taps.TryDequeue(out name))
+            {
+                GameObject target = GameObject.Find(name);
+                Debug.Log(target != null && UICamera.Click(target) ? "tapped " + name : "nothing to tap at " + name);
+            }
+            return stop;
+        });
         return 0;
     }
 }
