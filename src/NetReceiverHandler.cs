@@ -2311,6 +2311,9 @@ public class NetReceiverHandler
         GameData.Instance.secretStoreBuyItemResponse = secretStoreBuyItemResponse;
         if (secretStoreBuyItemResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
             UIMain.Instance.theDamageLadderPanel.OnServerConfirmed(secretStoreBuyItemResponse);
+        if (secretStoreBuyItemResponse.storeID == (int)SecretShopPanel.SecretShopType.RelicShop && UIMain.Instance != null
+            && UIMain.Instance.theRelicPalacePanel != null && UIMain.Instance.theRelicPalacePanel.theRelicShopRoot != null)
+            UIMain.Instance.theRelicPalacePanel.theRelicShopRoot.OnServerConfirmed(secretStoreBuyItemResponse);
     }
 
     // MINER_RESPONSE
@@ -3531,6 +3534,8 @@ public class NetReceiverHandler
     public void HandleRelicSpiritChange(long value)
     {
         GameData.Instance.playerInfo.relicSpirit = value;
+        if (UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null && UIMain.Instance.theRelicPalacePanel.gameObject.activeInHierarchy)
+            UIMain.Instance.theRelicPalacePanel.RefreshRelicSpiritNum();
     }
 
     // RELIC_INLAY

@@ -1977,6 +1977,18 @@ public class ActivityScreensTests
             Assert.Equal("0", shop.refreshStone200003NumLabel.text);
             Assert.True(shop.freeRefreshRoot.activeSelf);
 
+            // The relic spirit the server reports shows on the palace.
+            Feed(ServerMsgDefine.SERVER_MSG_RELIC_SPIRIT_CHANGE, new LongValueProto { value = 345 });
+            Assert.Equal("345", palace.theRelicSpiritNumLabel.text);
+
+            // A bought row leaves the shop when the server confirms the purchase.
+            StoreBuyItemResponseProto bought = new StoreBuyItemResponseProto();
+            bought.result = 0;
+            bought.storeId = 5;
+            bought.id = 1;
+            Feed(ServerMsgDefine.SERVER_MSG_SECRETSTORE_BUY, bought);
+            Assert.False(rows[0].gameObject.activeSelf);
+
             // The free refresh goes out once; without refresh stones the next tap sends nothing.
             shop.OnRefreshBtnClicked();
             Assert.Equal(new List<int> { 5, 0, 1 }, NextRequest(ClientMsgDefine.CLIENT_MSG_SECRETSTORE_REFRESH).Read<IntValuesProto>().values);
