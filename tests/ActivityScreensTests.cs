@@ -7,6 +7,7 @@ using ProjectL.Network;
 using ProtoBuf;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 /// <summary>
 /// The activity screens of issue 10 through the game's own code: UIMain holds each screen, a button
@@ -22,20 +23,6 @@ public class ActivityScreensTests
     private static Server server;
 
     // ------------------------------------------------------------------ frame
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go.AddComponent<T>();
-    }
-
-    private static GameObject ChildGO(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
 
     private static GeneralItem Item(GameObject parent, string name)
     {
@@ -100,19 +87,6 @@ public class ActivityScreensTests
                 return true;
         }
         throw new TimeoutException("the server did not answer");
-    }
-
-    /// <summary>Queues a server frame as the reading thread does and lets NetReceiver take it.</summary>
-    private static void Feed(ServerMsgDefine type, IExtensible body)
-    {
-        byte[] bytes;
-        using (MemoryStream ms = new MemoryStream())
-        {
-            Serializer.NonGeneric.Serialize(ms, body);
-            bytes = ms.ToArray();
-        }
-        Client.Instance.EnqueueReceived(new ProtoMessage((int)type, bytes));
-        Engine.Step();
     }
 
     private class MainUI

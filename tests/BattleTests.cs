@@ -7,6 +7,7 @@ using ProjectL.Network;
 using ProtoBuf;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 /// <summary>
 /// The battle scene through the game's own code: LoadingManager loads it, BattleManager sets it up from the
@@ -20,20 +21,6 @@ public class BattleTests
     private const int DotSkillID = 502;        // monster active skill: damage x0.5 every 500 ms
 
     private static readonly string Full = HelperTools.TranslateBigDecimalToGString((BigDecimal)1000) + "/" + HelperTools.TranslateBigDecimalToGString((BigDecimal)1000);
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go.AddComponent<T>();
-    }
-
-    private static GameObject ChildGO(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
 
     /// <summary>
     /// Gives every empty inspector field of a script (a game object, a transform or a widget or script) a child

@@ -5,6 +5,7 @@ using GameServer;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 /// <summary>
 /// The main screen's frame through the game's own code: UIMain's screen state machine and the
@@ -26,20 +27,6 @@ public class FrameTests
         public UIMain uiMain;
         public LoadingManager loading;
         public PopUpManager popUps;
-    }
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go.AddComponent<T>();
-    }
-
-    private static GameObject ChildGO(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
     }
 
     /// <summary>

@@ -8,6 +8,7 @@ using ProjectL.Network;
 using ProtoBuf;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 /// <summary>
 /// The peak arena through the game's own code: the battle replay that the peak fight's reply loads
@@ -89,33 +90,6 @@ public class PeakArenaTests
                 return request;
         }
         throw new TimeoutException("no request of type " + type);
-    }
-
-    /// <summary>Queues a server frame as the reading thread does and lets NetReceiver take it.</summary>
-    private static void Feed(ServerMsgDefine type, IExtensible body)
-    {
-        byte[] bytes;
-        using (MemoryStream ms = new MemoryStream())
-        {
-            Serializer.NonGeneric.Serialize(ms, body);
-            bytes = ms.ToArray();
-        }
-        Client.Instance.EnqueueReceived(new ProtoMessage((int)type, bytes));
-        Engine.Step();
-    }
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go.AddComponent<T>();
-    }
-
-    private static GameObject ChildGO(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
     }
 
     // ------------------------------------------------------------------ the peak scene's UI

@@ -7,6 +7,7 @@ using ProjectL.Network;
 using ProtoBuf;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 /// <summary>
 /// The stage and challenge screens through the game's own code: UIMain holds each screen, its buttons send
@@ -78,33 +79,6 @@ public class StageScreensTests
                 return request;
         }
         throw new TimeoutException("no request of type " + type);
-    }
-
-    /// <summary>Queues a server frame as the reading thread does and lets NetReceiver take it.</summary>
-    private static void Feed(ServerMsgDefine type, IExtensible body)
-    {
-        byte[] bytes;
-        using (MemoryStream ms = new MemoryStream())
-        {
-            Serializer.NonGeneric.Serialize(ms, body);
-            bytes = ms.ToArray();
-        }
-        Client.Instance.EnqueueReceived(new ProtoMessage((int)type, bytes));
-        Engine.Step();
-    }
-
-    private static T Child<T>(GameObject parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go.AddComponent<T>();
-    }
-
-    private static GameObject ChildGO(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
     }
 
     private static void Unlock(int functionID)
@@ -343,7 +317,6 @@ public class StageScreensTests
         Assert.Equal("金币 x2\n" + ItemConfigManager.GetItemConfig(70001).name + " x5", notice.contentLabel.text);
         UnityEngine.Object.Destroy(uiMain.gameObject);
     }
-
 
     [Fact]
     public void BossStageDetailBuysTriesWhenUsedUpAndTheReplyShowsThemAgain()
