@@ -64,9 +64,6 @@ public class BattleManager : MonoBehaviour
 
     private BattleAreaType recentBattleAreaType = BattleAreaType.NormalArea;
 
-    // The boss wave the survivor trial fights next.
-    private C_SurvivorWaveInfo recentSurvivorWave;
-
     void Awake()
     {
         instance = this;
@@ -358,7 +355,6 @@ public class BattleManager : MonoBehaviour
         playerInfo = null;
         playerBattleInfo = null;
         recentEnemyBattleInfo = null;
-        recentSurvivorWave = null;
         BuffManager.Instance.Clear();
         DOTManager.Instance.Clear();
         blockingReasons = 0;
@@ -369,16 +365,13 @@ public class BattleManager : MonoBehaviour
     //==================================================================
 
     /// <summary>
-    /// The server's answer to a survivor trial wave won or lost: the next wave is fought when the
-    /// server sends one; without one the trial is over and the player goes back to the main scene.
+    /// The server's answer to a survivor trial wave won or lost: while the server sends a next wave
+    /// the player stays in the battle (the survivor fight itself is not in the program); without one
+    /// the trial is over and the player goes back to the main scene.
     /// </summary>
     public void HandleEndSurvivorTrial(C_SurvivorTrialEndResponse response)
     {
-        if (response.wave != null)
-        {
-            recentSurvivorWave = response.wave;
-        }
-        else
+        if (response.wave == null)
         {
             LoadingManager.Instance.StartLoadMainScene();
         }

@@ -85,20 +85,7 @@ public class C_Retinue
         double total = 0;
         for (int i = 0; i < awakeLevel && i < config.awakePowerIDList.Count; i++)
         {
-            AwakePowerConfigManager.AwakePowerConfig power = AwakePowerConfigManager.GetAwakePowerConfig(config.awakePowerIDList[i]);
-            switch (type)
-            {
-                case 1: total += power.PeakARNumUp; break;
-                case 2: total += power.PeakDRNumUp; break;
-                case 3: total += power.PeakHRNumUp; break;
-                case 4: total += power.PeakERNumUp; break;
-                case 5: total += power.PeakCRNumUp; break;
-                case 6: total += power.PeakWRNumUp; break;
-                case 7: total += power.PeakGPNumUp; break;
-                case 8: total += power.PeakSRNumUp; break;
-                case 9: total += power.PeakSelfDamagePercentageUp; break;
-                case 10: total += power.PeakSelfHPPercentageUp; break;
-            }
+            total += C_Weapon.GetPeakAwakeValueOfPower(AwakePowerConfigManager.GetAwakePowerConfig(config.awakePowerIDList[i]), type);
         }
         return (long)total;
     }

@@ -8,10 +8,6 @@ public class C_VIPMonthInfo
     public long lastRewardDate;  //上次领取奖励的时间
     public bool getFirst;        //是否已领取首次奖励
 
-    public C_VIPMonthInfo()
-    {
-    }
-
     public C_VIPMonthInfo(int inputID, long inputVipLastDate, long inputLastRewardDate, bool inputGetFirst)
     {
         ID = inputID;

@@ -70,7 +70,11 @@ public class C_Weapon
         return (long)total;
     }
 
-    static double GetPeakAwakeValueOfPower(AwakePowerConfigManager.AwakePowerConfig power, int type)
+    /// <summary>
+    /// The peak-arena bonus of one awake power for a type of GetPeakAwakeValue; C_Retinue adds up its own
+    /// powers with it too.
+    /// </summary>
+    internal static double GetPeakAwakeValueOfPower(AwakePowerConfigManager.AwakePowerConfig power, int type)
     {
         switch (type)
         {

@@ -57,14 +57,7 @@ public class EquipmentHUD : MonoBehaviour
             return null;
         }
 
-        for (int i = 0; i < targetPlayerInfo.equippedWeaponList.Count; i++)
-        {
-            if (targetPlayerInfo.equippedWeaponList[i].equipmentType == equipmentTypeID)
-            {
-                return targetPlayerInfo.equippedWeaponList[i];
-            }
-        }
-        return null;
+        return targetPlayerInfo.GetEquippedWeaponOfTargetType(equipmentTypeID);
     }
 
     /// <param name="equipmentTypeID">The gear type, 1-based.</param>

@@ -20,20 +20,14 @@ public class FunctionVersionManager
 
     public int FunctionVersion;
 
-    /// <summary>
-    /// The skill battle (function 46) is offered when this client's version reaches its row's.
-    /// </summary>
     public bool SkillBattleAvailable()
     {
-        return FunctionVersion >= UnlockConfigManager.GetUnlockConfig(46).functionVersionNeeded;
+        return FunctionAvailable(C_FunctionUnlock.Skill);
     }
 
-    /// <summary>
-    /// The survivor trial (function 45) is offered when this client's version reaches its row's.
-    /// </summary>
     public bool SurvivorTrialAvailable()
     {
-        return FunctionVersion >= UnlockConfigManager.GetUnlockConfig(45).functionVersionNeeded;
+        return FunctionAvailable(C_FunctionUnlock.Survivor);
     }
 
     /// <summary>

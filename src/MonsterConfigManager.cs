@@ -2,16 +2,12 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Monster stats keyed by ID, with the altar and chest rows the server sends next to them, and
-/// the targets of the skills challenge. They start from local data, and server updates can
-/// replace the monsters, altars and chests.
+/// Monster stats keyed by ID, and the targets of the skills challenge. The monsters start from
+/// local data, and server updates can replace them.
 /// </summary>
 public class MonsterConfigManager : ProtoBase
 {
     public static Dictionary<int, MonsterConfig> monsterConfigDic = new Dictionary<int, MonsterConfig>();
-    public static Dictionary<int, m.AltarConfig> altarConfigDic = new Dictionary<int, m.AltarConfig>();
-    public static Dictionary<int, m.ChestConfig> chestConfigDic = new Dictionary<int, m.ChestConfig>();
-    public static Dictionary<int, SkillsChallengeMConfig> skillsChallengeMConfigDic = new Dictionary<int, SkillsChallengeMConfig>();
 
     /// <summary>
     /// Run once: a second load repeats the keys and throws.
@@ -28,25 +24,6 @@ public class MonsterConfigManager : ProtoBase
         {
             MonsterConfig config = new MonsterConfig(monsterList[i]);
             monsterConfigDic.Add(config.ID, config);
-        }
-
-        List<m.AltarConfig> altarList = LoadPoto<m.AltarConfig>("AltarConfig");
-        for (int i = 0; i < altarList.Count; i++)
-        {
-            altarConfigDic.Add(altarList[i].ID, altarList[i]);
-        }
-
-        List<m.ChestConfig> chestList = LoadPoto<m.ChestConfig>("ChestConfig");
-        for (int i = 0; i < chestList.Count; i++)
-        {
-            chestConfigDic.Add(chestList[i].ID, chestList[i]);
-        }
-
-        List<m.SkillsChallengeMConfig> skillsChallengeList = LoadPoto<m.SkillsChallengeMConfig>("SkillsChallengeMConfig");
-        for (int i = 0; i < skillsChallengeList.Count; i++)
-        {
-            SkillsChallengeMConfig config = new SkillsChallengeMConfig(skillsChallengeList[i]);
-            skillsChallengeMConfigDic.Add(config.ID, config);
         }
     }
 
@@ -68,24 +45,8 @@ public class MonsterConfigManager : ProtoBase
     }
 
     /// <summary>
-    /// Same fallback as GetMonsterConfig: a logged error and an empty target.
-    /// </summary>
-    public static SkillsChallengeMConfig GetSkillsChallengeMConfig(int ID)
-    {
-        if (skillsChallengeMConfigDic.ContainsKey(ID))
-        {
-            return skillsChallengeMConfigDic[ID];
-        }
-        else
-        {
-            Debug.LogError("GetSkillsChallengeMConfig failed ID = " + ID);
-            return new SkillsChallengeMConfig();
-        }
-    }
-
-    /// <summary>
-    /// Server update: in each table the sent IDs replace the rows they name and the other rows
-    /// stay. A null array leaves its table as it is.
+    /// Server update: the sent IDs replace the monsters they name and the other rows stay. A null
+    /// array leaves the table as it is. Nothing reads altars or chests, so those rows are not kept.
     /// </summary>
     public static void ReceiveNewData(m.MonsterConfig[] monsterConfig, m.AltarConfig[] altarConfig, m.ChestConfig[] chestConfig)
     {
@@ -99,30 +60,6 @@ public class MonsterConfigManager : ProtoBase
             {
                 MonsterConfig config = new MonsterConfig(monsterConfig[i]);
                 monsterConfigDic.Add(config.ID, config);
-            }
-        }
-
-        if (altarConfig != null)
-        {
-            for (int i = 0; i < altarConfig.Length; i++)
-            {
-                altarConfigDic.Remove(altarConfig[i].ID);
-            }
-            for (int i = 0; i < altarConfig.Length; i++)
-            {
-                altarConfigDic.Add(altarConfig[i].ID, altarConfig[i]);
-            }
-        }
-
-        if (chestConfig != null)
-        {
-            for (int i = 0; i < chestConfig.Length; i++)
-            {
-                chestConfigDic.Remove(chestConfig[i].ID);
-            }
-            for (int i = 0; i < chestConfig.Length; i++)
-            {
-                chestConfigDic.Add(chestConfig[i].ID, chestConfig[i]);
             }
         }
     }
@@ -181,31 +118,14 @@ public class MonsterConfigManager : ProtoBase
     }
 
     /// <summary>
-    /// A target of the skills challenge: its HP and attack are the table's values as they stand.
+    /// A target of the skills challenge (m.SkillsChallengeMConfig's ID, Name, Hp, Damage); nothing loads
+    /// the table yet.
     /// </summary>
     public class SkillsChallengeMConfig
     {
         public int ID;
         public string name;
-        public string prefabName;
-        public float scaleRate;
         public float HPMultiplier;
         public float damageMultiplier;
-        public int beforeAttackTime;
-
-        public SkillsChallengeMConfig(m.SkillsChallengeMConfig s)
-        {
-            ID = s.ID;
-            name = s.Name;
-            prefabName = s.PrefabName;
-            scaleRate = s.ScaleRate;
-            HPMultiplier = s.Hp;
-            damageMultiplier = s.Damage;
-            beforeAttackTime = s.BeforeAttackTime;
-        }
-
-        public SkillsChallengeMConfig()
-        {
-        }
     }
 }

@@ -77,7 +77,6 @@ public class MysteryCaveConfigManager : ProtoBase
 
     public class MysteryCaveGoodsConfig
     {
-        public int previewID;
         public int level;       //洞穴层数
         public int itemType;
         public int itemID;
@@ -85,7 +84,6 @@ public class MysteryCaveConfigManager : ProtoBase
 
         public MysteryCaveGoodsConfig(m.goodsconfig s)
         {
-            previewID = s.PreviewID;
             level = s.Level;
             itemType = s.ItemType;
             itemID = s.ItemID;

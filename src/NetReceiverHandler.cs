@@ -55,19 +55,6 @@ public class NetReceiverHandler
         return GameData.Instance.playerInfo.GetTargetTalentSystem(tabID).talentSkillList.Find(skill => skill.ID == skillID);
     }
 
-    private C_BriefPlayer FindPlayer(C_BriefPlayers players, int playerID)
-    {
-        if (players == null)
-            return null;
-        return players.players.Find(player => player.id == playerID);
-    }
-
-    private void RemovePlayer(C_BriefPlayers players, int playerID)
-    {
-        if (players != null)
-            players.players.RemoveAll(player => player.id == playerID);
-    }
-
     /// <summary>
     /// The challenge counters by their server id, as the enter-game snapshot files them.
     /// </summary>
@@ -191,7 +178,6 @@ public class NetReceiverHandler
     // EGF_CREATECHARERROR
     public void Handle_CREATE_CHAR_ERROR()
     {
-        GameData.Instance.createCharError = true;
     }
 
     // EGF_NOCHARRET
@@ -216,7 +202,6 @@ public class NetReceiverHandler
     // EGF_INVALID_OPERATION
     public void Handle_INVALID_OPERATION(int value)
     {
-        GameData.Instance.invalidOperation = value;
     }
 
     // ALERT_REWARD_HALF
@@ -241,21 +226,18 @@ public class NetReceiverHandler
     // LOGIN_RELATION
     public void Handle_LOGIN_RELATION(C_Relation relation)
     {
-        GameData.Instance.relation = relation;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_RELATION);
     }
 
     // LOGIN_MAILNUM
     public void Handle_LOGIN_MAILNUM(C_MailNum mailNum)
     {
-        GameData.Instance.mailNum = mailNum;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_MAILNUM);
     }
 
     // LOGIN_INVITATIONNUM
     public void Handle_LOGIN_INVITATIONNUM(int rewardNum)
     {
-        GameData.Instance.invitationRewardNum = rewardNum;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_INVITATIONNUM);
     }
 
@@ -269,7 +251,6 @@ public class NetReceiverHandler
     // LOGIN_EVENT
     public void Handle_LOGIN_EVENT(C_EventBriefInfo eventBriefInfo)
     {
-        GameData.Instance.eventBriefInfo = eventBriefInfo;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_EVENT);
     }
 
@@ -283,21 +264,18 @@ public class NetReceiverHandler
     // LOGIN_BOSS
     public void Handle_LOGIN_BOSS(C_BossListDetail bossListDetail)
     {
-        GameData.Instance.bossListDetail = bossListDetail;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_BOSS);
     }
 
     // LOGIN_PVP
     public void Handle_LOGIN_PVP(C_PvPBrief pvPBrief)
     {
-        GameData.Instance.pvpBrief = pvPBrief;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_PVP);
     }
 
     // LOGIN_EXTRA
     public void Handle_LOGIN_EXTRA(C_PlayerExtraInfo playerExtraInfo)
     {
-        GameData.Instance.playerExtraInfo = playerExtraInfo;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_EXTRA);
     }
 
@@ -355,7 +333,6 @@ public class NetReceiverHandler
     // HUMAN_REBORN_CHANGE
     public void Handle_HUMAN_REBORN(int result, int reborns, int staminaRecover)
     {
-        GameData.Instance.rebornResult = result;
         if (result == 0)
             GameData.Instance.playerInfo.rebornTimes = reborns;
     }
@@ -376,7 +353,6 @@ public class NetReceiverHandler
     // RECEIPT_VALIDATING
     public void Handle_RECEIPT_VALIDATING(int value)
     {
-        GameData.Instance.receiptValidatingResult = value;
     }
 
     // EGF_PURCHASED
@@ -438,7 +414,6 @@ public class NetReceiverHandler
     // CARD_SOLD
     public void Handle_CARD_SOLD(C_CardSoldResult cardSoldResult)
     {
-        GameData.Instance.cardSoldResult = cardSoldResult;
     }
 
     // CARD_MARKET_ADD
@@ -455,14 +430,12 @@ public class NetReceiverHandler
     // CARD_MARKET_REMOVE
     public void Handle_CARD_MARKET_REMOVE(int intValue, bool boolValue)
     {
-        GameData.Instance.cardMarketRemoveFlag = boolValue;
         GameData.Instance.playerInfo.Cards.CardsInMarket.RemoveAll(card => card.InstanceID == intValue);
     }
 
     // CARD_ONE_BUTTON_AWAKE
     public void Handle_CARD_ONE_BUTTON_AWAKE_RESULT(List<int> removeCardInstIdList, List<IntIntProto> cardInstIdAwakeTimeList, double goldCost)
     {
-        GameData.Instance.cardOneButtonAwakeGoldCost = goldCost;
         GameData.Instance.playerInfo.Cards.Cards.RemoveAll(card => removeCardInstIdList.Contains(card.InstanceID));
         // Each pair is a card instance id and its new awake count.
         for (int i = 0; i < cardInstIdAwakeTimeList.Count; i++)
@@ -476,7 +449,6 @@ public class NetReceiverHandler
     // WEAPON_INLAY_ONEKEY
     public void Handle_WeaponInLayOneKey(C_WeaponInlayOneKeyResponse weaponInlayOneKeyResponse)
     {
-        GameData.Instance.weaponInlayOneKeyResponse = weaponInlayOneKeyResponse;
         C_Weapon weapon = FindWeapon(weaponInlayOneKeyResponse.weaponID);
         if (weaponInlayOneKeyResponse.result != 0 || weapon == null)
             return;
@@ -502,14 +474,12 @@ public class NetReceiverHandler
     // WEAPON_LEVELUP
     public void Handle_WEAPON_STRENGTHEN(C_WeaponChange weaponChange)
     {
-        GameData.Instance.weaponStrengthen = weaponChange;
         ApplyWeaponChange(weaponChange);
     }
 
     // WEAPON_RANKUP
     public void Handle_WEAPON_RANKUP(C_WeaponChange weaponChange)
     {
-        GameData.Instance.weaponRankUp = weaponChange;
         ApplyWeaponChange(weaponChange);
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
@@ -518,14 +488,12 @@ public class NetReceiverHandler
     // WEAPON_RAISEUP
     public void Handle_WEAPON_RAISEUP(C_WeaponChange weaponChange)
     {
-        GameData.Instance.weaponRaiseUp = weaponChange;
         ApplyWeaponChange(weaponChange);
     }
 
     // WEAPON_INLAY_CHANGE
     public void Handle_WEAPON_INLAY_CHANGE(C_WeaponInlayChange weaponInlayChange)
     {
-        GameData.Instance.weaponInlayChange = weaponInlayChange;
         C_Weapon weapon = FindWeapon(weaponInlayChange.weaponID);
         if (weaponInlayChange.result != 0 || weapon == null)
             return;
@@ -543,7 +511,6 @@ public class NetReceiverHandler
     // DIAMOND_COMPOSE
     public void Handle_DIAMOND_COMPOSE(C_DiamondComposeResult diamondComposeResult)
     {
-        GameData.Instance.diamondComposeResult = diamondComposeResult;
         // The merged gem goes straight into the socket the detail screen chose.
         if (diamondComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentDetailPanel.OnGemComposeResult(diamondComposeResult);
@@ -573,13 +540,11 @@ public class NetReceiverHandler
     // WEAPON_ABILITY_CHANGE
     public void Handle_WEAPON_ABILITY_CHANGE(C_WeaponAbilityChange weaponAbilityChange)
     {
-        GameData.Instance.weaponAbilityChange = weaponAbilityChange;
     }
 
     // STAGE_BLOCK
     public void Handle_STAGE_BLOCK(C_StageBlock stageBlock)
     {
-        GameData.Instance.stageBlock = stageBlock;
     }
 
     // NORMALSTAGE_BRIEFINFO
@@ -600,7 +565,6 @@ public class NetReceiverHandler
     // STAGE_LEAVE
     public void Handle_STAGE_LEAVE(int stageId, int stageType, C_NormalStageOpenInfo normalStageOpenInfo, int result)
     {
-        GameData.Instance.stageLeaveResult = result;
         if (result == 0 && GameData.Instance.playerInfo.normalStageInfo != null)
             GameData.Instance.playerInfo.normalStageInfo.opendStageDetail = normalStageOpenInfo;
     }
@@ -608,19 +572,16 @@ public class NetReceiverHandler
     // STAGE_COMPLETE
     public void Handle_STAGE_COMPLETE(C_StageComplete stageComplete)
     {
-        GameData.Instance.stageComplete = stageComplete;
     }
 
     // BATTLE_PVE_RESULT
     public void Handle_BATTLE_PVE_RESULT(C_PveBattleResult pveBattleResult)
     {
-        GameData.Instance.pveBattleResult = pveBattleResult;
     }
 
     // STEP_STATE
     public void Handle_STAGE_STEP_STATE(C_StageStep stageStep)
     {
-        GameData.Instance.stageStep = stageStep;
         // recentProgress follows the steps walked since the brief arrived.
         if (stageStep.result == 0 && GameData.Instance.recentNormalStageBrief != null)
             GameData.Instance.recentNormalStageBrief.recentProgress = stageStep.progress;
@@ -635,13 +596,11 @@ public class NetReceiverHandler
     // BOSS_BATTLE_END_INFO_RESPONSE
     public void Handle_StageBossResult(C_StageBossBattleResult stageBossBattleResult)
     {
-        GameData.Instance.stageBossBattleResult = stageBossBattleResult;
     }
 
     // BOSS_BATTLE_END_REWARD_RESPONSE
     public void Handle_StageBossClearResult(C_StageBossClearResult stageBossClearResult)
     {
-        GameData.Instance.stageBossClearResult = stageBossClearResult;
         if (stageBossClearResult.result != 0)
             return;
         // The sweep used attempts: the boss detail shows the tries left again.
@@ -664,13 +623,11 @@ public class NetReceiverHandler
     // HARDSTAGEBOSS_BATTLE_BEGIN_INFO_RESPONSE
     public void Handle_DMode_StageBossInfo(C_BossStageBrief bossStageBrief)
     {
-        GameData.Instance.recentHardStageBossBrief = bossStageBrief;
     }
 
     // HARSTAGEBOSS_BATTLE_END_INFO_RESPONSE
     public void Handle_DMode_StageBossResult(C_StageBossBattleResult stageBossBattleResult)
     {
-        GameData.Instance.hardStageBossBattleResult = stageBossBattleResult;
         if (stageBossBattleResult.result == 0)
         {
             GameData.Instance.playerInfo.hardStageLastChallengeFailTime = stageBossBattleResult.lastChallengeFailTime;
@@ -681,13 +638,11 @@ public class NetReceiverHandler
     // HARSTAGEBOSS_BATTLE_END_REWARD_RESPONSE
     public void Handle_DMode_StageBossClearResult(C_StageBossClearResult stageBossClearResult)
     {
-        GameData.Instance.hardStageBossClearResult = stageBossClearResult;
     }
 
     // BUY_HARDSTAGEBOSS_TIMES
     public void HandleBuyHardStageBossTimesResponse(C_BuyStageBossResponse buyStageBossResponse)
     {
-        GameData.Instance.buyHardStageBossTimesResponse = buyStageBossResponse;
     }
 
     // HARDSTAGEBOSS_TIMES_RESET
@@ -699,7 +654,6 @@ public class NetReceiverHandler
     // STAGE_BATTLE_REQUEST
     public void Handle_StageBattleRequestResponse(C_StagePVEBeginResponse stagePVEBeginResponse)
     {
-        GameData.Instance.stagePVEBeginResponse = stagePVEBeginResponse;
     }
 
     // FORMATION_INFO
@@ -728,237 +682,181 @@ public class NetReceiverHandler
     // SOCIAL_FRIEND_ADDED
     public void Handle_SOCIAL_FRIEND_ADDED(C_BriefPlayer briefPlayer)
     {
-        if (GameData.Instance.relation != null)
-            GameData.Instance.relation.friends.players.Add(briefPlayer);
     }
 
     // SOCIAL_FRIEND_SEND_REQ
     public void Handle_SOCIAL_FRIEND_SEND_REQ(int value)
     {
-        GameData.Instance.friendSendReqResult = value;
     }
 
     // SOCIAL_FRIEND_ACCEPT
     public void Handle_SOCIAL_FRIEND_ACCEPT(int id, int value)
     {
-        GameData.Instance.friendAcceptResult = value;
-        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beFriendRequests, id);
     }
 
     // SOCIAL_FRIEND_REJECT
     public void Handle_SOCIAL_FRIEND_REJECT(int id, int value)
     {
-        GameData.Instance.friendRejectResult = value;
-        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beFriendRequests, id);
     }
 
     // SOCIAL_FRIEND_REMOVE
     public void Handle_SOCIAL_FRIEND_REMOVE(int id, int value)
     {
-        GameData.Instance.friendRemoveResult = value;
-        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, id);
     }
 
     // SOCIAL_FRIEND_ENTERED
     public void Handle_SOCIAL_FRIEND_ENTERED(int value)
     {
-        C_BriefPlayer friend = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, value);
-        if (friend != null)
-            friend.inGame = true;
     }
 
     // SOCIAL_FRIEND_LEFT
     public void Handle_SOCIAL_FRIEND_LEFT(int value)
     {
-        C_BriefPlayer friend = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, value);
-        if (friend != null)
-            friend.inGame = false;
     }
 
     // SOCIAL_FRIEND_LEVEL_CHANGE
     public void Handle_SOCIAL_FRIEND_LEVEL_CHANGE(int id, int value)
     {
-        C_BriefPlayer friend = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, id);
-        if (friend != null)
-            friend.level = value;
     }
 
     // SOCIAL_FRIEND_RECOMMEND_LIST
     public void Handle_SSOCIAL_FRIEND_RECOMMEND_LIST(C_BriefPlayers briefPlayers)
     {
-        GameData.Instance.friendRecommendList = briefPlayers;
     }
 
     // SOCIAL_FRIEND_GET_REQ
     public void Handle_SOCIAL_FRIEND_GET_REQ(C_BriefPlayer briefPlayer)
     {
-        if (GameData.Instance.relation != null)
-            GameData.Instance.relation.beFriendRequests.players.Add(briefPlayer);
     }
 
     // SOCIAL_FRIEND_DELETE
     public void Handle_SOCIAL_FRIEND_DELETE(int value)
     {
-        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.friends, value);
     }
 
     // SOCIAL_COMRADE_SEND_REQ
     public void Handle_SOCIAL_COMRADE_SEND_REQ(int value)
     {
-        GameData.Instance.comradeSendReqResult = value;
     }
 
     // SOCIAL_COMRADE_ACCEPT
     public void Handle_SOCIAL_COMRADE_ACCEPT(int id, int value)
     {
-        GameData.Instance.comradeAcceptResult = value;
-        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beComradeRequests, id);
     }
 
     // SOCIAL_COMRADE_REJECT
     public void Handle_SOCIAL_COMRADE_REJECT(int id, int value)
     {
-        GameData.Instance.comradeRejectResult = value;
-        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.beComradeRequests, id);
     }
 
     // SOCIAL_COMRADE_REMOVE
     public void Handle_SOCIAL_COMRADE_REMOVE(int id, int value)
     {
-        GameData.Instance.comradeRemoveResult = value;
-        RemovePlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, id);
     }
 
     // SOCIAL_COMRADE_ENTERED
     public void Handle_SOCIAL_COMRADE_ENTERED(int value)
     {
-        C_BriefPlayer comrade = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, value);
-        if (comrade != null)
-            comrade.inGame = true;
     }
 
     // SOCIAL_COMRADE_LEFT
     public void Handle_SOCIAL_COMRADE_LEFT(int value)
     {
-        C_BriefPlayer comrade = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, value);
-        if (comrade != null)
-            comrade.inGame = false;
     }
 
     // SOCIAL_COMRADE_LEVEL_CHANGE
     public void Handle_SOCIAL_COMRADE_LEVEL_CHANGE(int id, int value)
     {
-        C_BriefPlayer comrade = FindPlayer(GameData.Instance.relation == null ? null : GameData.Instance.relation.comrades, id);
-        if (comrade != null)
-            comrade.level = value;
     }
 
     // SOCIAL_COMRADE_REJECT_ALL
     public void Handle_SOCIAL_COMRADE_REJECT_ALL(int value)
     {
-        GameData.Instance.comradeRejectAllResult = value;
     }
 
     // SOCIAL_COMRADE_RESET_EVENT_INFO
     public void Handle_SOCIAL_COMRADE_RESET_EVENT_INFO(int value)
     {
-        GameData.Instance.comradeResetEventInfo = value;
     }
 
     // MAIL_NUM_CHANGE
     public void Handle_MAIL_NUM_CHANGE(C_MailNum mailNum)
     {
-        GameData.Instance.mailNum = mailNum;
     }
 
     // MAIL_LIST
     public void Handle_MAIL_LIST(C_MailList mailList)
     {
-        GameData.Instance.mailList = mailList;
     }
 
     // MAIL_INFO
     public void Handle_MAIL_INFO(C_Mail mail)
     {
-        GameData.Instance.mail = mail;
     }
 
     // MAIL_GOTTEN
     public void Handle_MAIL_GOTTEN(C_MailGottenResult mailGottenResult)
     {
-        GameData.Instance.mailGottenResult = mailGottenResult;
     }
 
     // MAIL_REMOVE
     public void Handle_MAIL_REMOVE(int id, long value)
     {
-        GameData.Instance.mailRemove = new C_KeyPair(id, value);
     }
 
     // MAIL_SEND
     public void Handle_MAIL_SEND(int value)
     {
-        GameData.Instance.mailSendResult = value;
     }
 
     // MAIL_REMOVE_ALL_READED
     public void Handle_MAIL_REMOVE_ALL_READED(int intValue1, int intValue2)
     {
-        GameData.Instance.mailRemoveAllReaded = new C_IntPair(intValue1, intValue2);
     }
 
     // MAIL_OPEN_ALL
     public void Handle_Mail_Open_All(OneKeyOpenMaisProto packet)
     {
-        GameData.Instance.mailOpenAll = packet;
     }
 
     // STORE_CARDBAG
     public void Handle_STORE_CARDBAG(C_Store store)
     {
-        GameData.Instance.cardBagStore = store;
     }
 
     // STORE_ITEM
     public void Handle_STORE_ITEM(C_Store store)
     {
-        GameData.Instance.itemStore = store;
     }
 
     // STORE_CARDBAG_DRAWED
     public void Handle_STORE_CARDBAG_DRAWED(C_BuyCardBagResult buyCardBagResult)
     {
-        GameData.Instance.buyCardBagResult = buyCardBagResult;
     }
 
     // STORE_EXCHANGE
     public void Handle_STORE_EXCHANGE(int value)
     {
-        GameData.Instance.storeExchangeResult = value;
     }
 
     // STORE_REFRESH
     public void Handle_STORE_REFRESH(C_StoreProductRefresh storeProductRefresh)
     {
-        GameData.Instance.storeProductRefresh = storeProductRefresh;
     }
 
     // STORE_MYSTERY_INFO
     public void Handle_MYSTERY_INFO(C_MysteryStore mysteryStore)
     {
-        GameData.Instance.mysteryStore = mysteryStore;
     }
 
     // STORE_MYSTERY_BUY
     public void Handle_MYSTERY_BUY_RESULT(C_MysteryStoreBuyResult mysteryStoreBuyResult)
     {
-        GameData.Instance.mysteryStoreBuyResult = mysteryStoreBuyResult;
     }
 
     // STORE_MYSTERY_REFRESH
     public void Handle_MYSTERY_REFRESH_RESULT(C_MysteryStoreRefreshResult mysteryStoreRefreshResult)
     {
-        GameData.Instance.mysteryStoreRefreshResult = mysteryStoreRefreshResult;
     }
 
     // ITEM_NUM_CHANGE
@@ -981,13 +879,11 @@ public class NetReceiverHandler
     // ITEM_USE
     public void Handle_ITEM_USE(C_ItemUseResult itemUseResult)
     {
-        GameData.Instance.itemUseResult = itemUseResult;
     }
 
     // ITEM_SOLD
     public void Handle_ITEM_SOLD(C_ItemSoldResult itemSoldResult)
     {
-        GameData.Instance.itemSoldResult = itemSoldResult;
     }
 
     // CONTSIGN
@@ -999,7 +895,6 @@ public class NetReceiverHandler
     // CONTSIGN_SIGN
     public void Handle_ContSign_Sign(C_ContSignResponse contSignResponse)
     {
-        GameData.Instance.contSignResponse = contSignResponse;
         if (contSignResponse.result == 0 && GameData.Instance.playerInfo.ContSign != null)
         {
             GameData.Instance.playerInfo.ContSign.lastSignDay = contSignResponse.lastSignDay;
@@ -1010,13 +905,11 @@ public class NetReceiverHandler
     // CONTSIGN_RESET
     public void Handle_ContSign_Reset(int intValue1, int intValue2)
     {
-        GameData.Instance.contSignReset = new C_IntPair(intValue1, intValue2);
     }
 
     // COUPON_REWARD
     public void Handle_COUPON_REWARD(C_CouponReward couponReward)
     {
-        GameData.Instance.couponReward = couponReward;
         if (couponReward.Result == 0 && UIMain.Instance != null && UIMain.Instance.theCouponPanel != null)
             UIMain.Instance.theCouponPanel.OnServerConfirmed(couponReward);
     }
@@ -1024,13 +917,11 @@ public class NetReceiverHandler
     // RECHARGE_INFO
     public void Handle_RECHARGE_STATIC(C_RechargeStaticInfo rechargeStaticInfo)
     {
-        GameData.Instance.rechargeStaticInfo = rechargeStaticInfo;
     }
 
     // RECHARGE_REWARD
     public void Handle_RECHARGE_REWARD(C_RechargeReward rechargeReward)
     {
-        GameData.Instance.rechargeReward = rechargeReward;
     }
 
     // RECHARGE_TOTALRECHARGE_CHANGE
@@ -1048,7 +939,6 @@ public class NetReceiverHandler
     // NOTICE_ADD
     public void Handle_NOTICE_ADD(C_Notice notice)
     {
-        GameData.Instance.addedNotice = notice;
     }
 
     // BROADCAST
@@ -1072,412 +962,348 @@ public class NetReceiverHandler
     // MARKET_STALL_ADD
     public void Handle_MARKET_STALL_ADD(int intValue1, int intValue2)
     {
-        GameData.Instance.marketStallAdd = new C_IntPair(intValue1, intValue2);
     }
 
     // MARKET_STALL_REMOVE
     public void Handle_MARKET_STALL_REMOVE(int value)
     {
-        GameData.Instance.marketStallRemove = value;
     }
 
     // MARKET_SEARCH_USER
     public void Handle_MARKET_SEARCH_USER(int value)
     {
-        GameData.Instance.marketSearchUser = value;
     }
 
     // BOSS_BOSS_INFO
     public void Handle_BOSS_BOSS_INFO(C_Boss boss)
     {
-        GameData.Instance.bossInfo = boss;
     }
 
     // BOSS_BOSS_LIST_BRIEF
     public void Handle_BOSS_BOSS_LIST_BRIEF(C_BossListBrief bossListBrief)
     {
-        GameData.Instance.bossListBrief = bossListBrief;
     }
 
     // BOSS_NOTE
     public void Handle_BOSS_NOTE(C_BossNote bossNote)
     {
-        GameData.Instance.bossNote = bossNote;
     }
 
     // BOSS_ATTACK
     public void Handle_BOSS_ATTACK(C_BossAttackResult bossAttackResult)
     {
-        GameData.Instance.bossAttackResult = bossAttackResult;
     }
 
     // BOSS_REWARD
     public void Handle_BOSS_REWARD(C_BossReward bossReward)
     {
-        GameData.Instance.bossReward = bossReward;
     }
 
     // GET_BOSS_LIST_RESPONSE
     public void Handle_BOSS_BOSS_LIST_DETAIL(C_BossListDetail bossListDetail)
     {
-        GameData.Instance.bossListDetail = bossListDetail;
     }
 
     // PVP_INFO
     public void Handle_PVP_PVP_INFO(C_PvPBrief pvPBrief)
     {
-        GameData.Instance.pvpBrief = pvPBrief;
     }
 
     // PVP_ATTACK
     public void Handle_PVP_ATTACK(C_PvPAttackResult pvPAttackResult)
     {
-        GameData.Instance.pvpAttackResult = pvPAttackResult;
     }
 
     // PVP_ATTACK_COMPLETE
     public void Handle_PVP_ATTACK_COMPLETE(C_PvPAttackCompleteResult pvPAttackCompleteResult)
     {
-        GameData.Instance.pvpAttackCompleteResult = pvPAttackCompleteResult;
     }
 
     // PVP_REWARD
     public void Handle_PVP_REWARD(C_PvPReward pvPReward)
     {
-        GameData.Instance.pvpReward = pvPReward;
     }
 
     // EVENT_RANK_BRIEF_INFO_RESPONSE
     public void Handle_EVENT_RANK_BRIEF_INFO(C_EventBriefInfo eventBriefInfo)
     {
-        GameData.Instance.eventBriefInfo = eventBriefInfo;
     }
 
     // EVENT_RANK_LIST_RESPONSE
     public void Handle_EVENT_RANK_LIST(C_RankList rankList)
     {
-        GameData.Instance.eventRankList = rankList;
     }
 
     // EVENT_RANK_CHANGE
     public void Handle_EVENT_RANK_CHANGE(int value)
     {
-        if (GameData.Instance.eventBriefInfo != null)
-            GameData.Instance.eventBriefInfo.Rank = value;
     }
 
     // EVENT_SCORE_RANK_CHANGE
     public void Handle_EVENT_SCORE_RANK_CHANGE(int id, long value)
     {
-        GameData.Instance.eventScoreRankChange = new C_KeyPair(id, value);
     }
 
     // EVENT_OTHERRANK_CHANGE
     public void Handle_EVENT_OTHERRANK_CHANGE(int value)
     {
-        if (GameData.Instance.eventBriefInfo != null)
-            GameData.Instance.eventBriefInfo.OtherRank = value;
     }
 
     // EVENT_REWARD_SCORE_RESPONSE
     public void Handle_EVENT_REWARD_SCORE(C_EventScoreReward eventScoreReward)
     {
-        GameData.Instance.eventScoreReward = eventScoreReward;
     }
 
     // EVENT_STATUS_CHANGE
     public void Handle_EVENT_STATUS_CHANGE(C_EventBriefInfo eventBriefInfo)
     {
-        GameData.Instance.eventBriefInfo = eventBriefInfo;
     }
 
     // ENDLESS_STAGE_OPTIONS
     public void Handle_EVENT_ENDLESS_STAGE_OPTIONS(C_EndlessStageOption endlessStageOption)
     {
-        GameData.Instance.endlessStageOption = endlessStageOption;
     }
 
     // EVENT_ENDLESS_DIFFICULTY_LEVEL_CHANGE
     public void Handle_EVENT_ENDLESS_DIFFICULTY_LEVEL_CHANGE(C_EndlessDifficultyLevelChange endlessDifficultyLevelChange)
     {
-        GameData.Instance.endlessDifficultyLevelChange = endlessDifficultyLevelChange;
     }
 
     // EVENT_ENDLESS_DIFFICULTY_RANK_LIST
     public void Handle_EVENT_ENDLESS_DIFFICULTY_RANK_LIST(C_EndlessDifficultyRankList endlessDifficultyRankList)
     {
-        GameData.Instance.endlessDifficultyRankList = endlessDifficultyRankList;
     }
 
     // EVENT_ENDLESS_REWARD_COMPLETE_STAGE
     public void Handle_EVENT_ENDLESS_REWARD_COMPLETE_STAGE(C_EndlessCompleteStageReward endlessCompleteStageReward)
     {
-        GameData.Instance.endlessCompleteStageReward = endlessCompleteStageReward;
     }
 
     // SCUFFLE_STAGE_OPTIONS
     public void Handle_EVENT_SCUFFLE_STAGE_OPTIONS(C_ScuffleStageOption scuffleStageOption)
     {
-        GameData.Instance.scuffleStageOption = scuffleStageOption;
     }
 
     // EVENT_ENDLESS_ADD_SCORE_STATISTIC
     public void Handle_EVENT_ENDLESS_ADD_SCORE_STATISTIC(C_EndlessScoreStatistic endlessScoreStatistic)
     {
-        GameData.Instance.endlessScoreStatistic = endlessScoreStatistic;
     }
 
     // EVENT_ENDLESS_LEVEL_DOWN
     public void Handle_EVENT_ENDLESS_LEVEL_DOWN(C_EndlessDifficultyLevelChange endlessDifficultyLevelChange)
     {
-        GameData.Instance.endlessDifficultyLevelChange = endlessDifficultyLevelChange;
     }
 
     // EVENT_SCUFFLE_CONTWIN_RANK_LIST
     public void Handle_EVENT_SCUFFLE_CONTWIN_RANK_LIST(C_ScuffleContWinRankList scuffleContWinRankList)
     {
-        GameData.Instance.scuffleContWinRankList = scuffleContWinRankList;
     }
 
     // EVENT_SCUFFLE_ATTACK
     public void Handle_EVENT_SCUFFLE_ATTACK(C_PvPAttackResult pvPAttackResult)
     {
-        GameData.Instance.scuffleAttackResult = pvPAttackResult;
     }
 
     // EVENT_SCUFFLE_ATTACK_COMPLETE
     public void Handle_EVENT_SCUFFLE_ATTACK_COMPLETE(C_PvPAttackCompleteResult pvPAttackCompleteResult)
     {
-        GameData.Instance.scuffleAttackCompleteResult = pvPAttackCompleteResult;
     }
 
     // EVENT_SCUFFLE_GROUP_LEVEL_UP
     public void Handle_EVENT_SCUFFLE_GROUP_LEVEL_UP(int value)
     {
-        GameData.Instance.scuffleGroupLevel = value;
     }
 
     // EVENT_SCUFFLE_CONTWIN_CHANGE
     public void Handle_EVENT_SCUFFLE_CONTWIN_CHANGE(C_ScuffleContWinChange scuffleContWinChange)
     {
-        GameData.Instance.scuffleContWinChange = scuffleContWinChange;
     }
 
     // EVENT_SCUFFLE_CONTWIN_REWARD
     public void Handle_EVENT_SCUFFLE_CONTWIN_REWARD(C_ScuffleContWinReward scuffleContWinReward)
     {
-        GameData.Instance.scuffleContWinReward = scuffleContWinReward;
     }
 
     // EVENT_SCUFFLE_OPPONENT_INFO
     public void Handle_EVENT_SCUFFLE_OPPONENT_INFO(C_PvPOpponentBrief pvPOpponentBrief)
     {
-        GameData.Instance.scuffleOpponentBrief = pvPOpponentBrief;
     }
 
     // TLA_GET_CUBE
     public void Handle_TLA_CUBE_TransformResponse(C_TLActivityCubeResponse tLActivityCubeResponse)
     {
-        GameData.Instance.tlActivityCubeResponse = tLActivityCubeResponse;
     }
 
     // COMMON_RANK_LIST_RESPONSE
     public void Handle_ACTIVITY_RANK_INFO(C_ActivityRankInfo activityRankInfo)
     {
-        GameData.Instance.activityRankInfo = activityRankInfo;
     }
 
     // ACTIVITY_EQUIP_SPECIAL_TOTAL
     public void HandleActivitySpecialItemChange_Total(C_ActivitySepcialItemChange activitySepcialItemChange)
     {
-        GameData.Instance.activitySpecialItemTotal = activitySepcialItemChange;
     }
 
     // ACTIVITY_EQUIP_SPECIAL
     public void HandleActivitySpecialItemChange(C_ActivitySepcialItemChange activitySepcialItemChange)
     {
-        GameData.Instance.activitySpecialItemChange = activitySepcialItemChange;
     }
 
     // ACTIVITY_EQUIP_INFO
     public void Handle_ACTIVITY_EQUIPMENTINFO(C_ActivityEquipmentResponse activityEquipmentResponse)
     {
-        GameData.Instance.activityEquipmentResponse = activityEquipmentResponse;
     }
 
     // REFRESH_ACTIVITY_EQUIP
     public void Handle_REFRESH_ACTIVITY_EQUIPMENT(C_RefreshActivityEquip refreshActivityEquip)
     {
-        GameData.Instance.refreshActivityEquip = refreshActivityEquip;
     }
 
     // DRAW_ACTIVITY_EQUIP
     public void Handle_DRAW_EQUIPMENT_RESPONSE(C_DrawActivityEquipmentResponse drawActivityEquipmentResponse)
     {
-        GameData.Instance.drawActivityEquipmentResponse = drawActivityEquipmentResponse;
     }
 
     // ACTIVITY_RETINUEINFO
     public void Handle_ACTIVITY_RETINUEINFO(C_ActivityRetinueResponse activityRetinueResponse)
     {
-        GameData.Instance.activityRetinueResponse = activityRetinueResponse;
     }
 
     // DRAW_ACTIVITY_RETINUE
     public void Handle_DRAW_ACTIVITY_RETINUE(C_DrawActivityRetinueResponse drawActivityRetinueResponse)
     {
-        GameData.Instance.drawActivityRetinueResponse = drawActivityRetinueResponse;
     }
 
     // HEGEMONY_EVENT_STATUS
     public void Handle_EVENT_HEGEMONY_EVENT_STATUS(C_HegemonyEventStatus hegemonyEventStatus)
     {
-        GameData.Instance.hegemonyEventStatus = hegemonyEventStatus;
     }
 
     // HEGEMONY_KINGDOM_RANK_LIST
     public void Handle_EVENT_HEGEMONY_KINGDOM_RANK_LIST(C_HegemonyKingdomRankList hegemonyKingdomRankList)
     {
-        GameData.Instance.hegemonyKingdomRankList = hegemonyKingdomRankList;
     }
 
     // HEGEMONY_OPPONENT_LIST_RESPONSE
     public void Handle_EVENT_HEGEMONY_OPPONENT_LIST(C_HegemonyOpponentList hegemonyOpponentList)
     {
-        GameData.Instance.hegemonyOpponentList = hegemonyOpponentList;
     }
 
     // HEGEMONY_ATTACK
     public void Handle_EVENT_HEGEMONY_ATTACK(C_PvPAttackResult pvPAttackResult)
     {
-        GameData.Instance.hegemonyAttackResult = pvPAttackResult;
     }
 
     // HEGEMONY_ATTACK_COMPLETE
     public void Handle_EVENT_HEGEMONY_ATTACK_COMPLETE(C_PvPAttackCompleteResult pvPAttackCompleteResult)
     {
-        GameData.Instance.hegemonyAttackCompleteResult = pvPAttackCompleteResult;
     }
 
     // HEGEMONY_LEVEL_UP
     public void Handle_EVENT_HEGEMONY_LEVEL_UP(C_HegemonyNobilityLevelUp hegemonyNobilityLevelUp)
     {
-        GameData.Instance.hegemonyNobilityLevelUp = hegemonyNobilityLevelUp;
     }
 
     // HEGEMONY_LAND_CHANGE
     public void Handle_EVENT_HEGEMONY_LAND_CHANGE(int value)
     {
-        GameData.Instance.hegemonyLand = value;
     }
 
     // HEGEMONY_TAX_CHANGE
     public void Handle_EVENT_HEGEMONY_TAX_CHANGE(int value)
     {
-        GameData.Instance.hegemonyTax = value;
     }
 
     // HEGEMONY_ATTACK_HISTORY
     public void Handle_EVENT_HEGEMONY_ATTACK_HISTORY(C_HegemonyAttackHistory hegemonyAttackHistory)
     {
-        GameData.Instance.hegemonyAttackHistory = hegemonyAttackHistory;
     }
 
     // HEGEMONY_GET_TAX
     public void Handle_EVENT_HEGEMONY_GET_TAX(int tax, long nextPermitGetTaxTime)
     {
-        GameData.Instance.hegemonyGetTax = tax;
-        GameData.Instance.hegemonyNextPermitGetTaxTime = nextPermitGetTaxTime;
     }
 
     // HEGEMONY_CHANGE_DEFEND_FORMATION
     public void Handle_EVENT_HEGEMONY_CHANGE_DEFEND_FORMATION(int value)
     {
-        GameData.Instance.hegemonyDefendFormationID = value;
     }
 
     // HEGEMONY_PROTECTTIME_CHANGE
     public void Handle_EVENT_HEGEMONY_PROTECTTIME_CHANGE(long value)
     {
-        GameData.Instance.hegemonyProtectEndTime = value;
     }
 
     // HEGEMONY_ADD_SCORE_STATISTIC
     public void Handle_EVENT_HEGEMONY_ADD_SCORE_STATISTIC(C_HegemonyScoreStatistic hegemonyScoreStatistic)
     {
-        GameData.Instance.hegemonyScoreStatistic = hegemonyScoreStatistic;
     }
 
     // EVENT_TREASURE_STAGE_OPTIONS
     public void Handle_EVENT_TREASURE_STAGE_OPTIONS(C_TreasureStageOption treasureStageOption)
     {
-        GameData.Instance.treasureStageOption = treasureStageOption;
     }
 
     // EVENT_TREASURE_LEVEL_RANK_LIST
     public void Handle_EVENT_TREASURE_LEVEL_RANK_LIST(C_TreasureTotalLevelRankList treasureTotalLevelRankList)
     {
-        GameData.Instance.treasureTotalLevelRankList = treasureTotalLevelRankList;
     }
 
     // EVENT_TREASURE_TREASURE_LEVEL_PIECE_NUM_CHANGE
     public void Handle_EVENT_TREASURE_TREASURE_LEVEL_PIECE_NUM_CHANGE(C_TreasureTreasureLevelPieceNumChange treasureTreasureLevelPieceNumChange)
     {
-        GameData.Instance.treasureTreasureLevelPieceNumChange = treasureTreasureLevelPieceNumChange;
     }
 
     // EVENT_TREASURE_HUNTER_LEVEL_CHANGE
     public void Handle_EVENT_TREASURE_HUNTER_LEVEL_CHANGE(C_TreasureHunterLevelChange treasureHunterLevelChange)
     {
-        GameData.Instance.treasureHunterLevelChange = treasureHunterLevelChange;
     }
 
     // EVENT_TREASURE_REFRESH
     public void Handle_EVENT_TREASURE_STAGE_OPTIONS_REFRESH(C_TreasureStageOption treasureStageOption)
     {
-        GameData.Instance.treasureStageOption = treasureStageOption;
     }
 
     // EVENT_TREASURE_ADD_SCORE_STATISTIC
     public void Handle_EVENT_TREASURE_ADD_SCORE_STATISTIC(C_TreasureScoreStatistic treasureScoreStatistic)
     {
-        GameData.Instance.treasureScoreStatistic = treasureScoreStatistic;
     }
 
     // EVENT_RAIDBOSS_KILL_RANK_LIST
     public void Handle_EVENT_RAIDBOSS_KILL_RANK_LIST(C_RaidbossKillRankList raidbossKillRankList)
     {
-        GameData.Instance.raidbossKillRankList = raidbossKillRankList;
     }
 
     // EVENT_RAIDBOSS_ADD_SCORE_STATISTIC
     public void Handle_EVENT_RAIDBOSS_ADD_SCORE_STATISTIC(C_RaidbossScoreStatistic raidbossScoreStatistic)
     {
-        GameData.Instance.raidbossScoreStatistic = raidbossScoreStatistic;
     }
 
     // EVENT_RAIDPVP_MAXCONTWIN_RANK_LIST
     public void Handle_EVENT_RAIDPVP_MAXCONTWIN_RANK_LIST(C_RaidpvpMaxContWinRankList raidpvpMaxContWinRankList)
     {
-        GameData.Instance.raidpvpMaxContWinRankList = raidpvpMaxContWinRankList;
     }
 
     // EVENT_RAIDPVP_ADD_SCORE_STATISTIC
     public void Handle_EVENT_RAIDPVP_ADD_SCORE_STATISTIC(C_RaidpvpScoreStatistic raidpvpScoreStatistic)
     {
-        GameData.Instance.raidpvpScoreStatistic = raidpvpScoreStatistic;
     }
 
     // VITALITY_INFO
     public void Handle_VITALITY_INFO(C_VitalityInfo vitalityInfo)
     {
         GameData.Instance.vitalityInfo = vitalityInfo;
+        // The daily tasks button waits for this reply to open its screen.
+        if (UIMain.Instance != null && UIMain.Instance.theDailyTaskListPanel != null)
+        {
+            UIMain.Instance.FadeToUIState(UIState.DailyTaskState);
+            UIMain.Instance.theDailyTaskListPanel.ApplyInfo(vitalityInfo);
+        }
     }
 
     // VITALITY_REWARD
     public void Handle_VITALITY_REWARD(C_VitalityGetReward vitalityGetReward)
     {
-        GameData.Instance.vitalityGetReward = vitalityGetReward;
         if (vitalityGetReward.result == 0 && UIMain.Instance != null && UIMain.Instance.theDailyTaskListPanel != null)
             UIMain.Instance.theDailyTaskListPanel.OnClaimRewardServerConfirm();
     }
@@ -1491,33 +1317,26 @@ public class NetReceiverHandler
     // VITALITY_CHANGE
     public void Handle_VITALITY_CHANGE(C_VitalityChange vitalityChange)
     {
-        GameData.Instance.vitalityChange = vitalityChange;
     }
 
     // SEVENDAYSTARGET_DAY
     public void Handle_SevenDayTarget_Day(int day, int finishDay, int rewardDay)
     {
-        GameData.Instance.sevenDaysTargetDay = day;
-        GameData.Instance.sevenDaysTargetFinishDay = finishDay;
-        GameData.Instance.sevenDaysTargetRewardDay = rewardDay;
     }
 
     // SEVENDAYSSTORE_GET_INFO
     public void Handle_SevenDaysStoreGetInfo(C_SevenDaysStoreInfo sevenDaysStoreInfo)
     {
-        GameData.Instance.sevenDaysStoreInfo = sevenDaysStoreInfo;
     }
 
     // SEVENDAYSSTORE_BUY
     public void Handle_SevenDaysStoreBuy(C_SevenDaysStoreBuyResult sevenDaysStoreBuyResult)
     {
-        GameData.Instance.sevenDaysStoreBuyResult = sevenDaysStoreBuyResult;
     }
 
     // SEVENDAYSSTORE_ITEM_NUM_CHANGE
     public void Handle_SevenDaysStoreItemNum(C_SevenDaysStoreNumChange sevenDaysStoreNumChange)
     {
-        GameData.Instance.sevenDaysStoreNumChange = sevenDaysStoreNumChange;
     }
 
     // ACHIEVEMENT_GET_INFO
@@ -1525,6 +1344,12 @@ public class NetReceiverHandler
     {
         GameData.Instance.achievementInfo = achievementInfo;
         GameData.Instance.playerInfo.RefreshAchievementInfo(achievementInfo);
+        // The achievements button waits for this reply to open its screen.
+        if (UIMain.Instance != null && UIMain.Instance.theAchievementPanel != null)
+        {
+            UIMain.Instance.FadeToUIState(UIState.AchievementState);
+            UIMain.Instance.theAchievementPanel.ApplyInfo(achievementInfo);
+        }
     }
 
     // ACHIEVEMENT_REACH
@@ -1537,7 +1362,6 @@ public class NetReceiverHandler
     // ACHIEVEMENT_GET_REWARD
     public void Handle_Achievement_Get_Reward(C_AchievementGetReward achievementGetReward)
     {
-        GameData.Instance.achievementGetReward = achievementGetReward;
         if (achievementGetReward.result == 0 && UIMain.Instance != null && UIMain.Instance.theAchievementPanel != null)
             UIMain.Instance.theAchievementPanel.RefreshAfterServerConfirmClaimReward(achievementGetReward.nextItemCurNum);
     }
@@ -1545,25 +1369,21 @@ public class NetReceiverHandler
     // SEVENDAYSTARGET_GET_INFO
     public void Handle_SevenDaysTarget_GetInfo(C_SevenDaysTargetInfo sevenDaysTargetInfo)
     {
-        GameData.Instance.sevenDaysTargetInfo = sevenDaysTargetInfo;
     }
 
     // SEVENDAYSTARGET_GET_REWARD
     public void Handle_SevenDaysTarget_GetReward(C_SevenDaysGetReward sevenDaysGetReward)
     {
-        GameData.Instance.sevenDaysGetReward = sevenDaysGetReward;
     }
 
     // SEVENDAYSTARGET_REACH
     public void Handle_SevenDaysTarget_Reach(C_SevenDaysReachInfo sevenDaysReachInfo)
     {
-        GameData.Instance.sevenDaysReachInfo = sevenDaysReachInfo;
     }
 
     // SEVENDAYSTARGET_ALERT_NUM
     public void Handle_SevenDaysTarget_AlertNum(int value)
     {
-        GameData.Instance.sevenDaysTargetAlertNum = value;
     }
 
     // ACHIEVEMENT_ALERT_NUM
@@ -1575,109 +1395,91 @@ public class NetReceiverHandler
     // TLA_GET_EXCHANGE_INFO
     public void Handle_TLA_Exchange_Info(C_TLActivityExchangeInfo tLActivityExchangeInfo)
     {
-        GameData.Instance.tlActivityExchangeInfo = tLActivityExchangeInfo;
     }
 
     // TLA_GET_RECHARGE_INFO
     public void Handle_TLA_Recharge_Info(C_TLActivityRechargeInfo tLActivityRechargeInfo)
     {
-        GameData.Instance.tlActivityRechargeInfo = tLActivityRechargeInfo;
     }
 
     // TLA_GET_SECKILL_INFO
     public void Handle_TLA_SecKill_Info(C_TLSecKillInfo tLSecKillInfo)
     {
-        GameData.Instance.tlSecKillInfo = tLSecKillInfo;
     }
 
     // TLA_GET_UPGRADE_INFO
     public void Handle_TLA_UpGrade_Info(C_TLActivityUpgradeInfo tLActivityUpgradeInfo)
     {
-        GameData.Instance.tlActivityUpgradeInfo = tLActivityUpgradeInfo;
     }
 
     // TLA_GET_SPEND_INFO
     public void Handle_TLA_Spend_Info(C_TLActivitySpendInfo tLActivitySpendInfo)
     {
-        GameData.Instance.tlActivitySpendInfo = tLActivitySpendInfo;
     }
 
     // TLA_GET_CUBE_INFO
     public void Handle_TLA_Cube_Info(C_TLActivityCubeInfo tLActivityCubeInfo)
     {
-        GameData.Instance.tlActivityCubeInfo = tLActivityCubeInfo;
     }
 
     // TLA_GET_LOGIN_INFO
     public void Handle_TLA_Login_Info(C_TLActivityLoginInfo tLActivityLoginInfo)
     {
-        GameData.Instance.tlActivityLoginInfo = tLActivityLoginInfo;
     }
 
     // TLA_GET_ALTAR_INFO
     public void Handle_TLA_Altar_Info(C_TLActivityAltarInfo tLActivityAltarInfo)
     {
-        GameData.Instance.tlActivityAltarInfo = tLActivityAltarInfo;
     }
 
     // ENTER_ACTIVITY
     public void Handle_EnterActivityResponse(C_EnterActivityResponse enterActivityResponse)
     {
-        GameData.Instance.enterActivityResponse = enterActivityResponse;
     }
 
     // ACTIVITY_ANNOUNCE_INFO
     public void Handle_Activity_AnnounceInfo(C_ActivityAnnounceInfo activityAnnounceInfo)
     {
-        GameData.Instance.activityAnnounceInfo = activityAnnounceInfo;
     }
 
     // TIMESTARGET_GET_INFO
     public void Handle_TimesTargetGetInfo(C_TimesTargetInfo timesTargetInfo)
     {
-        GameData.Instance.timesTargetInfo = timesTargetInfo;
     }
 
     // TIMESTARGET_GET_REWARD
     public void Handle_TimesTargetGetReward(C_TimesGetReward timesGetReward)
     {
-        GameData.Instance.timesGetReward = timesGetReward;
     }
 
     // TIMESTARGET_REACH
     public void Handle_TimesTargetReach(C_TimesTargetReach timesTargetReach)
     {
-        GameData.Instance.timesTargetReach = timesTargetReach;
     }
 
     // TIMESTARGET_ALERT_NUM
     public void Handle_TimesTargetAlert(int intValue1, int intValue2)
     {
-        GameData.Instance.timesTargetAlert = new C_IntPair(intValue1, intValue2);
     }
 
     // TIMESTARGET_ID
     public void Handle_TimesTargetID(C_TimesBriefInfo timesBriefInfo)
     {
-        GameData.Instance.timesBriefInfo = timesBriefInfo;
     }
 
     // TLA_GET_ALTAR
     public void Handle_TLA_Altar_PrayResponse(C_TLActivityAltarPrayResponse tLActivityAltarPrayResponse)
     {
-        GameData.Instance.tlActivityAltarPrayResponse = tLActivityAltarPrayResponse;
     }
 
     // TLA_GET_EXCHANGE
     public void Handle_TLA_Exchange_ExchangeResult(C_ActivityExchangeExchangeResult activityExchangeExchangeResult)
     {
-        GameData.Instance.activityExchangeExchangeResult = activityExchangeExchangeResult;
     }
 
     // TLA_GET_RECHARGE
     public void Handle_TLA_RechargeResult(C_ActivityRechargeGetRewardResult activityRechargeGetRewardResult)
     {
-        GameData.Instance.activityRechargeGetRewardResult = activityRechargeGetRewardResult;
         if (activityRechargeGetRewardResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitRechargeActivityPanel != null)
             UIMain.Instance.theTimeLimitRechargeActivityPanel.OnServerConfirm();
     }
@@ -1685,19 +1487,16 @@ public class NetReceiverHandler
     // TLA_GET_CONSUME
     public void Handle_TLA_ConsumeResult(C_ActivitySpendGetRewardResult activitySpendGetRewardResult)
     {
-        GameData.Instance.activitySpendGetRewardResult = activitySpendGetRewardResult;
     }
 
     // TLA_GET_LOGIN
     public void Handle_TLA_LoginResult(C_ActivityLogInGetRewardResult activityLogInGetRewardResult)
     {
-        GameData.Instance.activityLogInGetRewardResult = activityLogInGetRewardResult;
     }
 
     // TLA_GET_UPGRADE
     public void Handle_TLA_UpgradeResult(C_ActivityUpgradeGetRewardResult activityUpgradeGetRewardResult)
     {
-        GameData.Instance.activityUpgradeGetRewardResult = activityUpgradeGetRewardResult;
         if (activityUpgradeGetRewardResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitReachLevelPropRoot != null)
             UIMain.Instance.theTimeLimitReachLevelPropRoot.OnServerConfirmed();
     }
@@ -1705,7 +1504,6 @@ public class NetReceiverHandler
     // TLA_SECKILL_BUY
     public void Handle_TLA_SecKill_BuyResult(C_SecKillBuyResult secKillBuyResult)
     {
-        GameData.Instance.secKillBuyResult = secKillBuyResult;
         if (UIMain.Instance != null && UIMain.Instance.theTimeLimitSecKillActivityPanel != null)
         {
             if (secKillBuyResult.result == 0)
@@ -1718,67 +1516,56 @@ public class NetReceiverHandler
     // TLA_SECKILL_NUM_CHANGE
     public void Handle_TLA_SecKill_NumChange(C_SecKillNumChange secKillNumChange)
     {
-        GameData.Instance.secKillNumChange = secKillNumChange;
     }
 
     // TLA_STATUS
     public void Handle_TLA_Status(C_TLA_Status tLA_Status)
     {
-        GameData.Instance.tlaStatus = tLA_Status;
     }
 
     // SEASON_RANK_LIST
     public void Handle_SEASON_RANK_LIST(C_RankList rankList)
     {
-        GameData.Instance.seasonRankList = rankList;
     }
 
     // TALKING_DATA_ON_EVENT
     public void Handle_TalkingData_Reward(C_TalkingDataOnReward talkingDataOnReward)
     {
-        GameData.Instance.talkingDataOnReward = talkingDataOnReward;
     }
 
     // TALKING_DATA_ON_PURCHASE
     public void Handle_TalkingData_OnPurchase(C_TalkingDataOnPurchase talkingDataOnPurchase)
     {
-        GameData.Instance.talkingDataOnPurchase = talkingDataOnPurchase;
     }
 
     // TALKING_DATA_CHARGE_SUCCESS
     public void Handle_TalkingData_OnChargeSuccess(C_TalkingDataChargeSuccess talkingDataChargeSuccess)
     {
-        GameData.Instance.talkingDataChargeSuccess = talkingDataChargeSuccess;
     }
 
     // TALKING_DATA_ON_EVENT_X
     public void Handle_TalkingData_OnEvent(C_TalkingDataOnEvent talkingDataOnEvent)
     {
-        GameData.Instance.talkingDataOnEvent = talkingDataOnEvent;
     }
 
     // END_BATTLE_SKILL
     public void HandleEndBattleSkillResponse(EndBattleSkillResponseProto packet)
     {
-        GameData.Instance.endBattleSkillResponse = packet;
     }
 
     // WISH
     public void Handle_WishResponse(C_WishResponse wishResponse)
     {
-        GameData.Instance.wishResponse = wishResponse;
     }
 
     // WISH_SET
     public void Handle_WishRank(List<C_WishRankDetail> wishRankDetailList)
     {
-        GameData.Instance.wishRankDetailList = wishRankDetailList;
     }
 
     // RULE_UP
     public void Handle_RuleUp(C_RuleLevelResponse ruleLevelResponse)
     {
-        GameData.Instance.ruleLevelResponse = ruleLevelResponse;
         C_RulesInfo rulesInfo = GameData.Instance.playerInfo.rulesInfo;
         if (ruleLevelResponse.result != 0 || rulesInfo == null)
             return;
@@ -1803,7 +1590,6 @@ public class NetReceiverHandler
     // REALM_UP
     public void Handle_RealmUp(C_RealmUpResponse realmUpResponse)
     {
-        GameData.Instance.realmUpResponse = realmUpResponse;
         if (realmUpResponse.result == 0 && GameData.Instance.playerInfo.rulesInfo != null)
             GameData.Instance.playerInfo.rulesInfo.realmLevel = realmUpResponse.level;
         if (realmUpResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theRulePanel != null && UIMain.Instance.theRulePanel.gameObject.activeSelf)
@@ -1813,7 +1599,6 @@ public class NetReceiverHandler
     // RETINUE_MYRETINUE_ON
     public void Handle_RetinueMyRetinue_On(C_RetinueMyRetinueOnResponse retinueMyRetinueOnResponse)
     {
-        GameData.Instance.retinueMyRetinueOnResponse = retinueMyRetinueOnResponse;
         C_Retinue retinue = FindRetinue(retinueMyRetinueOnResponse.id);
         if (retinueMyRetinueOnResponse.result == 0 && retinue != null)
             retinue.specialRetinueID = retinueMyRetinueOnResponse.myRetinueId;
@@ -1822,7 +1607,6 @@ public class NetReceiverHandler
     // RETINUE_MYRETINUE_OFF
     public void Handle_RetinueMyRetinue_Off(C_RetinueMyRetinueOffResponse retinueMyRetinueOffResponse)
     {
-        GameData.Instance.retinueMyRetinueOffResponse = retinueMyRetinueOffResponse;
         C_Retinue retinue = FindRetinue(retinueMyRetinueOffResponse.id);
         if (retinueMyRetinueOffResponse.result == 0 && retinue != null)
             retinue.specialRetinueID = 0;
@@ -1831,7 +1615,6 @@ public class NetReceiverHandler
     // RETINUE_MYWEAPON_ON
     public void Handle_RetinueMyWeapon_On(C_RetinueMyWeaponOnResponse retinueMyWeaponOnResponse)
     {
-        GameData.Instance.retinueMyWeaponOnResponse = retinueMyWeaponOnResponse;
         C_Retinue retinue = FindRetinue(retinueMyWeaponOnResponse.id);
         if (retinueMyWeaponOnResponse.result == 0 && retinue != null)
             retinue.specialWeaponID = retinueMyWeaponOnResponse.myWeaponId;
@@ -1840,7 +1623,6 @@ public class NetReceiverHandler
     // RETINUE_MYWEAPON_OFF
     public void Handle_RetinueMyWeapon_Off(C_RetinueMyWeaponOffResponse retinueMyWeaponOffResponse)
     {
-        GameData.Instance.retinueMyWeaponOffResponse = retinueMyWeaponOffResponse;
         C_Retinue retinue = FindRetinue(retinueMyWeaponOffResponse.id);
         if (retinueMyWeaponOffResponse.result == 0 && retinue != null)
             retinue.specialWeaponID = 0;
@@ -1849,7 +1631,6 @@ public class NetReceiverHandler
     // RETINUE_RANKUP
     public void Handle_Retinue_RankUp(C_RetinueChange retinueChange)
     {
-        GameData.Instance.retinueRankUp = retinueChange;
         ApplyRetinueChange(retinueChange);
         if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
@@ -1858,7 +1639,6 @@ public class NetReceiverHandler
     // RETINUE_RUNESINLAY
     public void Handle_Retinue_RunesInLay(C_RetinueRunesInLay retinueRunesInLay)
     {
-        GameData.Instance.retinueRunesInLay = retinueRunesInLay;
         C_Retinue retinue = FindRetinue(retinueRunesInLay.id);
         // Holes count from 0, as the one-key reply names them runesHole0 ...
         if (retinueRunesInLay.result == 0 && retinue != null && retinueRunesInLay.runesHole >= 0 && retinueRunesInLay.runesHole < retinue.runeInSlotList.Count)
@@ -1870,14 +1650,12 @@ public class NetReceiverHandler
     // RETINUE_STARUP
     public void Handle_Retinue_StarUp(C_RetinueChange retinueChange)
     {
-        GameData.Instance.retinueStarUp = retinueChange;
         ApplyRetinueChange(retinueChange);
     }
 
     // RETINUE_LEVELUP
     public void Handle_RetinueLevelUp(C_RetinueChange retinueChange)
     {
-        GameData.Instance.retinueLevelUp = retinueChange;
         ApplyRetinueChange(retinueChange);
         if (UIMain.Instance != null && UIMain.Instance.theRetinueStrengthenPanel != null && UIMain.Instance.theRetinueStrengthenPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueStrengthenPanel.RefreshScreen();
@@ -1886,19 +1664,16 @@ public class NetReceiverHandler
     // RETINUE_INBATTLE
     public void Handle_RetinueInBattle(C_RetinueInBattleResponse retinueInBattleResponse)
     {
-        GameData.Instance.retinueInBattleResponse = retinueInBattleResponse;
     }
 
     // RETINUE_COMPOSE
     public void Handle_RetinueCompose(C_RetinueComposeResponse retinueComposeResponse)
     {
-        GameData.Instance.retinueComposeResponse = retinueComposeResponse;
     }
 
     // WEAPON_COMPOSE
     public void Handle_WeaponCompose(C_WeaponComposeResult weaponComposeResult)
     {
-        GameData.Instance.weaponComposeResult = weaponComposeResult;
         if (weaponComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theEquipmentListPanel != null && UIMain.Instance.theEquipmentListPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentListPanel.Refresh();
     }
@@ -1906,7 +1681,6 @@ public class NetReceiverHandler
     // RUNE_COMPOSE
     public void Handle_RuneCompose(C_RuneComposeResult runeComposeResult)
     {
-        GameData.Instance.runeComposeResult = runeComposeResult;
         // The composed rune goes straight into the slot the retinue screen chose.
         if (runeComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueDetailPanel.OnRuneComposeResult(runeComposeResult);
@@ -1930,7 +1704,6 @@ public class NetReceiverHandler
     // RETINUE_INLAY_ONEKEY
     public void Handle_RetinueInLayOneKey(C_RetinueInLayOneKey retinueInLayOneKey)
     {
-        GameData.Instance.retinueInLayOneKey = retinueInLayOneKey;
         C_Retinue retinue = FindRetinue(retinueInLayOneKey.id);
         if (retinueInLayOneKey.result != 0 || retinue == null)
             return;
@@ -1944,31 +1717,26 @@ public class NetReceiverHandler
     // RETINUE_DRAWCARD
     public void Handle_Retinue_DrawCard(int value)
     {
-        GameData.Instance.retinueDrawCard = value;
     }
 
     // DRAWCARD
     public void Handle_DrawCard(C_DrawCardResponse drawCardResponse)
     {
-        GameData.Instance.drawCardResponse = drawCardResponse;
     }
 
     // STOREENTER
     public void Handle_StoreEnter(C_EnterStoreResponse enterStoreResponse)
     {
-        GameData.Instance.enterStoreResponse = enterStoreResponse;
     }
 
     // TALENT_CREATE
     public void Handle_Talent_Create(C_TalentCreateResponse talentCreateResponse)
     {
-        GameData.Instance.talentCreateResponse = talentCreateResponse;
     }
 
     // TATLENT_LEVELUP
     public void Handle_Talent_Levelup(C_TalentLevelUpResponse talentLevelUpResponse)
     {
-        GameData.Instance.talentLevelUpResponse = talentLevelUpResponse;
         C_TalentSkill skill = FindTalentSkill(talentLevelUpResponse.tabID, talentLevelUpResponse.id);
         if (talentLevelUpResponse.result == 0 && skill != null)
             skill.level = talentLevelUpResponse.level;
@@ -1977,7 +1745,6 @@ public class NetReceiverHandler
     // TALENT_REMOVE
     public void Handle_Talent_Remove(C_TalentRemoveResponse talentRemoveResponse)
     {
-        GameData.Instance.talentRemoveResponse = talentRemoveResponse;
         if (talentRemoveResponse.result == 0)
             GameData.Instance.playerInfo.GetTargetTalentSystem(talentRemoveResponse.tabID).talentSkillList.RemoveAll(skill => talentRemoveResponse.idList.Contains(skill.ID));
     }
@@ -2009,7 +1776,6 @@ public class NetReceiverHandler
     // TALENTLOCK
     public void Handle_TalentLock(C_TalentLockResponse talentLockResponse)
     {
-        GameData.Instance.talentLockResponse = talentLockResponse;
         C_TalentSkill skill = FindTalentSkill(talentLockResponse.tabID, talentLockResponse.id);
         if (talentLockResponse.result == 0 && skill != null)
             skill.isLocked = talentLockResponse.locked != 0;
@@ -2018,7 +1784,6 @@ public class NetReceiverHandler
     // CHANGE_TALENT_TAB
     public void HandleChangeTalent(int intValue1, int intValue2)
     {
-        GameData.Instance.changeTalentTab = new C_IntPair(intValue1, intValue2);
     }
 
     // TALENT_CHANGE
@@ -2036,7 +1801,6 @@ public class NetReceiverHandler
     // START_ARENA
     public void Handle_StartArena(C_StartArenaResponse startArenaResponse)
     {
-        GameData.Instance.startArenaResponse = startArenaResponse;
         if (startArenaResponse.result != 0)
             return;
         if (GameData.Instance.playerInfo.arenaChallengeInfo != null)
@@ -2048,13 +1812,11 @@ public class NetReceiverHandler
     // REFRESH_SHOP
     public void Handle_RefreshShop(C_RefreshShopResponse refreshShopResponse)
     {
-        GameData.Instance.refreshShopResponse = refreshShopResponse;
     }
 
     // BUY_TIMES
     public void Handle_BuyTimesResponse(C_BuyTimesResponse buyTimesResponse)
     {
-        GameData.Instance.buyTimesResponse = buyTimesResponse;
         C_ChallengeInfo info = GetChallengeInfo(buyTimesResponse.type);
         if (buyTimesResponse.result == 0 && info != null)
         {
@@ -2068,7 +1830,6 @@ public class NetReceiverHandler
     // REFRESH_OPPONENT
     public void Handle_Refresh_Opponent(C_RefreshOpponentResponse refreshOpponentResponse)
     {
-        GameData.Instance.refreshOpponentResponse = refreshOpponentResponse;
         if (refreshOpponentResponse.result == 0 && GameData.Instance.playerInfo.arenaInfo != null)
         {
             GameData.Instance.playerInfo.arenaInfo.opponentList = refreshOpponentResponse.opponentInfoList;
@@ -2079,7 +1840,6 @@ public class NetReceiverHandler
     // ARENA_FORMATION_CHANGE
     public void HandleArenaFormationChangeResponse(C_ArenaFormationChangeResponse arenaFormationChangeResponse)
     {
-        GameData.Instance.arenaFormationChangeResponse = arenaFormationChangeResponse;
         if (arenaFormationChangeResponse.result == 0)
             GameData.Instance.playerInfo.arenaInfo.retinueFormationList = arenaFormationChangeResponse.retinueFormationList;
     }
@@ -2087,7 +1847,6 @@ public class NetReceiverHandler
     // PEAK_SET_FORMATION
     public void HandlePeakFormationChangeResponse(C_ArenaFormationChangeResponse arenaFormationChangeResponse)
     {
-        GameData.Instance.peakFormationChangeResponse = arenaFormationChangeResponse;
         if (arenaFormationChangeResponse.result == 0)
             GameData.Instance.playerInfo.peakFormationList = arenaFormationChangeResponse.retinueFormationList;
         // The peak formation screen rebuilds if the server's formation differs from what it shows.
@@ -2098,7 +1857,6 @@ public class NetReceiverHandler
     // BUY_STAGEBOSS_TIMES
     public void HandleBuyStageBossTimesResponse(C_BuyStageBossResponse buyStageBossResponse)
     {
-        GameData.Instance.buyStageBossTimesResponse = buyStageBossResponse;
         if (buyStageBossResponse.result != 0)
             return;
         int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(buyStageBossResponse.stageID).ID;
@@ -2127,19 +1885,16 @@ public class NetReceiverHandler
     // CURRENT_OPPONENT
     public void HandleGetCurrentOpponentResponse(C_CurrentOpponentResponse currentOpponentResponse)
     {
-        GameData.Instance.currentOpponentResponse = currentOpponentResponse;
     }
 
     // DIAMONDBUY_COMMODITY
     public void HandleDiamondBuyCommodityResponse(C_DiamondBuyCommodityResponse diamondBuyCommodityResponse)
     {
-        GameData.Instance.diamondBuyCommodityResponse = diamondBuyCommodityResponse;
     }
 
     // START_GBL
     public void Handle_Start_GBL(C_EventGoblinStartResponse eventGoblinStartResponse)
     {
-        GameData.Instance.eventGoblinStartResponse = eventGoblinStartResponse;
         if (eventGoblinStartResponse.result == 0)
             GameData.Instance.goblinClickGoldNum = eventGoblinStartResponse.goldRatio;
         if (eventGoblinStartResponse.result == 0 && GameData.Instance.playerInfo.goblinChallengeInfo != null)
@@ -2149,14 +1904,11 @@ public class NetReceiverHandler
     // END_GBL
     public void HandleEndGBL(int result, C_Reward reward)
     {
-        GameData.Instance.endGBLResult = result;
-        GameData.Instance.endGBLReward = reward;
     }
 
     // ENTER_DAMAGE
     public void HandleEnterDamageLadder(C_DamageLadderEnterResponse damageLadderEnterResponse)
     {
-        GameData.Instance.damageLadderEnterResponse = damageLadderEnterResponse;
         if (damageLadderEnterResponse.result == 0)
             GameData.Instance.playerInfo.damageLadderRank = damageLadderEnterResponse.rank;
         if (damageLadderEnterResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
@@ -2169,7 +1921,6 @@ public class NetReceiverHandler
     // START_DAMAGE
     public void HandleStartDamageLadder(C_DamageLadderStartResponse damageLadderStartResponse)
     {
-        GameData.Instance.damageLadderStartResponse = damageLadderStartResponse;
         if (damageLadderStartResponse.result == 0 && GameData.Instance.playerInfo.ladderChallengeInfo != null)
             GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes = damageLadderStartResponse.battleTimes;
     }
@@ -2177,7 +1928,6 @@ public class NetReceiverHandler
     // END_DAMAGE
     public void HandleEndDamageLadder(C_DamageLadderEndResponse damageLadderEndResponse)
     {
-        GameData.Instance.damageLadderEndResponse = damageLadderEndResponse;
         if (damageLadderEndResponse.result == 0)
             GameData.Instance.playerInfo.damageLadderRank = damageLadderEndResponse.rank;
     }
@@ -2185,7 +1935,6 @@ public class NetReceiverHandler
     // RANK_LIST
     public void HandleRankList(C_RankListResponse rankListResponse)
     {
-        GameData.Instance.rankListResponse = rankListResponse;
         // A rank list that comes while the peak arena shows fills its rank rows.
         if (UIMain.Instance != null && UIMain.Instance.RecentUISTate == UIState.PeakArenaState && UIMain.Instance.peakArenaPanel != null)
             UIMain.Instance.peakArenaPanel.ApplyRankList(rankListResponse);
@@ -2201,13 +1950,11 @@ public class NetReceiverHandler
     // BUY_MONTHCARD
     public void HandleBuyMonthCard(C_BuyMonthCardResponse buyMonthCardResponse)
     {
-        GameData.Instance.buyMonthCardResponse = buyMonthCardResponse;
     }
 
     // BUY_DIAMOND
     public void HandleBuyDiamond(C_BuyDiamandResponse buyDiamandResponse)
     {
-        GameData.Instance.buyDiamandResponse = buyDiamandResponse;
     }
 
     // SOUL_CHANGE
@@ -2226,7 +1973,6 @@ public class NetReceiverHandler
     // FIRSTRECHARGE_REWARD
     public void HandleFirstRechargeReward(C_FirstRechargeReward firstRechargeReward)
     {
-        GameData.Instance.firstRechargeReward = firstRechargeReward;
         if (firstRechargeReward.result != 0)
             return;
         GameData.Instance.playerInfo.VIPFirstHasClaimed = true;
@@ -2243,7 +1989,6 @@ public class NetReceiverHandler
     // BEGIN_SECRETPLACE_FIGHT
     public void HandleBeginSecretPlaceFight(C_BeginSecretPlaceFightResponse beginSecretPlaceFightResponse)
     {
-        GameData.Instance.beginSecretPlaceFightResponse = beginSecretPlaceFightResponse;
         if (beginSecretPlaceFightResponse.result != 0)
             return;
         GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = beginSecretPlaceFightResponse.currentFloor;
@@ -2253,7 +1998,6 @@ public class NetReceiverHandler
     // END_SECRETPLACE_FIGHT
     public void HandleEndSecretPlaceFight(C_EndSecretPlaceResponse endSecretPlaceResponse)
     {
-        GameData.Instance.endSecretPlaceResponse = endSecretPlaceResponse;
         if (endSecretPlaceResponse.result == 0)
         {
             GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = endSecretPlaceResponse.nextFloor;
@@ -2264,7 +2008,6 @@ public class NetReceiverHandler
     // RESET_SECRETPLACE
     public void HandleSecretPlaceResetResponse(C_ResetResponse resetResponse)
     {
-        GameData.Instance.secretPlaceResetResponse = resetResponse;
         if (resetResponse.result == 0 && GameData.Instance.playerInfo.secretPlaceChallengeInfo != null)
             GameData.Instance.playerInfo.secretPlaceChallengeInfo.battleTimes = resetResponse.battleTimes;
     }
@@ -2272,7 +2015,6 @@ public class NetReceiverHandler
     // BEGIN_AUTO_UP
     public void HandleStartAutoUpResponse(C_BeginAutoUpResponse beginAutoUpResponse)
     {
-        GameData.Instance.beginAutoUpResponse = beginAutoUpResponse;
         if (beginAutoUpResponse.result == 0)
         {
             GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = beginAutoUpResponse.nextFloor;
@@ -2283,19 +2025,16 @@ public class NetReceiverHandler
     // MINER_RESET
     public void HandleMineReset(int value)
     {
-        GameData.Instance.mineReset = value;
     }
 
     // RANK_CHANGE
     public void HandleRankChange(C_RankChange rankChange)
     {
-        GameData.Instance.rankChange = rankChange;
     }
 
     // SECRETSTORE_REFRESH
     public void HandleSecretStoreRefreshResponse(C_SecretStoreRefreshResponse secretStoreRefreshResponse)
     {
-        GameData.Instance.secretStoreRefreshResponse = secretStoreRefreshResponse;
         if (secretStoreRefreshResponse.result == 0 && secretStoreRefreshResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop
             && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
             UIMain.Instance.theDamageLadderPanel.FadeToLadderShopStateImpl(secretStoreRefreshResponse);
@@ -2308,7 +2047,6 @@ public class NetReceiverHandler
     // SECRETSTORE_BUY
     public void HandleSecretStoreBuyItemRespose(C_SecretStoreBuyItemResponse secretStoreBuyItemResponse)
     {
-        GameData.Instance.secretStoreBuyItemResponse = secretStoreBuyItemResponse;
         if (secretStoreBuyItemResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
             UIMain.Instance.theDamageLadderPanel.OnServerConfirmed(secretStoreBuyItemResponse);
         if (secretStoreBuyItemResponse.storeID == (int)SecretShopPanel.SecretShopType.RelicShop && UIMain.Instance != null
@@ -2319,7 +2057,6 @@ public class NetReceiverHandler
     // MINER_RESPONSE
     public void Handle_Mine_Response(C_MineResponse mineResponse)
     {
-        GameData.Instance.mineResponse = mineResponse;
         if (mineResponse.result == 0 && GameData.Instance.playerInfo.mineInfo != null)
         {
             GameData.Instance.playerInfo.mineInfo.mineTimes = mineResponse.mineTimes;
@@ -2330,7 +2067,6 @@ public class NetReceiverHandler
     // MINER_MANULRESET
     public void Handle_Mine_ManulRest(C_ResetMinerResponse resetMinerResponse)
     {
-        GameData.Instance.resetMinerResponse = resetMinerResponse;
         if (resetMinerResponse.result == 0 && GameData.Instance.playerInfo.mineChallengeInfo != null)
             GameData.Instance.playerInfo.mineChallengeInfo.battleTimes = resetMinerResponse.battleTimes;
     }
@@ -2338,7 +2074,6 @@ public class NetReceiverHandler
     // MELT
     public void Handle_BlackSmith_Melt(C_MeltResponse meltResponse)
     {
-        GameData.Instance.meltResponse = meltResponse;
         if (UIMain.Instance != null && UIMain.Instance.theSmeltPanel != null && UIMain.Instance.theSmeltPanel.gameObject.activeSelf)
             UIMain.Instance.theSmeltPanel.ApplyMeltReward(meltResponse);
     }
@@ -2346,7 +2081,6 @@ public class NetReceiverHandler
     // REBIRTH
     public void Handle_BlackSmith_Rebirth(C_RebirthResponse rebirthResponse)
     {
-        GameData.Instance.rebirthResponse = rebirthResponse;
     }
 
     // RULEMANA_CHANGE
@@ -2358,7 +2092,6 @@ public class NetReceiverHandler
     // HANGUP_BEGIN
     public void Handle_HangUpBegin(int result, long startTime)
     {
-        GameData.Instance.hangUpBeginResult = result;
         if (result == 0 && GameData.Instance.playerInfo.hangUpInfo != null)
         {
             GameData.Instance.playerInfo.hangUpInfo.isHangUp = true;
@@ -2369,7 +2102,6 @@ public class NetReceiverHandler
     // HANGUP_END
     public void Handle_HangUpEnd(int result, long currentHangupTime, long endTime)
     {
-        GameData.Instance.hangUpEndResult = result;
         if (result == 0 && GameData.Instance.playerInfo.hangUpInfo != null)
         {
             GameData.Instance.playerInfo.hangUpInfo.isHangUp = false;
@@ -2381,7 +2113,6 @@ public class NetReceiverHandler
     // HANGUP_BAGRECEIVE
     public void Handle_HangUpBagReveive(C_HangUpBagReceive hangUpBagReceive)
     {
-        GameData.Instance.hangUpBagReceive = hangUpBagReceive;
         if (hangUpBagReceive.result != 0)
             return;
         // The bag was emptied into the player's items; the hang-up panel shows what came.
@@ -2428,7 +2159,6 @@ public class NetReceiverHandler
     // ACHIEVEMENT_BOSS_GET_REWARD
     public void HandleAchievementBossGetReward(C_BossAchievementGetRewardResponse bossAchievementGetRewardResponse)
     {
-        GameData.Instance.bossAchievementGetRewardResponse = bossAchievementGetRewardResponse;
         if (bossAchievementGetRewardResponse.result != 0)
             return;
         // The claimed star reward is kept with its big stage, and its popup shows what it gave.
@@ -2442,7 +2172,6 @@ public class NetReceiverHandler
     // FIX_SOUL
     public void HandleFixSoulResponse(C_FixSoulResponse fixSoulResponse)
     {
-        GameData.Instance.fixSoulResponse = fixSoulResponse;
         C_FixSoulInfo info = GameData.Instance.playerInfo.fixSoulInfo;
         if (fixSoulResponse.result == 0 && info != null)
         {
@@ -2459,7 +2188,6 @@ public class NetReceiverHandler
     // REFRESH_BLACKMARKET
     public void HandleBlackMarketResponse(C_BlackMarketResponse blackMarketResponse)
     {
-        GameData.Instance.blackMarketResponse = blackMarketResponse;
         if (blackMarketResponse.result == 0)
             GameData.Instance.playerInfo.blackMarketInfo = blackMarketResponse.blackMarket;
     }
@@ -2467,7 +2195,6 @@ public class NetReceiverHandler
     // HIT_POT
     public void HandleHitPotResponse(C_HitPotResponse hitPotResponse)
     {
-        GameData.Instance.hitPotResponse = hitPotResponse;
         if (hitPotResponse.result != 0)
             return;
         GameData.Instance.playerInfo.blackMarketInfo = hitPotResponse.blackMarket;
@@ -2480,7 +2207,6 @@ public class NetReceiverHandler
     // CAPTURE_POT
     public void HandleCapturePotResponse(C_CapturePotResponse capturePotResponse)
     {
-        GameData.Instance.capturePotResponse = capturePotResponse;
         if (capturePotResponse.result != 0)
             return;
         GameData.Instance.playerInfo.blackMarketInfo = capturePotResponse.blackMarket;
@@ -2491,7 +2217,6 @@ public class NetReceiverHandler
     // UPTOOL_LEVEL
     public void HandleUpToolLevelResponse(C_UpToolLevelResponse upToolLevelResponse)
     {
-        GameData.Instance.upToolLevelResponse = upToolLevelResponse;
         C_MysteryCaveInfo cave = GameData.Instance.playerInfo.mysteryCaveInfo;
         if (upToolLevelResponse.result != 0 || cave == null)
             return;
@@ -2507,7 +2232,6 @@ public class NetReceiverHandler
     // MYSTERYCAVE
     public void HandleMysteryCaveResponse(C_MysteryCaveResponse mysteryCaveResponse)
     {
-        GameData.Instance.mysteryCaveResponse = mysteryCaveResponse;
         if (mysteryCaveResponse.result == 0 && mysteryCaveResponse.mysteryCaveInfo != null)
             GameData.Instance.playerInfo.mysteryCaveInfo = mysteryCaveResponse.mysteryCaveInfo;
         if (mysteryCaveResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theEnchantingRockCaveExplorationPanel != null)
@@ -2517,7 +2241,6 @@ public class NetReceiverHandler
     // MYSTERYCAVE_GETITEM
     public void HandleMysteryCaveGetItemResponse(C_MysteryCaveGetItem mysteryCaveGetItem)
     {
-        GameData.Instance.mysteryCaveGetItem = mysteryCaveGetItem;
         C_MysteryCaveInfo cave = GameData.Instance.playerInfo.mysteryCaveInfo;
         if (mysteryCaveGetItem.result == 0 && cave != null)
         {
@@ -2537,7 +2260,6 @@ public class NetReceiverHandler
     // OPERATION_MYSTERYSTONE
     public void HandleOperateMysteryStoneResponse(C_OperationMysteryStoneResponse operationMysteryStoneResponse)
     {
-        GameData.Instance.operationMysteryStoneResponse = operationMysteryStoneResponse;
         if (operationMysteryStoneResponse.result != 0)
             return;
         SetMysteryStone(operationMysteryStoneResponse.mysteryStoneInfo);
@@ -2547,7 +2269,6 @@ public class NetReceiverHandler
     // SUMMON_CAIN
     public void HandleSummonCainResponse(C_SummonCainResponse summonCainResponse)
     {
-        GameData.Instance.summonCainResponse = summonCainResponse;
         if (summonCainResponse.result == 0)
             GameData.Instance.playerInfo.gambleStoneMasterInfoList = summonCainResponse.gambleStoneMasterInfoList;
     }
@@ -2555,13 +2276,11 @@ public class NetReceiverHandler
     // GAMBLE_STONE
     public void HandleGambleStoneResponse(C_GambleStoneResponse gambleStoneResponse)
     {
-        GameData.Instance.gambleStoneResponse = gambleStoneResponse;
     }
 
     // COMPOSE_STONE
     public void HandleGambleStoneRefineResponse(C_GambleStoneRefineResponse gambleStoneRefineResponse)
     {
-        GameData.Instance.gambleStoneRefineResponse = gambleStoneRefineResponse;
         if (gambleStoneRefineResponse.result != 0)
             return;
         for (int i = 0; i < gambleStoneRefineResponse.msInfos.Count; i++)
@@ -2571,7 +2290,6 @@ public class NetReceiverHandler
     // GUILD_STATUS
     public void HandleGuildStatus(List<int> values)
     {
-        GameData.Instance.guildStatus = values;
     }
 
     // FUNCTION_LOCK
@@ -2590,202 +2308,156 @@ public class NetReceiverHandler
     // ACTIVITY_DIAL_INFO
     public void HandleActivityDialInfo(C_ActivityDialInfo activityDialInfo)
     {
-        GameData.Instance.activityDialInfo = activityDialInfo;
     }
 
     // ACTIVITY_DIAL_UPDATE
     public void HandleActivityLuckyInfoChange(int curTotalNum, int nextNeedTotalNum, List<DialLuckyInfoProto> luckyInfo)
     {
-        GameData.Instance.dialLuckyInfo = luckyInfo;
-        if (GameData.Instance.activityDialInfo != null)
-        {
-            GameData.Instance.activityDialInfo.curTotalNum = curTotalNum;
-            GameData.Instance.activityDialInfo.nextNeedTotalNum = nextNeedTotalNum;
-        }
     }
 
     // ACTIVITY_RECHARGE_COUNT_CHANGE
     public void HandleActivityDial_ServerRechargeNumChange(int value)
     {
-        GameData.Instance.dialServerRechargeNum = value;
     }
 
     // ACTIVITY_REMAINS
     public void HandleActivityDial_PlayerRemainsDrawTimesChange(int value)
     {
-        GameData.Instance.dialRemainDrawTimes = value;
     }
 
     // ACTIVITY_DRAW
     public void HandleActivityDial_DrawResult(C_DialGetRewardResult dialGetRewardResult)
     {
-        GameData.Instance.dialGetRewardResult = dialGetRewardResult;
     }
 
     // ACTIVITY_CONTRACT_QUERRY
     public void HandleActivityContractQuery(int result, C_ActivityContractInfo activityContractInfo)
     {
-        GameData.Instance.activityContractResult = result;
-        if (result == 0)
-            GameData.Instance.activityContractInfo = activityContractInfo;
     }
 
     // ACTIVITY_CONTRACT_APPROVE
     public void HandleActivityContractApprove(int result, C_ActivityContractInfo activityContractInfo)
     {
-        GameData.Instance.activityContractResult = result;
-        if (result == 0)
-            GameData.Instance.activityContractInfo = activityContractInfo;
     }
 
     // ACTIVITY_CONTRACT_CANCEL
     public void HandleActivityContractCancel(int result, C_ActivityContractInfo activityContractInfo)
     {
-        GameData.Instance.activityContractResult = result;
-        if (result == 0)
-            GameData.Instance.activityContractInfo = activityContractInfo;
     }
 
     // ACTIVITY_CONTRACTINFO_CHANGE
     public void HandleActivityContractInfoChange(C_ContractPlayerInfo contractPlayerInfo)
     {
-        GameData.Instance.contractPlayerInfo = contractPlayerInfo;
     }
 
     // ACITIVITY_CONTRACT_INFO
     public void HandleActivityContractInfo(C_ActivityContractInfo activityContractInfo)
     {
-        GameData.Instance.activityContractInfo = activityContractInfo;
     }
 
     // ACTIVITY_SIGN_APPLY
     public void HandleActivityContractSignApply(int value)
     {
-        GameData.Instance.activityContractSignApply = value;
     }
 
     // ENTER_BACKYARDMINE
     public void HandleEnterBackYardMine(C_BackYardMineInfo backYardMineInfo)
     {
-        GameData.Instance.backYardMineInfo = backYardMineInfo;
     }
 
     // UPGRADE_BACKYARDMINE
     public void HandleUpgradeBackYardResponse(C_BackYardMineUpgradeResponse backYardMineUpgradeResponse)
     {
-        GameData.Instance.backYardMineUpgradeResponse = backYardMineUpgradeResponse;
     }
 
     // SHOW_BACKYARDMINE_REWARD
     public void HandleShowBackYardReward(C_BackYardMineShowRewardResponse backYardMineShowRewardResponse)
     {
-        GameData.Instance.backYardMineShowRewardResponse = backYardMineShowRewardResponse;
     }
 
     // GET_BACKYARDMINE_REWARD
     public void HandleGetBackYardReward(C_BackYardMineGetRewardResponse backYardMineGetRewardResponse)
     {
-        GameData.Instance.backYardMineGetRewardResponse = backYardMineGetRewardResponse;
     }
 
     // ENTER_CLIFFMOUNTAIN
     public void HandleEnterCliffMountainInfo(C_CliffMountainInfo cliffMountainInfo)
     {
-        GameData.Instance.cliffMountainInfo = cliffMountainInfo;
     }
 
     // OPEN_CLIFFMOUNTAIN
     public void HandleOpenCliffMountainResponse(int result, C_CliffMountainInfo info)
     {
-        GameData.Instance.openCliffMountainResult = result;
-        if (result == 0)
-            GameData.Instance.cliffMountainInfo = info;
     }
 
     // ROB_CLIFFMOUNTAIN
     public void HandleRobCliffMountainResponse(C_RobMineResponse robMineResponse)
     {
-        GameData.Instance.robMineResponse = robMineResponse;
     }
 
     // TAKEorGIVEUP_CLIFFMOUNTAIN
     public void HandleTakeOrGiveUpCliffMountain(C_TakeOrGiveUpMineResponse takeOrGiveUpMineResponse)
     {
-        GameData.Instance.takeOrGiveUpMineResponse = takeOrGiveUpMineResponse;
     }
 
     // SHOW_CLIFFMOUNTAIN_REWARD
     public void HandleShowCliffMountainReward(C_CliffMountainShowReward cliffMountainShowReward)
     {
-        GameData.Instance.cliffMountainShowReward = cliffMountainShowReward;
     }
 
     // GET_CLIFFMOUNTAIN_REWARD
     public void HandleGetCliffMountainReward(C_CliffMountainGetReward cliffMountainGetReward)
     {
-        GameData.Instance.cliffMountainGetReward = cliffMountainGetReward;
     }
 
     // REFREASH_CLIFFMOUNTAIN
     public void HandleRefreshCliffMountainResponse(C_RefreshCliffMountainResponse refreshCliffMountainResponse)
     {
-        GameData.Instance.refreshCliffMountainResponse = refreshCliffMountainResponse;
     }
 
     // CLIFFMOUNTAIN_INFO_CHANGE
     public void HandleCliffMountainInfoChange(C_CliffMountainInfo cliffMountainInfo)
     {
-        GameData.Instance.cliffMountainInfo = cliffMountainInfo;
     }
 
     // ENTER_ALCHEMY
     public void HandleEnterAlchemy(C_AlchemyInfo alchemyInfo)
     {
-        GameData.Instance.alchemyInfo = alchemyInfo;
     }
 
     // ALCHEMY
     public void HandleAlchemy(C_AlchemyResponse alchemyResponse)
     {
-        GameData.Instance.alchemyResponse = alchemyResponse;
     }
 
     // ALCHEMY_BREAK
     public void HandleAlchemyBreak(C_AlchemyBreakResponse alchemyBreakResponse)
     {
-        GameData.Instance.alchemyBreakResponse = alchemyBreakResponse;
     }
 
     // ALCHEMY_REFRESH
     public void HandleAlchemyRefresh(int result, C_AlchemyInfo alchemyInfo)
     {
-        GameData.Instance.alchemyRefreshResult = result;
-        if (result == 0)
-            GameData.Instance.alchemyInfo = alchemyInfo;
     }
 
     // ACTIVITY_NEWCUBE_INFO
     public void HandleActivityNewCubeInfo(C_ActivityNewCubeInfo activityNewCubeInfo)
     {
-        GameData.Instance.activityNewCubeInfo = activityNewCubeInfo;
     }
 
     // ACTIVITY_NEWCUBE_DRAW
     public void HandleActivityNewCubeDraw(C_ActivityNewCubeDrawResponse activityNewCubeDrawResponse)
     {
-        GameData.Instance.activityNewCubeDrawResponse = activityNewCubeDrawResponse;
     }
 
     // ACTIVITY_ONCERECHARGE_INFO
     public void HandelActivityOnceRechargeInfo(C_ActivitySingleChargeInfo activitySingleChargeInfo)
     {
-        GameData.Instance.activitySingleChargeInfo = activitySingleChargeInfo;
     }
 
     // ACTIVITY_ONCERECHARGE_GETREWARD
     public void HandleActvitiyOnceRechargeGetReward(C_ActivitySingleChargeGetRewardResponse activitySingleChargeGetRewardResponse)
     {
-        GameData.Instance.activitySingleChargeGetRewardResponse = activitySingleChargeGetRewardResponse;
         if (activitySingleChargeGetRewardResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitSingleChargeActivityPanel != null)
             UIMain.Instance.theTimeLimitSingleChargeActivityPanel.OnServerConfirm();
     }
@@ -2793,19 +2465,16 @@ public class NetReceiverHandler
     // PLANES_ENTER
     public void HandlePlanesEnter(C_PlanesVote planesVote)
     {
-        GameData.Instance.planesVote = planesVote;
     }
 
     // PLANES_VOTE
     public void HandlePlanesVote(C_PlanesVote planesVote)
     {
-        GameData.Instance.planesVote = planesVote;
     }
 
     // PLANES_REFRESH_VOTE
     public void HandlePlanesRefreshVote(C_PlanesVote planesVote)
     {
-        GameData.Instance.planesVote = planesVote;
     }
 
     // BELIEF_INFO
@@ -2817,7 +2486,6 @@ public class NetReceiverHandler
     // BELIEF_GO
     public void HandleBeliefGoResponse(C_BeliefGoResult beliefGoResult)
     {
-        GameData.Instance.beliefGoResult = beliefGoResult;
         C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
         if (beliefGoResult.result == 0 && belief != null)
         {
@@ -2833,7 +2501,6 @@ public class NetReceiverHandler
     // BELIEF_BUILD
     public void HandleBeliefBuildResponse(C_BeliefUpgradeStructureResponse beliefUpgradeStructureResponse)
     {
-        GameData.Instance.beliefUpgradeStructureResponse = beliefUpgradeStructureResponse;
         if (beliefUpgradeStructureResponse.result == 0 && GameData.Instance.playerInfo.beliefInfo != null)
             GameData.Instance.playerInfo.beliefInfo.beliefThisRound = beliefUpgradeStructureResponse.beliefThisRound;
     }
@@ -2841,7 +2508,6 @@ public class NetReceiverHandler
     // BELIEF_FIGHT_END
     public void HandleBeliefFightEndResponse(C_BeliefFightEndResponse beliefFightEndResponse)
     {
-        GameData.Instance.beliefFightEndResponse = beliefFightEndResponse;
     }
 
     // BELIEF_BELIEFVALUE_CHANGE
@@ -2854,7 +2520,6 @@ public class NetReceiverHandler
     // BELIEF_BUY_DICE
     public void HandleBuyDiceResponse(int result, int buyDiceNumToday, int buyMobileDiceNumToday, int diceNum)
     {
-        GameData.Instance.buyDiceResult = result;
         C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
         if (result == 0 && belief != null)
         {
@@ -2867,25 +2532,21 @@ public class NetReceiverHandler
     // BELIEF_TRAVEL
     public void HandleBeliefTravelResponse(C_BeliefTravelResult beliefTravelResult)
     {
-        GameData.Instance.beliefTravelResult = beliefTravelResult;
     }
 
     // GODHOOD_SET
     public void HandleGodHoodSetResponse(C_GodHoodSetResponse godHoodSetResponse)
     {
-        GameData.Instance.godHoodSetResponse = godHoodSetResponse;
     }
 
     // GODHOOD_REFRESH
     public void HandleGodHoodRefreshResponse(C_GodHoodRefreshReponse godHoodRefreshReponse)
     {
-        GameData.Instance.godHoodRefreshReponse = godHoodRefreshReponse;
     }
 
     // GODHOOD_REFRESH_CONFIRM
     public void HandleGodHoodRefreshConfirmResponse(C_GodHoodRefreshConfirmResponse godHoodRefreshConfirmResponse)
     {
-        GameData.Instance.godHoodRefreshConfirmResponse = godHoodRefreshConfirmResponse;
     }
 
     // GODHOOD_CHANGE
@@ -2899,29 +2560,21 @@ public class NetReceiverHandler
     // ONEKEY_ITEMS_CHANGE
     public void HandleOneKeyItemNumChange(int result, List<C_IntPair> intPairList)
     {
-        GameData.Instance.oneKeyItemsChangeResult = result;
-        GameData.Instance.oneKeyItemsChange = intPairList;
     }
 
     // ACTIVITY_GET_RANK_INFO
     public void HandleActivityGetRankInfo(C_ActivityGetRankInfo activityGetRankInfo)
     {
-        GameData.Instance.activityGetRankInfo = activityGetRankInfo;
     }
 
     // SOUL_CONVERT
     public void HandleSoulConvertResponse(int result, int sourceSoulId, int sourceFregmentNum, int targetSoulId, int targetFregmentNum, int convertNum)
     {
-        GameData.Instance.soulConvertResult = result;
-        GameData.Instance.soulConvertSource = new C_IntPair(sourceSoulId, sourceFregmentNum);
-        GameData.Instance.soulConvertTarget = new C_IntPair(targetSoulId, targetFregmentNum);
-        GameData.Instance.soulConvertNum = convertNum;
     }
 
     // RESET_GREATESP
     public void HandleResetGrandSecretResponse(C_ResetGreatSPResponse resetGreatSPResponse)
     {
-        GameData.Instance.resetGreatSPResponse = resetGreatSPResponse;
         if (resetGreatSPResponse.result != 0)
             return;
         GameData.Instance.playerInfo.grandSecretInfo = resetGreatSPResponse.grandSecretInfo;
@@ -2932,7 +2585,6 @@ public class NetReceiverHandler
     // BATTLE_GREATESP
     public void HandleBattleGreateSPResponse(C_BattleGreatSPResponse battleGreatSPResponse)
     {
-        GameData.Instance.battleGreatSPResponse = battleGreatSPResponse;
         if (battleGreatSPResponse.result == 0)
             GameData.Instance.playerInfo.grandSecretInfo = battleGreatSPResponse.grandSecretInfo;
     }
@@ -2940,7 +2592,6 @@ public class NetReceiverHandler
     // GSP_FORMATION_CHANGE
     public void HandleGSPFormationChange(C_GrandSecretFormationChangeResponse grandSecretFormationChangeResponse)
     {
-        GameData.Instance.grandSecretFormationChangeResponse = grandSecretFormationChangeResponse;
         if (grandSecretFormationChangeResponse.result == 0 && GameData.Instance.playerInfo.grandSecretInfo != null)
             GameData.Instance.playerInfo.grandSecretInfo.retinueFormationList = grandSecretFormationChangeResponse.retinueFormationList;
     }
@@ -2948,7 +2599,6 @@ public class NetReceiverHandler
     // GSP_AUTOUP
     public void HandleGSPAutoUp(C_GrandSecretPlaceAutoUpResponse grandSecretPlaceAutoUpResponse)
     {
-        GameData.Instance.grandSecretPlaceAutoUpResponse = grandSecretPlaceAutoUpResponse;
         if (grandSecretPlaceAutoUpResponse.result == 0)
             GameData.Instance.playerInfo.grandSecretInfo = grandSecretPlaceAutoUpResponse.greateInfo;
     }
@@ -2962,7 +2612,6 @@ public class NetReceiverHandler
     // ONKEY_APRAT
     public void HandleMysteryStoneOneKeyApart(C_MysteryStoneOneBtnApartResultResponse mysteryStoneOneBtnApartResultResponse)
     {
-        GameData.Instance.mysteryStoneOneBtnApartResultResponse = mysteryStoneOneBtnApartResultResponse;
         if (mysteryStoneOneBtnApartResultResponse.result != 0)
             return;
         for (int i = 0; i < mysteryStoneOneBtnApartResultResponse.changeInfoList.Count; i++)
@@ -2973,7 +2622,6 @@ public class NetReceiverHandler
     // REFRESH_WANTEDLIST
     public void Handle_RefreshWantedList(C_RefreshWanted refreshWanted)
     {
-        GameData.Instance.refreshWanted = refreshWanted;
         if (refreshWanted.result != 0)
             return;
         GameData.Instance.playerInfo.wantedInfo.wantedList = refreshWanted.wantedList;
@@ -2984,7 +2632,6 @@ public class NetReceiverHandler
     // BEGIN_WANTEDBOSS
     public void Handle_BeginWantedBoss(C_WantedBattleBegin wantedBattleBegin)
     {
-        GameData.Instance.wantedBattleBegin = wantedBattleBegin;
         if (wantedBattleBegin.result == 0 && UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
             UIMain.Instance.theWantedBossPanel.ReceiveWantedBattleBegin(wantedBattleBegin);
     }
@@ -2992,7 +2639,6 @@ public class NetReceiverHandler
     // END_WANTEDBOSS
     public void Handle_EndWantedBoss(C_WantedBattleEnd wantedBattleEnd)
     {
-        GameData.Instance.wantedBattleEnd = wantedBattleEnd;
         if (wantedBattleEnd.result != 0)
             return;
         C_Wanted wanted = GameData.Instance.playerInfo.wantedInfo;
@@ -3012,13 +2658,11 @@ public class NetReceiverHandler
     // SHAREWANTED
     public void Handle_ShareWanted(int result)
     {
-        GameData.Instance.shareWantedResult = result;
     }
 
     // BOSSOPERATE
     public void Handle_BossOpreate(C_BossOperate bossOperate)
     {
-        GameData.Instance.bossOperate = bossOperate;
         if (bossOperate.result != 0)
             return;
         // The boss handled (its reward taken, or dismissed) leaves the shared list.
@@ -3030,7 +2674,6 @@ public class NetReceiverHandler
     // BOSSINFO_CHANGE
     public void Handle_BossInfoChange(C_BossListChange bossListChange)
     {
-        GameData.Instance.bossListChange = bossListChange;
         if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
             UIMain.Instance.theWantedBossPanel.ReceiveBossInfoChange(bossListChange);
     }
@@ -3038,7 +2681,6 @@ public class NetReceiverHandler
     // WANTED_DAMAGEREWARD
     public void Handle_WantedDamageReward(C_WantedDamageReward wantedDamageReward)
     {
-        GameData.Instance.wantedDamageReward = wantedDamageReward;
         if (wantedDamageReward.result != 0)
             return;
         if (!GameData.Instance.playerInfo.wantedInfo.alreadyGotList.Contains(wantedDamageReward.reward.id))
@@ -3057,10 +2699,6 @@ public class NetReceiverHandler
     // STORE_REFRESH_ALERT
     public void Handle_StoreRefreshAlert(bool refreshArenaShop, bool refreshSecretShop, bool refreshDamageShop, bool refreshDeathShop, bool refreshRelicShop)
     {
-        GameData.Instance.arenaShopRefreshAlert = refreshArenaShop;
-        GameData.Instance.secretShopRefreshAlert = refreshSecretShop;
-        GameData.Instance.damageShopRefreshAlert = refreshDamageShop;
-        GameData.Instance.deathShopRefreshAlert = refreshDeathShop;
         // The relic shop offers its free refresh while this flag is up; the shop clears it when used.
         GameData.Instance.relicFreeRefresh = refreshRelicShop;
     }
@@ -3068,7 +2706,6 @@ public class NetReceiverHandler
     // ZERO_OCLOCK_REFRESH
     public void Handle_Zero0ClockRefresh(C_ZeroClockRefreshResponse zeroClockRefreshResponse)
     {
-        GameData.Instance.zeroClockRefreshResponse = zeroClockRefreshResponse;
         C_PlayerInfo player = GameData.Instance.playerInfo;
         if (player.mysteryCaveInfo != null)
         {
@@ -3098,7 +2735,6 @@ public class NetReceiverHandler
     // WEEKLYGIFT
     public void HandleWeeklyGiftClaimRewardResponse(C_WeeklyGiftResponse weeklyGiftResponse)
     {
-        GameData.Instance.weeklyGiftResponse = weeklyGiftResponse;
         if (weeklyGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPWeeklyRewardActivity != null)
             UIMain.Instance.theVIPWeeklyRewardActivity.OnServerConfirmed(weeklyGiftResponse);
     }
@@ -3112,7 +2748,6 @@ public class NetReceiverHandler
     // DAILYGIFT
     public void HanldeDailyGiftClaimRewardResponse(C_DailyGiftResponse dailyGiftResponse)
     {
-        GameData.Instance.dailyGiftResponse = dailyGiftResponse;
         if (dailyGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPDailyRewardActivity != null)
             UIMain.Instance.theVIPDailyRewardActivity.OnServerConfirmed(dailyGiftResponse);
     }
@@ -3126,7 +2761,6 @@ public class NetReceiverHandler
     // ONCEGIFT
     public void HandleOnceGiftClaimRewardResponse(C_OnceGiftResponse onceGiftResponse)
     {
-        GameData.Instance.onceGiftResponse = onceGiftResponse;
         if (onceGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPSingleTimeRewardActivity != null)
             UIMain.Instance.theVIPSingleTimeRewardActivity.OnServerConfirmed(onceGiftResponse);
     }
@@ -3140,7 +2774,6 @@ public class NetReceiverHandler
     // GUILDBOSS_BEGIN
     public void HandleGuildBossBegin(C_GuildBossBegin guildBossBegin)
     {
-        GameData.Instance.guildBossBegin = guildBossBegin;
         if (guildBossBegin.result == 0)
             GameData.Instance.unionBossInfo = guildBossBegin.bossInfo;
     }
@@ -3148,7 +2781,6 @@ public class NetReceiverHandler
     // GUILDBOSS_END
     public void HandleGuildBossEnd(C_GuildBossEnd guildBossEnd)
     {
-        GameData.Instance.guildBossEnd = guildBossEnd;
         if (guildBossEnd.result == 0 && GameData.Instance.playerInfo.unionInfo != null)
             GameData.Instance.playerInfo.unionInfo.bossChallengeTimes = guildBossEnd.challengeTimes;
     }
@@ -3156,19 +2788,16 @@ public class NetReceiverHandler
     // GUILDBOSS_REWARDINFO
     public void HandleGuildBossRewardInfo(C_GuildBossRewardInfo guildBossRewardInfo)
     {
-        GameData.Instance.guildBossRewardInfo = guildBossRewardInfo;
     }
 
     // UNION_BOSS_GETREWARD
     public void HandleGuildBossGetReward(C_GuildBossGetRewardResponse guildBossGetRewardResponse)
     {
-        GameData.Instance.guildBossGetRewardResponse = guildBossGetRewardResponse;
     }
 
     // WEAPONENCHANT_REFRESH
     public void HandleWeaponEnchantRefresh(C_WeaponEnchantRefresh weaponEnchantRefresh)
     {
-        GameData.Instance.weaponEnchantRefresh = weaponEnchantRefresh;
         C_Weapon weapon = FindWeapon(weaponEnchantRefresh.weaponID);
         if (weaponEnchantRefresh.result != 0 || weapon == null || weaponEnchantRefresh.enchantInfo == null)
             return;
@@ -3189,7 +2818,6 @@ public class NetReceiverHandler
     // WEAPONENCHANT_ALLREFRESH
     public void HandleWeaponEnchantAllRefresh(C_WeaponEnchantRefreshAll weaponEnchantRefreshAll)
     {
-        GameData.Instance.weaponEnchantRefreshAll = weaponEnchantRefreshAll;
         C_Weapon weapon = FindWeapon(weaponEnchantRefreshAll.weaponId);
         if (weaponEnchantRefreshAll.result == 0 && weapon != null)
             weapon.enchantInfoList = weaponEnchantRefreshAll.enchantInfoList;
@@ -3198,41 +2826,34 @@ public class NetReceiverHandler
     // JL_CREATE_ORDER
     public void HandleJLCreateOrderResponse(int intValue, string stringValue)
     {
-        GameData.Instance.jlOrderResult = intValue;
-        GameData.Instance.jlOrderID = stringValue;
     }
 
     // MZ_CREATE_ORDER
     public void HandleMZCreateOrderResponse(string value)
     {
         // The server signs the order cached by ChannelMZ.RegisterPurchasePara.
-        GameData.Instance.mzOrderSign = value;
         ChannelMZ.PurchaseGoods(value);
     }
 
     // VIVO_CREATE_ORDER
     public void HandleVIVOCreateOrderResponse(string stringValue1, string stringValue2)
     {
-        GameData.Instance.vivoOrder = new C_StringString { stringValue1 = stringValue1, stringValue2 = stringValue2 };
     }
 
     // JZ_CREATE_ORDER
     public void handleJZCreateOrderResponse(string value)
     {
-        GameData.Instance.jzOrderSign = value;
         ChannelJZ.PurchaseGoods(value);
     }
 
     // NUBIA_CREATE_ORDER
     public void HandleNubiaCreateOrderResponse(string value)
     {
-        GameData.Instance.nubiaOrder = value;
     }
 
     // GODWEAPON_AWAKEN
     public void Handle_WEAPON_AWAKE(C_WeaponChange weaponChange)
     {
-        GameData.Instance.weaponAwake = weaponChange;
         ApplyWeaponChange(weaponChange);
         C_Weapon weapon = FindWeapon(weaponChange.weaponID);
         if (weaponChange.result == 0 && weapon != null)
@@ -3244,7 +2865,6 @@ public class NetReceiverHandler
     // RETINUE_AWAKEN
     public void Handle_Retinue_Awake(C_RetinueChange retinueChange)
     {
-        GameData.Instance.retinueAwake = retinueChange;
         ApplyRetinueChange(retinueChange);
         C_Retinue retinue = FindRetinue(retinueChange.id);
         if (retinueChange.result == 0 && retinue != null)
@@ -3254,81 +2874,66 @@ public class NetReceiverHandler
     // UNION_ENTERSHOP
     public void HandleUnionGuildShop(C_GuildShop guildShop)
     {
-        GameData.Instance.guildShop = guildShop;
     }
 
     // UNION_BUYITEM
     public void HandleUnionGuildShopBuy(C_GuildShopBuyResponse guildShopBuyResponse)
     {
-        GameData.Instance.guildShopBuyResponse = guildShopBuyResponse;
     }
 
     // SetHangUpTalentPage
     public void HandleSetHangUpTalentPageResult(int intValue1, int intValue2)
     {
-        GameData.Instance.setHangUpTalentPage = new C_IntPair(intValue1, intValue2);
     }
 
     // WEAPON_EQUIP_EXTRA
     public void HandleWeaponEquipExtraResult(C_WeaponEquipExtraResponse extraResponse)
     {
-        GameData.Instance.weaponEquipExtraResponse = extraResponse;
     }
 
     // WEAPON_UNEQUIP_EXTRA
     public void HandleWeaponUnEquipExtraResult(C_WeaponEquipExtraResponse extraResponse)
     {
-        GameData.Instance.weaponUnEquipExtraResponse = extraResponse;
     }
 
     // WEAPON_EXTRA_INIT
     public void HandleExtraWeaponInit(int value)
     {
-        GameData.Instance.extraWeaponInit = value;
     }
 
     // UNION_INFO_CHANGE
     public void HandleUnionInfoChange(C_UnionInfoChange unionInfoChange)
     {
-        GameData.Instance.unionInfoChange = unionInfoChange;
     }
 
     // UNION_LIST
     public void HandleUnionList(C_UnionListResponse unionListResponse)
     {
-        GameData.Instance.unionListResponse = unionListResponse;
     }
 
     // UNION_DETAIL
     public void HandleUnionDetail(C_UnionDetailResponse unionDetailResponse)
     {
-        GameData.Instance.unionDetailResponse = unionDetailResponse;
     }
 
     // UNION_LOG
     public void HandleUnionMessage(C_UnionMessageResponse unionMessageResponse)
     {
-        GameData.Instance.unionMessageResponse = unionMessageResponse;
     }
 
     // UNION_MEMBER_CHANGE
     public void HandleUnionMemberChange(int id, int type, int action)
     {
-        GameData.Instance.unionMemberChangeID = id;
-        GameData.Instance.unionMemberChangeType = type;
-        GameData.Instance.unionMemberChangeAction = action;
     }
 
     // UNION_EXP_CHANGE
     public void HandleUnionExpChange(C_UnionExpChange unionExpChange)
     {
-        GameData.Instance.unionExpChange = unionExpChange;
     }
 
     // UNION_CREATE
     public void HandleUnionCreateResponse(C_UnionCreateResponse unionCreateResponse)
     {
-        GameData.Instance.unionCreateResponse = unionCreateResponse;
         if (unionCreateResponse.result != 0)
             return;
         if (GameData.Instance.playerInfo.unionInfo == null)
@@ -3339,71 +2944,56 @@ public class NetReceiverHandler
     // UNION_SEARCH
     public void HandleUnionSearchResponse(C_UnionSearchResponse unionSearchResponse)
     {
-        GameData.Instance.unionSearchResponse = unionSearchResponse;
     }
 
     // UNION_APPLY
     public void HandleUnionApply(C_UnionApplyResponse unionApplyResponse)
     {
-        GameData.Instance.unionApplyResponse = unionApplyResponse;
     }
 
     // UNION_APPLY_REQUEST
     public void HandleUnionApplyRequest(C_UnionMemeber unionMemeber, int action)
     {
-        GameData.Instance.unionApplyRequestMember = unionMemeber;
-        GameData.Instance.unionApplyRequestAction = action;
     }
 
     // UNION_APPLY_PROCESS
     public void HandleUnionApplyProcess(C_UnionApplyProcessResponse unionApplyProcessResponse, bool isChairman)
     {
-        if (isChairman)
-            GameData.Instance.unionApplyProcessChairmanResponse = unionApplyProcessResponse;
-        else
-            GameData.Instance.unionApplyProcessResponse = unionApplyProcessResponse;
     }
 
     // UNION_KICK_MEMBER
     public void HandleUnionKickMember(int intValue1, int intValue2)
     {
-        GameData.Instance.unionKickMember = new C_IntPair(intValue1, intValue2);
     }
 
     // UNION_KICK_MEMBER_INFORM
     public void HandleUnionKickMemberInform(int value)
     {
-        GameData.Instance.unionKickMemberInform = value;
     }
 
     // UNION_RETIRE
     public void HandleUnionRetire(int value)
     {
-        GameData.Instance.unionRetire = value;
     }
 
     // UNION_DONATE
     public void HandleUnionDonateResponse(C_UnionDonateResponse unionDonateResponse)
     {
-        GameData.Instance.unionDonateResponse = unionDonateResponse;
     }
 
     // UNION_DONATE_GETREWARD
     public void HandleUnionDonateGetRewardResponse(C_UnionDonateGetRewardResponse unionDonateGetRewardResponse)
     {
-        GameData.Instance.unionDonateGetRewardResponse = unionDonateGetRewardResponse;
     }
 
     // UNION_DONATE_INFO
     public void HandleUnionDonateGetInfo(C_UnionDonateInfoResponse unionDonateInfoResponse)
     {
-        GameData.Instance.unionDonateInfoResponse = unionDonateInfoResponse;
     }
 
     // UNION_BOSS_INFO
     public void HandleUnionBossGetInfo(C_UnionBossList unionBossList)
     {
-        GameData.Instance.unionBossList = unionBossList;
         if (GameData.Instance.playerInfo.unionInfo != null)
             GameData.Instance.playerInfo.unionInfo.bossChallengeTimes = unionBossList.challengeTimes;
     }
@@ -3411,13 +3001,11 @@ public class NetReceiverHandler
     // UNION_BOSS_SET_TARGET
     public void HandleUnionBossSetTarget(C_UnionBossSetTargetResponse unionBossSetTargetResponse)
     {
-        GameData.Instance.unionBossSetTargetResponse = unionBossSetTargetResponse;
     }
 
     // UNION_MEMBER_QUIT
     public void HandleUnionQuit(C_UnionMemberQuitResponse unionMemberQuitResponse)
     {
-        GameData.Instance.unionMemberQuitResponse = unionMemberQuitResponse;
         if (unionMemberQuitResponse.result == 0 && GameData.Instance.playerInfo.unionInfo != null)
         {
             GameData.Instance.playerInfo.unionInfo.unionID = 0;
@@ -3428,27 +3016,21 @@ public class NetReceiverHandler
     // UNION_APOINT_VICECHAIREMEN
     public void HandleUnionVicePresidentChange(C_UnionViceChairmenResponse unionViceChairmenResponse)
     {
-        GameData.Instance.unionViceChairmenResponse = unionViceChairmenResponse;
     }
 
     // UNION_IMPEACH_CHAIREMEN
     public void HandleUnionImpeach(int result, int chairman)
     {
-        GameData.Instance.unionImpeach = new C_IntPair(result, chairman);
     }
 
     // UNION_CHAIREMEN_DEMISE
     public void HandleUnionChairmanDemise(int result, int memberId, int chairman)
     {
-        GameData.Instance.unionChairmanDemiseResult = result;
-        GameData.Instance.unionChairmanDemiseMemberID = memberId;
-        GameData.Instance.unionChairmanDemiseChairman = chairman;
     }
 
     // EVENT_SURVIVOR_ENTER
     public void HandleEnterSurvivorTrial(C_SurvivorEnterResponse survivorEnterResponse)
     {
-        GameData.Instance.survivorEnterResponse = survivorEnterResponse;
         if (UIMain.Instance != null && UIMain.Instance.theSurvivorTrialPanel != null)
         {
             UIMain.Instance.FadeToUIState(UIState.SurvivorTrialState);
@@ -3459,31 +3041,26 @@ public class NetReceiverHandler
     // EVENT_SURVIVOR_BATTLE_BEGIN
     public void HandleStartSurvivorTrial(C_SurvivorTrialBeginResponse survivorTrialBeginResponse)
     {
-        GameData.Instance.survivorTrialBeginResponse = survivorTrialBeginResponse;
     }
 
     // FAIL_SURVIVOREVENT
     public void HandleFailSurvivorTrial(int value)
     {
-        GameData.Instance.failSurvivorTrial = value;
     }
 
     // EVENT_SURVIVOR_SKILL_ENTER
     public void HandleEnterSkillBattle(C_SkillBattleEnterResponse skillBattleEnterResponse)
     {
-        GameData.Instance.skillBattleEnterResponse = skillBattleEnterResponse;
     }
 
     // SKILL_BATTLE_BEGIN
     public void HandleStartSkillBattle(C_SkillBattleBeginResponse skillBattleBeginResponse)
     {
-        GameData.Instance.skillBattleBeginResponse = skillBattleBeginResponse;
     }
 
     // SKILL_BATTLE_END
     public void HandleEndSkillBattle(C_SkillBattleEndResponse skillBattleEndResponse)
     {
-        GameData.Instance.skillBattleEndResponse = skillBattleEndResponse;
     }
 
     // SEND_CHAT_RESULT
@@ -3498,7 +3075,6 @@ public class NetReceiverHandler
     // SEND_CHAT_RESULT_OBSOLETE
     public void HandleReceiveChatResult(C_SendChatResponse sendChatResponse)
     {
-        GameData.Instance.sendChatResponse = sendChatResponse;
     }
 
     // RELIC_CHANGE
@@ -3527,7 +3103,6 @@ public class NetReceiverHandler
     // RELIC_ENHANCE_RESULT
     public void HandleRelicEnhanceResult(int value)
     {
-        GameData.Instance.relicEnhanceResult = value;
     }
 
     // RELIC_SPIRIT_CHANGE
@@ -3541,7 +3116,6 @@ public class NetReceiverHandler
     // RELIC_INLAY
     public void HandleRelicInlay(int result, int instId, int retinueId, int slotId)
     {
-        GameData.Instance.relicInlayResult = result;
         C_Retinue retinue = FindRetinue(retinueId);
         if (result != 0 || retinue == null || slotId < 1)
             return;
@@ -3555,8 +3129,6 @@ public class NetReceiverHandler
     // RELIC_DECOMPOSITION_RESULT
     public void HandleRelicDecomposition(int result, List<int> values, long returnedRelicSpirit)
     {
-        GameData.Instance.relicDecompositionResult = result;
-        GameData.Instance.relicDecompositionReturnedSpirit = returnedRelicSpirit;
         if (result == 0)
             GameData.Instance.playerInfo.relicPackageList.RemoveAll(r => values.Contains(r.instID));
         // The relic palace's package list (where the bulk decompose is sent from) drops them too.
@@ -3567,7 +3139,6 @@ public class NetReceiverHandler
     // RELIC_PALACE_RESET
     public void HandleRelicPalaceReset(C_ResetExchangeResponse resetExchangeResponse)
     {
-        GameData.Instance.resetExchangeResponse = resetExchangeResponse;
         C_RelicPalaceInfo palace = GameData.Instance.playerInfo.relicPalaceInfo;
         if (resetExchangeResponse.result == 0 && palace != null)
         {
@@ -3582,7 +3153,6 @@ public class NetReceiverHandler
     // RELIC_EXCHANGE
     public void HandleRelicSpiritExchange(C_RelicSpiritExchangeResponse relicSpiritExchangeResponse)
     {
-        GameData.Instance.relicSpiritExchangeResponse = relicSpiritExchangeResponse;
         // The exchange is counted under its kind (1 belief points, 2 diamonds, as the mining screen
         // sends them), so the screen shows the next exchange's cost.
         C_RelicPalaceInfo palace = GameData.Instance.playerInfo.relicPalaceInfo;
@@ -3611,7 +3181,6 @@ public class NetReceiverHandler
     // RELIC_PALACE_CHANGE_STATUE
     public void HandleChangeStatueResponse(int result, List<C_RelicStatue> relicStatue)
     {
-        GameData.Instance.changeStatueResult = result;
         if (result != 0)
             return;
         GameData.Instance.playerInfo.relicPalaceInfo.relicStatueList = relicStatue;
@@ -3628,25 +3197,24 @@ public class NetReceiverHandler
     // ENTER_MYSTERYCAVE
     public void HandleEnterMysterCave(List<int> values)
     {
-        GameData.Instance.mysteryCaveEnterValues = values;
+        // The answer to the cave button (NavBtnClick): the cave screen opens on the player's cave info.
+        if (UIMain.Instance != null)
+            UIMain.Instance.FadeToUIState(UIState.EnchantingRockCaveExplorationState);
     }
 
     // ERROR_STRING
     public void HandleErrorString(string value)
     {
-        GameData.Instance.errorString = value;
     }
 
     // SERVER_FORCE_ACTION
     public void HandleServerForceAction(int intValue1, int intValue2)
     {
-        GameData.Instance.serverForceAction = new C_IntPair(intValue1, intValue2);
     }
 
     // PEAK_FIGHT_RESULT
     public void HandlePeakFightResult(C_PeakFightResultResponse peakFightResultResponse)
     {
-        GameData.Instance.peakFightResultResponse = peakFightResultResponse;
         if (peakFightResultResponse.result == 0)
         {
             GameData.Instance.PVPResult = peakFightResultResponse.fightInfo;
@@ -3659,7 +3227,6 @@ public class NetReceiverHandler
     // PA_ARENA_BATTLE_RESULT
     public void HandlePeakArenaBattleResult(C_PeakFightResultResponse peakFightResultResponse, bool isBoss)
     {
-        GameData.Instance.peakArenaBattleResultResponse = peakFightResultResponse;
         if (peakFightResultResponse.result == 0)
         {
             GameData.Instance.PVPResult = peakFightResultResponse.fightInfo;
@@ -3671,7 +3238,6 @@ public class NetReceiverHandler
     // PA_NEW_SEASON
     public void HandlePeakArenaNewSeason()
     {
-        GameData.Instance.peakArenaNewSeason = true;
     }
 
     // PA_ENTER
@@ -3683,19 +3249,16 @@ public class NetReceiverHandler
     // PA_REFRESH_OPPONENT
     public void HandleRefreshPeakArenaOpponent(C_PARefreshOpponent pARefreshOpponent)
     {
-        GameData.Instance.paRefreshOpponent = pARefreshOpponent;
     }
 
     // PA_REFRESH_TIMES_CHANGE
     public void HandlePARefreshTimesChange(int value)
     {
-        GameData.Instance.paRefreshTimes = value;
     }
 
     // PA_GET_REWARD
     public void HandlePAGetReward(C_PeakArenaRewardResponse peakArenaRewardResponse)
     {
-        GameData.Instance.peakArenaRewardResponse = peakArenaRewardResponse;
         if (UIMain.Instance != null && UIMain.Instance.peakArenaPanel != null)
             UIMain.Instance.peakArenaPanel.RefreshAfterServerConfirmClaimReward(peakArenaRewardResponse);
     }
@@ -3703,7 +3266,6 @@ public class NetReceiverHandler
     // PA_SHOP_BUY_RESPONSE
     public void HandlePAExchanged(int result)
     {
-        GameData.Instance.paShopBuyResult = result;
         if (UIMain.Instance != null && UIMain.Instance.peakArenaPanel != null)
             UIMain.Instance.peakArenaPanel.OnExchangeServerConfirmed(result);
     }
@@ -3717,19 +3279,16 @@ public class NetReceiverHandler
     // PA_CHALLENGETIME_CHANGE
     public void HandlePAChallengeTimeChange(int value)
     {
-        GameData.Instance.paChallengeTimes = value;
     }
 
     // PA_BUYTIME_CHANGE
     public void HandlePABuyTimeChange(int value)
     {
-        GameData.Instance.paBuyTimes = value;
     }
 
     // OVER_SERVER_RESPONSE
     public void HandleOverServerResponse(C_OverServerResponse overServerResponse)
     {
-        GameData.Instance.overServerResponse = overServerResponse;
     }
 
     // every message taken from the queue, after its own handler

@@ -57,6 +57,14 @@ public class NetSender
         return proto;
     }
 
+    static ActivityIntValueProto ActivityIntValue(int mainID, int singleID)
+    {
+        ActivityIntValueProto proto = new ActivityIntValueProto();
+        proto.mainId = mainID;
+        proto.singleId = singleID;
+        return proto;
+    }
+
     static ArenaFormationChangeRequestProto FormationRequest(List<C_RetinueFormation> formationList)
     {
         ArenaFormationChangeRequestProto request = new ArenaFormationChangeRequestProto();
@@ -321,18 +329,12 @@ public class NetSender
 
     public void SEND_ACTIVITY_RECHARGE_GET_REWARD(int mainID, int id)
     {
-        ActivityIntValueProto request = new ActivityIntValueProto();
-        request.mainId = mainID;
-        request.singleId = id;
-        Send(ClientMsgDefine.CLIENT_MSG_TLA_GET_RECHARGE, request);
+        Send(ClientMsgDefine.CLIENT_MSG_TLA_GET_RECHARGE, ActivityIntValue(mainID, id));
     }
 
     public void SEND_ACTIVITY_UPGRADE_GET_REWARD(int mainID, int id)
     {
-        ActivityIntValueProto request = new ActivityIntValueProto();
-        request.mainId = mainID;
-        request.singleId = id;
-        Send(ClientMsgDefine.CLIENT_MSG_TLA_GET_UPGRADE, request);
+        Send(ClientMsgDefine.CLIENT_MSG_TLA_GET_UPGRADE, ActivityIntValue(mainID, id));
     }
 
     /// <summary>Values: activity id, offer id, then the ids of the cost items.</summary>
@@ -345,10 +347,7 @@ public class NetSender
 
     public void Send_ActivityOnceRechargeGetReward(int mainID, int id)
     {
-        ActivityIntValueProto request = new ActivityIntValueProto();
-        request.mainId = mainID;
-        request.singleId = id;
-        Send(ClientMsgDefine.CLIENT_MSG_ACTIVITY_ONCERECHARGE_GETREWARD, request);
+        Send(ClientMsgDefine.CLIENT_MSG_ACTIVITY_ONCERECHARGE_GETREWARD, ActivityIntValue(mainID, id));
     }
 
     public void SendClaimFirstChargeReward()

@@ -8,22 +8,12 @@ public class RelicDetailPopUp : UIBasePopUpPanel
     public UILabel relicNameLabel;
     public UILabel relicInfoLabel;
 
-    // The relic shown, the retinue and slot it would go to (null and 0 when none), and the screen
-    // it was opened from.
-    public C_Relic relicCache;
-    public C_Retinue retinueCache;
-    public int slotIDCache;
-    public TipsFromScreenType fromScreenTypeCache;
-
     /// <summary>
     /// A relic that can drop, as the drop preview gives it: "type:rarity:star" (the star may be a
     /// range). The set's name and its two and four piece effects are shown.
     /// </summary>
     public void PopUp(string relicDropInfo)
     {
-        relicCache = null;
-        retinueCache = null;
-        slotIDCache = 0;
         string[] parts = relicDropInfo.Split(':');
         RelicConfigManager.RelicConfig config = RelicConfigManager.GetRelicByType(int.Parse(parts[0]));
         relicNameLabel.text = config.name;
@@ -36,10 +26,6 @@ public class RelicDetailPopUp : UIBasePopUpPanel
     /// </summary>
     public void PopUp(C_Relic relic, C_Retinue retinue, int slotID, TipsFromScreenType fromScreenType)
     {
-        relicCache = relic;
-        retinueCache = retinue;
-        slotIDCache = slotID;
-        fromScreenTypeCache = fromScreenType;
         RelicConfigManager.RelicConfig config = RelicConfigManager.GetRelicByType(relic.type);
         relicNameLabel.text = config.name;
         string info = "Lv." + relic.lv + "  " + relic.star + "★";

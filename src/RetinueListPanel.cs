@@ -10,24 +10,18 @@ public class RetinueListPanel : MonoBehaviour
     public GameObject retinueRowRoot;
     public EntourageSingleDetail retinueRowTemplate;
 
-    public int recentShowingRetinueType;
-    public bool forChangingRetinue;
-
     public List<C_Retinue> showingRetinueList = new List<C_Retinue>();
     private List<EntourageSingleDetail> rows = new List<EntourageSingleDetail>();
 
     /// <param name="targetPlayerInfo">null means the local player.</param>
     /// <param name="retinueType">0 means every type.</param>
-    /// <param name="isForChangingRetinue">Whether a click picks the retinue for a formation slot.</param>
+    /// <param name="isForChangingRetinue">Whether the list picks a retinue for a formation slot; the rows show the same either way.</param>
     public void ApplyInfoImple(C_PlayerInfo targetPlayerInfo, int retinueType, bool isForChangingRetinue)
     {
         if (targetPlayerInfo == null)
         {
             targetPlayerInfo = GameData.Instance.playerInfo;
         }
-
-        recentShowingRetinueType = retinueType;
-        forChangingRetinue = isForChangingRetinue;
 
         showingRetinueList.Clear();
         for (int i = 0; i < targetPlayerInfo.retinueList.Count; i++)

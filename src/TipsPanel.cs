@@ -11,17 +11,11 @@ public class TipsPanel : MonoBehaviour
     public UILabel itemDescriptionLabel;
     public GeneralItem theGeneralItem;
 
-    // The item whose details show, and the screen the tip was opened from.
-    public C_Item recentItem;
-    public TipsFromScreenType recentFromScreenType;
-
     /// <summary>
     /// The details of an item.
     /// </summary>
     public void ShowTips(C_Item item, TipsFromScreenType fromScreenType)
     {
-        recentItem = item;
-        recentFromScreenType = fromScreenType;
         ItemConfigManager.ItemConfig config = ItemConfigManager.GetItemConfig(item.ItemID);
         itemNameLabel.text = config.name;
         itemDescriptionLabel.text = config.description;

@@ -106,12 +106,6 @@ public class UIMain : MonoBehaviour
     /// </summary>
     public Dictionary<UIState, Action> uiStateScreens = new Dictionary<UIState, Action>();
 
-    /// <summary>
-    /// Refreshes the account info (name, level, gold, diamonds) wherever it is shown; SetAccountInfo
-    /// runs it.
-    /// </summary>
-    public Action onSetAccountInfo;
-
     private UIState recentUIState = UIState.MainState;
     // The states left by FadeToUIState, last one on top; ReturnToLastUIState goes back to it.
     private Stack<UIState> uiStateStack = new Stack<UIState>();
@@ -260,13 +254,12 @@ public class UIMain : MonoBehaviour
         FadeToUIState(UIState.RetinueDetailState);
     }
 
-    // What the last FadeToSmeltPanel asked for: true when the smelt screen opens to add items
-    // (SmeltDetail's add button), false from the navigation bar. The smelt screen reads it.
-    public bool smeltPanelForAddingItem;
-
+    /// <summary>
+    /// forAddingItem: true from SmeltDetail's add button, false from the navigation bar; the smelt
+    /// screen opens the same way for both.
+    /// </summary>
     public void FadeToSmeltPanel(bool forAddingItem)
     {
-        smeltPanelForAddingItem = forAddingItem;
         FadeToUIState(UIState.SmeltState);
     }
 
@@ -304,22 +297,15 @@ public class UIMain : MonoBehaviour
         theEquipmentStrengthenPanel.UpdateRecentOperatingEquipmentCache(targetEquipment);
     }
 
-    // The gear, retinue and PVP formation slot that the last FadeTo* below asked for; the raise-up,
-    // awakening and retinue list screens read them.
-    public C_Weapon raiseUpEquipmentCache;
-    public C_Retinue raiseRetinueCache;
-    public C_Retinue awakeRetinueCache;
-    public int changingPVPFormationIndex;
-
+    // The raise-up, retinue awakening and retinue raise screens are not in the program: these only
+    // enter their states.
     public void FadeToEquipmentRaiseUpPanel(C_Weapon targetEquipment)
     {
-        raiseUpEquipmentCache = targetEquipment;
         FadeToUIState(UIState.EquipmentRaiseUpState);
     }
 
     public void FadeToAwakeDetailPanel(C_Retinue targetRetinue)
     {
-        awakeRetinueCache = targetRetinue;
         FadeToUIState(UIState.AwakeDetailState);
     }
 
@@ -331,7 +317,6 @@ public class UIMain : MonoBehaviour
 
     public void FadeToRetinueRaisePanel(C_Retinue targetRetinue)
     {
-        raiseRetinueCache = targetRetinue;
         FadeToUIState(UIState.RetinueRaiseState);
     }
 
@@ -360,7 +345,6 @@ public class UIMain : MonoBehaviour
     /// </summary>
     public void FadeToRetinueListPanelForChangingPVPFormation(int formationIndex)
     {
-        changingPVPFormationIndex = formationIndex;
         FadeToUIState(UIState.RetinueListState);
         theRetinueListPanel.ApplyInfoImple(GameData.Instance.playerInfo, 0, true);
     }
@@ -585,11 +569,15 @@ public class UIMain : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The account info (name, level, gold, diamonds ...) shows the player again, on the battle
+    /// scene's account HUD when that scene is up; a level reached since plays its effect.
+    /// </summary>
     public void SetAccountInfo()
     {
-        if (onSetAccountInfo != null)
+        if (BattleManager.Instance != null)
         {
-            onSetAccountInfo();
+            BattleManager.Instance.theAccountInfoHUD.ApplyPlayerInfo(GameData.Instance.playerInfo, true);
         }
     }
 

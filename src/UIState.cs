@@ -48,5 +48,7 @@ public enum UIState
     EquipmentRaiseUpState,
     RetinueStrengthenState,
     RetinueRaiseState,
-    AwakeDetailState
+    AwakeDetailState,
+    AchievementState,
+    DailyTaskState
 }

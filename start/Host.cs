@@ -66,7 +66,7 @@ public static class Host
         }
     }
 
-    public static void Register()
+    static void Register()
     {
         Application.RegisterScene(GameDefine.START_SCENE, BuildStartScene);
         Application.RegisterScene("RestartScene", BuildRestartScene);

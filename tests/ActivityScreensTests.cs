@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using GameServer;
 using lanmetia;
-using ProjectL.Network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 using static Scene;
@@ -17,77 +13,7 @@ using static Scene;
 [Collection("Engine")]
 public class ActivityScreensTests
 {
-    private const string PlayerJson = @"{ ""cid"": 8080, ""name"": ""ActivityTester"", ""lv"": 30 }";
-
-    private static readonly object gate = new object();
-    private static Server server;
-
     // ------------------------------------------------------------------ frame
-
-    private static GeneralItem Item(GameObject parent, string name)
-    {
-        GeneralItem item = Child<GeneralItem>(parent, name);
-        item.iconSprite = Child<UISprite>(item.gameObject, "Icon");
-        item.raritySprite = Child<UISprite>(item.gameObject, "Rarity");
-        item.numLabel = Child<UILabel>(item.gameObject, "Num");
-        return item;
-    }
-
-    /// <summary>The stand-in server with the game's Client connected to it; stale requests dropped.</summary>
-    private static void Connect()
-    {
-        lock (gate)
-        {
-            GameMain game = Tables.Load();
-            if (game.GetComponent<NetworkSys>() == null)
-            {
-                game.gameObject.AddComponent<NetworkSys>();
-                Engine.Step();
-            }
-            if (server == null)
-            {
-                string playerPath = Path.Combine(Path.GetTempPath(), "activity-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
-                File.WriteAllText(playerPath, PlayerJson);
-                server = new Server(playerPath, 0, 0);
-                server.Start();
-            }
-        }
-        Client.Instance.Close();
-        while (Client.Instance.Receive() != null)
-        {
-        }
-        Request stale;
-        while (server.Requests.TryTake(out stale))
-        {
-        }
-        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
-    }
-
-    private static Request NextRequest(ClientMsgDefine type)
-    {
-        Request request;
-        while (server.Requests.TryTake(out request, 10000))
-        {
-            if (request.Type == (int)type)
-                return request;
-        }
-        throw new TimeoutException("no request of type " + type);
-    }
-
-    /// <summary>True when no request of that type reaches the server within a short wait.</summary>
-    private static bool NoRequest(ClientMsgDefine type)
-    {
-        NetSender.instance.SEND_SERVER_TEST(1);
-        Request request;
-        while (server.Requests.TryTake(out request, 10000))
-        {
-            if (request.Type == (int)type)
-                return false;
-            if (request.Type == (int)ClientMsgDefine.CLIENT_MSG_EGF_SERVERTEST)
-                return true;
-        }
-        throw new TimeoutException("the server did not answer");
-    }
 
     private class MainUI
     {
@@ -106,32 +32,13 @@ public class ActivityScreensTests
         MainUI s = new MainUI();
         Engine.Build(() =>
         {
-            GameObject lm = new GameObject("LoadingManager");
-            s.loading = lm.AddComponent<LoadingManager>();
-            s.loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
-            s.loading.loadingBlackScreen.AddComponent<UIPanel>();
-            s.loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
-            s.loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(s.loading.loadingBlackScreen, "Tips");
-
+            s.loading = Loading();
             s.root = new GameObject("UIMain");
             UIMain ui = s.root.AddComponent<UIMain>();
             s.uiMain = ui;
-
-            GeneralPopUpPanel box = Child<GeneralPopUpPanel>(s.root, "PopUpPanel");
-            box.titleLabel = Child<UILabel>(box.gameObject, "Title");
-            box.contentLabel = Child<UILabel>(box.gameObject, "Content");
-            box.singleBtnRoot = ChildGO(box.gameObject, "SingleBtn");
-            box.twoBtnRoot = ChildGO(box.gameObject, "TwoBtn");
-            box.confirmBtnLabel = Child<UILabel>(box.twoBtnRoot, "ConfirmLabel");
-            box.cancelBtnLabel = Child<UILabel>(box.twoBtnRoot, "CancelLabel");
-            box.gameObject.SetActive(false);
-            ui.thePopUpPanel = box;
-
-            ui.waitingServerPanel = Child<WaitingServerPanel>(s.root, "WaitingServer").gameObject;
-            ui.waitingServerPanel.SetActive(false);
-            ui.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(s.root, "SelfDisappear");
-            ui.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(ui.theSelfDisappearPopUpPanel.gameObject, "Content");
-            ui.theSelfDisappearPopUpPanel.gameObject.SetActive(false);
+            MessageBox(ui);
+            WaitingPanel(ui);
+            SelfDisappear(ui);
             ui.bafflePlate = ChildGO(s.root, "BafflePlate");
             ui.bafflePlate.SetActive(false);
 
@@ -216,7 +123,7 @@ public class ActivityScreensTests
             AchievementProto info = new AchievementProto();
             info.series.Add(series);
             Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_INFO, info);
-            s.uiMain.theAchievementPanel.ApplyInfo(GameData.Instance.achievementInfo);
+            Assert.Equal(UIState.AchievementState, s.uiMain.RecentUISTate);
 
             Assert.Single(root.customPropList);
             AchievementItemProp shown = root.customPropList[0].GetComponent<AchievementItemProp>();
@@ -562,15 +469,7 @@ public class ActivityScreensTests
             panel.theBlackMarketeerPreviewItemRoot = preview;
             m.uiMain.theBlackMarketeerPanel = panel;
 
-            VIPHoneyTrapPanel trap = Child<VIPHoneyTrapPanel>(m.root, "VIPHoneyTrap");
-            trap.gameObject.AddComponent<UIPanel>();
-            trap.diamondNotEnoughRoot = ChildGO(trap.gameObject, "Diamond");
-            trap.diamondLackNumLabel = Child<UILabel>(trap.diamondNotEnoughRoot, "Num");
-            trap.vipNotEnoughRoot = ChildGO(trap.gameObject, "VIP");
-            trap.vipNeededLabel = Child<UILabel>(trap.vipNotEnoughRoot, "Needed");
-            trap.newRetinueRoot = ChildGO(trap.gameObject, "NewRetinue");
-            trap.gameObject.SetActive(false);
-            m.uiMain.theVIPHoneyTrapPanel = trap;
+            HoneyTrap(m.uiMain);
             PopUpManager popUps = Child<PopUpManager>(m.root, "PopUpManager");
             m.uiMain.thePopUpManager = popUps;
             m.uiMain.theFxHideFlagManager = Child<UIFxHideFlagManager>(m.root, "FxHideFlag");
@@ -666,7 +565,7 @@ public class ActivityScreensTests
             info.items.Add(Vitality(3, 0, 1, false, false));
             info.items.Add(Vitality(4, 5, 5, true, false));
             Feed(ServerMsgDefine.SERVER_MSG_VITALITY_INFO, info);
-            s.uiMain.theDailyTaskListPanel.ApplyInfo(GameData.Instance.vitalityInfo);
+            Assert.Equal(UIState.DailyTaskState, s.uiMain.RecentUISTate);
 
             List<GameObject> rows = panel.theDailyTaskPropRoot.customPropList;
             Assert.Equal(3, rows.Count);

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using lanmetia;
 using ProjectL.Network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 using static Scene;
@@ -169,12 +168,7 @@ public class BattleTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            GameObject lm = new GameObject("LoadingManager");
-            loading = lm.AddComponent<LoadingManager>();
-            loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
-            loading.loadingBlackScreen.AddComponent<UIPanel>();
-            loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
-            loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(loading.loadingBlackScreen, "Tips");
+            loading = Loading();
 
             GameObject root = new GameObject("UIMain");
             UIMain ui = root.AddComponent<UIMain>();
@@ -202,15 +196,6 @@ public class BattleTests
         }
         BuffManager.Instance.Clear();
         DOTManager.Instance.Clear();
-    }
-
-    private static byte[] Body(IExtensible proto)
-    {
-        using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
-        {
-            Serializer.NonGeneric.Serialize(ms, proto);
-            return ms.ToArray();
-        }
     }
 
     // ---------------------------------------------------------------- a stage battle from the main scene
@@ -261,7 +246,7 @@ public class BattleTests
             bossInfo.bossLevel = 1;
             Engine.RunFrames(30);
             Assert.True(bm.IsPaused);
-            Client.Instance.EnqueueReceived(new ProtoMessage((int)ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, Body(bossInfo)));
+            Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, bossInfo);
 
             Assert.True(Engine.RunUntil(() => BattleManager.Instance.RecentBattleStageTypeCache == BattleStageType.BossStage
                 && !BattleManager.Instance.IsPaused, 400));

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
-using GameServer;
 using lanmetia;
-using ProjectL.Network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 using static Scene;
@@ -19,54 +15,7 @@ using static Scene;
 [Collection("Engine")]
 public class EquipmentScreensTests
 {
-    private const string PlayerJson = @"{ ""cid"": 8080, ""name"": ""GearTester"", ""lv"": 30 }";
-
-    private static readonly object gate = new object();
-    private static Server server;
-
     // ------------------------------------------------------------------ frame
-
-    private static void Connect()
-    {
-        lock (gate)
-        {
-            GameMain game = Tables.Load();
-            if (game.GetComponent<NetworkSys>() == null)
-            {
-                game.gameObject.AddComponent<NetworkSys>();
-                Engine.Step();
-            }
-            if (server == null)
-            {
-                string playerPath = Path.Combine(Path.GetTempPath(), "gear-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
-                File.WriteAllText(playerPath, PlayerJson);
-                server = new Server(playerPath, 0, 0);
-                server.Start();
-            }
-        }
-        Client.Instance.Close();
-        while (Client.Instance.Receive() != null)
-        {
-        }
-        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
-        NetSender.instance.SEND_SERVER_TEST(1);
-        NextRequest(ClientMsgDefine.CLIENT_MSG_EGF_SERVERTEST);
-        Request stale;
-        while (server.Requests.TryTake(out stale))
-        {
-        }
-    }
-
-    private static Request NextRequest(ClientMsgDefine type)
-    {
-        Request request;
-        while (server.Requests.TryTake(out request, 10000))
-        {
-            if (request.Type == (int)type)
-                return request;
-        }
-        throw new TimeoutException("no request of type " + type);
-    }
 
     /// <summary>
     /// Fills the inspector fields a screen reads, as its prefab would: each widget, object and game part
@@ -145,20 +94,11 @@ public class EquipmentScreensTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            GameObject lm = new GameObject("LoadingManager");
-            loading = lm.AddComponent<LoadingManager>();
-            loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
-            loading.loadingBlackScreen.AddComponent<UIPanel>();
-            loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
-            loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(loading.loadingBlackScreen, "Tips");
+            loading = Loading();
             GameObject root = new GameObject("UIMain");
             ui = root.AddComponent<UIMain>();
-            GeneralPopUpPanel box = Child<GeneralPopUpPanel>(root, "PopUpPanel");
-            FillFields(box, 2);
-            box.gameObject.SetActive(false);
-            ui.thePopUpPanel = box;
-            ui.waitingServerPanel = Child<WaitingServerPanel>(root, "WaitingServer").gameObject;
-            ui.waitingServerPanel.SetActive(false);
+            MessageBox(ui);
+            WaitingPanel(ui);
         });
         loading.mainSceneGO = ui.gameObject;
         Engine.Step();

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using GameServer;
-using ProjectL.Network;
 using UnityEngine;
 using Xunit;
 using static Scene;
@@ -17,11 +14,6 @@ using static Scene;
 [Collection("Engine")]
 public class FrameTests
 {
-    private const string PlayerJson = @"{ ""cid"": 7070, ""name"": ""FrameTester"", ""lv"": 30 }";
-
-    private static readonly object gate = new object();
-    private static Server server;
-
     private class MainUI
     {
         public UIMain uiMain;
@@ -39,31 +31,14 @@ public class FrameTests
         MainUI s = new MainUI();
         Engine.Build(() =>
         {
-            GameObject lm = new GameObject("LoadingManager");
-            s.loading = lm.AddComponent<LoadingManager>();
-            s.loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
-            s.loading.loadingBlackScreen.AddComponent<UIPanel>();
-            s.loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
-            s.loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(s.loading.loadingBlackScreen, "Tips");
-
+            s.loading = Loading();
             GameObject root = new GameObject("UIMain");
             UIMain ui = root.AddComponent<UIMain>();
             s.uiMain = ui;
-
-            GeneralPopUpPanel box = Child<GeneralPopUpPanel>(root, "PopUpPanel");
-            box.titleLabel = Child<UILabel>(box.gameObject, "Title");
-            box.contentLabel = Child<UILabel>(box.gameObject, "Content");
-            box.singleBtnRoot = ChildGO(box.gameObject, "SingleBtn");
-            box.twoBtnRoot = ChildGO(box.gameObject, "TwoBtn");
-            box.confirmBtnLabel = Child<UILabel>(box.twoBtnRoot, "ConfirmLabel");
-            box.cancelBtnLabel = Child<UILabel>(box.twoBtnRoot, "CancelLabel");
-            box.gameObject.SetActive(false);
-            ui.thePopUpPanel = box;
-
+            MessageBox(ui);
             ui.theAttributeChangeManager = Child<AttributeChangeManager>(root, "AttributeChange");
             ui.theFxHideFlagManager = Child<UIFxHideFlagManager>(root, "FxHideFlag");
-            ui.waitingServerPanel = Child<WaitingServerPanel>(root, "WaitingServer").gameObject;
-            ui.waitingServerPanel.SetActive(false);
+            WaitingPanel(ui);
 
             PopUpManager popUps = Child<PopUpManager>(root, "PopUpManager");
             popUps.UIPanelOnTipsDetailInfo = Child<UIPanel>(root, "TipsDetail");
@@ -81,15 +56,7 @@ public class FrameTests
             ui.thePopUpManager = popUps;
             s.popUps = popUps;
 
-            VIPHoneyTrapPanel trap = Child<VIPHoneyTrapPanel>(root, "VIPHoneyTrap");
-            trap.gameObject.AddComponent<UIPanel>();
-            trap.diamondNotEnoughRoot = ChildGO(trap.gameObject, "Diamond");
-            trap.diamondLackNumLabel = Child<UILabel>(trap.diamondNotEnoughRoot, "Num");
-            trap.vipNotEnoughRoot = ChildGO(trap.gameObject, "VIP");
-            trap.vipNeededLabel = Child<UILabel>(trap.vipNotEnoughRoot, "Needed");
-            trap.newRetinueRoot = ChildGO(trap.gameObject, "NewRetinue");
-            trap.gameObject.SetActive(false);
-            ui.theVIPHoneyTrapPanel = trap;
+            HoneyTrap(ui);
 
             ui.theTipsPanel = Child<TipsPanel>(root, "Tips");
             ui.theTipsPanel.gameObject.AddComponent<UIPanel>();
@@ -104,48 +71,6 @@ public class FrameTests
         UnityEngine.Object.Destroy(s.uiMain.gameObject);
         UnityEngine.Object.Destroy(s.loading.gameObject);
         Engine.Step();
-    }
-
-    /// <summary>The stand-in server with the game's Client connected to it; stale requests dropped.</summary>
-    private static Server Connect()
-    {
-        lock (gate)
-        {
-            GameMain game = Tables.Load();
-            if (game.GetComponent<NetworkSys>() == null)
-            {
-                game.gameObject.AddComponent<NetworkSys>();
-                Engine.Step();
-            }
-            if (server == null)
-            {
-                string playerPath = Path.Combine(Path.GetTempPath(), "frame-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
-                File.WriteAllText(playerPath, PlayerJson);
-                server = new Server(playerPath, 0, 0);
-                server.Start();
-            }
-        }
-        Client.Instance.Close();
-        while (Client.Instance.Receive() != null)
-        {
-        }
-        Request stale;
-        while (server.Requests.TryTake(out stale))
-        {
-        }
-        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
-        return server;
-    }
-
-    private static Request NextRequest(Server s, ClientMsgDefine type)
-    {
-        Request request;
-        while (s.Requests.TryTake(out request, 10000))
-        {
-            if (request.Type == (int)type)
-                return request;
-        }
-        throw new TimeoutException("no request of type " + type);
     }
 
     private static void SetUnlocked(int functionID, bool unlocked)
@@ -227,7 +152,7 @@ public class FrameTests
     [Fact]
     public void NavBtnClick_goes_to_its_state_or_sends_its_request_behind_the_unlock_gate()
     {
-        Server srv = Connect();
+        Connect();
         MainUI s = BuildMainUI();
         try
         {
@@ -257,7 +182,7 @@ public class FrameTests
             // Achievements (skill button 9): the wait cover and the request.
             UICamera.Click(NavButton(s, 0, 9).gameObject);
             Assert.True(s.uiMain.waitingServerPanel.activeSelf);
-            NextRequest(srv, ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
+            NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
 
             // Relic palace (nav 25, function 64): the request-free gate both ways.
             SetUnlocked(64, false);

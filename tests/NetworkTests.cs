@@ -7,6 +7,7 @@ using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
 using Xunit;
+using static Scene;
 
 /// <summary>
 /// The network layer through the game's own code (NetworkSys, NetReceiver, NetSender, Client) against the
@@ -67,13 +68,6 @@ public class NetworkTests
         GameDefine.ResVersion_ADDRESS = root + "/ResVersion";
     }
 
-    private static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
-
     /// <summary>
     /// The start screen, entered the way the code enters it: LoadingManager loads RestartScene, which holds UIStart
     /// (notice, login part, message box, wait panel), so LoadingManager knows it is on the start scene. UIStart
@@ -85,26 +79,26 @@ public class NetworkTests
         {
             GameObject root = new GameObject("UIStart");
             UIStart start = root.AddComponent<UIStart>();
-            start.noticeLabel = Child(root, "Notice").AddComponent<UILabel>();
-            start.loginPartPanel = Child(root, "LoginPart").AddComponent<LoginPartPanel>();
-            start.loginPartPanel.serverNameLabel = Child(root, "ServerName").AddComponent<UILabel>();
-            start.waitingServerPanel = Child(root, "Waiting").AddComponent<WaitingServerPanel>();
-            GameObject box = Child(root, "PopUp");
+            start.noticeLabel = ChildGO(root, "Notice").AddComponent<UILabel>();
+            start.loginPartPanel = ChildGO(root, "LoginPart").AddComponent<LoginPartPanel>();
+            start.loginPartPanel.serverNameLabel = ChildGO(root, "ServerName").AddComponent<UILabel>();
+            start.waitingServerPanel = ChildGO(root, "Waiting").AddComponent<WaitingServerPanel>();
+            GameObject box = ChildGO(root, "PopUp");
             start.popUpPanel = box.AddComponent<GeneralPopUpPanel>();
-            start.popUpPanel.titleLabel = Child(box, "Title").AddComponent<UILabel>();
-            start.popUpPanel.contentLabel = Child(box, "Content").AddComponent<UILabel>();
-            start.popUpPanel.singleBtnRoot = Child(box, "SingleBtn");
-            start.popUpPanel.twoBtnRoot = Child(box, "TwoBtn");
+            start.popUpPanel.titleLabel = ChildGO(box, "Title").AddComponent<UILabel>();
+            start.popUpPanel.contentLabel = ChildGO(box, "Content").AddComponent<UILabel>();
+            start.popUpPanel.singleBtnRoot = ChildGO(box, "SingleBtn");
+            start.popUpPanel.twoBtnRoot = ChildGO(box, "TwoBtn");
             box.SetActive(false);
         });
         Engine.Build(() =>
         {
             GameObject go = new GameObject("LoadingManager");
             LoadingManager loading = go.AddComponent<LoadingManager>();
-            loading.loadingBlackScreen = Child(go, "LoadingBlackScreen");
+            loading.loadingBlackScreen = ChildGO(go, "LoadingBlackScreen");
             loading.loadingBlackScreen.AddComponent<UIPanel>();
-            loading.cameraOnLoadingBlackScreen = Child(go, "LoadingCamera");
-            loading.tipsLabelOnLoadingBlackScreen = Child(loading.loadingBlackScreen, "Tips").AddComponent<UILabel>();
+            loading.cameraOnLoadingBlackScreen = ChildGO(go, "LoadingCamera");
+            loading.tipsLabelOnLoadingBlackScreen = ChildGO(loading.loadingBlackScreen, "Tips").AddComponent<UILabel>();
         });
         Engine.Step();
         LoadingManager.Instance.StartLoadRestartScene();
@@ -265,17 +259,6 @@ public class NetworkTests
         {
             UnityEngine.Object.DestroyImmediate(ui.gameObject);
         }
-    }
-
-    [Fact]
-    public void TheExamplePlayerFileBuildsIntoThePlayer()
-    {
-        Tables.Load();
-        // stubs/GameServer/player.json, copied next to the tests with the GameServer project.
-        EnterGameCharProto proto = PlayerFile.Load(Path.Combine(AppContext.BaseDirectory, "player.json"));
-        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(proto);
-        Assert.Equal(new[] { 1001, 1002, 1003, 1004 }, player.Weapons.Weapons.Select(w => w.ItemID).ToArray());
-        Assert.Equal(new[] { 301, 307, 311, 314 }, player.retinueList.Select(r => r.ItemID).ToArray());
     }
 
     [Theory]

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using GameServer;
 using lanmetia;
-using ProjectL.Network;
 using ProtoBuf;
 using UnityEngine;
 using Xunit;
@@ -20,14 +18,8 @@ using static Scene;
 [Collection("Engine")]
 public class PeakArenaTests
 {
-    private const string PlayerJson = @"{ ""cid"": 5151, ""name"": ""PeakTester"", ""lv"": 20,
-  ""retinues"": [ { ""id"": 301, ""lv"": 2 }, { ""id"": 314, ""lv"": 1 } ] }";
-
     private const int MyRetinue = 301;
     private const int EnemyRetinue = 314;
-
-    private static readonly object gate = new object();
-    private static Server server;
 
     // ------------------------------------------------------------------ frame
 
@@ -37,29 +29,7 @@ public class PeakArenaTests
     /// </summary>
     private static LoadingManager Setup()
     {
-        lock (gate)
-        {
-            GameMain game = Tables.Load();
-            if (game.GetComponent<NetworkSys>() == null)
-            {
-                game.gameObject.AddComponent<NetworkSys>();
-                Engine.Step();
-            }
-            if (server == null)
-            {
-                string playerPath = Path.Combine(Path.GetTempPath(), "peak-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
-                File.WriteAllText(playerPath, PlayerJson);
-                server = new Server(playerPath, 0, 0);
-                server.Start();
-            }
-        }
-        Client.Instance.Close();
-        while (Client.Instance.Receive() != null)
-        {
-        }
-        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
-        NetSender.instance.SEND_SERVER_TEST(1);
-        NextRequest(ClientMsgDefine.CLIENT_MSG_EGF_SERVERTEST);
+        Connect();
 
         Application.RegisterScene("PeakScene", () => { });
         Resources.RegisterPrefab("UIPrefab/UI/UI_PVP", BuildPvpUI);
@@ -67,29 +37,13 @@ public class PeakArenaTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            GameObject go = new GameObject("LoadingManager");
-            loading = go.AddComponent<LoadingManager>();
-            loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
-            loading.loadingBlackScreen.AddComponent<UIPanel>();
-            loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
-            loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(loading.loadingBlackScreen, "Tips");
+            loading = Loading();
         });
         Engine.Step();
         GameData.Instance.peakBattleSpeed = 0;
         // Each test starts from its own player, as the enter-game snapshot builds it.
         FormationPlayer();
         return loading;
-    }
-
-    private static Request NextRequest(ClientMsgDefine type)
-    {
-        Request request;
-        while (server.Requests.TryTake(out request, 10000))
-        {
-            if (request.Type == (int)type)
-                return request;
-        }
-        throw new TimeoutException("no request of type " + type);
     }
 
     // ------------------------------------------------------------------ the peak scene's UI
@@ -392,15 +346,6 @@ public class PeakArenaTests
         public PeakArenaPanel panel;
     }
 
-    private static GeneralItem BuildGeneralItem(GameObject parent, string name)
-    {
-        GeneralItem item = Child<GeneralItem>(parent, name);
-        item.iconSprite = Child<UISprite>(item.gameObject, "Icon");
-        item.raritySprite = Child<UISprite>(item.gameObject, "Rarity");
-        item.numLabel = Child<UILabel>(item.gameObject, "Num");
-        return item;
-    }
-
     /// <summary>UIMain holding the peak arena screen (two reward rows, two shop rows, two rank rows).</summary>
     private static ArenaScreen BuildArenaScreen(LoadingManager loading)
     {
@@ -409,10 +354,8 @@ public class PeakArenaTests
         {
             GameObject root = new GameObject("UIMain");
             s.uiMain = root.AddComponent<UIMain>();
-            s.uiMain.waitingServerPanel = ChildGO(root, "WaitingServerPanel");
-            s.uiMain.waitingServerPanel.AddComponent<WaitingServerPanel>();
-            s.uiMain.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(root, "SelfDisappearPopUpPanel");
-            s.uiMain.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(s.uiMain.theSelfDisappearPopUpPanel.gameObject, "Content");
+            WaitingPanel(s.uiMain);
+            SelfDisappear(s.uiMain);
             s.panel = Child<PeakArenaPanel>(root, "PeakArenaPanel");
             s.uiMain.peakArenaPanel = s.panel;
 
@@ -425,8 +368,8 @@ public class PeakArenaTests
                 r.GetRewardBtn = Child<UIButton>(r.gameObject, "GetBtn");
                 r.GetIcon1 = ChildGO(r.gameObject, "Got1");
                 r.GetIcon2 = ChildGO(r.gameObject, "Got2");
-                r.RewardItem1 = BuildGeneralItem(r.gameObject, "Item1");
-                r.RewardItem2 = BuildGeneralItem(r.gameObject, "Item2");
+                r.RewardItem1 = Scene.Item(r.gameObject, "Item1");
+                r.RewardItem2 = Scene.Item(r.gameObject, "Item2");
                 s.panel.rewardItems[i] = r;
             }
 
@@ -435,7 +378,7 @@ public class PeakArenaTests
             {
                 PeakShopItem p = Child<PeakShopItem>(s.panel.gameObject, "Shop" + i);
                 p.progressLabel = Child<UILabel>(p.gameObject, "Progress");
-                p.rewardGeneralItems = new GeneralItem[] { BuildGeneralItem(p.gameObject, "Target"), BuildGeneralItem(p.gameObject, "Source0"), BuildGeneralItem(p.gameObject, "Source1") };
+                p.rewardGeneralItems = new GeneralItem[] { Scene.Item(p.gameObject, "Target"), Scene.Item(p.gameObject, "Source0"), Scene.Item(p.gameObject, "Source1") };
                 p.exchangeItemCountLabel = new UILabel[] { Child<UILabel>(p.gameObject, "Count0"), Child<UILabel>(p.gameObject, "Count1") };
                 p.claimRewardBtn = ChildGO(p.gameObject, "Claim");
                 p.notAchievedBtn = ChildGO(p.gameObject, "NotAchieved");
@@ -697,10 +640,8 @@ public class PeakArenaTests
         {
             GameObject root = new GameObject("UIMain");
             s.uiMain = root.AddComponent<UIMain>();
-            s.uiMain.waitingServerPanel = ChildGO(root, "WaitingServerPanel");
-            s.uiMain.waitingServerPanel.AddComponent<WaitingServerPanel>();
-            s.uiMain.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(root, "SelfDisappearPopUpPanel");
-            s.uiMain.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(s.uiMain.theSelfDisappearPopUpPanel.gameObject, "Content");
+            WaitingPanel(s.uiMain);
+            SelfDisappear(s.uiMain);
             GameObject cam = ChildGO(root, "UICamera");
             cam.AddComponent<Camera>();
             cam.AddComponent<UICamera>();

@@ -1,14 +1,24 @@
+using System;
 using System.IO;
+using GameServer;
 using ProjectL.Network;
 using ProtoBuf;
 using UnityEngine;
+using Xunit;
 
 /// <summary>
-/// What the screen tests build and feed: stand-in objects under a parent, as a scene holds them, and the server's
-/// frames queued as the connection's reading thread queues them.
+/// What the screen tests build and feed: stand-in objects under a parent, as a scene holds them, the parts of the
+/// main scene that every screen leans on, the stand-in server with the game's Client connected to it, and the
+/// server's frames queued as the connection's reading thread queues them.
 /// </summary>
 public static class Scene
 {
+    // The screen tests never log in, so the server's player file only has to be there.
+    private const string PlayerJson = @"{ ""cid"": 8080, ""name"": ""ScreenTester"", ""lv"": 30 }";
+
+    private static readonly object gate = new object();
+    private static Server server;
+
     public static T Child<T>(GameObject parent, string name) where T : Component
     {
         GameObject go = new GameObject(name);
@@ -34,5 +44,139 @@ public static class Scene
         }
         Client.Instance.EnqueueReceived(new ProtoMessage((int)type, bytes));
         Engine.Step();
+    }
+
+    /// <summary>
+    /// NetworkSys on "Global" and the game's Client connected to the stand-in server (one for all the screen
+    /// tests, started on first use); once the server has taken the connection, what an earlier test left
+    /// queued on either side is dropped.
+    /// </summary>
+    public static Server Connect()
+    {
+        lock (gate)
+        {
+            GameMain game = Tables.Load();
+            if (game.GetComponent<NetworkSys>() == null)
+            {
+                game.gameObject.AddComponent<NetworkSys>();
+                Engine.Step();
+            }
+            if (server == null)
+            {
+                string playerPath = Path.Combine(Path.GetTempPath(), "screen-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
+                File.WriteAllText(playerPath, PlayerJson);
+                server = new Server(playerPath, 0, 0);
+                server.Start();
+            }
+        }
+        Client.Instance.Close();
+        while (Client.Instance.Receive() != null)
+        {
+        }
+        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
+        NetSender.instance.SEND_SERVER_TEST(1);
+        NextRequest(ClientMsgDefine.CLIENT_MSG_EGF_SERVERTEST);
+        Request stale;
+        while (server.Requests.TryTake(out stale))
+        {
+        }
+        return server;
+    }
+
+    /// <summary>The next request of that type that reaches the server (others before it are passed over).</summary>
+    public static Request NextRequest(ClientMsgDefine type)
+    {
+        Request request;
+        while (server.Requests.TryTake(out request, 10000))
+        {
+            if (request.Type == (int)type)
+                return request;
+        }
+        throw new TimeoutException("no request of type " + type);
+    }
+
+    /// <summary>True when no request of that type reaches the server before a test request sent after it.</summary>
+    public static bool NoRequest(ClientMsgDefine type)
+    {
+        NetSender.instance.SEND_SERVER_TEST(1);
+        Request request;
+        while (server.Requests.TryTake(out request, 10000))
+        {
+            if (request.Type == (int)type)
+                return false;
+            if (request.Type == (int)ClientMsgDefine.CLIENT_MSG_EGF_SERVERTEST)
+                return true;
+        }
+        throw new TimeoutException("the server did not answer");
+    }
+
+    // ------------------------------------------------------------------ parts of the main scene (built inside Engine.Build)
+
+    /// <summary>A LoadingManager with its black screen, camera and tips label.</summary>
+    public static LoadingManager Loading()
+    {
+        LoadingManager loading = new GameObject("LoadingManager").AddComponent<LoadingManager>();
+        loading.loadingBlackScreen = new GameObject("LoadingBlackScreen");
+        loading.loadingBlackScreen.AddComponent<UIPanel>();
+        loading.cameraOnLoadingBlackScreen = new GameObject("LoadingCamera");
+        loading.tipsLabelOnLoadingBlackScreen = Child<UILabel>(loading.loadingBlackScreen, "Tips");
+        return loading;
+    }
+
+    /// <summary>UIMain's message box (one button or two), hidden.</summary>
+    public static GeneralPopUpPanel MessageBox(UIMain ui)
+    {
+        GeneralPopUpPanel box = Child<GeneralPopUpPanel>(ui.gameObject, "PopUpPanel");
+        box.titleLabel = Child<UILabel>(box.gameObject, "Title");
+        box.contentLabel = Child<UILabel>(box.gameObject, "Content");
+        box.singleBtnRoot = ChildGO(box.gameObject, "SingleBtn");
+        box.twoBtnRoot = ChildGO(box.gameObject, "TwoBtn");
+        box.confirmBtnLabel = Child<UILabel>(box.twoBtnRoot, "ConfirmLabel");
+        box.cancelBtnLabel = Child<UILabel>(box.twoBtnRoot, "CancelLabel");
+        box.gameObject.SetActive(false);
+        ui.thePopUpPanel = box;
+        return box;
+    }
+
+    /// <summary>UIMain's waiting panel, hidden.</summary>
+    public static GameObject WaitingPanel(UIMain ui)
+    {
+        ui.waitingServerPanel = Child<WaitingServerPanel>(ui.gameObject, "WaitingServer").gameObject;
+        ui.waitingServerPanel.SetActive(false);
+        return ui.waitingServerPanel;
+    }
+
+    /// <summary>UIMain's self-disappearing popup, hidden.</summary>
+    public static SelfDisappearPopUpPanel SelfDisappear(UIMain ui)
+    {
+        ui.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(ui.gameObject, "SelfDisappear");
+        ui.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(ui.theSelfDisappearPopUpPanel.gameObject, "Content");
+        ui.theSelfDisappearPopUpPanel.gameObject.SetActive(false);
+        return ui.theSelfDisappearPopUpPanel;
+    }
+
+    /// <summary>UIMain's VIP prompt (diamonds or VIP level short, a new retinue), hidden.</summary>
+    public static VIPHoneyTrapPanel HoneyTrap(UIMain ui)
+    {
+        VIPHoneyTrapPanel trap = Child<VIPHoneyTrapPanel>(ui.gameObject, "VIPHoneyTrap");
+        trap.gameObject.AddComponent<UIPanel>();
+        trap.diamondNotEnoughRoot = ChildGO(trap.gameObject, "Diamond");
+        trap.diamondLackNumLabel = Child<UILabel>(trap.diamondNotEnoughRoot, "Num");
+        trap.vipNotEnoughRoot = ChildGO(trap.gameObject, "VIP");
+        trap.vipNeededLabel = Child<UILabel>(trap.vipNotEnoughRoot, "Needed");
+        trap.newRetinueRoot = ChildGO(trap.gameObject, "NewRetinue");
+        trap.gameObject.SetActive(false);
+        ui.theVIPHoneyTrapPanel = trap;
+        return trap;
+    }
+
+    /// <summary>An item slot: icon, rarity frame and count.</summary>
+    public static GeneralItem Item(GameObject parent, string name)
+    {
+        GeneralItem item = Child<GeneralItem>(parent, name);
+        item.iconSprite = Child<UISprite>(item.gameObject, "Icon");
+        item.raritySprite = Child<UISprite>(item.gameObject, "Rarity");
+        item.numLabel = Child<UILabel>(item.gameObject, "Num");
+        return item;
     }
 }

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using GameServer;
 using lanmetia;
-using ProjectL.Network;
-using ProtoBuf;
 using UnityEngine;
 using Xunit;
 using static Scene;
@@ -17,40 +13,11 @@ using static Scene;
 [Collection("Engine")]
 public class StageScreensTests
 {
-    private const string PlayerJson = @"{ ""cid"": 6161, ""name"": ""StageTester"", ""lv"": 30 }";
-
-    private static readonly object gate = new object();
-    private static Server server;
-
     // ------------------------------------------------------------------ frame
 
     private static UIMain Setup()
     {
-        lock (gate)
-        {
-            GameMain game = Tables.Load();
-            if (game.GetComponent<NetworkSys>() == null)
-            {
-                game.gameObject.AddComponent<NetworkSys>();
-                Engine.Step();
-            }
-            if (server == null)
-            {
-                string playerPath = Path.Combine(Path.GetTempPath(), "stage-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
-                File.WriteAllText(playerPath, PlayerJson);
-                server = new Server(playerPath, 0, 0);
-                server.Start();
-            }
-        }
-        Client.Instance.Close();
-        while (Client.Instance.Receive() != null)
-        {
-        }
-        Request stale;
-        while (server.Requests.TryTake(out stale))
-        {
-        }
-        Assert.True(Client.Instance.Connect("127.0.0.1", server.GamePort));
+        Connect();
         // Each test starts from a player of its own (tests before it may have left another, or none).
         GameData.Instance.playerInfo = new C_PlayerInfo();
 
@@ -63,22 +30,10 @@ public class StageScreensTests
             }
             GameObject root = new GameObject("UIMain");
             uiMain = root.AddComponent<UIMain>();
-            uiMain.waitingServerPanel = ChildGO(root, "WaitingServerPanel");
-            uiMain.waitingServerPanel.AddComponent<WaitingServerPanel>();
+            WaitingPanel(uiMain);
         });
         Engine.Step();
         return uiMain;
-    }
-
-    private static Request NextRequest(ClientMsgDefine type)
-    {
-        Request request;
-        while (server.Requests.TryTake(out request, 10000))
-        {
-            if (request.Type == (int)type)
-                return request;
-        }
-        throw new TimeoutException("no request of type " + type);
     }
 
     private static void Unlock(int functionID)
@@ -91,41 +46,13 @@ public class StageScreensTests
         Assert.True(GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(functionID));
     }
 
-    private static GeneralItem Item(GameObject parent, string name)
+    /// <summary>UIMain's message box, VIP prompt (with the popup manager that orders it) and self-disappearing popup.</summary>
+    private static void PopUps(UIMain uiMain)
     {
-        GeneralItem item = Child<GeneralItem>(parent, name);
-        item.iconSprite = Child<UISprite>(item.gameObject, "Icon");
-        item.raritySprite = Child<UISprite>(item.gameObject, "Rarity");
-        item.numLabel = Child<UILabel>(item.gameObject, "Num");
-        return item;
-    }
-
-    private static GeneralPopUpPanel MessageBox(UIMain uiMain)
-    {
-        GeneralPopUpPanel box = Child<GeneralPopUpPanel>(uiMain.gameObject, "PopUpPanel");
-        box.titleLabel = Child<UILabel>(box.gameObject, "Title");
-        box.contentLabel = Child<UILabel>(box.gameObject, "Content");
-        box.singleBtnRoot = ChildGO(box.gameObject, "Single");
-        box.twoBtnRoot = ChildGO(box.gameObject, "Two");
-        box.confirmBtnLabel = Child<UILabel>(box.twoBtnRoot, "Confirm");
-        box.cancelBtnLabel = Child<UILabel>(box.twoBtnRoot, "Cancel");
-        uiMain.thePopUpPanel = box;
-        return box;
-    }
-
-    private static VIPHoneyTrapPanel HoneyTrap(UIMain uiMain)
-    {
+        MessageBox(uiMain);
         uiMain.thePopUpManager = Child<PopUpManager>(uiMain.gameObject, "PopUpManager");
-        VIPHoneyTrapPanel trap = Child<VIPHoneyTrapPanel>(uiMain.gameObject, "VIPHoneyTrap");
-        trap.gameObject.AddComponent<UIPanel>();
-        trap.diamondNotEnoughRoot = ChildGO(trap.gameObject, "Diamond");
-        trap.diamondLackNumLabel = Child<UILabel>(trap.diamondNotEnoughRoot, "Lack");
-        trap.vipNotEnoughRoot = ChildGO(trap.gameObject, "VIP");
-        trap.vipNeededLabel = Child<UILabel>(trap.vipNotEnoughRoot, "Needed");
-        trap.newRetinueRoot = ChildGO(trap.gameObject, "Retinue");
-        trap.gameObject.SetActive(false);
-        uiMain.theVIPHoneyTrapPanel = trap;
-        return trap;
+        HoneyTrap(uiMain);
+        SelfDisappear(uiMain);
     }
 
     /// <summary>The boss stage detail popup under the small level select screen, as the scene holds it.</summary>
@@ -137,8 +64,7 @@ public class StageScreensTests
             // The effects sit under their own manager: its Hide switches off its children only.
             uiMain.theFxHideFlagManager = Child<UIFxHideFlagManager>(uiMain.gameObject, "FxRoot");
             ChildGO(uiMain.theFxHideFlagManager.gameObject, "Fx");
-            MessageBox(uiMain);
-            HoneyTrap(uiMain);
+            PopUps(uiMain);
 
             SmallLevelSelectPanel select = Child<SmallLevelSelectPanel>(uiMain.gameObject, "SmallLevelSelectPanel");
             detail = Child<LevelSelectSmallLevelDetailPanel>(select.gameObject, "Detail");
@@ -278,9 +204,7 @@ public class StageScreensTests
             popUp.gameObject.SetActive(false);
             select.theStarNumRewardPopUp = popUp;
             uiMain.theSmallLevelSelectPanel = select;
-            uiMain.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(uiMain.gameObject, "SelfDisappear");
-            uiMain.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(uiMain.theSelfDisappearPopUpPanel.gameObject, "Content");
-            uiMain.theSelfDisappearPopUpPanel.gameObject.SetActive(false);
+            SelfDisappear(uiMain);
         });
         GameData.Instance.playerInfo.bossIroIroInfo = new C_BossIroIroInfo();
         C_BossIroIroInfoOfTargetBigStage bigStage = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(2, 3);
@@ -410,8 +334,7 @@ public class StageScreensTests
         DamageLadderPanel ladder = null;
         Engine.Build(() =>
         {
-            MessageBox(uiMain);
-            HoneyTrap(uiMain);
+            PopUps(uiMain);
             ladder = Labels<DamageLadderPanel>(uiMain.gameObject, "DamageLadderPanel", "maxDamageLabel", "myRankingLabel", "ladderCoinLabel", "bossNameLabel", "bossLevel");
             ladder.bossType = Child<UISprite>(ladder.gameObject, "BossType");
             ladder.bossTexture = Child<UITexture>(ladder.gameObject, "BossTexture");
@@ -678,8 +601,7 @@ public class StageScreensTests
         WantedBossPanel wanted = null;
         Engine.Build(() =>
         {
-            MessageBox(uiMain);
-            HoneyTrap(uiMain);
+            PopUps(uiMain);
             wanted = Labels<WantedBossPanel>(uiMain.gameObject, "WantedBossPanel", "Item5Num", "MyRankNum", "MyRewardNum");
             wanted.ToggleList = new List<UIToggle>();
             for (int i = 1; i <= 4; i++)
@@ -916,11 +838,7 @@ public class StageScreensTests
         EnchantingRockCaveExplorationPanel cave = null;
         Engine.Build(() =>
         {
-            MessageBox(uiMain);
-            HoneyTrap(uiMain);
-            uiMain.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(uiMain.gameObject, "SelfDisappear");
-            uiMain.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(uiMain.theSelfDisappearPopUpPanel.gameObject, "Content");
-            uiMain.theSelfDisappearPopUpPanel.gameObject.SetActive(false);
+            PopUps(uiMain);
             cave = Labels<EnchantingRockCaveExplorationPanel>(uiMain.gameObject, "CavePanel", "theRestOfTimeToolsLabel");
             cave.descriptionRoot = ChildGO(cave.gameObject, "Description");
             cave.particleSystemOnReward = Child<ParticleSystem>(cave.gameObject, "RewardFx");
@@ -1221,11 +1139,7 @@ public class StageScreensTests
         OnHooKPanel panel = null;
         Engine.Build(() =>
         {
-            MessageBox(uiMain);
-            HoneyTrap(uiMain);
-            uiMain.theSelfDisappearPopUpPanel = Child<SelfDisappearPopUpPanel>(uiMain.gameObject, "SelfDisappear");
-            uiMain.theSelfDisappearPopUpPanel.contentLabel = Child<UILabel>(uiMain.theSelfDisappearPopUpPanel.gameObject, "Content");
-            uiMain.theSelfDisappearPopUpPanel.gameObject.SetActive(false);
+            PopUps(uiMain);
             panel = Child<OnHooKPanel>(uiMain.gameObject, "OnHookPanel");
             panel.topPointAnimation = panel.gameObject.AddComponent<Animation>();
             panel.theOnHookRewardDetail = Labels<OnHookRewardDetail>(panel.gameObject, "Detail", "goldLabel", "expLabel", "killedMonsterNumLabel");

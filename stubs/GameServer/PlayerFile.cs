@@ -12,9 +12,9 @@ namespace GameServer
     /// <summary>
     /// Turns the player file into the enter-game snapshot. The file names the player's own values (cid, name,
     /// isMale, lv, exp, gold, diamond, crystal, stamina, energy, viplevel) and the weapons
-    /// ({id, lv, equipped}, ids of the equipment table) and retinues ({id, lv, rank, star}, ids of the retinue
-    /// table) that the player owns. Everything else the player has not got yet: those parts of the snapshot are
-    /// sent empty.
+    /// ({id, lv, equipped, rank, raise}, ids of the equipment table) and retinues ({id, lv, exp, rank, star}, ids
+    /// of the retinue table) that the player owns. Everything else the player has not got yet: those parts of the
+    /// snapshot are sent empty.
     /// </summary>
     public static class PlayerFile
     {

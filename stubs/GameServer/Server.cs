@@ -43,7 +43,7 @@ namespace GameServer
 
         public int LoginPort { get; private set; }
         public int GamePort { get; private set; }
-        public int RealTimeSeconds = 5;
+        const int RealTimeSeconds = 5;
         /// <summary>When not 0, a login is answered with this LOGINERROR (-4 wrong password, -3 banned ...) and the
         /// connection is closed, as the real server refuses an account.</summary>
         public int LoginError;
@@ -104,12 +104,7 @@ namespace GameServer
             mRunning = false;
             try { mHttp.Close(); } catch (Exception) { }
             mGame.Stop();
-            lock (mClients)
-            {
-                foreach (TcpClient c in mClients)
-                    c.Close();
-                mClients.Clear();
-            }
+            DropClients();
         }
 
         /// <summary>The game server goes down: its port stops listening (connections are refused) while the login
@@ -131,7 +126,7 @@ namespace GameServer
             }
         }
 
-        public static int FreePort()
+        static int FreePort()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -218,7 +213,7 @@ namespace GameServer
         /// </summary>
         string ServerList()
         {
-            return "{\"result\":0,\"error\":0,\"notice\":\"Stand-in server on this machine\",\"servers\":[{" +
+            return "{\"result\":0,\"notice\":\"Stand-in server on this machine\",\"servers\":[{" +
                 "\"serverid\":\"" + ServerID + "\"," +
                 "\"serverip\":\"127.0.0.1\"," +
                 "\"serverport\":" + GamePort + "," +
@@ -399,7 +394,7 @@ namespace GameServer
             }
         }
 
-        public static byte[] Frame(int type, IExtensible body)
+        static byte[] Frame(int type, IExtensible body)
         {
             byte[] bodyBytes = body == null ? new byte[0] : Bytes(body);
             byte[] frame = new byte[8 + bodyBytes.Length];
@@ -418,7 +413,7 @@ namespace GameServer
             }
         }
 
-        /// <summary>Sends one frame to every game connection (for tests and for messages typed at the console).</summary>
+        /// <summary>Sends one frame to every game connection, as the server pushes a message of its own.</summary>
         public void Broadcast(int type, IExtensible body)
         {
             byte[] frame = Frame(type, body);

@@ -56,7 +56,7 @@ public class UICamera : MonoBehaviour
     }
 
     /// <summary>A touch can reach go if it is active and its collider, if it has one, is enabled.</summary>
-    public static bool IsTouchable(GameObject go)
+    private static bool IsTouchable(GameObject go)
     {
         if (go == null || !go.activeInHierarchy)
         {

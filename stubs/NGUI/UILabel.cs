@@ -6,24 +6,16 @@ using UnityEngine;
 
 /// <summary>
 /// The text is measured as the font would print it: colour and style codes ([ff0000], [-], [b] ...) take no room,
-/// a wide (CJK, full-width) character is fontSize units wide, any other fontSize / 2, a line is fontSize units tall,
-/// and lines break at '\n' and, unless the label resizes freely, where a line would pass the width.
+/// a wide (CJK, full-width) character is the font size (16) units wide, any other half that, a line is the font size
+/// tall, and lines break at '\n' and where a line would pass the width. Text taller than the widget prints smaller.
 /// </summary>
 public class UILabel : UIWidget
 {
-    public enum Overflow
-    {
-        ShrinkContent,
-        ClampContent,
-        ResizeFreely,
-        ResizeHeight
-    }
-
     private static readonly Regex Codes = new Regex(@"\[(?:[0-9a-fA-F]{6}|[0-9a-fA-F]{8}|-|/?[bius]|/?sub|/?sup|/?c|url=[^\]]*|/url)\]");
 
+    private const int FontSize = 16;
+
     [SerializeField] private string mText = "";
-    [SerializeField] private int mFontSize = 16;
-    [SerializeField] private Overflow mOverflow = Overflow.ShrinkContent;
 
     private Vector2 mPrinted;
 
@@ -33,27 +25,6 @@ public class UILabel : UIWidget
         set
         {
             mText = value ?? "";
-            Layout();
-        }
-    }
-
-    public int fontSize
-    {
-        get { return mFontSize; }
-        set
-        {
-            mFontSize = Math.Max(1, value);
-            Layout();
-        }
-    }
-
-    /// <summary>What happens when the text needs more room than the widget: smaller print, cut lines, or the widget grows.</summary>
-    public Overflow overflowMethod
-    {
-        get { return mOverflow; }
-        set
-        {
-            mOverflow = value;
             Layout();
         }
     }
@@ -91,30 +62,13 @@ public class UILabel : UIWidget
     private void Layout()
     {
         string plain = Codes.Replace(mText ?? "", "");
-        switch (mOverflow)
+        // The print gets smaller until the text fits the height.
+        int size = FontSize;
+        mPrinted = Measure(plain, size, mWidth);
+        while (size > 1 && mPrinted.y > mHeight)
         {
-            case Overflow.ResizeFreely:
-                mPrinted = Measure(plain, mFontSize, 0f, int.MaxValue);
-                mWidth = (int)Math.Ceiling(mPrinted.x);
-                mHeight = (int)Math.Ceiling(mPrinted.y);
-                break;
-            case Overflow.ResizeHeight:
-                mPrinted = Measure(plain, mFontSize, mWidth, int.MaxValue);
-                mHeight = (int)Math.Ceiling(mPrinted.y);
-                break;
-            case Overflow.ClampContent:
-                mPrinted = Measure(plain, mFontSize, mWidth, Math.Max(1, mHeight / mFontSize));
-                break;
-            default:
-                // The print gets smaller until the text fits the height.
-                int size = mFontSize;
-                mPrinted = Measure(plain, size, mWidth, int.MaxValue);
-                while (size > 1 && mPrinted.y > mHeight)
-                {
-                    size--;
-                    mPrinted = Measure(plain, size, mWidth, int.MaxValue);
-                }
-                break;
+            size--;
+            mPrinted = Measure(plain, size, mWidth);
         }
     }
 
@@ -125,7 +79,7 @@ public class UILabel : UIWidget
     }
 
     /// <summary>Width of the widest line and height of the lines; wrapWidth 0 means no wrapping.</summary>
-    private static Vector2 Measure(string plain, int size, float wrapWidth, int maxLines)
+    private static Vector2 Measure(string plain, int size, float wrapWidth)
     {
         if (plain.Length == 0)
         {
@@ -157,12 +111,11 @@ public class UILabel : UIWidget
             lineHasText = true;
         }
         lines.Add(line);
-        int count = Math.Min(lines.Count, maxLines);
         float widest = 0f;
-        for (int i = 0; i < count; i++)
+        foreach (float w in lines)
         {
-            widest = Math.Max(widest, lines[i]);
+            widest = Math.Max(widest, w);
         }
-        return new Vector2(widest, count * size);
+        return new Vector2(widest, lines.Count * size);
     }
 }

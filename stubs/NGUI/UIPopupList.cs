@@ -8,7 +8,7 @@ public class UIPopupList : MonoBehaviour
     public static UIPopupList current;
 
     public List<string> items = new List<string>();
-    public List<object> itemData = new List<object>();
+    private List<object> itemData = new List<object>();
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] private string mSelectedItem;

@@ -3,33 +3,14 @@ using UnityEngine;
 
 /// <summary>
 /// Sits on the object of a clipped UIPanel; the widgets under that object are the content. Scrolling moves the
-/// object (so the content moves) and shifts the panel's clipOffset the other way, so the window stays put.
+/// object (so the content moves) and shifts the panel's clipOffset the other way, so the window stays put. The
+/// content scrolls up and down.
 /// </summary>
 public class UIScrollView : MonoBehaviour
 {
-    public enum Movement
-    {
-        Horizontal,
-        Vertical,
-        Unrestricted
-    }
-
-    /// <summary>The direction the content scrolls in.</summary>
-    public Movement movement = Movement.Vertical;
-
     public UIPanel panel
     {
         get { return GetComponent<UIPanel>(); }
-    }
-
-    private bool MovesX
-    {
-        get { return movement != Movement.Vertical; }
-    }
-
-    private bool MovesY
-    {
-        get { return movement != Movement.Horizontal; }
     }
 
     /// <summary>Moves the content by relative (in the object's parent space) and keeps the window where it is.</summary>
@@ -56,7 +37,7 @@ public class UIScrollView : MonoBehaviour
         MoveRelative(new Vector3(offset.x, offset.y, 0f));
     }
 
-    /// <summary>Scrolls back to the start: the content's top (vertical) and left (horizontal) edge at the window's.</summary>
+    /// <summary>Scrolls back to the start: the content's top edge at the window's.</summary>
     public void ResetPosition()
     {
         UIBounds content;
@@ -65,9 +46,7 @@ public class UIScrollView : MonoBehaviour
         {
             return;
         }
-        float dx = MovesX ? viewMin.x - content.min.x : 0f;
-        float dy = MovesY ? viewMax.y - content.max.y : 0f;
-        Move(dx, dy);
+        Move(viewMax.y - content.max.y);
     }
 
     /// <summary>Brings the content back inside the window where it has been scrolled past an end; content smaller
@@ -80,9 +59,7 @@ public class UIScrollView : MonoBehaviour
         {
             return false;
         }
-        float dx = MovesX ? Constrain(content.min.x, content.max.x, viewMin.x, viewMax.x, true) : 0f;
-        float dy = MovesY ? Constrain(content.min.y, content.max.y, viewMin.y, viewMax.y, false) : 0f;
-        return Move(dx, dy);
+        return Move(Constrain(content.min.y, content.max.y, viewMin.y, viewMax.y));
     }
 
     /// <summary>Fits the scroll to the window as it is now (after the clip region changed).</summary>
@@ -91,12 +68,12 @@ public class UIScrollView : MonoBehaviour
         RestrictWithinBounds(true);
     }
 
-    /// <summary>How far to move the content along one axis; startAtMin: the start of the content is its low end (x), else its high end (y).</summary>
-    private static float Constrain(float min, float max, float viewMin, float viewMax, bool startAtMin)
+    /// <summary>How far to move the content up or down; the start of the content is its top.</summary>
+    private static float Constrain(float min, float max, float viewMin, float viewMax)
     {
         if (max - min <= viewMax - viewMin)
         {
-            return startAtMin ? viewMin - min : viewMax - max;
+            return viewMax - max;
         }
         if (min > viewMin)
         {
@@ -109,13 +86,13 @@ public class UIScrollView : MonoBehaviour
         return 0f;
     }
 
-    private bool Move(float dx, float dy)
+    private bool Move(float dy)
     {
-        if (Mathf.Abs(dx) < 0.001f && Mathf.Abs(dy) < 0.001f)
+        if (Mathf.Abs(dy) < 0.001f)
         {
             return false;
         }
-        MoveRelative(new Vector3(dx, dy, 0f));
+        MoveRelative(new Vector3(0f, dy, 0f));
         return true;
     }
 

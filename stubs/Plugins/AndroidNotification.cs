@@ -11,8 +11,6 @@ public static class AndroidNotification
         public int id;
         public DateTime fireTime;
         public string title;
-        public string message;
-        public Color color;
     }
 
     private static readonly Dictionary<int, Pending> pending = new Dictionary<int, Pending>();
@@ -30,8 +28,6 @@ public static class AndroidNotification
         notification.id = id;
         notification.fireTime = DateTime.Now.AddMilliseconds(delayMs);
         notification.title = title;
-        notification.message = message;
-        notification.color = bgColor;
         pending[id] = notification;
         Debug.Log("Notification stand-in: #" + id + " at " + notification.fireTime.ToString("yyyy-MM-dd HH:mm:ss") + " \"" + title + "\": " + message);
     }

@@ -1,15 +1,13 @@
-// Stand-in for the Android permission plug-in's callback: what to do with each permission the user granted or denied.
+// Stand-in for the Android permission plug-in's callback: what to do with each permission the user granted (the stand-in user denies none).
 using System;
 
 public class AndroidPermissionCallback
 {
     private readonly Action<string> onGranted;
-    private readonly Action<string> onDenied;
 
     public AndroidPermissionCallback(Action<string> onGrantedCallback, Action<string> onDeniedCallback)
     {
         onGranted = onGrantedCallback;
-        onDenied = onDeniedCallback;
     }
 
     public void OnPermissionGranted(string permissionName)
@@ -17,14 +15,6 @@ public class AndroidPermissionCallback
         if (onGranted != null)
         {
             onGranted(permissionName);
-        }
-    }
-
-    public void OnPermissionDenied(string permissionName)
-    {
-        if (onDenied != null)
-        {
-            onDenied(permissionName);
         }
     }
 }

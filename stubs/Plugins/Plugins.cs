@@ -1,4 +1,4 @@
-// Stand-in plug-ins' registration: the host calls Install once at start so the Java calls reach the stand-in activity.
+// Stand-in for the Android runtime's Java classes: the host calls Install once at start so the scripts' Java calls reach the stand-in activity.
 using UnityEngine;
 
 public static class Plugins

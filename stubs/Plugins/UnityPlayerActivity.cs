@@ -1,4 +1,4 @@
-// Stand-in for the game's Android activity and its channel SDK (what AndroidJavaClass("com.unity3d.player.UnityPlayer")'s "currentActivity" reaches): login, logout, payment, role upload; it answers the channel receiver object the way the SDK does, by message, on the next frame.
+// Stand-in for the game's Android activity and its channel SDK (what AndroidJavaClass("com.unity3d.player.UnityPlayer")'s "currentActivity" reaches): login, payment, role upload; it answers the channel receiver object the way the SDK does, by message, on the next frame.
 using System;
 using System.Collections;
 using System.Security.Cryptography;
@@ -25,16 +25,15 @@ public class UnityPlayer : AndroidJavaHandler
 
 /// <summary>
 /// The activity. Login signs the phone's account in to the channel (the setting CHANNEL_USER names it,
-/// else the machine's user) with a new session, and answers "LoginEvent" with "user|account id|session";
-/// Logout ends the session and answers "LogoutEvent". A purchase is answered "PurchaseFailed": there is no
-/// payment here, so nothing is ever paid.
+/// else the machine's user) with a session, and answers "LoginEvent" with "user|account id|session".
+/// A purchase is answered "PurchaseFailed": there is no payment here, so nothing is ever paid.
 /// </summary>
 public class UnityPlayerActivity : AndroidJavaHandler
 {
     public const string ClassName = "com.unity3d.player.UnityPlayerActivity";
 
     /// <summary>The name of the scene object that carries the channel's receiver script.</summary>
-    public const string ReceiverObjectName = "HMBTReceiver";
+    private const string ReceiverObjectName = "HMBTReceiver";
 
     private string session;
 
@@ -49,10 +48,6 @@ public class UnityPlayerActivity : AndroidJavaHandler
                 break;
             case "Login":
                 Login();
-                break;
-            case "Logout":
-                session = null;
-                Answer("LogoutEvent", null);
                 break;
             case "PurchaseGoods":
                 Answer("PurchaseFailed", null);

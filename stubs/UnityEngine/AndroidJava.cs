@@ -15,11 +15,6 @@ namespace UnityEngine
             return null;
         }
 
-        public virtual object CallStatic(string methodName, object[] args)
-        {
-            return null;
-        }
-
         public virtual object GetStatic(string fieldName)
         {
             return null;
@@ -47,7 +42,7 @@ namespace UnityEngine
         }
 
         /// <summary>The Java class name the calls go to.</summary>
-        public string className { get; private set; }
+        private readonly string className;
 
         public AndroidJavaObject(string className, params object[] args)
         {
@@ -64,18 +59,6 @@ namespace UnityEngine
             AndroidJavaHandler handler = Handler();
             object result = handler == null ? null : handler.Call(this, methodName, args);
             return Result<T>(handler, "Call", methodName, result);
-        }
-
-        public void CallStatic(string methodName, params object[] args)
-        {
-            CallStatic<object>(methodName, args);
-        }
-
-        public T CallStatic<T>(string methodName, params object[] args)
-        {
-            AndroidJavaHandler handler = Handler();
-            object result = handler == null ? null : handler.CallStatic(methodName, args);
-            return Result<T>(handler, "CallStatic", methodName, result);
         }
 
         public T GetStatic<T>(string fieldName)

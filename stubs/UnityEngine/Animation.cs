@@ -11,7 +11,6 @@ namespace UnityEngine
 
     public class Animation : Behaviour
     {
-        private List<AnimationClip> _clips = new List<AnimationClip>();
         private string _playing;
         private float _startTime;
         private List<string> _queue = new List<string>();
@@ -19,23 +18,8 @@ namespace UnityEngine
         /// <summary>The clip Play() with no name plays.</summary>
         public AnimationClip clip { get; set; }
 
-        /// <summary>Adds a clip under a name (what a prefab's clip list holds).</summary>
-        public void AddClip(AnimationClip clip, string newName)
-        {
-            clip.name = newName;
-            _clips.RemoveAll(c => c.name == newName);
-            _clips.Add(clip);
-        }
-
         public AnimationClip GetClip(string name)
         {
-            foreach (AnimationClip c in _clips)
-            {
-                if (c.name == name)
-                {
-                    return c;
-                }
-            }
             return clip != null && clip.name == name ? clip : null;
         }
 
@@ -96,11 +80,6 @@ namespace UnityEngine
                 }
                 return false;
             }
-        }
-
-        public bool IsPlaying(string name)
-        {
-            return isPlaying && _playing == name;
         }
     }
 }

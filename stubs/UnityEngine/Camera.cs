@@ -1,22 +1,15 @@
-// Stand-in for UnityEngine.Camera and Skybox: a camera's projection settings and the maths between world and screen points; nothing is drawn.
-using System;
-
+// Stand-in for UnityEngine.Camera and Skybox: an orthographic view and the maths between world and screen points; nothing is drawn.
 namespace UnityEngine
 {
-    /// <summary>Looks along its transform's forward (z) axis; the screen is Screen.width by Screen.height pixels.</summary>
+    /// <summary>
+    /// Looks along its transform's forward (z) axis, orthographic: the view is 2 world units tall at any distance;
+    /// the screen is Screen.width by Screen.height pixels.
+    /// </summary>
     public class Camera : Behaviour
     {
-        public bool orthographic { get; set; } = true;
+        private const float NearClipPlane = 0.3f;
 
-        /// <summary>Half the view's height in world units, when orthographic.</summary>
-        public float orthographicSize { get; set; } = 1f;
-
-        /// <summary>The view's full vertical angle in degrees, when not orthographic.</summary>
-        public float fieldOfView { get; set; } = 60f;
-
-        public float nearClipPlane { get; set; } = 0.3f;
-
-        public float aspect
+        private static float Aspect
         {
             get { return Screen.height == 0 ? 1f : (float)Screen.width / Screen.height; }
         }
@@ -41,18 +34,17 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Half the view's size (width, height) at a distance in front of the camera.</summary>
-        private Vector2 HalfSize(float distance)
+        /// <summary>Half the view's size (width, height).</summary>
+        private static Vector2 HalfSize()
         {
-            float halfHeight = orthographic ? orthographicSize : distance * (float)Math.Tan(fieldOfView * Math.PI / 360.0);
-            return new Vector2(halfHeight * aspect, halfHeight);
+            return new Vector2(Aspect, 1f);
         }
 
         /// <summary>Pixels from the bottom left, and z the distance in front of the camera.</summary>
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
             Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-            Vector2 half = HalfSize(local.z);
+            Vector2 half = HalfSize();
             float nx = half.x == 0f ? 0f : local.x / half.x;
             float ny = half.y == 0f ? 0f : local.y / half.y;
             return new Vector3((nx + 1f) * 0.5f * Screen.width, (ny + 1f) * 0.5f * Screen.height, local.z);
@@ -63,7 +55,7 @@ namespace UnityEngine
         {
             float nx = Screen.width == 0 ? 0f : position.x / Screen.width * 2f - 1f;
             float ny = Screen.height == 0 ? 0f : position.y / Screen.height * 2f - 1f;
-            Vector2 half = HalfSize(position.z);
+            Vector2 half = HalfSize();
             Vector3 local = new Vector3(nx * half.x, ny * half.y, position.z);
             return transform.position + transform.rotation * local;
         }
@@ -71,9 +63,8 @@ namespace UnityEngine
         /// <summary>The ray from the near plane through the pixel.</summary>
         public Ray ScreenPointToRay(Vector3 position)
         {
-            Vector3 start = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
-            Vector3 direction = orthographic ? transform.rotation * Vector3.forward : start - transform.position;
-            return new Ray(start, direction);
+            Vector3 start = ScreenToWorldPoint(new Vector3(position.x, position.y, NearClipPlane));
+            return new Ray(start, transform.rotation * Vector3.forward);
         }
     }
 

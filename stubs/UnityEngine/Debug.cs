@@ -9,7 +9,7 @@ namespace UnityEngine
     public static class Debug
     {
         /// <summary>Every line logged since the start, with its kind.</summary>
-        public static readonly List<KeyValuePair<LogType, string>> Lines = new List<KeyValuePair<LogType, string>>();
+        private static readonly List<KeyValuePair<LogType, string>> Lines = new List<KeyValuePair<LogType, string>>();
 
         public static void Log(object message) { Write(LogType.Log, message); }
         public static void LogWarning(object message) { Write(LogType.Warning, message); }
@@ -21,7 +21,7 @@ namespace UnityEngine
         }
 
         /// <summary>An exception the engine caught from a script (a message, a coroutine); the game goes on with the next call.</summary>
-        public static void LogException(Exception exception)
+        internal static void LogException(Exception exception)
         {
             Write(LogType.Exception, exception);
         }

@@ -256,7 +256,7 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                StopCoroutines(mb, co => true);
+                StopCoroutines(mb);
                 if (mb.enabledCalled)
                 {
                     mb.enabledCalled = false;
@@ -269,19 +269,19 @@ namespace UnityEngine
             }
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            Coroutine co = new Coroutine(owner, routine, methodName);
+            Coroutine co = new Coroutine(owner, routine);
             Coroutines.Add(co);
             co.Advance();
             return co;
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner, Predicate<Coroutine> which)
+        internal static void StopCoroutines(MonoBehaviour owner)
         {
             foreach (Coroutine co in Coroutines.ToArray())
             {
-                if (ReferenceEquals(co.owner, owner) && which(co))
+                if (ReferenceEquals(co.owner, owner))
                 {
                     co.Stop();
                     Coroutines.Remove(co);
@@ -366,7 +366,7 @@ namespace UnityEngine
                 MonoBehaviour mb = component as MonoBehaviour;
                 if (mb != null)
                 {
-                    StopCoroutines(mb, co => true);
+                    StopCoroutines(mb);
                     if (mb.enabledCalled)
                     {
                         mb.enabledCalled = false;

@@ -1,22 +1,18 @@
-// Stand-in for UnityEngine.Input: keys, the mouse position and touches, as the host feeds them for the next frame.
-using System.Collections.Generic;
-
+// Stand-in for UnityEngine.Input: keys, the mouse position and touches; touches come as the host feeds them for the next frame.
 namespace UnityEngine
 {
     public static class Input
     {
-        private static readonly List<KeyCode> QueuedKeys = new List<KeyCode>();
-        private static readonly List<KeyCode> KeysDown = new List<KeyCode>();
         private static Touch[] _queuedTouches = new Touch[0];
         private static Touch[] _touches = new Touch[0];
 
-        /// <summary>Where the mouse is, in pixels; the host sets it.</summary>
-        public static Vector3 mousePosition { get; set; }
+        /// <summary>Where the mouse is, in pixels: there is no mouse here, so the origin.</summary>
+        public static Vector3 mousePosition { get; }
 
-        /// <summary>True during the frame after the host pressed the key (SimulateKeyDown).</summary>
+        /// <summary>There is no keyboard here: no key goes down.</summary>
         public static bool GetKeyDown(KeyCode key)
         {
-            return KeysDown.Contains(key);
+            return false;
         }
 
         public static int touchCount
@@ -29,12 +25,6 @@ namespace UnityEngine
             return _touches[index];
         }
 
-        /// <summary>Host hook: the key counts as pressed during the next frame.</summary>
-        public static void SimulateKeyDown(KeyCode key)
-        {
-            QueuedKeys.Add(key);
-        }
-
         /// <summary>Host hook: these touches are seen during the next frame.</summary>
         public static void SimulateTouches(params Touch[] touches)
         {
@@ -44,9 +34,6 @@ namespace UnityEngine
         /// <summary>Called at the start of each frame: what the host queued becomes this frame's input.</summary>
         internal static void NextFrame()
         {
-            KeysDown.Clear();
-            KeysDown.AddRange(QueuedKeys);
-            QueuedKeys.Clear();
             _touches = _queuedTouches;
             _queuedTouches = new Touch[0];
         }
@@ -54,7 +41,6 @@ namespace UnityEngine
 
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public TouchPhase phase { get; set; }
     }

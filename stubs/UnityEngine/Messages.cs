@@ -72,7 +72,7 @@ namespace UnityEngine
                 IEnumerator routine = result as IEnumerator;
                 if (routine != null && mb.gameObject != null && mb.gameObject.activeInHierarchy)
                 {
-                    Engine.StartCoroutine(mb, routine, null);
+                    Engine.StartCoroutine(mb, routine);
                 }
             }
             catch (TargetInvocationException e)

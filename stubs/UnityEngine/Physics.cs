@@ -5,21 +5,15 @@ namespace UnityEngine
 {
     public struct Ray
     {
-        private Vector3 _direction;
-
         public Ray(Vector3 origin, Vector3 direction)
         {
             this.origin = origin;
-            _direction = direction.normalized;
+            this.direction = direction.normalized;
         }
 
-        public Vector3 origin { get; set; }
+        public Vector3 origin { get; }
 
-        public Vector3 direction
-        {
-            get { return _direction; }
-            set { _direction = value.normalized; }
-        }
+        public Vector3 direction { get; }
     }
 
     public struct RaycastHit
@@ -46,31 +40,25 @@ namespace UnityEngine
         public Vector3 size { get; set; } = Vector3.one;
     }
 
-    public enum ForceMode { Force = 0, Impulse = 1, VelocityChange = 2, Acceleration = 5 }
+    public enum ForceMode { VelocityChange = 2 }
 
     /// <summary>Holds its velocities; no simulation moves it.</summary>
     public class Rigidbody : Component
     {
         public bool useGravity { get; set; } = true;
-        public float mass { get; set; } = 1f;
-        public Vector3 velocity { get; set; }
+        public Vector3 velocity { get; private set; }
         public Vector3 angularVelocity { get; set; }
 
+        /// <summary>A velocity change: the force is added to the velocity as it is.</summary>
         public void AddForce(Vector3 force, ForceMode mode)
         {
-            switch (mode)
-            {
-                case ForceMode.VelocityChange: velocity += force; break;
-                case ForceMode.Impulse: velocity += force / mass; break;
-                case ForceMode.Acceleration: velocity += force * Time.deltaTime; break;
-                default: velocity += force * Time.deltaTime / mass; break;
-            }
+            velocity += force;
         }
     }
 
     public static class Physics
     {
-        public const int DefaultRaycastLayers = ~4;
+        private const int DefaultRaycastLayers = ~4;
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
@@ -139,16 +127,10 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Layer names: the engine's built-in ones, and those the host gives (project settings are not shipped).</summary>
+    /// <summary>Layer names: the engine's built-in ones (project settings are not shipped).</summary>
     public struct LayerMask
     {
         private static readonly string[] Names = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null };
-
-        /// <summary>Host hook: names a user layer (8 to 31).</summary>
-        public static void SetLayerName(int layer, string name)
-        {
-            Names[layer] = name;
-        }
 
         /// <summary>The layer's index, or -1 when no layer has that name.</summary>
         public static int NameToLayer(string layerName)

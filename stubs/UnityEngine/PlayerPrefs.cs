@@ -83,8 +83,8 @@ namespace UnityEngine
             return Get(key, StringKind) ?? defaultValue;
         }
 
-        /// <summary>Writes the settings to the file (every change already does).</summary>
-        public static void Save()
+        /// <summary>Writes the settings to the file (every change does).</summary>
+        private static void Save()
         {
             File.WriteAllText(FilePath, JsonSerializer.Serialize(Values));
         }

@@ -3,13 +3,7 @@ namespace UnityEngine
 {
     public static class Random
     {
-        private static System.Random _generator = new System.Random();
-
-        /// <summary>Restarts the sequence from a seed (for repeatable runs).</summary>
-        public static void InitState(int seed)
-        {
-            _generator = new System.Random(seed);
-        }
+        private static readonly System.Random _generator = new System.Random();
 
         /// <summary>A float from min to max, both included.</summary>
         public static float Range(float min, float max)

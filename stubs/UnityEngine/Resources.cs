@@ -9,13 +9,12 @@ namespace UnityEngine
     /// A path gives, in this order: the prefab the host registered for it (built once, kept out of the scene); a
     /// file under Assets/Resources (a text or data file as a TextAsset, an image as a blank Texture2D, a sound as a
     /// blank AudioClip); else, since art is not shipped, a blank placeholder of the kind asked for (by Load(path, type)
-    /// or Load&lt;T&gt;, or by a kind registered for the path's folder); else null. A TextAsset is never made up.
+    /// or Load&lt;T&gt;); else null. A TextAsset is never made up.
     /// </summary>
     public static class Resources
     {
         private static readonly Dictionary<string, Func<GameObject>> PrefabBuilders = new Dictionary<string, Func<GameObject>>();
         private static readonly Dictionary<string, GameObject> Prefabs = new Dictionary<string, GameObject>();
-        private static readonly List<KeyValuePair<string, Type>> Kinds = new List<KeyValuePair<string, Type>>();
         private static readonly Dictionary<string, Object> Placeholders = new Dictionary<string, Object>();
 
         /// <summary>Host hook: the prefab at this path is the tree build makes. It is built at the first load, with its
@@ -24,13 +23,6 @@ namespace UnityEngine
         {
             PrefabBuilders[path] = build;
             Prefabs.Remove(path);
-        }
-
-        /// <summary>Host hook: an untyped Load of a path starting with pathPrefix, when nothing is shipped there, gives a
-        /// blank placeholder of this kind (e.g. "UITexture/" and Texture2D).</summary>
-        public static void RegisterPlaceholderKind(string pathPrefix, Type kind)
-        {
-            Kinds.Add(new KeyValuePair<string, Type>(pathPrefix, kind));
         }
 
         /// <summary>Placeholders hold no memory worth freeing: the operation is done at once.</summary>
@@ -79,16 +71,6 @@ namespace UnityEngine
                 }
             }
 
-            if (kind == null)
-            {
-                foreach (KeyValuePair<string, Type> entry in Kinds)
-                {
-                    if (path.StartsWith(entry.Key, StringComparison.Ordinal))
-                    {
-                        kind = entry.Value;
-                    }
-                }
-            }
             if (kind == null || kind == typeof(TextAsset) || kind.IsAbstract)
             {
                 return null;

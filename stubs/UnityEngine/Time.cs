@@ -12,7 +12,7 @@ namespace UnityEngine
         /// <summary>Real seconds since the start: the frames' unscaled lengths added up.</summary>
         public static float realtimeSinceStartup { get; private set; }
 
-        public static int frameCount { get; private set; }
+        internal static int frameCount { get; private set; }
 
         public static float timeScale { get; set; } = 1f;
 
@@ -24,6 +24,7 @@ namespace UnityEngine
             set { _frameLength = value; }
         }
 
+        /// <summary>The real length of a frame (the frame loop paces itself by it).</summary>
         public static float unscaledDeltaTime
         {
             get { return _frameLength; }

@@ -1,10 +1,9 @@
 // Stand-in for UnityEngine.Transform: a game object's place in the tree and its local and world position, rotation and scale.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         private Transform _parent;
         internal readonly List<Transform> children = new List<Transform>();
@@ -124,11 +123,6 @@ namespace UnityEngine
             return t;
         }
 
-        public IEnumerator GetEnumerator()
-        {
-            return children.ToArray().GetEnumerator();
-        }
-
         public Vector3 position
         {
             get { return ReferenceEquals(_parent, null) ? localPosition : _parent.TransformPoint(localPosition); }
@@ -168,12 +162,7 @@ namespace UnityEngine
         /// <summary>Turns the transform so that its forward axis points at the target, with the world up as up.</summary>
         public void LookAt(Transform target)
         {
-            LookAt(target.position);
-        }
-
-        public void LookAt(Vector3 worldPosition)
-        {
-            Vector3 forward = worldPosition - position;
+            Vector3 forward = target.position - position;
             if (forward.sqrMagnitude > 0f)
             {
                 rotation = Quaternion.LookRotation(forward, Vector3.up);

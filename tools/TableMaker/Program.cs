@@ -88,10 +88,6 @@ public static class Program
 
     private static object Value(Type type, JsonData data)
     {
-        if (data == null)
-        {
-            return null;
-        }
         if (type == typeof(string))
         {
             return data.IsString ? (string)data : data.ToJson();
