@@ -100,11 +100,7 @@ public class UIMain : MonoBehaviour
     public RetinueListPanel theRetinueListPanel;
     public PVPFormationPanel pvpFormationPanel;
 
-    /// <summary>
-    /// What shows each state's screen, for the screens that are joined to UIMain; FadeToUIState
-    /// runs it when it enters the state.
-    /// </summary>
-    public Dictionary<UIState, Action> uiStateScreens = new Dictionary<UIState, Action>();
+    public NoticePanel theNoticePanel;
 
     private UIState recentUIState = UIState.MainState;
     // The states left by FadeToUIState, last one on top; ReturnToLastUIState goes back to it.
@@ -179,7 +175,7 @@ public class UIMain : MonoBehaviour
             uiStateStack.Push(recentUIState);
         }
         recentUIState = targetState;
-        ShowUIState(targetState);
+        ShowUIState(targetState, false);
     }
 
     /// <summary>
@@ -191,7 +187,7 @@ public class UIMain : MonoBehaviour
         if (uiStateStack.Count > 0)
         {
             recentUIState = uiStateStack.Pop();
-            ShowUIState(recentUIState);
+            ShowUIState(recentUIState, true);
         }
         else
         {
@@ -207,13 +203,132 @@ public class UIMain : MonoBehaviour
         uiStateStack.Clear();
     }
 
-    void ShowUIState(UIState targetState)
+    // The screen shown for the present state (null on the main state and on states without one).
+    private GameObject shownScreen;
+    // How the retinue detail screen was last entered: with the formation's list on top or not.
+    private bool retinueDetailWithTop = true;
+
+    /// <summary>
+    /// Hides the screen of the state left and shows the screen of targetState, filled with
+    /// GameData's data. Screens that show one item (gear, a retinue) are filled by the FadeTo
+    /// method that names it; shown again (returning), they show that item again.
+    /// </summary>
+    void ShowUIState(UIState targetState, bool returning)
     {
-        Action showScreen;
-        if (uiStateScreens.TryGetValue(targetState, out showScreen) && showScreen != null)
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        switch (targetState)
         {
-            showScreen();
+            case UIState.LeadingState:
+                if (Show(theLeadingPanel)) theLeadingPanel.ApplyInfo(player);
+                break;
+            case UIState.ChallengeState:
+                if (Show(theChallengePanel)) theChallengePanel.ApplyInfo(player);
+                break;
+            case UIState.LevelSelectState:
+                Show(theSmallLevelSelectPanel);
+                break;
+            case UIState.RebornState:
+                if (Show(theSmeltPanel)) theSmeltPanel.OpenRebornSmelt();
+                break;
+            case UIState.PeakArenaState:
+                if (Show(peakArenaPanel)) peakArenaPanel.ApplyInfo();
+                break;
+            case UIState.PVPFormationState:
+                if (Show(pvpFormationPanel)) pvpFormationPanel.ApplyInfo();
+                break;
+            case UIState.EquipmentListState:
+                if (Show(theEquipmentListPanel)) theEquipmentListPanel.ApplyInfo(player);
+                break;
+            case UIState.EquipmentListStateForChangingEquipment:
+                Show(theEquipmentListPanelForChangingEquipment);
+                break;
+            case UIState.EquipmentDetailState:
+                if (Show(theEquipmentDetailPanel) && returning) theEquipmentDetailPanel.ApplyInfoUsingCache();
+                break;
+            case UIState.EnchantState:
+                Show(theEnchantPanel);
+                break;
+            case UIState.SmeltState:
+                if (Show(theSmeltPanel)) theSmeltPanel.ApplyInfo();
+                break;
+            case UIState.RetinueListState:
+                if (Show(theRetinueListPanel)) theRetinueListPanel.ApplyInfoImple(player, 0, false);
+                break;
+            case UIState.RetinueDetailState:
+                if (Show(theRetinueDetailPanel) && returning) theRetinueDetailPanel.ApplyLastEnterType(retinueDetailWithTop);
+                break;
+            case UIState.FirstChargeRewardState:
+                if (Show(theFirstChargeRewardPanel)) theFirstChargeRewardPanel.ApplyInfo();
+                break;
+            case UIState.SevenDayTargetState:
+                Show(theSevenDayTargetPanel);
+                break;
+            case UIState.CouponState:
+                if (Show(theCouponPanel)) theCouponPanel.ApplyInfo();
+                break;
+            case UIState.RelicPalaceState:
+                if (Show(theRelicPalacePanel)) theRelicPalacePanel.ApplyInfo();
+                break;
+            case UIState.BlackMarketeerState:
+                if (Show(theBlackMarketeerPanel)) theBlackMarketeerPanel.ApplyInfo();
+                break;
+            case UIState.EnchantingRockCaveExplorationState:
+                if (Show(theEnchantingRockCaveExplorationPanel)) theEnchantingRockCaveExplorationPanel.ApplyInfo(true);
+                break;
+            case UIState.DamageLadderState:
+                Show(theDamageLadderPanel);
+                break;
+            case UIState.WantedBossState:
+                if (Show(theWantedBossPanel)) theWantedBossPanel.Init();
+                break;
+            case UIState.FriendState:
+                Show(theFriendPanel);
+                break;
+            case UIState.ChatState:
+                if (Show(theChatPanel)) theChatPanel.ApplyInfo();
+                break;
+            case UIState.NoticeState:
+                if (Show(theNoticePanel)) theNoticePanel.EnterPanel(GameData.Instance.notice);
+                break;
+            case UIState.SurvivorTrialState:
+                Show(theSurvivorTrialPanel);
+                break;
+            case UIState.EquipmentStrengthenState:
+                Show(theEquipmentStrengthenPanel);
+                break;
+            case UIState.RetinueStrengthenState:
+                if (Show(theRetinueStrengthenPanel) && returning) theRetinueStrengthenPanel.RefreshScreen();
+                break;
+            case UIState.AchievementState:
+                Show(theAchievementPanel);
+                break;
+            case UIState.DailyTaskState:
+                Show(theDailyTaskListPanel);
+                break;
+            default:
+                Show(null);
+                break;
         }
+    }
+
+    /// <summary>
+    /// Hides the screen shown so far and shows screen (none when null); tells whether there is
+    /// one to fill.
+    /// </summary>
+    bool Show(Component screen)
+    {
+        GameObject screenGO = screen != null ? screen.gameObject : null;
+        if (shownScreen != null && shownScreen != screenGO)
+        {
+            shownScreen.SetActive(false);
+        }
+        shownScreen = screenGO;
+        if (screenGO == null)
+        {
+            return false;
+        }
+        screenGO.SetActive(true);
+        return true;
     }
 
     public void FadeToLevelSelectState()
@@ -251,7 +366,9 @@ public class UIMain : MonoBehaviour
     /// </summary>
     public void FadeToRetinueDetailPanelWithTop()
     {
+        retinueDetailWithTop = true;
         FadeToUIState(UIState.RetinueDetailState);
+        theRetinueDetailPanel.ApplyInfoWithTop();
     }
 
     /// <summary>
@@ -325,6 +442,7 @@ public class UIMain : MonoBehaviour
     /// </summary>
     public void FadeToRetinueDetailPanelNoTop(C_Retinue targetRetinue)
     {
+        retinueDetailWithTop = false;
         FadeToUIState(UIState.RetinueDetailState);
         theRetinueDetailPanel.ApplyInfoNoTop(targetRetinue);
     }

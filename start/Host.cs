@@ -1,6 +1,9 @@
 // The host's part: what Unity does when it opens StartScene (the scenes' and prefabs' objects with their inspector fields), GameDefine's addresses pointed at this machine, and the frame loop.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
+using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -66,16 +69,82 @@ public static class Host
         }
     }
 
+    /// <summary>
+    /// A line typed at the console, the stand-in for the touch screen: "path" taps the object at
+    /// path, "path Method" sends Method to its scripts (as a button the prefab wires to that
+    /// handler), "? path" shows the screen at path (Show).
+    /// </summary>
+    public static void Command(string line)
+    {
+        line = line.Trim();
+        if (line.StartsWith("?"))
+        {
+            string path = line.Substring(1).Trim();
+            GameObject screen = GameObject.Find(path);
+            Debug.Log(screen != null ? Show(screen) : "nothing shown at " + path);
+            return;
+        }
+        int space = line.LastIndexOf(' ');
+        string name = space < 0 ? line : line.Substring(0, space);
+        GameObject target = GameObject.Find(name);
+        if (space < 0)
+        {
+            Debug.Log(target != null && UICamera.Click(target) ? "tapped " + name : "nothing to tap at " + name);
+        }
+        else if (target == null)
+        {
+            Debug.Log("nothing at " + name);
+        }
+        else
+        {
+            target.SendMessage(line.Substring(space + 1), SendMessageOptions.DontRequireReceiver);
+            Debug.Log("sent " + line.Substring(space + 1) + " to " + name);
+        }
+    }
+
+    /// <summary>
+    /// What the screen under go shows: one line for each active label (its text) and each active
+    /// sprite (its sprite's name), with its path below go.
+    /// </summary>
+    public static string Show(GameObject go)
+    {
+        StringBuilder shown = new StringBuilder(go.name);
+        Show(go.transform, go.name, shown);
+        return shown.ToString();
+    }
+
+    static void Show(Transform t, string path, StringBuilder shown)
+    {
+        UILabel label = t.GetComponent<UILabel>();
+        if (label != null && !string.IsNullOrEmpty(label.text))
+        {
+            shown.Append("\n  ").Append(path).Append(": ").Append(label.text);
+        }
+        UISprite sprite = t.GetComponent<UISprite>();
+        if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName))
+        {
+            shown.Append("\n  ").Append(path).Append(" [").Append(sprite.spriteName).Append("]");
+        }
+        for (int i = 0; i < t.childCount; i++)
+        {
+            Transform child = t.GetChild(i);
+            if (child.gameObject.activeSelf)
+            {
+                Show(child, path + "/" + child.name, shown);
+            }
+        }
+    }
+
     static void Register()
     {
         Application.RegisterScene(GameDefine.START_SCENE, BuildStartScene);
         Application.RegisterScene("RestartScene", BuildRestartScene);
-        Application.RegisterScene("MainScene", BuildMainScene);
+        Application.RegisterScene("MainScene", () => BuildMainScene());
         Application.RegisterScene("MainScene_Empty", () => { });
         Application.RegisterScene("BattleScene", () => { });
         Application.RegisterScene("PeakScene", () => { });
         Resources.RegisterPrefab(GameDefine.UIPrefabPath + "UIBattle", BuildUIBattle);
-        Resources.RegisterPrefab(GameDefine.UIPrefabPath + "UI_PVP", () => new GameObject("UI_PVP"));
+        Resources.RegisterPrefab(GameDefine.UIPrefabPath + "UI_PVP", BuildUIPvp);
     }
 
     //==================================================================
@@ -117,8 +186,7 @@ public static class Host
         GameObject loginPart = Child(root, "LoginPart");
         ui.loginPartPanel = loginPart.AddComponent<LoginPartPanel>();
         ui.loginPartPanel.serverNameLabel = Label(loginPart, "ServerName");
-        GameObject enter = Child(loginPart, "EnterBtn");
-        enter.AddComponent<UIButton>().onClick.Add(new EventDelegate(ui.loginPartPanel, "OnEnterBtnClick"));
+        Button(Child(loginPart, "EnterBtn"), ui.loginPartPanel, "OnEnterBtnClick");
 
         ui.popUpPanel = PopUpPanel(root);
 
@@ -127,17 +195,34 @@ public static class Host
         waiting.SetActive(false);
     }
 
-    static void BuildMainScene()
+    // The values NavBtnClick handles: the navigation bar's buttons and the player's menu buttons.
+    static readonly int[] NavBtns = { 1, 2, 3, 4, 5, 6, 7, 20, 21, 22, 23, 24, 25 };
+    static readonly int[] PlayerSkillBtns = { -1, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 23 };
+
+    /// <summary>MainScene's UI: UIMain with its screens (hidden), popups and navigation bar.</summary>
+    public static UIMain BuildMainScene()
     {
         GameObject root = new GameObject("UIMain");
         UIMain ui = root.AddComponent<UIMain>();
         ui.thePopUpPanel = PopUpPanel(root);
         ui.theAttributeChangeManager = Child(root, "AttributeChange").AddComponent<AttributeChangeManager>();
         ui.theFxHideFlagManager = Child(root, "FxHideFlag").AddComponent<UIFxHideFlagManager>();
-        ui.waitingServerPanel = Child(root, "WaitingServer");
-        ui.waitingServerPanel.AddComponent<WaitingServerPanel>();
+        Fill(ui, true);
         ui.waitingServerPanel.SetActive(false);
+        ui.bafflePlate.SetActive(false);
         Tutorial(root, ui.theTutorialManager);
+
+        // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
+        GameObject bar = Child(root, "NavBar");
+        foreach (int value in NavBtns)
+        {
+            Child(bar, "Nav" + value).AddComponent<NavBtnClick>().navBtn = value;
+        }
+        foreach (int value in PlayerSkillBtns)
+        {
+            Child(bar, "Skill" + value).AddComponent<NavBtnClick>().playerSkillBtnNum = value;
+        }
+        return ui;
     }
 
     static GameObject BuildUIBattle()
@@ -145,13 +230,315 @@ public static class Host
         GameObject root = new GameObject("UIBattle");
         BattleManager battle = root.AddComponent<BattleManager>();
         battle.thePopUpPanel = PopUpPanel(root);
-        battle.theAttributeChangeManager = Child(root, "AttributeChange").AddComponent<AttributeChangeManager>();
-        battle.waitingServerPanel = Child(root, "WaitingServer");
-        battle.waitingServerPanel.AddComponent<WaitingServerPanel>();
+        Fill(battle);
         battle.waitingServerPanel.SetActive(false);
-        battle.sceneBgTexture = Child(root, "SceneBg").AddComponent<UITexture>();
         Tutorial(root, battle.theTutorialManager);
         return root;
+    }
+
+    // The peak battle: its UI camera, the slots, states and labels PVPBattleManager drives and the
+    // result panel; each retinue's picture is drawn through its own material.
+    static GameObject BuildUIPvp()
+    {
+        GameObject root = new GameObject("UI_PVP");
+        GameObject cam = Child(root, "UICamera");
+        cam.AddComponent<Camera>();
+        cam.AddComponent<UICamera>();
+        root.AddComponent<PVPBattleDefine>();
+        PVPBattleManager battle = Fill(root.AddComponent<PVPBattleManager>());
+        battle.normal7Sate = battle.states[7];
+        battle.topRoot.isBottom = false;
+        battle.bottomRoot.isBottom = true;
+        foreach (PVPBattleRetinueItem item in battle.retinuess)
+        {
+            item.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        }
+        battle.peakBattleResultPanel.gameObject.SetActive(false);
+        return root;
+    }
+
+    //==================================================================
+    //================THE INSPECTOR'S FIELDS============================
+    //==================================================================
+
+    // Lists and arrays that the prefab fills get this many entries, unless Lengths names the field.
+    const int DefaultLength = 5;
+    // How deep the game's own parts are filled inside a part (a row inside a list inside a screen ...).
+    const int MaxDepth = 4;
+
+    // Lengths that the code fixes: a star row has five stars, the peak battle twelve slots.
+    static readonly Dictionary<string, int> Lengths = new Dictionary<string, int>
+    {
+        { "PVPBattleManager.retinuess", 12 }, { "PVPBattleManager.retinuesDies", 12 },
+        { "PVPBattleManager.states", 12 }, { "PVPBattleManager.damageRoots", 12 },
+        { "PVPBattleManager.battlePowerLabels", 2 }, { "WantedBossPanel.ItemPrefabList", 3 },
+        // Lists: the prefab fills only these; the others the code fills itself.
+        { "ChatPanel.channelSpList", 2 }, { "ChatPanel.SAMList", 2 }, { "WantedBossPanel.ToggleList", 3 },
+        { "WantedLabel1.BossNameList", 5 }, { "WantedLabel1.BossLVList", 5 },
+        { "WantedLabel1.BossIconList", 5 }, { "WantedLabel1.BossBorderList", 5 },
+    };
+
+    // The script that a plain object field (a row template, a panel) carries in the prefab, by the
+    // owner's class and the field's name; a list field names one per entry.
+    static readonly Dictionary<string, Type[]> Carried = new Dictionary<string, Type[]>
+    {
+        { "AchievementItemPropRoot.propTemplate", new[] { typeof(AchievementItemProp) } },
+        { "DailyTaskPropRoot.propTemplate", new[] { typeof(DailyTaskProp) } },
+        { "RPPanelRSMiningChangeStatuePropRoot.propTemplate", new[] { typeof(RPPanelRSMiningChangeStatueProp) } },
+        { "TimeLimitReachLevelPropRoot.propTemplate", new[] { typeof(TimeLimitReachLevelItemProp) } },
+        { "TimeLimitRechargePropRoot.propTemplate", new[] { typeof(TimeLimitRechargeItemProp) } },
+        { "TimeLimitSecKillPropRoot.propTemplate", new[] { typeof(TimeLimitSecKillItemProp) } },
+        { "TimeLimitSingleChargePropRoot.propTemplate", new[] { typeof(TimeLimitSingleChargeItemProp) } },
+        { "VIPDailyRewardPropRoot.propTemplate", new[] { typeof(VIPDailyRewardProp) } },
+        { "VIPSingleTimeRewardPropRoot.propTemplate", new[] { typeof(VIPSingleTimeRewardProp) } },
+        { "VIPWeeklyRewardPorpRoot.propTemplate", new[] { typeof(VIPWeeklyRewardProp) } },
+        { "OnHookItemPropRoot.propTemplate", new[] { typeof(GeneralItem) } },
+        { "UICustomPropRoot.propTemplate", new[] { typeof(GeneralItem) } },
+        { "EquipmentListPanelSingleEquipmentPropRoot.propPrefab", new[] { typeof(EquipmentListPanelSingleEquipmentProp) } },
+        { "RelicPackagePropRoot.propPrefab", new[] { typeof(RelicPackageProp) } },
+        { "BroadCastManager.broadCastPropTemplate", new[] { typeof(BroadCastProp) } },
+        { "ChatPanel.contentTemplate", new[] { typeof(ChatDetail) } },
+        { "LadderRankingDetail.playerRankingTemplate", new[] { typeof(RankingPlayerInfo) } },
+        { "TrialRankingDetail.playerRankingTemplate", new[] { typeof(RankingPlayerInfo) } },
+        { "LadderRewardDetail.rankingRewardTemplate", new[] { typeof(LadderRewardInfo) } },
+        { "TrialRewardDetail.rankingRewardTemplate", new[] { typeof(TrialRewardInfo) } },
+        { "WantedBossPanel.ItemPrefabList", new[] { typeof(WantedItem1), typeof(WantedItem2), typeof(WantedItem3) } },
+        { "UIMain.waitingServerPanel", new[] { typeof(WaitingServerPanel) } },
+        { "BattleManager.waitingServerPanel", new[] { typeof(WaitingServerPanel) } },
+    };
+
+    // The engine's and NGUI's parts that an object of the prefab carries beside its field's type.
+    static readonly Dictionary<string, Type[]> Extras = new Dictionary<string, Type[]>
+    {
+        { "ChatPanel.contentPanel", new[] { typeof(UIPanel), typeof(UIScrollView) } },
+        { "WantedBossPanel.ListPanel", new[] { typeof(UIPanel), typeof(UIScrollView) } },
+        { "LadderRewardDetail.rankingRewardRoot", new[] { typeof(UIGrid) } },
+        { "TrialRewardDetail.rankingRewardRoot", new[] { typeof(UIGrid) } },
+        { "EnchantingRockCaveExplorationRewardPreviewPopUp.mysteryCaveRewardPreviewRoot", new[] { typeof(UIGrid) } },
+        { "RollDiceManager.theDice", new[] { typeof(Rigidbody) } },
+        { "EntourageDetailPanel.retinueAttributeLabel", new[] { typeof(TweenAlpha) } },
+        { "EntourageDetailPanel.retinuePVPAttributeLabel", new[] { typeof(TweenAlpha) } },
+        { "PVPState.singleBuffTemplate", new[] { typeof(TweenAlpha) } },
+        // By the script's class alone: what every object carrying it carries.
+        { "PVPProperty", new[] { typeof(TweenPosition), typeof(TweenPosition) } },
+        { "UIScrollView", new[] { typeof(UIPanel) } },
+        { "PlayerHUD.playerSkillHUDs", new[] { typeof(BoxCollider) } },
+        { "SealManager.sealSprite", new[] { typeof(BoxCollider), typeof(SealManagerSingleSeal) } },
+    };
+
+    /// <summary>
+    /// Fills the empty inspector fields of a script of a scene or prefab, as the engine does when it
+    /// loads one: each object, transform, widget or part of the game gets a child named after the
+    /// field (lists and arrays a few entries), a part of the game gets its own fields the same way,
+    /// a field whose type an owner above holds points at that owner, strings and lists are never
+    /// null. Buttons carry a collider, row templates their row's script and stay hidden; with
+    /// hideParts the parts of the game directly under script (its screens) start hidden.
+    /// </summary>
+    public static T Fill<T>(T script, bool hideParts = false) where T : Component
+    {
+        List<Component> parts = new List<Component>();
+        FillFields(script, 0, parts);
+        sharedParts = parts;
+        try
+        {
+            foreach (Component part in parts)
+            {
+                if (part.GetComponent<UIPanel>() == null)
+                {
+                    part.gameObject.AddComponent<UIPanel>();
+                }
+                FillFields(part, 1, null);
+                if (hideParts)
+                {
+                    part.gameObject.SetActive(false);
+                }
+            }
+        }
+        finally
+        {
+            sharedParts = new List<Component>();
+        }
+        return script;
+    }
+
+    // The parts directly under the script that Fill fills, while it fills their insides.
+    static List<Component> sharedParts = new List<Component>();
+
+    static void FillFields(Component script, int depth, List<Component> parts)
+    {
+        foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            Type type = field.FieldType;
+            object value = field.GetValue(script);
+            string key = Key(script.GetType(), field.Name);
+            if (type == typeof(string))
+            {
+                if (value == null)
+                {
+                    field.SetValue(script, string.Empty);
+                }
+                continue;
+            }
+            bool isList = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>);
+            if (value != null && !(value is UnityEngine.Object && (UnityEngine.Object)value == null) && !(value is Array && ((Array)value).Length == 0))
+            {
+                // A part already made under script (by a test, or by a screen before) gets its
+                // empty fields too.
+                Component part = value as Component;
+                if (part != null && OfTheGame(type) && Under(part.transform, script.transform) && depth < MaxDepth)
+                {
+                    FillFields(part, depth + 1, null);
+                }
+                continue;
+            }
+            if (type.IsArray || isList)
+            {
+                Type element = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+                int length = !Makeable(element) ? 0 : key != null && Lengths.ContainsKey(key) ? Lengths[key] : isList ? 0 : DefaultLength;
+                IList list = type.IsArray ? (IList)Array.CreateInstance(element, length) : (IList)Activator.CreateInstance(type);
+                for (int i = 0; i < length; i++)
+                {
+                    object made = Make(script, field, element, field.Name + i, i, depth, parts);
+                    if (type.IsArray)
+                    {
+                        list[i] = made;
+                    }
+                    else
+                    {
+                        list.Add(made);
+                    }
+                }
+                field.SetValue(script, list);
+            }
+            else if (Makeable(type))
+            {
+                field.SetValue(script, Make(script, field, type, field.Name, 0, depth, parts));
+            }
+        }
+    }
+
+    // True when t is below root (not root itself).
+    static bool Under(Transform t, Transform root)
+    {
+        for (t = t.parent; t != null; t = t.parent)
+        {
+            if (t == root)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+
+    static bool Makeable(Type type)
+    {
+        return type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract);
+    }
+
+    static bool OfTheGame(Type type)
+    {
+        return type.Assembly == typeof(UIMain).Assembly;
+    }
+
+    // The class of script (or the first class above it) that a table names for this field.
+    static string Key(Type owner, string field)
+    {
+        for (Type t = owner; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+        {
+            string key = t.Name + "." + field;
+            if (Carried.ContainsKey(key) || Extras.ContainsKey(key) || Lengths.ContainsKey(key))
+            {
+                return key;
+            }
+        }
+        return null;
+    }
+
+    static object Make(Component owner, FieldInfo field, Type type, string name, int index, int depth, List<Component> parts)
+    {
+        // A field whose type an owner above holds is that owner (a row's screen, a part's manager);
+        // one whose type is a screen of the root is that screen (the popups the screens share).
+        if (OfTheGame(type))
+        {
+            Component shared = sharedParts.Find(part => part.GetType() == type);
+            if (shared != null && parts == null)
+            {
+                return shared;
+            }
+            for (Transform t = owner.transform; t != null; t = t.parent)
+            {
+                Component above = t.gameObject.GetComponent(type);
+                if (above != null)
+                {
+                    return above;
+                }
+            }
+        }
+        if (OfTheGame(type) && depth >= MaxDepth)
+        {
+            return null;
+        }
+        string key = Key(owner.GetType(), field.Name);
+        GameObject go = Child(owner.gameObject, name);
+        go.AddComponent<Animation>();
+        if (name.IndexOf("Btn", StringComparison.OrdinalIgnoreCase) >= 0 || name.IndexOf("Button", StringComparison.OrdinalIgnoreCase) >= 0)
+        {
+            go.AddComponent<BoxCollider>();
+        }
+        Type[] extras;
+        if (key != null && Extras.TryGetValue(key, out extras))
+        {
+            foreach (Type extra in extras)
+            {
+                go.AddComponent(extra);
+            }
+        }
+        Type[] carried;
+        if (type == typeof(GameObject) && key != null && Carried.TryGetValue(key, out carried))
+        {
+            // A row template: the row's script with its fields; the template itself stays hidden.
+            Component row = go.AddComponent(carried[Math.Min(index, carried.Length - 1)]);
+            FillFields(row, depth + 1, null);
+            HideTemplate(go, name);
+            return go;
+        }
+        if (type == typeof(GameObject))
+        {
+            return go;
+        }
+        if (type == typeof(Transform))
+        {
+            return go.transform;
+        }
+        Component made = go.AddComponent(type);
+        if (Extras.TryGetValue(type.Name, out extras))
+        {
+            foreach (Type extra in extras)
+            {
+                go.AddComponent(extra);
+            }
+        }
+        if (OfTheGame(type))
+        {
+            if (parts != null)
+            {
+                parts.Add(made);
+            }
+            else
+            {
+                FillFields(made, depth + 1, null);
+            }
+            HideTemplate(go, name);
+        }
+        return made;
+    }
+
+    static void HideTemplate(GameObject go, string name)
+    {
+        if (name.IndexOf("Template", StringComparison.OrdinalIgnoreCase) >= 0 || name.IndexOf("Prefab", StringComparison.OrdinalIgnoreCase) >= 0)
+        {
+            go.SetActive(false);
+        }
     }
 
     //==================================================================
@@ -172,11 +559,19 @@ public static class Host
         panel.titleLabel = Label(go, "Title");
         panel.contentLabel = Label(go, "Content");
         panel.singleBtnRoot = Child(go, "SingleBtn");
+        Button(panel.singleBtnRoot, panel, "OnSingleBtnClicked");
         panel.twoBtnRoot = Child(go, "TwoBtn");
-        panel.confirmBtnLabel = Label(panel.twoBtnRoot, "ConfirmLabel");
-        panel.cancelBtnLabel = Label(panel.twoBtnRoot, "CancelLabel");
+        panel.confirmBtnLabel = Label(Button(Child(panel.twoBtnRoot, "ConfirmBtn"), panel, "OnConfirmBtnClicked"), "ConfirmLabel");
+        panel.cancelBtnLabel = Label(Button(Child(panel.twoBtnRoot, "CancelBtn"), panel, "OnCancelBtnClicked"), "CancelLabel");
         go.SetActive(false);
         return panel;
+    }
+
+    // A button the prefab wires to a handler of target.
+    static GameObject Button(GameObject go, MonoBehaviour target, string handler)
+    {
+        go.AddComponent<UIButton>().onClick.Add(new EventDelegate(target, handler));
+        return go;
     }
 
     static GameObject Child(GameObject parent, string name)

@@ -9,7 +9,7 @@ public static class Program
     /// <summary>
     /// The login server's address comes from the arguments (host, port), else the settings
     /// GAME_LOGIN_HOST / GAME_LOGIN_PORT, else 127.0.0.1:18088. Runs until Ctrl+C. The console stands in for the
-    /// touch screen: each line typed names an object to tap (e.g. UIStart/LoginPart/EnterBtn).
+    /// touch screen: each line typed is one of Host.Command's (a tap, a handler sent, a look at a screen).
     /// </summary>
     public static int Main(string[] args)
     {
@@ -36,11 +36,10 @@ public static class Program
         Host.Build();
         Host.Run(() =>
         {
-            string name;
-            while (taps.TryDequeue(out name))
+            string line;
+            while (taps.TryDequeue(out line))
             {
-                GameObject target = GameObject.Find(name);
-                Debug.Log(target != null && UICamera.Click(target) ? "tapped " + name : "nothing to tap at " + name);
+                Host.Command(line);
             }
             return stop;
         });

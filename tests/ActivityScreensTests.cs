@@ -181,10 +181,6 @@ public class ActivityScreensTests
         });
         try
         {
-            FirstChargeRewardPanel shown = panel;
-            s.uiMain.uiStateScreens[UIState.FirstChargeRewardState] = () => shown.ApplyInfo();
-            bool rechargeShown = false;
-            s.uiMain.uiStateScreens[UIState.RechargeState] = () => rechargeShown = true;
 
             // Not yet charged: only the "cannot claim" part, and the shining button turns plain.
             s.uiMain.FadeToUIState(UIState.FirstChargeRewardState);
@@ -196,7 +192,7 @@ public class ActivityScreensTests
 
             // The jump to recharge only changes the screen: no order or payment goes out.
             panel.OnJumpToRechargeBtnClicked();
-            Assert.True(rechargeShown);
+            Assert.Equal(UIState.RechargeState, s.uiMain.RecentUISTate);
             Assert.Equal(UIState.RechargeState, s.uiMain.RecentUISTate);
             Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE));
             s.uiMain.ReturnToLastUIState();
@@ -683,7 +679,6 @@ public class ActivityScreensTests
         MainUI s = BuildMainUI(m => panel = BuildChatPanel(m));
         try
         {
-            s.uiMain.uiStateScreens[UIState.ChatState] = () => panel.ApplyInfo();
             Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(1, 77, "Bob", "hello world"));
             Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(2, 78, "Ann", "guild one"));
             Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(2, 78, "Ann", "guild two"));
@@ -805,8 +800,6 @@ public class ActivityScreensTests
         });
         try
         {
-            bool rechargeShown = false;
-            s.uiMain.uiStateScreens[UIState.RechargeState] = () => rechargeShown = true;
 
             // One-time gifts of VIP 3 and 2 (listed by level): 2 is claimable, 3 sends to recharge.
             OnceGiftProto gifts = new OnceGiftProto();
@@ -827,7 +820,7 @@ public class ActivityScreensTests
             Assert.False(three.claimRewardBtn.activeSelf);
             Assert.True(three.becomeVIPBtn.activeSelf);
             three.OnBecomeVIPBtnClicked();
-            Assert.True(rechargeShown);
+            Assert.Equal(UIState.RechargeState, s.uiMain.RecentUISTate);
             Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE));
 
             two.OnClaimRewardBtnClicked();
@@ -1466,12 +1459,12 @@ public class ActivityScreensTests
             notice.NoticeLabel = Child<UILabel>(notice.gameObject, "Label");
             notice.NoticeCollider = ChildGO(notice.gameObject, "Collider");
             notice.gameObject.SetActive(false);
+            m.uiMain.theNoticePanel = notice;
             m.uiMain.theFxHideFlagManager = Child<UIFxHideFlagManager>(m.root, "FxHideFlag");
             effect = ChildGO(m.uiMain.theFxHideFlagManager.gameObject, "Effect");
         });
         try
         {
-            s.uiMain.uiStateScreens[UIState.NoticeState] = () => notice.EnterPanel(GameData.Instance.notice);
             StringValueProto text = new StringValueProto();
             text.value = "Maintenance at noon";
             Feed(ServerMsgDefine.SERVER_MSG_NOTICE, text);
@@ -1602,7 +1595,6 @@ public class ActivityScreensTests
         });
         try
         {
-            s.uiMain.uiStateScreens[UIState.RelicPalaceState] = () => palace.ApplyInfo();
             s.uiMain.FadeToUIState(UIState.RelicPalaceState);
             RPPanelRelicSpiritMiningRoot mining = palace.theSCMiningRoot;
             Assert.True(mining.gameObject.activeSelf);
@@ -1736,6 +1728,7 @@ public class ActivityScreensTests
             palace.RelicPackageSelectedMark = ChildGO(palace.gameObject, "PackageMark");
             palace.RelicShopSelectedMark = ChildGO(palace.gameObject, "ShopMark");
             palace.theRelicSpiritNumLabel = Child<UILabel>(palace.gameObject, "Spirit");
+            Host.Fill(palace);
             m.uiMain.theRelicPalacePanel = palace;
         });
         try

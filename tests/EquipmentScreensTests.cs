@@ -335,7 +335,6 @@ public class EquipmentScreensTests
 
             EquipmentListPanel list = EquipmentList(ui, "EquipmentList");
             ui.theEquipmentListPanel = list;
-            ui.uiStateScreens[UIState.EquipmentListState] = () => list.ApplyInfo(GameData.Instance.playerInfo);
             ui.FadeToUIState(UIState.EquipmentListState);
 
             Assert.Equal(new[] { "shard:1001 12/10", "gear:1002", "gear:1004", "shard:1003 3/10" }, Shown(list));
@@ -742,7 +741,6 @@ public class EquipmentScreensTests
                 ui.thePopUpManager = popUps;
             });
             ui.theSmeltPanel = panel;
-            ui.uiStateScreens[UIState.SmeltState] = () => panel.ApplyInfo();
             ui.FadeToSmeltPanel(false);
             SmeltItemInfo[] slots = detail.theSmeltItemDetail.theSmeltItemInfo;
             Assert.True(slots[0].smeltPlusIconObj.activeSelf);

@@ -21,10 +21,7 @@ public class FrameTests
         public PopUpManager popUps;
     }
 
-    /// <summary>
-    /// Tables, a LoadingManager on the main scene, and a "UIMain" object with UIMain and the
-    /// widgets its fields name, set before Awake runs.
-    /// </summary>
+    /// <summary>Tables, a LoadingManager on the main scene, and the main scene's UIMain as start/ builds it.</summary>
     private static MainUI BuildMainUI()
     {
         Tables.Load();
@@ -32,35 +29,9 @@ public class FrameTests
         Engine.Build(() =>
         {
             s.loading = Loading();
-            GameObject root = new GameObject("UIMain");
-            UIMain ui = root.AddComponent<UIMain>();
-            s.uiMain = ui;
-            MessageBox(ui);
-            ui.theAttributeChangeManager = Child<AttributeChangeManager>(root, "AttributeChange");
-            ui.theFxHideFlagManager = Child<UIFxHideFlagManager>(root, "FxHideFlag");
-            WaitingPanel(ui);
-
-            PopUpManager popUps = Child<PopUpManager>(root, "PopUpManager");
-            popUps.UIPanelOnTipsDetailInfo = Child<UIPanel>(root, "TipsDetail");
-            popUps.UIPanelOnTipsHowToGetPanel = Child<UIPanel>(root, "HowToGet");
-            popUps.UIPanelOnTipsHowToGetPanel2 = Child<UIPanel>(root, "HowToGet2");
-            popUps.UIPanelOnSmallLevelDetail = Child<UIPanel>(root, "SmallLevelDetail");
-            popUps.UIPanelOnBigLevelDetail = Child<UIPanel>(root, "BigLevelDetail");
-            popUps.equipmentInfoPopUp = Child<UIPanel>(root, "EquipmentInfo");
-            popUps.equipmentInfoPopUp2 = Child<UIPanel>(root, "EquipmentInfo2");
-            popUps.retinueInfoPopUp = Child<UIPanel>(root, "RetinueInfo");
-            popUps.retinueInfoPopUp2 = Child<UIPanel>(root, "RetinueInfo2");
-            popUps.UIPanelOnGetItemPanel = Child<UIPanel>(root, "GetItem");
-            popUps.UIPanelOnGetItemPanel2 = Child<UIPanel>(root, "GetItem2");
-            popUps.UIPanelOnGetItemPanel2_DraggablePart = Child<UIPanel>(root, "GetItemDrag");
-            ui.thePopUpManager = popUps;
-            s.popUps = popUps;
-
-            HoneyTrap(ui);
-
-            ui.theTipsPanel = Child<TipsPanel>(root, "Tips");
-            ui.theTipsPanel.gameObject.AddComponent<UIPanel>();
+            s.uiMain = Host.BuildMainScene();
         });
+        s.popUps = s.uiMain.thePopUpManager;
         s.loading.mainSceneGO = s.uiMain.gameObject;
         Engine.Step();
         return s;
@@ -84,16 +55,10 @@ public class FrameTests
         }
     }
 
+    // The main scene's navigation button of that value (one of the two is 0).
     private static NavBtnClick NavButton(MainUI s, int navBtn, int playerSkillBtnNum)
     {
-        NavBtnClick btn = null;
-        Engine.Build(() =>
-        {
-            btn = Child<NavBtnClick>(s.uiMain.gameObject, "NavBtn");
-            btn.navBtn = navBtn;
-            btn.playerSkillBtnNum = playerSkillBtnNum;
-        });
-        return btn;
+        return GameObject.Find("UIMain/NavBar/" + (navBtn != 0 ? "Nav" + navBtn : "Skill" + playerSkillBtnNum)).GetComponent<NavBtnClick>();
     }
 
     /// <summary>Runs frames until the message box's close animation has ended.</summary>
@@ -112,33 +77,25 @@ public class FrameTests
         try
         {
             GameData.Instance.playerInfo.Name = "FrameTester";
-            UILabel friendScreenName = null;
-            Engine.Build(() => { friendScreenName = Child<UILabel>(s.uiMain.gameObject, "FriendScreenName"); });
-            friendScreenName.gameObject.SetActive(false);
-            int challengeShown = 0;
-            s.uiMain.uiStateScreens[UIState.FriendState] = () =>
-            {
-                friendScreenName.gameObject.SetActive(true);
-                friendScreenName.text = GameData.Instance.playerInfo.Name;
-            };
-            s.uiMain.uiStateScreens[UIState.ChallengeState] = () => challengeShown++;
-
             s.uiMain.Init(FadeToAfterLoadMainScene.None);
             Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
 
-            s.uiMain.FadeToUIState(UIState.ChallengeState);
-            s.uiMain.FadeToUIState(UIState.FriendState);
-            Assert.Equal(UIState.FriendState, s.uiMain.RecentUISTate);
-            Assert.True(friendScreenName.gameObject.activeSelf);
-            Assert.Equal("FrameTester", friendScreenName.text);
+            // Each state shows its screen filled with the player's data and hides the one left.
+            s.uiMain.FadeToUIState(UIState.LeadingState);
+            Assert.True(s.uiMain.theLeadingPanel.gameObject.activeSelf);
+            s.uiMain.FadeToUIState(UIState.ChatState);
+            Assert.False(s.uiMain.theLeadingPanel.gameObject.activeSelf);
+            Assert.True(s.uiMain.theChatPanel.gameObject.activeSelf);
+            Assert.Equal(UIState.ChatState, s.uiMain.RecentUISTate);
 
             // Back to the state left, and its screen is shown again.
             s.uiMain.ReturnToLastUIState();
-            Assert.Equal(UIState.ChallengeState, s.uiMain.RecentUISTate);
-            Assert.Equal(2, challengeShown);
+            Assert.Equal(UIState.LeadingState, s.uiMain.RecentUISTate);
+            Assert.True(s.uiMain.theLeadingPanel.gameObject.activeSelf);
+            Assert.False(s.uiMain.theChatPanel.gameObject.activeSelf);
 
             // With the stack cleared, back goes to the main state.
-            s.uiMain.FadeToUIState(UIState.FriendState);
+            s.uiMain.FadeToUIState(UIState.ChatState);
             s.uiMain.ClearUIStateStack();
             s.uiMain.ReturnToLastUIState();
             Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);

@@ -409,12 +409,6 @@ public class PeakArenaTests
                 s.panel.rankItems[i] = k;
             }
         });
-        PeakArenaPanel panel = s.panel;
-        s.uiMain.uiStateScreens[UIState.PeakArenaState] = () =>
-        {
-            panel.gameObject.SetActive(true);
-            panel.ApplyInfo();
-        };
         loading.mainSceneGO = s.uiMain.gameObject;
         Engine.Step();
         return s;
@@ -703,12 +697,6 @@ public class PeakArenaTests
             BuildBondSlot(down.gameObject, p, -2);
             down.gameObject.SetActive(false);
         });
-        PVPFormationPanel panel = s.panel;
-        s.uiMain.uiStateScreens[UIState.PVPFormationState] = () =>
-        {
-            panel.gameObject.SetActive(true);
-            panel.ApplyInfo();
-        };
         loading.mainSceneGO = s.uiMain.gameObject;
         Engine.Step();
         return s;
