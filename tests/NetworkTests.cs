@@ -202,6 +202,46 @@ public class NetworkTests
         Assert.False(s.Requests.TryTake(out extra, 300));
     }
 
+    /// <summary>The next message the connection's reading thread queues (nothing steps NetworkSys to take it first).</summary>
+    private static ProtoMessage NextMessage()
+    {
+        DateTime end = DateTime.UtcNow.AddSeconds(10);
+        ProtoMessage message;
+        while ((message = Client.Instance.Receive()) == null && DateTime.UtcNow < end)
+            System.Threading.Thread.Sleep(5);
+        return message;
+    }
+
+    [Fact]
+    public void AConsoleLineSendsThatMessageFilledFromItsJson()
+    {
+        Server s = Setup();
+        Connect(s);
+
+        s.ConsoleLine(@"SERVER_MSG_COUPON_REWARD CouponRewardProto {""result"":0,""reward"":{""items"":[{""type"":1,""id"":30,""dNum"":20}]}}");
+
+        ProtoMessage message = NextMessage();
+        Assert.Equal((int)ServerMsgDefine.SERVER_MSG_COUPON_REWARD, message.Type);
+        RewardItemProto item = Assert.Single(Client.Instance.DeserializeMsg<CouponRewardProto>(message).reward.items);
+        Assert.Equal(30, item.id);
+        Assert.Equal(20d, item.dNum);
+    }
+
+    [Theory]
+    [InlineData(@"SERVER_MSG_NO_SUCH CouponRewardProto {""result"":0}")]
+    [InlineData(@"SERVER_MSG_COUPON_REWARD NoSuchProto {""result"":0}")]
+    [InlineData(@"SERVER_MSG_COUPON_REWARD CouponRewardProto {""result"":")]
+    public void ABadConsoleLineSendsNothing(string line)
+    {
+        Server s = Setup();
+        Connect(s);
+
+        s.ConsoleLine(line);
+        s.ConsoleLine(@"SERVER_MSG_EGF_REALTIME LongValueProto {""value"":5}");
+
+        Assert.Equal((int)ServerMsgDefine.SERVER_MSG_EGF_REALTIME, NextMessage().Type);
+    }
+
     [Fact]
     public void ALostConnectionIsReportedToGameMain()
     {

@@ -7,6 +7,7 @@ namespace GameServer
     /// <summary>
     /// dotnet run --project stubs/GameServer -- [player.json] [loginPort] [gamePort]
     /// Ports also come from GAME_LOGIN_PORT / GAME_SERVER_PORT; defaults 18088 / 18090. Runs until Ctrl+C.
+    /// Each line typed at the console, "SERVER_MSG_NAME ProtoName {json}", sends that reply (Server.ConsoleLine).
     /// </summary>
     public static class Program
     {
@@ -23,6 +24,15 @@ namespace GameServer
 
             Server server = new Server(player, loginPort, gamePort);
             server.Start();
+
+            Thread console = new Thread(() =>
+            {
+                string line;
+                while ((line = Console.ReadLine()) != null)
+                    server.ConsoleLine(line);
+            });
+            console.IsBackground = true;
+            console.Start();
 
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };

@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
+using System.Text.Json.Serialization;
 using System.Threading;
 using ProtoBuf;
 using lanmetia;
@@ -124,6 +125,59 @@ namespace GameServer
                     c.Close();
                 mClients.Clear();
             }
+        }
+
+        static readonly JsonSerializerOptions ConsoleJson = new JsonSerializerOptions
+        {
+            // The messages' lists are get-only: the JSON's items are added to them.
+            PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
+            UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+        };
+
+        /// <summary>
+        /// A line typed at the server's console, "SERVER_MSG_NAME ProtoName {json}": the lanmetia message ProtoName
+        /// filled from the JSON goes to every game connection with that ServerMsgDefine type, as the person at the
+        /// console answers a request. A bad line prints what is wrong and sends nothing.
+        /// </summary>
+        public void ConsoleLine(string line)
+        {
+            string[] parts = line.Trim().Split((char[])null, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0)
+                return;
+            if (parts.Length < 3)
+            {
+                Log("bad line: expected SERVER_MSG_NAME ProtoName {json}");
+                return;
+            }
+            if (!Enum.IsDefined(typeof(ServerMsgDefine), parts[0]))
+            {
+                Log("bad line: no message " + parts[0] + " in ServerMsgDefine");
+                return;
+            }
+            Type proto = typeof(IntValueProto).Assembly.GetType("lanmetia." + parts[1]);
+            if (proto == null || !typeof(IExtensible).IsAssignableFrom(proto))
+            {
+                Log("bad line: no message " + parts[1] + " in lanmetia");
+                return;
+            }
+            IExtensible body;
+            try
+            {
+                body = (IExtensible)JsonSerializer.Deserialize(parts[2], proto, ConsoleJson);
+            }
+            catch (JsonException e)
+            {
+                Log("bad line: " + e.Message);
+                return;
+            }
+            if (body == null)
+            {
+                Log("bad line: the body must be a JSON object");
+                return;
+            }
+            PlayerFile.FillEmpty(body, 0);
+            Broadcast((int)Enum.Parse<ServerMsgDefine>(parts[0]), body);
+            Log("sent " + parts[0] + " " + parts[1]);
         }
 
         static int FreePort()
