@@ -17,6 +17,11 @@ public class DailyTaskListPanel : MonoBehaviour
 		this.theDailyTaskPropRoot.OnClaimRewardServerConfirmed();
 	}
 
+	public void OnClaimRewardServerFailedConfirm()
+	{
+		this.theDailyTaskPropRoot.OnClaimRewardServerFailedConfirmed();
+	}
+
 	public void OnReturnBtnClicked()
 	{
 		UIMain.Instance.ReturnToLastUIState();

@@ -89,6 +89,11 @@ public class DailyTaskProp : UICustomProp
 		}
 	}
 
+	public void OnServerClaimRewardFailedConfirmed()
+	{
+		this.waitingForServerConfirmed = false;
+	}
+
 	/// <summary>
 	/// Maps each vitality ID to the screen where the task is done; IDs 5, 6, 7, 11, 12, 13, 14 and
 	/// 16 do nothing while their feature is still locked.

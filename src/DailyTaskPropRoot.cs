@@ -29,11 +29,15 @@ public class DailyTaskPropRoot : UICustomPropRoot
 	}
 
 	/// <summary>
-	/// Marks the claimed item in the cache and rebuilds, which puts it at the bottom under the sort
-	/// rule.
+	/// The row that sent the claim marks itself; then the claimed item is marked in the cache and
+	/// the list rebuilds, which puts it at the bottom under the sort rule.
 	/// </summary>
 	public void OnClaimRewardServerConfirmed()
 	{
+		for (int i = 0; i < this.customPropList.Count; i++)
+		{
+			this.customPropList[i].GetComponent<DailyTaskProp>().OnServerClaimRewardConfirmed();
+		}
 		for (int i = 0; i < this.vitalityInfoCache.vitalityItemList.Count; i++)
 		{
 			if (this.vitalityInfoCache.vitalityItemList[i].vitalityID == this.vitalityIDWaitingForServerComfirm)
@@ -47,6 +51,18 @@ public class DailyTaskPropRoot : UICustomPropRoot
 	public void RegisterClaimRewardVitalityItemID(int inputVitalityID)
 	{
 		this.vitalityIDWaitingForServerComfirm = inputVitalityID;
+	}
+
+	/// <summary>
+	/// A refused claim: no row and no item waits any more, so a later confirm marks only its own.
+	/// </summary>
+	public void OnClaimRewardServerFailedConfirmed()
+	{
+		this.vitalityIDWaitingForServerComfirm = -1;
+		for (int i = 0; i < this.customPropList.Count; i++)
+		{
+			this.customPropList[i].GetComponent<DailyTaskProp>().OnServerClaimRewardFailedConfirmed();
+		}
 	}
 
 	/// <summary>

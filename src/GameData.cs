@@ -148,5 +148,7 @@ public class GameData
     public C_DailyGift dailyGift; // DAILYGIFT_SHOW
     public C_OnceGift onceGift; // ONCEGIFT_SHOW
     public C_EnterPeakArenaResponse enterPeakArenaResponse; // PA_ENTER
+    public C_Relation relation = new C_Relation { friends = new C_BriefPlayers() }; // LOGIN_RELATION
+    public C_EnterActivityResponse enterActivityResponse = new C_EnterActivityResponse(); // ENTER_ACTIVITY
     #endregion
 }

@@ -226,6 +226,7 @@ public class NetReceiverHandler
     // LOGIN_RELATION
     public void Handle_LOGIN_RELATION(C_Relation relation)
     {
+        GameData.Instance.relation = relation;
         GameMain.instance.Handle_ReceiveLoginData(LOGIN_RELATION);
     }
 
@@ -297,6 +298,9 @@ public class NetReceiverHandler
     {
         GameData.Instance.playerInfo.Stamina = staminaChange.Stamina;
         GameData.Instance.playerInfo.LastStaminaUseTime = staminaChange.LastStaminaUseTime;
+        // The stamina-full reminder is scheduled again from the new stamina.
+        if (NoticeManager.instance != null)
+            NoticeManager.instance.RefreshStamina(staminaChange);
     }
 
     // HUMAN_ENERGY_CHANGE
@@ -677,11 +681,34 @@ public class NetReceiverHandler
     public void Handle_SocialPlayerDetail(C_PlayerDetailResponse playerDetailResponse)
     {
         GameData.Instance.playerDetailResponse = playerDetailResponse;
+        if (playerDetailResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(playerDetailResponse.result);
+            return;
+        }
+        if (UIMain.Instance != null && UIMain.Instance.theFriendPanel != null)
+            UIMain.Instance.theFriendPanel.ShowFriendDetail(playerDetailResponse.player);
+    }
+
+    // The friend of that id in the relation (null when not a friend).
+    private C_BriefPlayer FindFriend(int id)
+    {
+        return GameData.Instance.relation.friends.players.Find(friend => friend.id == id);
+    }
+
+    // The friend screen, while it shows, lists the friends again.
+    private void RefreshFriendPanel()
+    {
+        if (UIMain.Instance != null && UIMain.Instance.theFriendPanel != null && UIMain.Instance.RecentUISTate == UIState.FriendState)
+            UIMain.Instance.theFriendPanel.ApplyInfo();
     }
 
     // SOCIAL_FRIEND_ADDED
     public void Handle_SOCIAL_FRIEND_ADDED(C_BriefPlayer briefPlayer)
     {
+        GameData.Instance.relation.friends.players.RemoveAll(friend => friend.id == briefPlayer.id);
+        GameData.Instance.relation.friends.players.Add(briefPlayer);
+        RefreshFriendPanel();
     }
 
     // SOCIAL_FRIEND_SEND_REQ
@@ -702,21 +729,38 @@ public class NetReceiverHandler
     // SOCIAL_FRIEND_REMOVE
     public void Handle_SOCIAL_FRIEND_REMOVE(int id, int value)
     {
+        GameData.Instance.relation.friends.players.RemoveAll(friend => friend.id == id);
+        RefreshFriendPanel();
     }
 
     // SOCIAL_FRIEND_ENTERED
     public void Handle_SOCIAL_FRIEND_ENTERED(int value)
     {
+        C_BriefPlayer friend = FindFriend(value);
+        if (friend != null)
+            friend.inGame = true;
+        RefreshFriendPanel();
     }
 
     // SOCIAL_FRIEND_LEFT
     public void Handle_SOCIAL_FRIEND_LEFT(int value)
     {
+        C_BriefPlayer friend = FindFriend(value);
+        if (friend != null)
+        {
+            friend.inGame = false;
+            friend.leaveTime = GameTimeManager.instance.Local_MS;
+        }
+        RefreshFriendPanel();
     }
 
     // SOCIAL_FRIEND_LEVEL_CHANGE
     public void Handle_SOCIAL_FRIEND_LEVEL_CHANGE(int id, int value)
     {
+        C_BriefPlayer friend = FindFriend(id);
+        if (friend != null)
+            friend.level = value;
+        RefreshFriendPanel();
     }
 
     // SOCIAL_FRIEND_RECOMMEND_LIST
@@ -732,6 +776,8 @@ public class NetReceiverHandler
     // SOCIAL_FRIEND_DELETE
     public void Handle_SOCIAL_FRIEND_DELETE(int value)
     {
+        GameData.Instance.relation.friends.players.RemoveAll(friend => friend.id == value);
+        RefreshFriendPanel();
     }
 
     // SOCIAL_COMRADE_SEND_REQ
@@ -1304,8 +1350,14 @@ public class NetReceiverHandler
     // VITALITY_REWARD
     public void Handle_VITALITY_REWARD(C_VitalityGetReward vitalityGetReward)
     {
-        if (vitalityGetReward.result == 0 && UIMain.Instance != null && UIMain.Instance.theDailyTaskListPanel != null)
+        if (vitalityGetReward.result != 0)
+            HelperTools.HandleErrorMessge(vitalityGetReward.result);
+        if (UIMain.Instance == null || UIMain.Instance.theDailyTaskListPanel == null)
+            return;
+        if (vitalityGetReward.result == 0)
             UIMain.Instance.theDailyTaskListPanel.OnClaimRewardServerConfirm();
+        else
+            UIMain.Instance.theDailyTaskListPanel.OnClaimRewardServerFailedConfirm();
     }
 
     // VITALITY_ALERT_NUM
@@ -1362,6 +1414,8 @@ public class NetReceiverHandler
     // ACHIEVEMENT_GET_REWARD
     public void Handle_Achievement_Get_Reward(C_AchievementGetReward achievementGetReward)
     {
+        if (achievementGetReward.result != 0)
+            HelperTools.HandleErrorMessge(achievementGetReward.result);
         if (achievementGetReward.result == 0 && UIMain.Instance != null && UIMain.Instance.theAchievementPanel != null)
             UIMain.Instance.theAchievementPanel.RefreshAfterServerConfirmClaimReward(achievementGetReward.nextItemCurNum);
     }
@@ -1400,16 +1454,30 @@ public class NetReceiverHandler
     // TLA_GET_RECHARGE_INFO
     public void Handle_TLA_Recharge_Info(C_TLActivityRechargeInfo tLActivityRechargeInfo)
     {
+        if (UIMain.Instance == null || UIMain.Instance.theTimeLimitRechargeActivityPanel == null)
+            return;
+        C_EnterActivityDetail activity = FindActivity(tLActivityRechargeInfo.mainID);
+        UIMain.Instance.FadeToActivityPanel(UIMain.Instance.theTimeLimitRechargeActivityPanel);
+        UIMain.Instance.theTimeLimitRechargeActivityPanel.ApplyInfo(tLActivityRechargeInfo.itemList, tLActivityRechargeInfo.mainID, activity.activityTitle, activity.activityDescription);
     }
 
     // TLA_GET_SECKILL_INFO
     public void Handle_TLA_SecKill_Info(C_TLSecKillInfo tLSecKillInfo)
     {
+        if (UIMain.Instance == null || UIMain.Instance.theTimeLimitSecKillActivityPanel == null)
+            return;
+        C_EnterActivityDetail activity = FindActivity(tLSecKillInfo.mainID);
+        UIMain.Instance.FadeToActivityPanel(UIMain.Instance.theTimeLimitSecKillActivityPanel);
+        UIMain.Instance.theTimeLimitSecKillActivityPanel.ApplyInfo(tLSecKillInfo.itemList, tLSecKillInfo.mainID, activity.activityTitle, activity.activityDescription, tLSecKillInfo.startTime, tLSecKillInfo.endTime);
     }
 
     // TLA_GET_UPGRADE_INFO
     public void Handle_TLA_UpGrade_Info(C_TLActivityUpgradeInfo tLActivityUpgradeInfo)
     {
+        if (UIMain.Instance == null || UIMain.Instance.theTimeLimitReachLevelPropRoot == null)
+            return;
+        UIMain.Instance.FadeToActivityPanel(UIMain.Instance.theTimeLimitReachLevelPropRoot);
+        UIMain.Instance.theTimeLimitReachLevelPropRoot.ApplyInfo(tLActivityUpgradeInfo.itemList, tLActivityUpgradeInfo.mainID, FindActivity(tLActivityUpgradeInfo.mainID).activityDescription);
     }
 
     // TLA_GET_SPEND_INFO
@@ -1435,6 +1503,17 @@ public class NetReceiverHandler
     // ENTER_ACTIVITY
     public void Handle_EnterActivityResponse(C_EnterActivityResponse enterActivityResponse)
     {
+        // The activities on offer: each activity's info reply opens its panel under its title.
+        GameData.Instance.enterActivityResponse = enterActivityResponse;
+        if (UIMain.Instance != null)
+            UIMain.Instance.FadeToActivityPanel(null);
+    }
+
+    // The activity of that id as ENTER_ACTIVITY listed it (no title or description when unlisted).
+    private C_EnterActivityDetail FindActivity(int mainID)
+    {
+        C_EnterActivityDetail activity = GameData.Instance.enterActivityResponse.activityDetailList.Find(detail => detail.mainID == mainID);
+        return activity ?? new C_EnterActivityDetail { mainID = mainID, activityTitle = string.Empty, activityDescription = string.Empty };
     }
 
     // ACTIVITY_ANNOUNCE_INFO
@@ -1480,8 +1559,14 @@ public class NetReceiverHandler
     // TLA_GET_RECHARGE
     public void Handle_TLA_RechargeResult(C_ActivityRechargeGetRewardResult activityRechargeGetRewardResult)
     {
-        if (activityRechargeGetRewardResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitRechargeActivityPanel != null)
+        if (activityRechargeGetRewardResult.result != 0)
+            HelperTools.HandleErrorMessge(activityRechargeGetRewardResult.result);
+        if (UIMain.Instance == null || UIMain.Instance.theTimeLimitRechargeActivityPanel == null)
+            return;
+        if (activityRechargeGetRewardResult.result == 0)
             UIMain.Instance.theTimeLimitRechargeActivityPanel.OnServerConfirm();
+        else
+            UIMain.Instance.theTimeLimitRechargeActivityPanel.OnServerFailedConfirm();
     }
 
     // TLA_GET_CONSUME
@@ -1497,8 +1582,14 @@ public class NetReceiverHandler
     // TLA_GET_UPGRADE
     public void Handle_TLA_UpgradeResult(C_ActivityUpgradeGetRewardResult activityUpgradeGetRewardResult)
     {
-        if (activityUpgradeGetRewardResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitReachLevelPropRoot != null)
+        if (activityUpgradeGetRewardResult.result != 0)
+            HelperTools.HandleErrorMessge(activityUpgradeGetRewardResult.result);
+        if (UIMain.Instance == null || UIMain.Instance.theTimeLimitReachLevelPropRoot == null)
+            return;
+        if (activityUpgradeGetRewardResult.result == 0)
             UIMain.Instance.theTimeLimitReachLevelPropRoot.OnServerConfirmed();
+        else
+            UIMain.Instance.theTimeLimitReachLevelPropRoot.OnServerFailedConfirm();
     }
 
     // TLA_SECKILL_BUY
@@ -1511,6 +1602,8 @@ public class NetReceiverHandler
             else
                 UIMain.Instance.theTimeLimitSecKillActivityPanel.OnServerFailedConfirm();
         }
+        if (secKillBuyResult.result != 0)
+            HelperTools.HandleErrorMessge(secKillBuyResult.result);
     }
 
     // TLA_SECKILL_NUM_CHANGE
@@ -1825,6 +1918,8 @@ public class NetReceiverHandler
         }
         if (buyTimesResponse.result == 0 && UIMain.Instance != null)
             UIMain.Instance.OnBuyTimesServerResponse();
+        if (buyTimesResponse.result != 0)
+            HelperTools.HandleErrorMessge(buyTimesResponse.result);
     }
 
     // REFRESH_OPPONENT
@@ -1890,6 +1985,14 @@ public class NetReceiverHandler
     // DIAMONDBUY_COMMODITY
     public void HandleDiamondBuyCommodityResponse(C_DiamondBuyCommodityResponse diamondBuyCommodityResponse)
     {
+        if (diamondBuyCommodityResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(diamondBuyCommodityResponse.result);
+            return;
+        }
+        // What was bought pops up; the counts themselves come with ITEM_NUM_CHANGE.
+        if (UIMain.Instance != null)
+            UIMain.Instance.PopUpSelfDisappearPopUpPanel(new List<C_Item> { new C_Item { ItemID = diamondBuyCommodityResponse.itemID, Num = diamondBuyCommodityResponse.itemNum } });
     }
 
     // START_GBL
@@ -1974,7 +2077,10 @@ public class NetReceiverHandler
     public void HandleFirstRechargeReward(C_FirstRechargeReward firstRechargeReward)
     {
         if (firstRechargeReward.result != 0)
+        {
+            HelperTools.HandleErrorMessge(firstRechargeReward.result);
             return;
+        }
         GameData.Instance.playerInfo.VIPFirstHasClaimed = true;
         if (UIMain.Instance != null && UIMain.Instance.theFirstChargeRewardPanel != null)
             UIMain.Instance.theFirstChargeRewardPanel.ApplyInfo();
@@ -2196,7 +2302,10 @@ public class NetReceiverHandler
     public void HandleHitPotResponse(C_HitPotResponse hitPotResponse)
     {
         if (hitPotResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(hitPotResponse.result);
             return;
+        }
         GameData.Instance.playerInfo.blackMarketInfo = hitPotResponse.blackMarket;
         GameData.Instance.playerInfo.blackMarketInfo.showPlayerHitID = hitPotResponse.showPlayerHitId;
         GameData.Instance.playerInfo.blackMarketInfo.npcPotID = hitPotResponse.npcPotID;
@@ -2208,8 +2317,13 @@ public class NetReceiverHandler
     public void HandleCapturePotResponse(C_CapturePotResponse capturePotResponse)
     {
         if (capturePotResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(capturePotResponse.result);
             return;
+        }
         GameData.Instance.playerInfo.blackMarketInfo = capturePotResponse.blackMarket;
+        // The captured item flies to its preview slot, as a hit's does.
+        GameData.Instance.playerInfo.blackMarketInfo.showPlayerHitID = capturePotResponse.showCaptureId;
         if (UIMain.Instance != null && UIMain.Instance.theBlackMarketeerPanel != null)
             UIMain.Instance.theBlackMarketeerPanel.OnServerConfirmed(false);
     }
@@ -2453,13 +2567,24 @@ public class NetReceiverHandler
     // ACTIVITY_ONCERECHARGE_INFO
     public void HandelActivityOnceRechargeInfo(C_ActivitySingleChargeInfo activitySingleChargeInfo)
     {
+        if (UIMain.Instance == null || UIMain.Instance.theTimeLimitSingleChargeActivityPanel == null)
+            return;
+        C_EnterActivityDetail activity = FindActivity(activitySingleChargeInfo.mainID);
+        UIMain.Instance.FadeToActivityPanel(UIMain.Instance.theTimeLimitSingleChargeActivityPanel);
+        UIMain.Instance.theTimeLimitSingleChargeActivityPanel.ApplyInfo(activitySingleChargeInfo.singleChargeItemList, activitySingleChargeInfo.mainID, activity.activityTitle, activity.activityDescription);
     }
 
     // ACTIVITY_ONCERECHARGE_GETREWARD
     public void HandleActvitiyOnceRechargeGetReward(C_ActivitySingleChargeGetRewardResponse activitySingleChargeGetRewardResponse)
     {
-        if (activitySingleChargeGetRewardResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theTimeLimitSingleChargeActivityPanel != null)
+        if (activitySingleChargeGetRewardResponse.result != 0)
+            HelperTools.HandleErrorMessge(activitySingleChargeGetRewardResponse.result);
+        if (UIMain.Instance == null || UIMain.Instance.theTimeLimitSingleChargeActivityPanel == null)
+            return;
+        if (activitySingleChargeGetRewardResponse.result == 0)
             UIMain.Instance.theTimeLimitSingleChargeActivityPanel.OnServerConfirm();
+        else
+            UIMain.Instance.theTimeLimitSingleChargeActivityPanel.OnServerFailedConfirm();
     }
 
     // PLANES_ENTER
@@ -2735,6 +2860,8 @@ public class NetReceiverHandler
     // WEEKLYGIFT
     public void HandleWeeklyGiftClaimRewardResponse(C_WeeklyGiftResponse weeklyGiftResponse)
     {
+        if (weeklyGiftResponse.result != 0)
+            HelperTools.HandleErrorMessge(weeklyGiftResponse.result);
         if (weeklyGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPWeeklyRewardActivity != null)
             UIMain.Instance.theVIPWeeklyRewardActivity.OnServerConfirmed(weeklyGiftResponse);
     }
@@ -2743,32 +2870,62 @@ public class NetReceiverHandler
     public void HandleWeeklyGiftInfo(C_WeeklyGift weeklyGift)
     {
         GameData.Instance.weeklyGift = weeklyGift;
+        // The gifts open their panel; the reply carries no title or description.
+        if (UIMain.Instance != null && UIMain.Instance.theVIPWeeklyRewardActivity != null)
+        {
+            UIMain.Instance.FadeToActivityPanel(UIMain.Instance.theVIPWeeklyRewardActivity);
+            UIMain.Instance.theVIPWeeklyRewardActivity.ApplyInfo(weeklyGift, string.Empty, string.Empty);
+        }
     }
 
     // DAILYGIFT
     public void HanldeDailyGiftClaimRewardResponse(C_DailyGiftResponse dailyGiftResponse)
     {
-        if (dailyGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPDailyRewardActivity != null)
+        if (dailyGiftResponse.result != 0)
+            HelperTools.HandleErrorMessge(dailyGiftResponse.result);
+        if (UIMain.Instance == null || UIMain.Instance.theVIPDailyRewardActivity == null)
+            return;
+        if (dailyGiftResponse.result == 0)
             UIMain.Instance.theVIPDailyRewardActivity.OnServerConfirmed(dailyGiftResponse);
+        else
+            UIMain.Instance.theVIPDailyRewardActivity.OnServerFailedConfirm();
     }
 
     // DAILYGIFT_SHOW
     public void HandleDailyGiftInfo(C_DailyGift dailyGift)
     {
         GameData.Instance.dailyGift = dailyGift;
+        // The gifts open their panel; the reply carries no title or description.
+        if (UIMain.Instance != null && UIMain.Instance.theVIPDailyRewardActivity != null)
+        {
+            UIMain.Instance.FadeToActivityPanel(UIMain.Instance.theVIPDailyRewardActivity);
+            UIMain.Instance.theVIPDailyRewardActivity.ApplyInfo(dailyGift, string.Empty, string.Empty);
+        }
     }
 
     // ONCEGIFT
     public void HandleOnceGiftClaimRewardResponse(C_OnceGiftResponse onceGiftResponse)
     {
-        if (onceGiftResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theVIPSingleTimeRewardActivity != null)
+        if (onceGiftResponse.result != 0)
+            HelperTools.HandleErrorMessge(onceGiftResponse.result);
+        if (UIMain.Instance == null || UIMain.Instance.theVIPSingleTimeRewardActivity == null)
+            return;
+        if (onceGiftResponse.result == 0)
             UIMain.Instance.theVIPSingleTimeRewardActivity.OnServerConfirmed(onceGiftResponse);
+        else
+            UIMain.Instance.theVIPSingleTimeRewardActivity.OnServerFailedConfirm();
     }
 
     // ONCEGIFT_SHOW
     public void HandleOnceGiftInfo(C_OnceGift onceGift)
     {
         GameData.Instance.onceGift = onceGift;
+        // The gifts open their panel; the reply carries no title or description.
+        if (UIMain.Instance != null && UIMain.Instance.theVIPSingleTimeRewardActivity != null)
+        {
+            UIMain.Instance.FadeToActivityPanel(UIMain.Instance.theVIPSingleTimeRewardActivity);
+            UIMain.Instance.theVIPSingleTimeRewardActivity.ApplyInfo(onceGift, string.Empty, string.Empty);
+        }
     }
 
     // GUILDBOSS_BEGIN

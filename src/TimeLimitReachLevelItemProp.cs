@@ -87,4 +87,9 @@ public class TimeLimitReachLevelItemProp : UICustomProp
             claimedMarks[i].SetActive(claimed);
         }
     }
+
+    public void OnServerFailedConfirmed()
+    {
+        waitingForServerConfirmed = false;
+    }
 }

@@ -20,4 +20,9 @@ public class TimeLimitRechargeActivityPanel : MonoBehaviour
     {
         thePropRoot.OnServerConfirmed();
     }
+
+    public void OnServerFailedConfirm()
+    {
+        thePropRoot.OnServerFailedConfirm();
+    }
 }

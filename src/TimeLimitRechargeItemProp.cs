@@ -118,4 +118,8 @@ public class TimeLimitRechargeItemProp : UICustomProp
         }
     }
 
+    public void OnServerFailedConfirmed()
+    {
+        waitingForServerConfirmed = false;
+    }
 }

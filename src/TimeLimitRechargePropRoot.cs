@@ -58,4 +58,15 @@ public class TimeLimitRechargePropRoot : UICustomPropRoot
             return 1;
         return a.id.CompareTo(b.id);
     }
+
+    /// <summary>
+    /// Clears the waiting state on every row so a later confirm is not taken as this row's claim.
+    /// </summary>
+    public void OnServerFailedConfirm()
+    {
+        for (int i = 0; i < customPropList.Count; i++)
+        {
+            customPropList[i].GetComponent<TimeLimitRechargeItemProp>().OnServerFailedConfirmed();
+        }
+    }
 }

@@ -20,4 +20,9 @@ public class TimeLimitSingleChargeActivityPanel : MonoBehaviour
     {
         thePropRoot.OnServerConfirmed();
     }
+
+    public void OnServerFailedConfirm()
+    {
+        thePropRoot.OnServerFailedConfirm();
+    }
 }

@@ -110,4 +110,9 @@ public class TimeLimitSingleChargeItemProp : UICustomProp
 			ApplyInfo(itemCache, mainIDCache);
         }
     }
+
+    public void OnServerFailedConfirmed()
+    {
+        waitingForServerConfirmed = false;
+    }
 }

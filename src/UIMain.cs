@@ -282,7 +282,7 @@ public class UIMain : MonoBehaviour
                 if (Show(theWantedBossPanel)) theWantedBossPanel.Init();
                 break;
             case UIState.FriendState:
-                Show(theFriendPanel);
+                if (Show(theFriendPanel)) theFriendPanel.ApplyInfo();
                 break;
             case UIState.ChatState:
                 if (Show(theChatPanel)) theChatPanel.ApplyInfo();
@@ -304,6 +304,9 @@ public class UIMain : MonoBehaviour
                 break;
             case UIState.DailyTaskState:
                 Show(theDailyTaskListPanel);
+                break;
+            case UIState.ActivityState:
+                Show(recentActivityPanel);
                 break;
             default:
                 Show(null);
@@ -329,6 +332,21 @@ public class UIMain : MonoBehaviour
         }
         screenGO.SetActive(true);
         return true;
+    }
+
+    // The activity or gift panel that the activity state shows (null until one's data arrives).
+    private Component recentActivityPanel;
+
+    /// <summary>
+    /// The activity state with panel shown (the caller fills it); null keeps the panel shown last.
+    /// </summary>
+    public void FadeToActivityPanel(Component panel)
+    {
+        if (panel != null)
+        {
+            recentActivityPanel = panel;
+        }
+        FadeToUIState(UIState.ActivityState);
     }
 
     public void FadeToLevelSelectState()
@@ -563,6 +581,18 @@ public class UIMain : MonoBehaviour
     public void PopUpMessageBox(string title, string content, Action onConfirm, Action onCancel)
     {
         PopUpMessageBox(title, content, thePopUpPanel.confirmBtnLabel.text, thePopUpPanel.cancelBtnLabel.text, onConfirm, onCancel);
+    }
+
+    /// <summary>
+    /// The account bar's portrait: the player info popup, filled with the player's data.
+    /// </summary>
+    public void OnPlayerInfoBtnClicked()
+    {
+        thePlayerInfoPopUp.gameObject.SetActive(true);
+        thePlayerInfoPopUp.ApplyInfo();
+        thePlayerInfoPopUp.PlayPopUpAnimation();
+        thePopUpManager.RegisterPopUpPanel(PopUpManager.PopUpType.PlayerInfoPopUp);
+        theFxHideFlagManager.Hide(UIFxHideFlagManager.PANEL_TYPE.PLAYER_INFO_PANEL);
     }
 
     /// <summary>

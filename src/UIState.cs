@@ -50,5 +50,7 @@ public enum UIState
     RetinueRaiseState,
     AwakeDetailState,
     AchievementState,
-    DailyTaskState
+    DailyTaskState,
+    // The time-limited activities and VIP gifts: the panel whose data came last.
+    ActivityState
 }

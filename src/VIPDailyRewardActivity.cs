@@ -31,4 +31,9 @@ public class VIPDailyRewardActivity : MonoBehaviour
         UIMain.Instance.PopUpSelfDisappearPopUpPanel(tempItemList);
         thePropRoot.OnServerConfirmed(response);
     }
+
+    public void OnServerFailedConfirm()
+    {
+        thePropRoot.OnServerFailedConfirm();
+    }
 }

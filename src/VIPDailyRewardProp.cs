@@ -71,4 +71,9 @@ public class VIPDailyRewardProp : UICustomProp
             ApplyInfo(infoCache);
         }
     }
+
+    public void OnServerFailedConfirmed()
+    {
+        waitingForServerConfirmed = false;
+    }
 }

@@ -38,4 +38,15 @@ public class VIPDailyRewardPropRoot : UICustomPropRoot
             customPropList[i].GetComponent<VIPDailyRewardProp>().OnServerConfirmed(response);
        }
     }
+
+    /// <summary>
+    /// Clears the waiting state on every row so a later confirm is not taken as this row's claim.
+    /// </summary>
+    public void OnServerFailedConfirm()
+    {
+        for (int i = 0; i < customPropList.Count; i++)
+        {
+            customPropList[i].GetComponent<VIPDailyRewardProp>().OnServerFailedConfirmed();
+        }
+    }
 }

@@ -30,4 +30,9 @@ public class VIPSingleTimeRewardActivity : MonoBehaviour
         UIMain.Instance.PopUpSelfDisappearPopUpPanel(tempItemList);
         theRewardPropRoot.OnServerConfirmed(response);
     }
+
+    public void OnServerFailedConfirm()
+    {
+        theRewardPropRoot.OnServerFailedConfirm();
+    }
 }

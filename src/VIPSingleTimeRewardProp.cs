@@ -69,4 +69,9 @@ public class VIPSingleTimeRewardProp : UICustomProp
             ApplyInfo(infoCache);
         }
     }
+
+    public void OnServerFailedConfirmed()
+    {
+        waitingForServerConfirmed = false;
+    }
 }

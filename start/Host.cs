@@ -264,7 +264,7 @@ public static class Host
     // Lists and arrays that the prefab fills get this many entries, unless Lengths names the field.
     const int DefaultLength = 5;
     // How deep the game's own parts are filled inside a part (a row inside a list inside a screen ...).
-    const int MaxDepth = 4;
+    const int MaxDepth = 5;
 
     // Lengths that the code fixes: a star row has five stars, the peak battle twelve slots.
     static readonly Dictionary<string, int> Lengths = new Dictionary<string, int>
@@ -276,6 +276,9 @@ public static class Host
         { "ChatPanel.channelSpList", 2 }, { "ChatPanel.SAMList", 2 }, { "WantedBossPanel.ToggleList", 3 },
         { "WantedLabel1.BossNameList", 5 }, { "WantedLabel1.BossLVList", 5 },
         { "WantedLabel1.BossIconList", 5 }, { "WantedLabel1.BossBorderList", 5 },
+        // The black market's pots and their preview: up to eight.
+        { "BlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList", 8 },
+        { "BlackMarketeerPreviewItemRoot.itemList", 8 }, { "BlackMarketeerPreviewItemRoot.selectItemList", 8 },
     };
 
     // The script that a plain object field (a row template, a panel) carries in the prefab, by the
@@ -324,6 +327,14 @@ public static class Host
         { "UIScrollView", new[] { typeof(UIPanel) } },
         { "PlayerHUD.playerSkillHUDs", new[] { typeof(BoxCollider) } },
         { "SealManager.sealSprite", new[] { typeof(BoxCollider), typeof(SealManagerSingleSeal) } },
+        // The countdown label writes the label it sits on.
+        { "SelfUpdateTimeLabel", new[] { typeof(UILabel) } },
+    };
+
+    // Objects the code finds by their name in the prefab rather than through a field.
+    static readonly Dictionary<string, string> Names = new Dictionary<string, string>
+    {
+        { "BlackMarketeerRewardItemProp.hammerSprite", "HammerIcon" },
     };
 
     /// <summary>
@@ -380,7 +391,7 @@ public static class Host
                 continue;
             }
             bool isList = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>);
-            if (value != null && !(value is UnityEngine.Object && (UnityEngine.Object)value == null) && !(value is Array && ((Array)value).Length == 0))
+            if (value != null && !(value is UnityEngine.Object && (UnityEngine.Object)value == null) && !(value is IList && ((IList)value).Count == 0))
             {
                 // A part already made under script (by a test, or by a screen before) gets its
                 // empty fields too.
@@ -479,7 +490,10 @@ public static class Host
             return null;
         }
         string key = Key(owner.GetType(), field.Name);
-        GameObject go = Child(owner.gameObject, name);
+        string prefabName;
+        // A scrolling list empties itself when it makes its rows: what it points at lies beside it.
+        GameObject parent = owner is ImprovedUICustomPropRoot ? owner.transform.parent.gameObject : owner.gameObject;
+        GameObject go = Child(parent, Names.TryGetValue(owner.GetType().Name + "." + field.Name, out prefabName) ? prefabName : name);
         go.AddComponent<Animation>();
         if (name.IndexOf("Btn", StringComparison.OrdinalIgnoreCase) >= 0 || name.IndexOf("Button", StringComparison.OrdinalIgnoreCase) >= 0)
         {

@@ -1,13 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using lanmetia;
 using UnityEngine;
 using Xunit;
 using static Scene;
 
 /// <summary>
-/// The activity screens of issue 10 through the game's own code: UIMain holds each screen, a button
-/// sends its request to the stand-in server, and the server's reply is fed in as a frame that
+/// The activity and social screens through the game's own code, on the main scene as start/ builds it
+/// (Host.BuildMainScene): a screen is entered through UIMain's state, its navigation button or the server's
+/// reply, a button sends its request to the stand-in server, and the server's reply is fed in as a frame that
 /// NetReceiver reads; the test then reads the widgets.
 /// </summary>
 [Collection("Engine")]
@@ -15,45 +17,38 @@ public class ActivityScreensTests
 {
     // ------------------------------------------------------------------ frame
 
-    private class MainUI
-    {
-        public LoadingManager loading;
-        public UIMain uiMain;
-        public GameObject root;
-    }
-
-    /// <summary>
-    /// A LoadingManager on the main scene and a "UIMain" with the message box, the waiting panel, the
-    /// self-disappearing popup and the input plate; build adds the screen under test.
-    /// </summary>
-    private static MainUI BuildMainUI(Action<MainUI> build)
+    /// <summary>The connection, a LoadingManager on the main scene and the main scene's UIMain.</summary>
+    private static UIMain BuildMainUI()
     {
         Connect();
-        MainUI s = new MainUI();
+        UIMain ui = null;
+        LoadingManager loading = null;
         Engine.Build(() =>
         {
-            s.loading = Loading();
-            s.root = new GameObject("UIMain");
-            UIMain ui = s.root.AddComponent<UIMain>();
-            s.uiMain = ui;
-            MessageBox(ui);
-            WaitingPanel(ui);
-            SelfDisappear(ui);
-            ui.bafflePlate = ChildGO(s.root, "BafflePlate");
-            ui.bafflePlate.SetActive(false);
-
-            build(s);
+            loading = Loading();
+            ui = Host.BuildMainScene();
         });
-        s.loading.mainSceneGO = s.uiMain.gameObject;
+        loading.mainSceneGO = ui.gameObject;
         Engine.Step();
-        return s;
+        return ui;
     }
 
-    private static void Drop(MainUI s)
+    private static void Tap(string button)
     {
-        UnityEngine.Object.Destroy(s.uiMain.gameObject);
-        UnityEngine.Object.Destroy(s.loading.gameObject);
-        Engine.Step();
+        UICamera.Click(GameObject.Find("UIMain/NavBar/" + button));
+    }
+
+    /// <summary>The message box shows the error table's text for code; it is closed again.</summary>
+    private static void AssertRefused(UIMain ui, int code)
+    {
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(code), ui.thePopUpPanel.contentLabel.text);
+        ui.thePopUpPanel.gameObject.SetActive(false);
+    }
+
+    private static T Row<T>(UICustomPropRoot root, int i) where T : Component
+    {
+        return root.customPropList[i].GetComponent<T>();
     }
 
     private static ActivityItemProto ActivityItem(int type, int id, int num)
@@ -90,67 +85,46 @@ public class ActivityScreensTests
     public void AchievementClaimMovesTheChainToItsNextEntry()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo();
-        AchievementPanel panel = null;
-        AchievementItemPropRoot root = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            panel = Child<AchievementPanel>(m.root, "AchievementPanel");
-            root = Child<AchievementItemPropRoot>(panel.gameObject, "Rows");
-            root.theAchievementPanel = panel;
-            root.theScrollView = Child<UIScrollView>(root.gameObject, "Scroll");
-            AchievementItemProp row = Child<AchievementItemProp>(root.gameObject, "Template");
-            row.achievmentIconSprite = Child<UISprite>(row.gameObject, "Icon");
-            row.titleLabel = Child<UILabel>(row.gameObject, "Title");
-            row.descriptionLabel = Child<UILabel>(row.gameObject, "Desc");
-            row.progressLabel = Child<UILabel>(row.gameObject, "Progress");
-            row.theRewardItem1 = Item(row.gameObject, "Reward1");
-            row.theRewardItem2 = Item(row.gameObject, "Reward2");
-            row.gotoBtn = ChildGO(row.gameObject, "Goto");
-            row.claimRewardBtn = ChildGO(row.gameObject, "Claim");
-            row.claimRewardBtn_Gray = ChildGO(row.gameObject, "ClaimGray");
-            row.gameObject.SetActive(false);
-            root.propTemplate = row.gameObject;
-            panel.theAchievementItemPropRoot = root;
-            m.uiMain.theAchievementPanel = panel;
-        });
-        try
-        {
-            // One chain: 101 reached and unclaimed, then 102 at 3 of 10.
-            AchievementSeriesProto series = new AchievementSeriesProto();
-            series.type = 1;
-            series.items.Add(Achievement(101, 5, 5, true, false, 102, true));
-            series.items.Add(Achievement(102, 3, 10, false, false, 0, false));
-            AchievementProto info = new AchievementProto();
-            info.series.Add(series);
-            Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_INFO, info);
-            Assert.Equal(UIState.AchievementState, s.uiMain.RecentUISTate);
+        UIMain ui = BuildMainUI();
+        AchievementItemPropRoot root = ui.theAchievementPanel.theAchievementItemPropRoot;
 
-            Assert.Single(root.customPropList);
-            AchievementItemProp shown = root.customPropList[0].GetComponent<AchievementItemProp>();
-            Assert.Equal("Achievement 101", shown.titleLabel.text);
-            Assert.True(shown.claimRewardBtn.activeSelf);
+        // The button asks; one chain comes back: 101 reached and unclaimed, then 102 at 3 of 10.
+        Tap("Skill9");
+        NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
+        AchievementSeriesProto series = new AchievementSeriesProto();
+        series.type = 1;
+        series.items.Add(Achievement(101, 5, 5, true, false, 102, true));
+        series.items.Add(Achievement(102, 3, 10, false, false, 0, false));
+        AchievementProto info = new AchievementProto();
+        info.series.Add(series);
+        Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_INFO, info);
+        Assert.Equal(UIState.AchievementState, ui.RecentUISTate);
+        Assert.True(ui.theAchievementPanel.gameObject.activeSelf);
 
-            shown.OnClaimRewardBtnClicked();
-            Assert.Equal(101, NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_REWARD).Read<IntValueProto>().value);
+        Assert.Single(root.customPropList);
+        AchievementItemProp shown = Row<AchievementItemProp>(root, 0);
+        Assert.Equal("Achievement 101", shown.titleLabel.text);
+        Assert.True(shown.claimRewardBtn.activeSelf);
 
-            // The server confirms and says the next entry already stands at 10 of 10.
-            AchievementGetRewardProto reply = new AchievementGetRewardProto();
-            reply.result = 0;
-            reply.reward = new RewardProto();
-            reply.nextItemCurNum = 10;
-            Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_REWARD, reply);
+        shown.OnClaimRewardBtnClicked();
+        Assert.Equal(101, NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_REWARD).Read<IntValueProto>().value);
 
-            Assert.Single(root.customPropList);
-            shown = root.customPropList[0].GetComponent<AchievementItemProp>();
-            Assert.Equal("Achievement 102", shown.titleLabel.text);
-            Assert.Equal("10/10", shown.progressLabel.text);
-            Assert.True(shown.claimRewardBtn.activeSelf);
-            Assert.True(GameData.Instance.playerInfo.achieveItemDic[101].gotten);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // A refusal says why; the confirmation says the next entry already stands at 10 of 10.
+        Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_REWARD, new AchievementGetRewardProto { result = 1, reward = new RewardProto() });
+        AssertRefused(ui, 1);
+        Assert.Equal("Achievement 101", Row<AchievementItemProp>(root, 0).titleLabel.text);
+        AchievementGetRewardProto reply = new AchievementGetRewardProto();
+        reply.result = 0;
+        reply.reward = new RewardProto();
+        reply.nextItemCurNum = 10;
+        Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_REWARD, reply);
+
+        Assert.Single(root.customPropList);
+        shown = Row<AchievementItemProp>(root, 0);
+        Assert.Equal("Achievement 102", shown.titleLabel.text);
+        Assert.Equal("10/10", shown.progressLabel.text);
+        Assert.True(shown.claimRewardBtn.activeSelf);
+        Assert.True(GameData.Instance.playerInfo.achieveItemDic[101].gotten);
     }
 
     // ------------------------------------------------------------------ first charge
@@ -159,64 +133,40 @@ public class ActivityScreensTests
     public void FirstChargeShowsItsThreeStatesClaimsAndJumpsToRechargeWithoutPaying()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo { VIPFirstCanClaim = false, VIPFirstHasClaimed = false };
-        FirstChargeRewardPanel panel = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            panel = Child<FirstChargeRewardPanel>(m.root, "FirstCharge");
-            panel.cannotClaimRewardRoot = ChildGO(panel.gameObject, "CannotClaim");
-            panel.canClaimRewardRoot = ChildGO(panel.gameObject, "CanClaim");
-            panel.claimedRoot = ChildGO(panel.gameObject, "Claimed");
-            panel.generalItem1 = Item(panel.gameObject, "Item1");
-            panel.generalItem2 = Item(panel.gameObject, "Item2");
-            panel.retinueTexture = Child<UITexture>(panel.gameObject, "Texture");
-            panel.retinueBorder = Child<UISprite>(panel.gameObject, "Border");
-            panel.retinueType = Child<UISprite>(panel.gameObject, "Type");
-            panel.retinueBattlePower = Child<UISprite>(panel.gameObject, "Power");
-            panel.retinueName = Child<UILabel>(panel.gameObject, "Name");
-            panel.retinueStar = Child<EntourageStarRoot>(panel.gameObject, "Stars");
-            panel.retinueStar.stars = new UISprite[0];
-            m.uiMain.theFirstChargeRewardPanel = panel;
-            m.uiMain.firstChargeBtn = ChildGO(m.root, "FirstChargeBtn");
-            m.uiMain.firstChargeShinningBtn = ChildGO(m.root, "FirstChargeShinningBtn");
-        });
-        try
-        {
+        UIMain ui = BuildMainUI();
+        FirstChargeRewardPanel panel = ui.theFirstChargeRewardPanel;
 
-            // Not yet charged: only the "cannot claim" part, and the shining button turns plain.
-            s.uiMain.FadeToUIState(UIState.FirstChargeRewardState);
-            Assert.True(panel.cannotClaimRewardRoot.activeSelf);
-            Assert.False(panel.canClaimRewardRoot.activeSelf);
-            Assert.False(panel.claimedRoot.activeSelf);
-            Assert.True(s.uiMain.firstChargeBtn.activeSelf);
-            Assert.False(s.uiMain.firstChargeShinningBtn.activeSelf);
+        // Not yet charged: only the "cannot claim" part, and the shining button turns plain.
+        Tap("Nav21");
+        Assert.True(panel.gameObject.activeSelf);
+        Assert.True(panel.cannotClaimRewardRoot.activeSelf);
+        Assert.False(panel.canClaimRewardRoot.activeSelf);
+        Assert.False(panel.claimedRoot.activeSelf);
+        Assert.True(ui.firstChargeBtn.activeSelf);
+        Assert.False(ui.firstChargeShinningBtn.activeSelf);
 
-            // The jump to recharge only changes the screen: no order or payment goes out.
-            panel.OnJumpToRechargeBtnClicked();
-            Assert.Equal(UIState.RechargeState, s.uiMain.RecentUISTate);
-            Assert.Equal(UIState.RechargeState, s.uiMain.RecentUISTate);
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE));
-            s.uiMain.ReturnToLastUIState();
+        // The jump to recharge only changes the screen: no order or payment goes out.
+        panel.OnJumpToRechargeBtnClicked();
+        Assert.Equal(UIState.RechargeState, ui.RecentUISTate);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE));
+        ui.ReturnToLastUIState();
 
-            // Charged: the claim is offered and sent.
-            GameData.Instance.playerInfo.VIPFirstCanClaim = true;
-            s.uiMain.FadeToUIState(UIState.FirstChargeRewardState);
-            Assert.True(panel.canClaimRewardRoot.activeSelf);
-            Assert.False(panel.cannotClaimRewardRoot.activeSelf);
-            panel.OnClaimRewardBtnClicked();
-            NextRequest(ClientMsgDefine.CLIENT_MSG_FIRSTRECHARGE_REWARD);
+        // Charged: the claim is offered and sent; a refusal says why and changes nothing.
+        GameData.Instance.playerInfo.VIPFirstCanClaim = true;
+        ui.FadeToUIState(UIState.FirstChargeRewardState);
+        Assert.True(panel.canClaimRewardRoot.activeSelf);
+        Assert.False(panel.cannotClaimRewardRoot.activeSelf);
+        panel.OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_FIRSTRECHARGE_REWARD);
+        Feed(ServerMsgDefine.SERVER_MSG_FIRSTRECHARGE_REWARD, new FirstRewardProto { result = 2 });
+        AssertRefused(ui, 2);
+        Assert.False(GameData.Instance.playerInfo.VIPFirstHasClaimed);
 
-            // The reply marks the reward claimed.
-            FirstRewardProto reply = new FirstRewardProto();
-            reply.result = 0;
-            Feed(ServerMsgDefine.SERVER_MSG_FIRSTRECHARGE_REWARD, reply);
-            Assert.True(GameData.Instance.playerInfo.VIPFirstHasClaimed);
-            Assert.True(panel.claimedRoot.activeSelf);
-            Assert.False(panel.canClaimRewardRoot.activeSelf);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // The reply marks the reward claimed.
+        Feed(ServerMsgDefine.SERVER_MSG_FIRSTRECHARGE_REWARD, new FirstRewardProto { result = 0 });
+        Assert.True(GameData.Instance.playerInfo.VIPFirstHasClaimed);
+        Assert.True(panel.claimedRoot.activeSelf);
+        Assert.False(panel.canClaimRewardRoot.activeSelf);
     }
 
     // ------------------------------------------------------------------ coupon
@@ -225,61 +175,38 @@ public class ActivityScreensTests
     public void CouponIsCheckedThenSentAndTheReplyClearsTheCode()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo();
-        CouponPanel panel = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            panel = Child<CouponPanel>(m.root, "CouponPanel");
-            panel.couponCodeInput = Child<UIInput>(panel.gameObject, "Code");
-            m.uiMain.theCouponPanel = panel;
-            GetItemPanel getItem = Child<GetItemPanel>(m.root, "GetItem");
-            getItem.theItemPropRoot = Child<UICustomPropRoot>(getItem.gameObject, "Rows");
-            GeneralItem template = Item(getItem.theItemPropRoot.gameObject, "Template");
-            template.gameObject.SetActive(false);
-            getItem.theItemPropRoot.propTemplate = template.gameObject;
-            getItem.gameObject.SetActive(false);
-            m.uiMain.theGetItemPanel = getItem;
-            PopUpManager popUps = Child<PopUpManager>(m.root, "PopUpManager");
-            popUps.UIPanelOnGetItemPanel = Child<UIPanel>(m.root, "GetItemDepth");
-            popUps.UIPanelOnGetItemPanel2 = Child<UIPanel>(m.root, "GetItemDepth2");
-            popUps.UIPanelOnGetItemPanel2_DraggablePart = Child<UIPanel>(m.root, "GetItemDrag");
-            m.uiMain.thePopUpManager = popUps;
-        });
-        try
-        {
-            s.uiMain.theCouponPanel.ApplyInfo();
+        UIMain ui = BuildMainUI();
+        CouponPanel panel = ui.theCouponPanel;
+        Tap("Nav23");
+        Assert.True(panel.gameObject.activeSelf);
 
-            // A code shorter than 8 characters is refused on the spot.
-            panel.couponCodeInput.value = "ABC";
-            panel.OnClaimRewardBtnClicked();
-            Assert.True(s.uiMain.thePopUpPanel.gameObject.activeSelf);
-            Assert.Equal(LSCManager.GetLS(LSInfo.兑换码错误), s.uiMain.thePopUpPanel.contentLabel.text);
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_COUPON_GET_REWARD));
+        // A code shorter than 8 characters is refused on the spot.
+        panel.couponCodeInput.value = "ABC";
+        panel.OnClaimRewardBtnClicked();
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.Equal(LSCManager.GetLS(LSInfo.兑换码错误), ui.thePopUpPanel.contentLabel.text);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_COUPON_GET_REWARD));
 
-            panel.couponCodeInput.value = "GIFT2024CODE";
-            panel.OnClaimRewardBtnClicked();
-            Assert.Equal("GIFT2024CODE", NextRequest(ClientMsgDefine.CLIENT_MSG_COUPON_GET_REWARD).Read<StringValueProto>().value);
+        panel.couponCodeInput.value = "GIFT2024CODE";
+        panel.OnClaimRewardBtnClicked();
+        Assert.Equal("GIFT2024CODE", NextRequest(ClientMsgDefine.CLIENT_MSG_COUPON_GET_REWARD).Read<StringValueProto>().value);
 
-            CouponRewardProto reply = new CouponRewardProto();
-            reply.result = 0;
-            reply.reward = new RewardProto();
-            RewardItemProto gold = new RewardItemProto();
-            gold.type = 1;
-            gold.id = 30;
-            gold.dNum = 20;
-            reply.reward.items.Add(gold);
-            Feed(ServerMsgDefine.SERVER_MSG_COUPON_REWARD, reply);
+        CouponRewardProto reply = new CouponRewardProto();
+        reply.result = 0;
+        reply.reward = new RewardProto();
+        RewardItemProto gold = new RewardItemProto();
+        gold.type = 1;
+        gold.id = 30;
+        gold.dNum = 20;
+        reply.reward.items.Add(gold);
+        Feed(ServerMsgDefine.SERVER_MSG_COUPON_REWARD, reply);
 
-            Assert.Equal(string.Empty, panel.couponCodeInput.value);
-            Assert.True(s.uiMain.theGetItemPanel.gameObject.activeSelf);
-            Assert.Single(s.uiMain.theGetItemPanel.theItemPropRoot.customPropList);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        Assert.Equal(string.Empty, panel.couponCodeInput.value);
+        Assert.True(ui.theGetItemPanel.gameObject.activeSelf);
+        Assert.Single(ui.theGetItemPanel.theItemPropRoot.customPropList);
     }
 
-    // ------------------------------------------------------------------ VIP daily gifts
+    // ------------------------------------------------------------------ VIP gifts
 
     private static DailyGiftItemProto DailyGift(int level, int hasGot)
     {
@@ -290,224 +217,387 @@ public class ActivityScreensTests
         return g;
     }
 
-    private static VIPDailyRewardProp DailyGiftRow(GameObject parent)
-    {
-        VIPDailyRewardProp row = Child<VIPDailyRewardProp>(parent, "Template");
-        row.nameLabel = Child<UILabel>(row.gameObject, "Name");
-        MailDetailRewardPropRoot rewards = Child<MailDetailRewardPropRoot>(row.gameObject, "Rewards");
-        rewards.rewardItems = new GeneralItem[] { Item(rewards.gameObject, "Item0"), Item(rewards.gameObject, "Item1") };
-        rewards.claimedMarks = new GameObject[] { ChildGO(rewards.gameObject, "Claimed0"), ChildGO(rewards.gameObject, "Claimed1") };
-        row.theRewardPropRoot = rewards;
-        row.claimRewardBtn = ChildGO(row.gameObject, "Claim");
-        row.BecomeVIPBtn = ChildGO(row.gameObject, "BecomeVIP");
-        row.gameObject.SetActive(false);
-        return row;
-    }
-
     [Fact]
-    public void VipDailyGiftIsClaimedAtItsLevelAndMarkedOnTheReply()
+    public void VipDailyGiftsOpenFromTheirReplyAndOnlyTheConfirmedClaimIsMarked()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 3 };
-        VIPDailyRewardActivity activity = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            activity = Child<VIPDailyRewardActivity>(m.root, "VIPDaily");
-            activity.titleLabel = Child<UILabel>(activity.gameObject, "Title");
-            activity.descriptionLabel = Child<UILabel>(activity.gameObject, "Desc");
-            activity.thePropRoot = Child<VIPDailyRewardPropRoot>(activity.gameObject, "Rows");
-            activity.thePropRoot.propTemplate = DailyGiftRow(activity.thePropRoot.gameObject).gameObject;
-            m.uiMain.theVIPDailyRewardActivity = activity;
-        });
-        try
-        {
-            DailyGiftProto gifts = new DailyGiftProto();
-            gifts.item.Add(DailyGift(5, 0));
-            gifts.item.Add(DailyGift(4, 0));
-            gifts.item.Add(DailyGift(3, 0));
-            Feed(ServerMsgDefine.SERVER_MSG_DAILYGIFT_SHOW, gifts);
-            s.uiMain.theVIPDailyRewardActivity.ApplyInfo(GameData.Instance.dailyGift, "VIP", "daily");
+        UIMain ui = BuildMainUI();
+        VIPDailyRewardActivity activity = ui.theVIPDailyRewardActivity;
 
-            // Only the player's level (3) and the next (4) are listed, in level order.
-            List<GameObject> rows = activity.thePropRoot.customPropList;
-            Assert.Equal(2, rows.Count);
-            VIPDailyRewardProp own = rows[0].GetComponent<VIPDailyRewardProp>();
-            VIPDailyRewardProp next = rows[1].GetComponent<VIPDailyRewardProp>();
-            Assert.True(own.claimRewardBtn.activeSelf);
-            Assert.False(next.claimRewardBtn.activeSelf);
-            Assert.True(next.BecomeVIPBtn.activeSelf);
-            Assert.False(own.theRewardPropRoot.claimedMarks[0].activeSelf);
+        DailyGiftProto gifts = new DailyGiftProto();
+        gifts.item.Add(DailyGift(5, 0));
+        gifts.item.Add(DailyGift(4, 0));
+        gifts.item.Add(DailyGift(3, 0));
+        Feed(ServerMsgDefine.SERVER_MSG_DAILYGIFT_SHOW, gifts);
+        Assert.Equal(UIState.ActivityState, ui.RecentUISTate);
+        Assert.True(activity.gameObject.activeSelf);
 
-            own.OnClaimRewardBtnClicked();
-            Assert.Equal(3, NextRequest(ClientMsgDefine.CLIENT_MSG_DAILYGIFT).Read<IntValueProto>().value);
+        // Only the player's level (3) and the next (4) are listed, in level order.
+        List<GameObject> rows = activity.thePropRoot.customPropList;
+        Assert.Equal(2, rows.Count);
+        VIPDailyRewardProp own = rows[0].GetComponent<VIPDailyRewardProp>();
+        VIPDailyRewardProp next = rows[1].GetComponent<VIPDailyRewardProp>();
+        Assert.True(own.claimRewardBtn.activeSelf);
+        Assert.False(next.claimRewardBtn.activeSelf);
+        Assert.True(next.BecomeVIPBtn.activeSelf);
+        Assert.False(own.theRewardPropRoot.claimedMarks[0].activeSelf);
 
-            DailyGiftResponseProto reply = new DailyGiftResponseProto();
-            reply.result = 0;
-            reply.level = 3;
-            reply.items.Add(ActivityItem(1, 30, 30));
-            Feed(ServerMsgDefine.SERVER_MSG_DAILYGIFT, reply);
+        // A refused claim says why, and a confirmation that follows is not taken as its own.
+        own.OnClaimRewardBtnClicked();
+        Assert.Equal(3, NextRequest(ClientMsgDefine.CLIENT_MSG_DAILYGIFT).Read<IntValueProto>().value);
+        Feed(ServerMsgDefine.SERVER_MSG_DAILYGIFT, new DailyGiftResponseProto { result = 1, level = 3 });
+        AssertRefused(ui, 1);
+        DailyGiftResponseProto reply = new DailyGiftResponseProto();
+        reply.result = 0;
+        reply.level = 3;
+        reply.items.Add(ActivityItem(1, 30, 30));
+        Feed(ServerMsgDefine.SERVER_MSG_DAILYGIFT, reply);
+        Assert.True(own.claimRewardBtn.activeSelf);
 
-            Assert.True(own.theRewardPropRoot.claimedMarks[0].activeSelf);
-            Assert.False(own.claimRewardBtn.activeSelf);
-            Assert.False(next.theRewardPropRoot.claimedMarks[0].activeSelf);
-            Assert.True(s.uiMain.theSelfDisappearPopUpPanel.gameObject.activeSelf);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        own.OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_DAILYGIFT);
+        Feed(ServerMsgDefine.SERVER_MSG_DAILYGIFT, reply);
+        Assert.True(own.theRewardPropRoot.claimedMarks[0].activeSelf);
+        Assert.False(own.claimRewardBtn.activeSelf);
+        Assert.False(next.theRewardPropRoot.claimedMarks[0].activeSelf);
+        Assert.True(ui.theSelfDisappearPopUpPanel.gameObject.activeSelf);
     }
 
-    // ------------------------------------------------------------------ time-limited recharge
+    [Fact]
+    public void VipOneTimeAndWeeklyGiftsAreClaimedOnlyAtTheirLevelAndMarkedOnTheReply()
+    {
+        GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 2 };
+        UIMain ui = BuildMainUI();
+        VIPSingleTimeRewardActivity once = ui.theVIPSingleTimeRewardActivity;
+        VIPWeeklyRewardActivity weekly = ui.theVIPWeeklyRewardActivity;
+
+        // One-time gifts of VIP 3 and 2 (listed by level): 2 is claimable, 3 sends to recharge.
+        OnceGiftProto gifts = new OnceGiftProto();
+        foreach (int level in new[] { 3, 2 })
+        {
+            OnceGiftItemProto g = new OnceGiftItemProto();
+            g.level = level;
+            g.hasGot = 0;
+            g.items.Add(ActivityItem(1, 30, level));
+            gifts.item.Add(g);
+        }
+        Feed(ServerMsgDefine.SERVER_MSG_ONCEGIFT_SHOW, gifts);
+        Assert.True(once.gameObject.activeSelf);
+        VIPSingleTimeRewardProp two = Row<VIPSingleTimeRewardProp>(once.theRewardPropRoot, 0);
+        VIPSingleTimeRewardProp three = Row<VIPSingleTimeRewardProp>(once.theRewardPropRoot, 1);
+        Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.VIP_0_级), 2), two.nameLabel.text);
+        Assert.True(two.claimRewardBtn.activeSelf);
+        Assert.False(three.claimRewardBtn.activeSelf);
+        Assert.True(three.becomeVIPBtn.activeSelf);
+        three.OnBecomeVIPBtnClicked();
+        Assert.Equal(UIState.RechargeState, ui.RecentUISTate);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE));
+
+        // A refused claim clears its wait: the next confirmation marks only the row that asked again.
+        two.OnClaimRewardBtnClicked();
+        Assert.Equal(2, NextRequest(ClientMsgDefine.CLIENT_MSG_ONCEGIFT).Read<IntValueProto>().value);
+        Feed(ServerMsgDefine.SERVER_MSG_ONCEGIFT, new OnceGiftResponseProto { result = 1, level = 2 });
+        AssertRefused(ui, 1);
+        Assert.True(two.claimRewardBtn.activeSelf);
+        OnceGiftResponseProto onceOk = new OnceGiftResponseProto();
+        onceOk.result = 0;
+        onceOk.level = 2;
+        onceOk.items.Add(ActivityItem(1, 30, 2));
+        Feed(ServerMsgDefine.SERVER_MSG_ONCEGIFT, onceOk);
+        Assert.True(two.claimRewardBtn.activeSelf);
+        two.OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_ONCEGIFT);
+        Feed(ServerMsgDefine.SERVER_MSG_ONCEGIFT, onceOk);
+        Assert.False(two.claimRewardBtn.activeSelf);
+        Assert.True(two.theRewardPropRoot.claimedMarks[0].activeSelf);
+        Assert.False(three.theRewardPropRoot.claimedMarks[0].activeSelf);
+        Assert.True(ui.theSelfDisappearPopUpPanel.gameObject.activeSelf);
+
+        // Weekly packs of VIP 1 and 4 with their prices: only VIP 1's can be bought; the weekly panel
+        // takes the one-time panel's place.
+        WeeklyGiftProto packs = new WeeklyGiftProto();
+        foreach (int level in new[] { 4, 1 })
+        {
+            WeeklyGiftItemProto p = new WeeklyGiftItemProto();
+            p.level = level;
+            p.oldPrice = 100 * level;
+            p.newPrice = 50 * level;
+            p.hasGot = 0;
+            p.items.Add(ActivityItem(1, 30, level));
+            packs.item.Add(p);
+        }
+        Feed(ServerMsgDefine.SERVER_MSG_WEEKLYGIFT_SHOW, packs);
+        Assert.True(weekly.gameObject.activeSelf);
+        Assert.False(once.gameObject.activeSelf);
+        VIPWeeklyRewardProp one = Row<VIPWeeklyRewardProp>(weekly.thePropRoot, 0);
+        VIPWeeklyRewardProp four = Row<VIPWeeklyRewardProp>(weekly.thePropRoot, 1);
+        Assert.Equal("100", one.oldPriceLabel.text);
+        Assert.Equal("50", one.newPriceLabel.text);
+        Assert.True(one.claimRewardBtn.activeSelf);
+        Assert.False(four.claimRewardBtn.activeSelf);
+        Assert.True(four.BecomeVIPBtn.activeSelf);
+
+        one.OnClaimRewardBtnClicked();
+        Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_WEEKLYGIFT).Read<IntValueProto>().value);
+        // A reply for another level leaves the row waiting; its own level marks it bought.
+        Feed(ServerMsgDefine.SERVER_MSG_WEEKLYGIFT, new WeeklyGiftResponseProto { result = 0, level = 4 });
+        Assert.True(one.claimRewardBtn.activeSelf);
+        Assert.True(four.BecomeVIPBtn.activeSelf);
+        WeeklyGiftResponseProto weekOk = new WeeklyGiftResponseProto();
+        weekOk.result = 0;
+        weekOk.level = 1;
+        weekOk.items.Add(ActivityItem(1, 30, 1));
+        Feed(ServerMsgDefine.SERVER_MSG_WEEKLYGIFT, weekOk);
+        Assert.False(one.claimRewardBtn.activeSelf);
+        Assert.True(one.theRewardPropRoot.claimedMarks[0].activeSelf);
+        Assert.Single(weekly.thePropRoot.customPropList.FindAll(r => r.GetComponent<VIPWeeklyRewardProp>().theRewardPropRoot.claimedMarks[0].activeSelf));
+    }
+
+    // ------------------------------------------------------------------ time-limited activities
+
+    private static ActivityRechargeItemProto RechargeTier(int id, int cur, int max)
+    {
+        ActivityRechargeItemProto tier = new ActivityRechargeItemProto();
+        tier.id = id;
+        tier.currentNum = cur;
+        tier.maxNum = max;
+        tier.reward.Add(ActivityItem(1, 30, 5));
+        return tier;
+    }
 
     [Fact]
-    public void CumulativeRechargeTierIsClaimedAndMarkedOnlyOnSuccess()
+    public void ActivitiesOpenFromTheButtonAndTheRechargeTierIsMarkedOnlyOnItsConfirmedClaim()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo();
-        TimeLimitRechargeActivityPanel panel = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            panel = Child<TimeLimitRechargeActivityPanel>(m.root, "Recharge");
-            panel.titleLabel = Child<UILabel>(panel.gameObject, "Title");
-            panel.thePropRoot = Child<TimeLimitRechargePropRoot>(panel.gameObject, "Rows");
-            panel.thePropRoot.theScrollView = Child<UIScrollView>(panel.thePropRoot.gameObject, "Scroll");
-            panel.thePropRoot.theDescriptionLabel = Child<UILabel>(panel.thePropRoot.gameObject, "Desc");
-            TimeLimitRechargeItemProp row = Child<TimeLimitRechargeItemProp>(panel.thePropRoot.gameObject, "Template");
-            row.progressLabel = Child<UILabel>(row.gameObject, "Progress");
-            row.rechargeCountLabel = Child<UILabel>(row.gameObject, "Count");
-            row.rewardGeneralItems = new GeneralItem[] { Item(row.gameObject, "Reward0") };
-            row.claimRewardBtn = ChildGO(row.gameObject, "Claim");
-            row.rechargeBtn = ChildGO(row.gameObject, "Recharge");
-            row.claimedMarks = new GameObject[] { ChildGO(row.gameObject, "Claimed") };
-            row.gameObject.SetActive(false);
-            panel.thePropRoot.propTemplate = row.gameObject;
-            m.uiMain.theTimeLimitRechargeActivityPanel = panel;
-        });
-        try
-        {
-            C_TLRechargeItem reached = new C_TLRechargeItem { id = 2, currentNum = 120, maxNum = 100, rewardGotten = false, startTime = "", endTime = "" };
-            C_TLRechargeItem short1 = new C_TLRechargeItem { id = 1, currentNum = 120, maxNum = 500, rewardGotten = false, startTime = "", endTime = "" };
-            reached.reward.Add(new C_ActivityItem { type = 1, id = 30, num = 5 });
-            short1.reward.Add(new C_ActivityItem { type = 1, id = 30, num = 50 });
-            s.uiMain.theTimeLimitRechargeActivityPanel.ApplyInfo(new List<C_TLRechargeItem> { reached, short1 }, 9, "Recharge", "desc");
+        UIMain ui = BuildMainUI();
+        TimeLimitRechargeActivityPanel panel = ui.theTimeLimitRechargeActivityPanel;
 
-            TimeLimitRechargeItemProp first = panel.thePropRoot.customPropList[0].GetComponent<TimeLimitRechargeItemProp>();
-            TimeLimitRechargeItemProp second = panel.thePropRoot.customPropList[1].GetComponent<TimeLimitRechargeItemProp>();
-            Assert.Equal("120/500", first.progressLabel.text);
-            Assert.True(first.rechargeBtn.activeSelf);
-            Assert.Equal("120/100", second.progressLabel.text);
-            Assert.True(second.claimRewardBtn.activeSelf);
+        // The activities button asks for the list; the list names activity 9.
+        Tap("Skill6");
+        NextRequest(ClientMsgDefine.CLIENT_MSG_ENTER_ACTIVITY);
+        EnterActivityProto list = new EnterActivityProto();
+        list.activityInfo.Add(new EnterActivityDetailProto { mainId = 9, activityTitle = "Recharge", activityRemark = "desc", activityType = 2 });
+        Feed(ServerMsgDefine.SERVER_MSG_ENTER_ACTIVITY, list);
+        Assert.Equal(UIState.ActivityState, ui.RecentUISTate);
 
-            second.OnClaimRewardBtnClicked();
-            ActivityIntValueProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_GET_RECHARGE).Read<ActivityIntValueProto>();
-            Assert.Equal(9, sent.mainId);
-            Assert.Equal(2, sent.singleId);
+        // Activity 9's tiers open its panel under the listed title.
+        ActivityRechargeProto info = new ActivityRechargeProto();
+        info.mainId = 9;
+        info.items.Add(RechargeTier(2, 120, 100));
+        info.items.Add(RechargeTier(1, 120, 500));
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_RECHARGE_INFO, info);
+        Assert.True(panel.gameObject.activeSelf);
+        Assert.Equal("Recharge", panel.titleLabel.text);
+        Assert.StartsWith("desc\n", panel.thePropRoot.theDescriptionLabel.text);
 
-            // A refused claim leaves the row as it was.
-            ActivityRechargeGetRewardResultProto failed = new ActivityRechargeGetRewardResultProto();
-            failed.result = 1;
-            Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_RECHARGE, failed);
-            Assert.True(second.claimRewardBtn.activeSelf);
-            Assert.False(second.claimedMarks[0].activeSelf);
+        TimeLimitRechargeItemProp first = Row<TimeLimitRechargeItemProp>(panel.thePropRoot, 0);
+        TimeLimitRechargeItemProp second = Row<TimeLimitRechargeItemProp>(panel.thePropRoot, 1);
+        Assert.Equal("120/500", first.progressLabel.text);
+        Assert.True(first.rechargeBtn.activeSelf);
+        Assert.Equal("120/100", second.progressLabel.text);
+        Assert.True(second.claimRewardBtn.activeSelf);
 
-            ActivityRechargeGetRewardResultProto ok = new ActivityRechargeGetRewardResultProto();
-            ok.result = 0;
-            Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_RECHARGE, ok);
-            Assert.False(second.claimRewardBtn.activeSelf);
-            Assert.True(second.claimedMarks[0].activeSelf);
-            Assert.False(first.claimedMarks[0].activeSelf);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        second.OnClaimRewardBtnClicked();
+        ActivityIntValueProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_GET_RECHARGE).Read<ActivityIntValueProto>();
+        Assert.Equal(9, sent.mainId);
+        Assert.Equal(2, sent.singleId);
+
+        // A refused claim says why and stops waiting: a confirmation that follows marks nothing.
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_RECHARGE, new ActivityRechargeGetRewardResultProto { result = 1 });
+        AssertRefused(ui, 1);
+        ActivityRechargeGetRewardResultProto ok = new ActivityRechargeGetRewardResultProto();
+        ok.result = 0;
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_RECHARGE, ok);
+        Assert.True(second.claimRewardBtn.activeSelf);
+        Assert.False(second.claimedMarks[0].activeSelf);
+
+        second.OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_GET_RECHARGE);
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_RECHARGE, ok);
+        Assert.False(second.claimRewardBtn.activeSelf);
+        Assert.True(second.claimedMarks[0].activeSelf);
+        Assert.False(first.claimedMarks[0].activeSelf);
     }
 
-    // ------------------------------------------------------------------ black market
+    private static ActivitySeckillItemProto Offer(int id, int cur, long start, long end)
+    {
+        ActivitySeckillItemProto offer = new ActivitySeckillItemProto();
+        offer.id = id;
+        offer.currentNum = cur;
+        offer.maxNum = 10;
+        offer.endTime = "end";
+        offer.singleStartTime = start;
+        offer.singleEndTime = end;
+        offer.target.Add(ActivityItem(1, 30, 1));
+        offer.provide.Add(ActivityItem(1, 30, 1));
+        return offer;
+    }
 
     [Fact]
-    public void BlackMarketPotsShowFreeHitsThenTheCostAndCaptureNeedsVip7()
+    public void FlashSaleCountsDownBeforeItOpensAndOnlyTheConfirmedBuyIsMarked()
     {
-        int freeHits = BlackMarketConfigManager.GetBlackMarketFreeHitPotTimes();
-        GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 6 };
-        C_BlackMarketInfo market = new C_BlackMarketInfo();
-        market.hitNum = 0;
-        market.npcPotID = 0;
-        market.hitItemList.Add(new C_SecretStoreItem { storeItemID = 30, relatedItemID = 1, num = 5, type = 1, costType = 1, cost = 0, isSold = false });
-        market.hitItemList.Add(new C_SecretStoreItem { storeItemID = 29, relatedItemID = 2, num = 5, type = 1, costType = 1, cost = 0, isSold = true });
-        GameData.Instance.playerInfo.blackMarketInfo = market;
+        GameData.Instance.playerInfo = new C_PlayerInfo { peakGold = 5 };
+        GameData.Instance.enterActivityResponse = new C_EnterActivityResponse();
+        UIMain ui = BuildMainUI();
+        TimeLimitSecKillActivityPanel panel = ui.theTimeLimitSecKillActivityPanel;
 
-        BlackMarketeerPanel panel = null;
-        MainUI s = BuildMainUI(m =>
+        // Offer 1 is open: 3 of 10 sold, costs 1 of item 30 (the player holds 5); offer 2 opens a
+        // little more than a minute from now.
+        long now = GameTimeManager.instance.Local_MS;
+        ActivitySeckillProto info = new ActivitySeckillProto();
+        info.mainId = 7;
+        info.items.Add(Offer(2, 0, now + 60 * 1000 + 300, now + 3600000));
+        info.items.Add(Offer(1, 3, now - 1000, now + 3600000));
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_SECKILL_INFO, info);
+        Assert.Equal(UIState.ActivityState, ui.RecentUISTate);
+        Assert.True(panel.gameObject.activeSelf);
+
+        TimeLimitSecKillItemProp openRow = Row<TimeLimitSecKillItemProp>(panel.thePropRoot, 0);
+        TimeLimitSecKillItemProp laterRow = Row<TimeLimitSecKillItemProp>(panel.thePropRoot, 1);
+        Assert.Equal("\n" + LSCManager.GetLS(LSInfo.活动时间_永久), panel.thePropRoot.theDescriptionLabel.text);
+        Assert.Equal("7/10", openRow.progressLabel.text);
+        Assert.Equal("5/1", openRow.secKillItemCountLabel[0].countLabel.text);
+        Assert.True(openRow.claimRewardBtn.activeSelf);
+        Assert.False(openRow.openTimeRoot.activeSelf);
+
+        // Before it opens: no buy button, the countdown shows, and the button stays grey until the
+        // last minute.
+        Assert.False(laterRow.claimRewardBtn.activeSelf);
+        Assert.True(laterRow.openTimeRoot.activeSelf);
+        Assert.Equal("00:01:00", laterRow.openTimeLabel.GetComponent<UILabel>().text);
+        Assert.True(laterRow.cannotClaimRewardBtnWhenCoutingDown.activeSelf);
+        Assert.False(laterRow.claimRewardBtnWhenCountingDown.activeSelf);
+        bool shifted = false;
+        for (int i = 0; i < 400 && !shifted; i++)
         {
-            panel = Child<BlackMarketeerPanel>(m.root, "BlackMarket");
-            BlackMarketeerRewardPropRoot pots = Child<BlackMarketeerRewardPropRoot>(panel.gameObject, "Pots");
-            for (int i = 0; i < 2; i++)
-            {
-                BlackMarketeerRewardItemProp pot = Child<BlackMarketeerRewardItemProp>(pots.gameObject, "Pot" + i);
-                pot.dialogboxLeftRoot = ChildGO(pot.gameObject, "Left");
-                pot.dialogboxRightRoot = ChildGO(pot.gameObject, "Right");
-                pot.potIcon = Child<UISprite>(pot.gameObject, "Pot");
-                pot.brokenPotIcon = Child<UISprite>(pot.gameObject, "Broken");
-                pot.npcIcon = Child<UISprite>(pot.gameObject, "Npc");
-                pot.itemStatusLabel = Child<UILabel>(pot.gameObject, "Status");
-                pot.gemIconSprite = Child<UISprite>(pot.gameObject, "Gem");
-                pot.itemInfo = Item(pot.gameObject, "Item");
-                pot.rewardScaleItem = Item(pot.gameObject, "Scale");
-                pot.hammerSprite = Child<UISprite>(pot.gameObject, "Hammer");
-                pot.theBlackMarketRewardPropRoot = pots;
-                pot.theBlackMarketGetRewardToPreview = Child<BlackMarketGetRewardToPreview>(pot.gameObject, "Fly");
-                pots.blackMarketeerRewardItemPropList.Add(pot);
-            }
-            panel.theBlackMarketeerRewardPropRoot = pots;
-            BlackMarketeerPreviewItemRoot preview = Child<BlackMarketeerPreviewItemRoot>(panel.gameObject, "Preview");
-            preview.itemList = new GeneralItem[] { Item(preview.gameObject, "P0") };
-            preview.selectItemList = new GameObject[] { ChildGO(preview.gameObject, "S0") };
-            panel.theBlackMarketeerPreviewItemRoot = preview;
-            m.uiMain.theBlackMarketeerPanel = panel;
-
-            HoneyTrap(m.uiMain);
-            PopUpManager popUps = Child<PopUpManager>(m.root, "PopUpManager");
-            m.uiMain.thePopUpManager = popUps;
-            m.uiMain.theFxHideFlagManager = Child<UIFxHideFlagManager>(m.root, "FxHideFlag");
-        });
-        try
-        {
-            s.uiMain.theBlackMarketeerPanel.ApplyInfo();
-            BlackMarketeerRewardItemProp closed = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[0];
-            BlackMarketeerRewardItemProp won = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[1];
-
-            // While free hits remain, the unbroken pot is free.
-            Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.免费) + "[-]", closed.itemStatusLabel.text);
-            Assert.False(closed.gemIconSprite.gameObject.activeSelf);
-            // The pot the player won shows its item and offers the capture.
-            Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.点击夺取) + "[-]", won.itemStatusLabel.text);
-            Assert.True(won.itemInfo.gameObject.activeSelf);
-
-            // Once the free hits are used up, the pot shows the price of the next hit.
-            market.hitNum = freeHits;
-            s.uiMain.theBlackMarketeerPanel.ApplyInfo();
-            Assert.True(closed.gemIconSprite.gameObject.activeSelf);
-            Assert.Equal(BlackMarketConfigManager.GetBlackMarketCostConfig(freeHits + 1).ToString(), closed.itemStatusLabel.text);
-
-            // Below VIP 7 the capture only opens the VIP popup.
-            won.OnDespoilClick();
-            Assert.True(s.uiMain.theVIPHoneyTrapPanel.gameObject.activeSelf);
-            Assert.False(s.uiMain.thePopUpPanel.gameObject.activeSelf);
-
-            // At VIP 7 the first capture is free and goes to the server once confirmed.
-            GameData.Instance.playerInfo.vipLevel = 7;
-            won.OnDespoilClick();
-            Assert.True(s.uiMain.thePopUpPanel.gameObject.activeSelf);
-            Assert.Equal(LSCManager.GetLS(LSInfo.首次夺取免费), s.uiMain.thePopUpPanel.contentLabel.text);
-            s.uiMain.thePopUpPanel.OnConfirmBtnClicked();
-            // The action runs once the box's close animation has ended.
-            Assert.True(Engine.RunUntil(() => !s.uiMain.thePopUpPanel.gameObject.activeSelf, 200));
-            Assert.Equal(2, NextRequest(ClientMsgDefine.CLIENT_MSG_CAPTURE_POT).Read<IntValueProto>().value);
+            System.Threading.Thread.Sleep(5);
+            Engine.Step();
+            shifted = laterRow.claimRewardBtnWhenCountingDown.activeSelf;
         }
-        finally
+        Assert.True(shifted);
+        Assert.False(laterRow.cannotClaimRewardBtnWhenCoutingDown.activeSelf);
+
+        // Buying sends the main id, the offer and its cost items.
+        openRow.OnClaimRewardBtnClicked();
+        Assert.Equal(new List<int> { 7, 1, 30 }, NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_SECKILL_BUY).Read<IntValuesProto>().values);
+
+        // A failed answer says why and clears the wait: a later success (someone else's) does not mark it.
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_BUY, new ActivitySeckillBuyResultProto { result = 2, reward = new RewardProto() });
+        AssertRefused(ui, 2);
+        ActivitySeckillBuyResultProto ok = new ActivitySeckillBuyResultProto();
+        ok.result = 0;
+        ok.reward = new RewardProto();
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_BUY, ok);
+        Assert.True(openRow.claimRewardBtn.activeSelf);
+        Assert.Equal("7/10", openRow.progressLabel.text);
+
+        // Bought again and confirmed: one more sold and marked bought.
+        openRow.OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_SECKILL_BUY);
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_BUY, ok);
+        Assert.Equal("6/10", openRow.progressLabel.text);
+        Assert.True(openRow.claimedMark.activeSelf);
+        Assert.False(openRow.claimRewardBtn.activeSelf);
+        Assert.False(laterRow.claimedMark.activeSelf);
+    }
+
+    [Fact]
+    public void SingleTopUpAndReachLevelOpenFromTheirRepliesAndClaimsAreMarkedOnlyWhenConfirmed()
+    {
+        GameData.Instance.playerInfo = new C_PlayerInfo();
+        GameData.Instance.enterActivityResponse = new C_EnterActivityResponse();
+        UIMain ui = BuildMainUI();
+        TimeLimitSingleChargeActivityPanel single = ui.theTimeLimitSingleChargeActivityPanel;
+        TimeLimitReachLevelPropRoot reach = ui.theTimeLimitReachLevelPropRoot;
+
+        // Single top-up: tier 5 has one of three claims waiting (none made), tier 4 none yet.
+        ActivityOnceRechargeProto tiers = new ActivityOnceRechargeProto();
+        tiers.mainId = 11;
+        foreach (int[] t in new[] { new[] { 4, 0, 1, 300 }, new[] { 5, 1, 3, 60 } })
         {
-            Drop(s);
+            ActivityOnceRechargeItemProto tier = new ActivityOnceRechargeItemProto();
+            tier.id = t[0];
+            tier.currentNum = t[1];
+            tier.maxNum = t[2];
+            tier.needRchargeNum = t[3];
+            tier.reward.Add(ActivityItem(1, 30, 5));
+            tiers.items.Add(tier);
         }
+        Feed(ServerMsgDefine.SERVER_MSG_ACTIVITY_ONCERECHARGE_INFO, tiers);
+        Assert.True(single.gameObject.activeSelf);
+        TimeLimitSingleChargeItemProp readyRow = Row<TimeLimitSingleChargeItemProp>(single.thePropRoot, 0);
+        TimeLimitSingleChargeItemProp waitingRow = Row<TimeLimitSingleChargeItemProp>(single.thePropRoot, 1);
+        Assert.Equal("1/3", readyRow.progressLabel.text);
+        Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.单笔充值_钻石), "60"), readyRow.consumeLabel.text);
+        Assert.True(readyRow.claimRewardBtn.activeSelf);
+        Assert.True(waitingRow.notAchievedBtn.activeSelf);
+
+        // A tier with nothing to claim only says so.
+        waitingRow.OnClaimRewardBtnClicked();
+        Assert.Equal(LSCManager.GetLS(LSInfo.所以不能领), ui.thePopUpPanel.contentLabel.text);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ACTIVITY_ONCERECHARGE_GETREWARD));
+        ui.thePopUpPanel.gameObject.SetActive(false);
+
+        // Refused: said, and no longer waiting, so the next confirmation is not this row's.
+        readyRow.OnClaimRewardBtnClicked();
+        ActivityIntValueProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_ACTIVITY_ONCERECHARGE_GETREWARD).Read<ActivityIntValueProto>();
+        Assert.Equal(11, sent.mainId);
+        Assert.Equal(5, sent.singleId);
+        Feed(ServerMsgDefine.SERVER_MSG_ACTIVITY_ONCERECHARGE_GETREWARD, new ActivityOnceRechargeGetRewardResultProto { result = 1, reward = new RewardProto() });
+        AssertRefused(ui, 1);
+        ActivityOnceRechargeGetRewardResultProto granted = new ActivityOnceRechargeGetRewardResultProto();
+        granted.result = 0;
+        granted.reward = new RewardProto();
+        Feed(ServerMsgDefine.SERVER_MSG_ACTIVITY_ONCERECHARGE_GETREWARD, granted);
+        Assert.Equal("1/3", readyRow.progressLabel.text);
+        // Claimed again and granted: the claim moves from waiting to made (nothing left, two still possible).
+        readyRow.OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_ACTIVITY_ONCERECHARGE_GETREWARD);
+        Feed(ServerMsgDefine.SERVER_MSG_ACTIVITY_ONCERECHARGE_GETREWARD, granted);
+        Assert.Equal("0/2", readyRow.progressLabel.text);
+        Assert.False(readyRow.claimRewardBtn.activeSelf);
+        Assert.True(readyRow.notAchievedBtn.activeSelf);
+
+        // Reach level: level 30 reached (claimable), level 50 not yet; its panel takes the top-up's place.
+        ActivityUpgradeProto levels = new ActivityUpgradeProto();
+        levels.mainId = 12;
+        foreach (int max in new[] { 50, 30 })
+        {
+            ActivityUpgradeItemProto level = new ActivityUpgradeItemProto();
+            level.id = max == 30 ? 1 : 2;
+            level.currentNum = 30;
+            level.maxNum = max;
+            level.reward.Add(ActivityItem(1, 30, 5));
+            levels.items.Add(level);
+        }
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_UPGRADE_INFO, levels);
+        Assert.True(reach.gameObject.activeSelf);
+        Assert.False(single.gameObject.activeSelf);
+        TimeLimitReachLevelItemProp row30 = Row<TimeLimitReachLevelItemProp>(reach, 0);
+        TimeLimitReachLevelItemProp row50 = Row<TimeLimitReachLevelItemProp>(reach, 1);
+        Assert.Equal("30/30", row30.progressLabel.text);
+        Assert.True(row30.claimRewardBtn.activeSelf);
+        Assert.Equal("30/50", row50.progressLabel.text);
+        Assert.True(row50.notAchievedBtn.activeSelf);
+
+        row30.OnClaimRewardBtnClicked();
+        ActivityIntValueProto lvSent = NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_GET_UPGRADE).Read<ActivityIntValueProto>();
+        Assert.Equal(12, lvSent.mainId);
+        Assert.Equal(1, lvSent.singleId);
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_UPGRADE, new ActivityUpgradeGetRewardResultProto { result = 1, reward = new RewardProto() });
+        AssertRefused(ui, 1);
+        ActivityUpgradeGetRewardResultProto lvOk = new ActivityUpgradeGetRewardResultProto();
+        lvOk.result = 0;
+        lvOk.reward = new RewardProto();
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_UPGRADE, lvOk);
+        Assert.True(row30.claimRewardBtn.activeSelf);
+        row30.OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_GET_UPGRADE);
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_UPGRADE, lvOk);
+        Assert.True(row30.claimedMarks[0].activeSelf);
+        Assert.False(row30.claimRewardBtn.activeSelf);
+        Assert.False(row50.claimedMarks[0].activeSelf);
+        Assert.True(row50.notAchievedBtn.activeSelf);
     }
 
     // ------------------------------------------------------------------ daily tasks
@@ -531,86 +621,58 @@ public class ActivityScreensTests
     public void DailyTasksSortGoToTheirScreenAndAClaimMovesTheRowDown()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo();
-        DailyTaskListPanel panel = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            panel = Child<DailyTaskListPanel>(m.root, "DailyTasks");
-            DailyTaskPropRoot root = Child<DailyTaskPropRoot>(panel.gameObject, "Rows");
-            root.theDailyTaskListPanel = panel;
-            DailyTaskProp row = Child<DailyTaskProp>(root.gameObject, "Template");
-            row.dailyTaskIconSprite = Child<UISprite>(row.gameObject, "Icon");
-            row.titleLabel = Child<UILabel>(row.gameObject, "Title");
-            row.descriptionLabel = Child<UILabel>(row.gameObject, "Desc");
-            row.progressLabel = Child<UILabel>(row.gameObject, "Progress");
-            row.theRewardItem1 = Item(row.gameObject, "Reward1");
-            row.theRewardItem2 = Item(row.gameObject, "Reward2");
-            row.gotoBtn = ChildGO(row.gameObject, "Goto");
-            row.claimRewardBtn = ChildGO(row.gameObject, "Claim");
-            row.achievedMark = ChildGO(row.gameObject, "Achieved");
-            row.claimRewardBtn_Gray = ChildGO(row.gameObject, "ClaimGray");
-            row.gameObject.SetActive(false);
-            root.propTemplate = row.gameObject;
-            panel.theDailyTaskPropRoot = root;
-            m.uiMain.theDailyTaskListPanel = panel;
-        });
-        try
-        {
-            // Task 3 (shop) unfinished, task 4 finished and unclaimed, task 1 already claimed.
-            VitalityProto info = new VitalityProto();
-            info.items.Add(Vitality(1, 2, 2, true, true));
-            info.items.Add(Vitality(3, 0, 1, false, false));
-            info.items.Add(Vitality(4, 5, 5, true, false));
-            Feed(ServerMsgDefine.SERVER_MSG_VITALITY_INFO, info);
-            Assert.Equal(UIState.DailyTaskState, s.uiMain.RecentUISTate);
+        UIMain ui = BuildMainUI();
+        DailyTaskPropRoot root = ui.theDailyTaskListPanel.theDailyTaskPropRoot;
 
-            List<GameObject> rows = panel.theDailyTaskPropRoot.customPropList;
-            Assert.Equal(3, rows.Count);
-            DailyTaskProp claimable = rows[0].GetComponent<DailyTaskProp>();
-            DailyTaskProp open = rows[1].GetComponent<DailyTaskProp>();
-            DailyTaskProp done = rows[2].GetComponent<DailyTaskProp>();
-            Assert.Equal("Task 4", claimable.titleLabel.text);
-            Assert.True(claimable.claimRewardBtn.activeSelf);
-            Assert.Equal("Task 3", open.titleLabel.text);
-            Assert.Equal("0/1", open.progressLabel.text);
-            Assert.True(open.gotoBtn.activeSelf);
-            Assert.Equal("Task 1", done.titleLabel.text);
-            Assert.True(done.achievedMark.activeSelf);
+        // Task 3 (shop) unfinished, task 4 finished and unclaimed, task 1 already claimed.
+        VitalityProto info = new VitalityProto();
+        info.items.Add(Vitality(1, 2, 2, true, true));
+        info.items.Add(Vitality(3, 0, 1, false, false));
+        info.items.Add(Vitality(4, 5, 5, true, false));
+        Feed(ServerMsgDefine.SERVER_MSG_VITALITY_INFO, info);
+        Assert.Equal(UIState.DailyTaskState, ui.RecentUISTate);
+        Assert.True(ui.theDailyTaskListPanel.gameObject.activeSelf);
 
-            // Going to task 3 opens the shop.
-            open.OnGotoBtnClicked();
-            Assert.Equal(UIState.ShopState, s.uiMain.RecentUISTate);
+        Assert.Equal(3, root.customPropList.Count);
+        DailyTaskProp claimable = Row<DailyTaskProp>(root, 0);
+        DailyTaskProp open = Row<DailyTaskProp>(root, 1);
+        DailyTaskProp done = Row<DailyTaskProp>(root, 2);
+        Assert.Equal("Task 4", claimable.titleLabel.text);
+        Assert.True(claimable.claimRewardBtn.activeSelf);
+        Assert.Equal("Task 3", open.titleLabel.text);
+        Assert.Equal("0/1", open.progressLabel.text);
+        Assert.True(open.gotoBtn.activeSelf);
+        Assert.Equal("Task 1", done.titleLabel.text);
+        Assert.True(done.achievedMark.activeSelf);
 
-            rows = panel.theDailyTaskPropRoot.customPropList;
-            claimable = rows[0].GetComponent<DailyTaskProp>();
-            claimable.OnClaimRewardBtnClicked();
-            Assert.Equal(4, NextRequest(ClientMsgDefine.CLIENT_MSG_VITALITY_GET_REWARD).Read<IntValueProto>().value);
+        // Going to task 3 opens the shop.
+        open.OnGotoBtnClicked();
+        Assert.Equal(UIState.ShopState, ui.RecentUISTate);
 
-            // A refused claim changes nothing; a confirmed one marks task 4 and moves it below task 3.
-            VitalityGetRewardProto failed = new VitalityGetRewardProto();
-            failed.result = 1;
-            failed.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_VITALITY_REWARD, failed);
-            Assert.Equal("Task 4", panel.theDailyTaskPropRoot.customPropList[0].GetComponent<DailyTaskProp>().titleLabel.text);
-            Assert.True(panel.theDailyTaskPropRoot.customPropList[0].GetComponent<DailyTaskProp>().claimRewardBtn.activeSelf);
+        // A refused claim says why and changes nothing, not even at the next confirmation.
+        claimable.OnClaimRewardBtnClicked();
+        Assert.Equal(4, NextRequest(ClientMsgDefine.CLIENT_MSG_VITALITY_GET_REWARD).Read<IntValueProto>().value);
+        Feed(ServerMsgDefine.SERVER_MSG_VITALITY_REWARD, new VitalityGetRewardProto { result = 1, reward = new RewardProto() });
+        AssertRefused(ui, 1);
+        VitalityGetRewardProto ok = new VitalityGetRewardProto();
+        ok.result = 0;
+        ok.id = 4;
+        ok.reward = new RewardProto();
+        Feed(ServerMsgDefine.SERVER_MSG_VITALITY_REWARD, ok);
+        Assert.Equal("Task 4", Row<DailyTaskProp>(root, 0).titleLabel.text);
+        Assert.True(Row<DailyTaskProp>(root, 0).claimRewardBtn.activeSelf);
 
-            VitalityGetRewardProto ok = new VitalityGetRewardProto();
-            ok.result = 0;
-            ok.id = 4;
-            ok.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_VITALITY_REWARD, ok);
-            rows = panel.theDailyTaskPropRoot.customPropList;
-            Assert.Equal("Task 3", rows[0].GetComponent<DailyTaskProp>().titleLabel.text);
-            Assert.Equal("Task 1", rows[1].GetComponent<DailyTaskProp>().titleLabel.text);
-            DailyTaskProp claimed = rows[2].GetComponent<DailyTaskProp>();
-            Assert.Equal("Task 4", claimed.titleLabel.text);
-            Assert.True(claimed.achievedMark.activeSelf);
-            Assert.False(claimed.claimRewardBtn.activeSelf);
-            Assert.True(GameData.Instance.vitalityInfo.vitalityItemList.Find(v => v.vitalityID == 4).isGotten);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // Claimed again and confirmed: task 4 is marked and moves below task 3.
+        Row<DailyTaskProp>(root, 0).OnClaimRewardBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_VITALITY_GET_REWARD);
+        Feed(ServerMsgDefine.SERVER_MSG_VITALITY_REWARD, ok);
+        Assert.Equal("Task 3", Row<DailyTaskProp>(root, 0).titleLabel.text);
+        Assert.Equal("Task 1", Row<DailyTaskProp>(root, 1).titleLabel.text);
+        DailyTaskProp claimed = Row<DailyTaskProp>(root, 2);
+        Assert.Equal("Task 4", claimed.titleLabel.text);
+        Assert.True(claimed.achievedMark.activeSelf);
+        Assert.False(claimed.claimRewardBtn.activeSelf);
+        Assert.True(GameData.Instance.vitalityInfo.vitalityItemList.Find(v => v.vitalityID == 4).isGotten);
     }
 
     // ------------------------------------------------------------------ chat
@@ -624,36 +686,6 @@ public class ActivityScreensTests
         c.content = content;
         c.sendTime = 1;
         return c;
-    }
-
-    private static ChatPanel BuildChatPanel(MainUI m)
-    {
-        ChatPanel panel = Child<ChatPanel>(m.root, "ChatPanel");
-        panel.channelSpList = new List<UISprite> { Child<UISprite>(panel.gameObject, "WorldTab"), Child<UISprite>(panel.gameObject, "GuildTab") };
-        panel.costNumLabel = Child<UILabel>(panel.gameObject, "Cost");
-        panel.HaveNumLabel = Child<UILabel>(panel.gameObject, "Have");
-        panel.theInput = Child<UIInput>(panel.gameObject, "Input");
-        panel.suonaRoot = ChildGO(panel.gameObject, "Suona");
-        panel.inputRoot = ChildGO(panel.gameObject, "InputRoot");
-        panel.contentPanel = ChildGO(panel.gameObject, "Content");
-        panel.contentPanel.AddComponent<UIPanel>();
-        panel.contentPanel.AddComponent<UIScrollView>();
-        panel.uiTable = Child<UITable>(panel.contentPanel, "Table");
-        ChatDetail line = Child<ChatDetail>(panel.uiTable.gameObject, "Line");
-        line.tabLabel = Child<UILabel>(line.gameObject, "Tab");
-        line.playerNameLabel = Child<UILabel>(line.gameObject, "Name");
-        line.contentLabel = Child<UILabel>(line.gameObject, "Text");
-        panel.contentTemplate = line.gameObject;
-        panel.SAMList = new List<SingleAlertMark>();
-        for (int i = 0; i < 2; i++)
-        {
-            SingleAlertMark mark = Child<SingleAlertMark>(panel.gameObject, "Alert" + i);
-            mark.numLabel = Child<UILabel>(mark.gameObject, "Num");
-            panel.SAMList.Add(mark);
-        }
-        panel.currentChatType = ChatPanel.ChatType.World;
-        m.uiMain.theChatPanel = panel;
-        return panel;
     }
 
     private static List<ChatDetail> ShownLines(ChatPanel panel)
@@ -675,442 +707,183 @@ public class ActivityScreensTests
         me.Items.Items.Add(new C_Item { ItemID = 50012, type = 1, Num = 2 });
         GameData.Instance.playerInfo = me;
         GameData.Instance.ResetChat();
-        ChatPanel panel = null;
-        MainUI s = BuildMainUI(m => panel = BuildChatPanel(m));
-        try
-        {
-            Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(1, 77, "Bob", "hello world"));
-            Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(2, 78, "Ann", "guild one"));
-            Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(2, 78, "Ann", "guild two"));
-            Assert.Equal(new List<int> { 1, 2 }, GameData.Instance.chatUnReadNumList);
+        UIMain ui = BuildMainUI();
+        ChatPanel panel = ui.theChatPanel;
 
-            // The world channel: its line, its horn count, and the guild's two unread lines marked.
-            s.uiMain.FadeToUIState(UIState.ChatState);
-            List<ChatDetail> lines = ShownLines(panel);
-            Assert.Single(lines);
-            Assert.Equal("[ffff00]【" + LSCManager.GetLS(LSInfo.世界) + "】 [-][fec894]Bob[-]：hello world", lines[0].contentLabel.text);
-            Assert.Equal("2", panel.HaveNumLabel.text);
-            Assert.Equal(0, GameData.Instance.chatUnReadNumList[0]);
-            Assert.False(panel.SAMList[0].gameObject.activeSelf);
-            Assert.True(panel.SAMList[1].gameObject.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(1, 77, "Bob", "hello world"));
+        Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(2, 78, "Ann", "guild one"));
+        Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(2, 78, "Ann", "guild two"));
+        Assert.Equal(new List<int> { 1, 2 }, GameData.Instance.chatUnReadNumList);
 
-            // The guild channel: its two lines, and its mark cleared.
-            panel.GuildChannelClick();
-            lines = ShownLines(panel);
-            Assert.Equal(2, lines.Count);
-            Assert.EndsWith("guild two", lines[1].contentLabel.text);
-            Assert.StartsWith("[00ff00]", lines[0].tabLabel.text);
-            Assert.Equal("TapHighlight", panel.channelSpList[1].spriteName);
-            Assert.Equal("Tap", panel.channelSpList[0].spriteName);
-            Assert.Equal(0, GameData.Instance.chatUnReadNumList[1]);
-            Assert.False(panel.SAMList[1].gameObject.activeSelf);
+        // The world channel: its line, its horn count, and the guild's two unread lines marked.
+        Tap("Skill19");
+        List<ChatDetail> lines = ShownLines(panel);
+        Assert.Single(lines);
+        Assert.Equal("[ffff00]【" + LSCManager.GetLS(LSInfo.世界) + "】 [-][fec894]Bob[-]：hello world", lines[0].contentLabel.text);
+        Assert.Equal("2", panel.HaveNumLabel.text);
+        Assert.Equal(0, GameData.Instance.chatUnReadNumList[0]);
+        Assert.False(panel.SAMList[0].gameObject.activeSelf);
+        Assert.True(panel.SAMList[1].gameObject.activeSelf);
 
-            // A world line arriving while the guild channel is open counts as unread on the world tab.
-            Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(1, 77, "Bob", "again"));
-            Assert.Equal(1, GameData.Instance.chatUnReadNumList[0]);
-            Assert.True(panel.SAMList[0].gameObject.activeSelf);
-            Assert.Equal(2, ShownLines(panel).Count);
+        // The guild channel: its two lines, and its mark cleared.
+        panel.GuildChannelClick();
+        lines = ShownLines(panel);
+        Assert.Equal(2, lines.Count);
+        Assert.EndsWith("guild two", lines[1].contentLabel.text);
+        Assert.StartsWith("[00ff00]", lines[0].tabLabel.text);
+        Assert.Equal("TapHighlight", panel.channelSpList[1].spriteName);
+        Assert.Equal("Tap", panel.channelSpList[0].spriteName);
+        Assert.Equal(0, GameData.Instance.chatUnReadNumList[1]);
+        Assert.False(panel.SAMList[1].gameObject.activeSelf);
 
-            // Sending on the world channel goes through the keyword filter and clears the input.
-            panel.WorldChannelClick();
-            panel.theInput.value = "你这个坏蛋!";
-            panel.OnSendBtnClick();
-            ChatProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_SEND_CHAT).Read<ChatProto>();
-            Assert.Equal(1, sent.tabId);
-            Assert.Equal("Me", sent.playerName);
-            Assert.Equal("你这个**!", sent.content);
-            Assert.Equal(string.Empty, panel.theInput.value);
+        // A world line arriving while the guild channel is open counts as unread on the world tab.
+        Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(1, 77, "Bob", "again"));
+        Assert.Equal(1, GameData.Instance.chatUnReadNumList[0]);
+        Assert.True(panel.SAMList[0].gameObject.activeSelf);
+        Assert.Equal(2, ShownLines(panel).Count);
 
-            // The server's echo shows up in the open channel.
-            Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(1, 8080, "Me", sent.content));
-            lines = ShownLines(panel);
-            Assert.Equal(3, lines.Count);
-            Assert.EndsWith("你这个**!", lines[2].contentLabel.text);
+        // Sending on the world channel goes through the keyword filter and clears the input.
+        panel.WorldChannelClick();
+        panel.theInput.value = "你这个坏蛋!";
+        panel.OnSendBtnClick();
+        ChatProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_SEND_CHAT).Read<ChatProto>();
+        Assert.Equal(1, sent.tabId);
+        Assert.Equal("Me", sent.playerName);
+        Assert.Equal("你这个**!", sent.content);
+        Assert.Equal(string.Empty, panel.theInput.value);
 
-            // No horn and no diamonds: sending is refused with a message.
-            me.Items.Items.Clear();
-            panel.theInput.value = "hi";
-            panel.OnSendBtnClick();
-            Assert.True(s.uiMain.thePopUpPanel.gameObject.activeSelf);
-            Assert.Equal(LSCManager.GetLS(LSInfo.您的喇叭和钻石都不够了_不能发言了), s.uiMain.thePopUpPanel.contentLabel.text);
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_SEND_CHAT));
-            s.uiMain.thePopUpPanel.gameObject.SetActive(false);
+        // The server's echo shows up in the open channel.
+        Feed(ServerMsgDefine.SERVER_MSG_SEND_CHAT_RESULT, ChatLine(1, 8080, "Me", sent.content));
+        lines = ShownLines(panel);
+        Assert.Equal(3, lines.Count);
+        Assert.EndsWith("你这个**!", lines[2].contentLabel.text);
 
-            // Clicking a name asks for friendship; one's own name is refused.
-            lines[2].PlayerNameClick();
-            Assert.Equal(LSCManager.GetLS(LSInfo.你不能向自己申请好友), s.uiMain.thePopUpPanel.contentLabel.text);
-            s.uiMain.thePopUpPanel.gameObject.SetActive(false);
-            lines[0].PlayerNameClick();
-            Assert.Equal(LSCManager.GetLS(LSInfo.向该玩家发送好友申请), s.uiMain.thePopUpPanel.contentLabel.text);
-            s.uiMain.thePopUpPanel.OnConfirmBtnClicked();
-            Assert.True(Engine.RunUntil(() => !s.uiMain.thePopUpPanel.gameObject.activeSelf, 200));
-            Assert.Equal("77", NextRequest(ClientMsgDefine.CLIENT_MSG_SOCIAL_FRIEND_SEND_REQ).Read<StringValueProto>().value);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // No horn and no diamonds: sending is refused with a message.
+        me.Items.Items.Clear();
+        panel.theInput.value = "hi";
+        panel.OnSendBtnClick();
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.Equal(LSCManager.GetLS(LSInfo.您的喇叭和钻石都不够了_不能发言了), ui.thePopUpPanel.contentLabel.text);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_SEND_CHAT));
+        ui.thePopUpPanel.gameObject.SetActive(false);
+
+        // Clicking a name asks for friendship; one's own name is refused.
+        lines[2].PlayerNameClick();
+        Assert.Equal(LSCManager.GetLS(LSInfo.你不能向自己申请好友), ui.thePopUpPanel.contentLabel.text);
+        ui.thePopUpPanel.gameObject.SetActive(false);
+        lines[0].PlayerNameClick();
+        Assert.Equal(LSCManager.GetLS(LSInfo.向该玩家发送好友申请), ui.thePopUpPanel.contentLabel.text);
+        ui.thePopUpPanel.OnConfirmBtnClicked();
+        Assert.True(Engine.RunUntil(() => !ui.thePopUpPanel.gameObject.activeSelf, 200));
+        Assert.Equal("77", NextRequest(ClientMsgDefine.CLIENT_MSG_SOCIAL_FRIEND_SEND_REQ).Read<StringValueProto>().value);
     }
 
-    // ------------------------------------------------------------------ VIP one-time and weekly gifts
+    // ------------------------------------------------------------------ friends
 
-    private static MailDetailRewardPropRoot GiftRewards(GameObject row)
+    private static BriefPlayerProto Friend(int id, string name, int level, bool inGame)
     {
-        MailDetailRewardPropRoot rewards = Child<MailDetailRewardPropRoot>(row, "Rewards");
-        rewards.rewardItems = new GeneralItem[] { Item(rewards.gameObject, "Item0"), Item(rewards.gameObject, "Item1") };
-        rewards.claimedMarks = new GameObject[] { ChildGO(rewards.gameObject, "Claimed0"), ChildGO(rewards.gameObject, "Claimed1") };
-        return rewards;
+        BriefPlayerProto p = new BriefPlayerProto();
+        p.id = id;
+        p.name = name;
+        p.level = level;
+        p.inGame = inGame;
+        p.isFriend = true;
+        return p;
+    }
+
+    private static List<FriendItem1> ShownFriends(FriendPanel panel)
+    {
+        return panel.GetComponentsInChildren<FriendItem1>(false).ToList();
     }
 
     [Fact]
-    public void VipOneTimeAndWeeklyGiftsAreClaimedOnlyAtTheirLevelAndMarkedOnTheReply()
-    {
-        GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 2 };
-        VIPSingleTimeRewardActivity once = null;
-        VIPWeeklyRewardActivity weekly = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            once = Child<VIPSingleTimeRewardActivity>(m.root, "VIPOnce");
-            once.titleLabel = Child<UILabel>(once.gameObject, "Title");
-            once.descriptionLabel = Child<UILabel>(once.gameObject, "Desc");
-            once.theRewardPropRoot = Child<VIPSingleTimeRewardPropRoot>(once.gameObject, "Rows");
-            VIPSingleTimeRewardProp onceRow = Child<VIPSingleTimeRewardProp>(once.theRewardPropRoot.gameObject, "Template");
-            onceRow.nameLabel = Child<UILabel>(onceRow.gameObject, "Name");
-            onceRow.theRewardPropRoot = GiftRewards(onceRow.gameObject);
-            onceRow.claimRewardBtn = ChildGO(onceRow.gameObject, "Claim");
-            onceRow.becomeVIPBtn = ChildGO(onceRow.gameObject, "BecomeVIP");
-            onceRow.gameObject.SetActive(false);
-            once.theRewardPropRoot.propTemplate = onceRow.gameObject;
-            m.uiMain.theVIPSingleTimeRewardActivity = once;
-
-            weekly = Child<VIPWeeklyRewardActivity>(m.root, "VIPWeekly");
-            weekly.titleLabel = Child<UILabel>(weekly.gameObject, "Title");
-            weekly.descriptionLabel = Child<UILabel>(weekly.gameObject, "Desc");
-            weekly.thePropRoot = Child<VIPWeeklyRewardPorpRoot>(weekly.gameObject, "Rows");
-            VIPWeeklyRewardProp weekRow = Child<VIPWeeklyRewardProp>(weekly.thePropRoot.gameObject, "Template");
-            weekRow.nameLabel = Child<UILabel>(weekRow.gameObject, "Name");
-            weekRow.oldPriceLabel = Child<UILabel>(weekRow.gameObject, "Old");
-            weekRow.newPriceLabel = Child<UILabel>(weekRow.gameObject, "New");
-            weekRow.theRewardPropRoot = GiftRewards(weekRow.gameObject);
-            weekRow.claimRewardBtn = ChildGO(weekRow.gameObject, "Claim");
-            weekRow.BecomeVIPBtn = ChildGO(weekRow.gameObject, "BecomeVIP");
-            weekRow.gameObject.SetActive(false);
-            weekly.thePropRoot.propTemplate = weekRow.gameObject;
-            m.uiMain.theVIPWeeklyRewardActivity = weekly;
-        });
-        try
-        {
-
-            // One-time gifts of VIP 3 and 2 (listed by level): 2 is claimable, 3 sends to recharge.
-            OnceGiftProto gifts = new OnceGiftProto();
-            foreach (int level in new[] { 3, 2 })
-            {
-                OnceGiftItemProto g = new OnceGiftItemProto();
-                g.level = level;
-                g.hasGot = 0;
-                g.items.Add(ActivityItem(1, 30, level));
-                gifts.item.Add(g);
-            }
-            Feed(ServerMsgDefine.SERVER_MSG_ONCEGIFT_SHOW, gifts);
-            s.uiMain.theVIPSingleTimeRewardActivity.ApplyInfo(GameData.Instance.onceGift, "VIP", "once");
-            VIPSingleTimeRewardProp two = once.theRewardPropRoot.customPropList[0].GetComponent<VIPSingleTimeRewardProp>();
-            VIPSingleTimeRewardProp three = once.theRewardPropRoot.customPropList[1].GetComponent<VIPSingleTimeRewardProp>();
-            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.VIP_0_级), 2), two.nameLabel.text);
-            Assert.True(two.claimRewardBtn.activeSelf);
-            Assert.False(three.claimRewardBtn.activeSelf);
-            Assert.True(three.becomeVIPBtn.activeSelf);
-            three.OnBecomeVIPBtnClicked();
-            Assert.Equal(UIState.RechargeState, s.uiMain.RecentUISTate);
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE));
-
-            two.OnClaimRewardBtnClicked();
-            Assert.Equal(2, NextRequest(ClientMsgDefine.CLIENT_MSG_ONCEGIFT).Read<IntValueProto>().value);
-            OnceGiftResponseProto onceFailed = new OnceGiftResponseProto();
-            onceFailed.result = 1;
-            onceFailed.level = 2;
-            Feed(ServerMsgDefine.SERVER_MSG_ONCEGIFT, onceFailed);
-            Assert.True(two.claimRewardBtn.activeSelf);
-            OnceGiftResponseProto onceOk = new OnceGiftResponseProto();
-            onceOk.result = 0;
-            onceOk.level = 2;
-            onceOk.items.Add(ActivityItem(1, 30, 2));
-            Feed(ServerMsgDefine.SERVER_MSG_ONCEGIFT, onceOk);
-            Assert.False(two.claimRewardBtn.activeSelf);
-            Assert.True(two.theRewardPropRoot.claimedMarks[0].activeSelf);
-            Assert.False(three.theRewardPropRoot.claimedMarks[0].activeSelf);
-            Assert.True(s.uiMain.theSelfDisappearPopUpPanel.gameObject.activeSelf);
-
-            // Weekly packs of VIP 1 and 4 with their prices: only VIP 1's can be bought.
-            WeeklyGiftProto packs = new WeeklyGiftProto();
-            foreach (int level in new[] { 4, 1 })
-            {
-                WeeklyGiftItemProto p = new WeeklyGiftItemProto();
-                p.level = level;
-                p.oldPrice = 100 * level;
-                p.newPrice = 50 * level;
-                p.hasGot = 0;
-                p.items.Add(ActivityItem(1, 30, level));
-                packs.item.Add(p);
-            }
-            Feed(ServerMsgDefine.SERVER_MSG_WEEKLYGIFT_SHOW, packs);
-            s.uiMain.theVIPWeeklyRewardActivity.ApplyInfo(GameData.Instance.weeklyGift, "VIP", "weekly");
-            VIPWeeklyRewardProp one = weekly.thePropRoot.customPropList[0].GetComponent<VIPWeeklyRewardProp>();
-            VIPWeeklyRewardProp four = weekly.thePropRoot.customPropList[1].GetComponent<VIPWeeklyRewardProp>();
-            Assert.Equal("100", one.oldPriceLabel.text);
-            Assert.Equal("50", one.newPriceLabel.text);
-            Assert.True(one.claimRewardBtn.activeSelf);
-            Assert.False(four.claimRewardBtn.activeSelf);
-            Assert.True(four.BecomeVIPBtn.activeSelf);
-
-            one.OnClaimRewardBtnClicked();
-            Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_WEEKLYGIFT).Read<IntValueProto>().value);
-            // A reply for another level leaves the row waiting; its own level marks it bought.
-            WeeklyGiftResponseProto other = new WeeklyGiftResponseProto();
-            other.result = 0;
-            other.level = 4;
-            Feed(ServerMsgDefine.SERVER_MSG_WEEKLYGIFT, other);
-            Assert.True(one.claimRewardBtn.activeSelf);
-            Assert.True(four.BecomeVIPBtn.activeSelf);
-            WeeklyGiftResponseProto weekOk = new WeeklyGiftResponseProto();
-            weekOk.result = 0;
-            weekOk.level = 1;
-            weekOk.items.Add(ActivityItem(1, 30, 1));
-            Feed(ServerMsgDefine.SERVER_MSG_WEEKLYGIFT, weekOk);
-            Assert.False(one.claimRewardBtn.activeSelf);
-            Assert.True(one.theRewardPropRoot.claimedMarks[0].activeSelf);
-            Assert.Single(weekly.thePropRoot.customPropList.FindAll(r => r.GetComponent<VIPWeeklyRewardProp>().theRewardPropRoot.claimedMarks[0].activeSelf));
-        }
-        finally
-        {
-            Drop(s);
-        }
-    }
-
-    // ------------------------------------------------------------------ flash sale, single top-up, reach level
-
-    private static TimeLimitSecKillItemProp SecKillRow(GameObject parent)
-    {
-        TimeLimitSecKillItemProp row = Child<TimeLimitSecKillItemProp>(parent, "Template");
-        row.restTimeLabel = Child<UILabel>(row.gameObject, "Rest");
-        row.progressLabel = Child<UILabel>(row.gameObject, "Progress");
-        row.rewardGeneralItems = new GeneralItem[] { Item(row.gameObject, "Target"), Item(row.gameObject, "Cost0") };
-        TimeLimitExchangeActivityExchangeItemCount count = Child<TimeLimitExchangeActivityExchangeItemCount>(row.gameObject, "Count0");
-        count.countLabel = Child<UILabel>(count.gameObject, "Label");
-        row.secKillItemCountLabel = new TimeLimitExchangeActivityExchangeItemCount[] { count };
-        row.secKillBtnIcon = Child<UISprite>(row.gameObject, "BtnIcon");
-        row.claimRewardBtn = ChildGO(row.gameObject, "Claim");
-        row.soldOutBtn = ChildGO(row.gameObject, "SoldOut");
-        row.notAchievedBtn = ChildGO(row.gameObject, "NotAchieved");
-        row.claimedMark = ChildGO(row.gameObject, "Claimed");
-        row.openTimeRoot = ChildGO(row.gameObject, "OpenTime");
-        UILabel openLabel = Child<UILabel>(row.openTimeRoot, "OpenLabel");
-        row.openTimeLabel = openLabel.gameObject.AddComponent<SelfUpdateTimeLabel>();
-        row.claimRewardBtnWhenCountingDown = ChildGO(row.gameObject, "ClaimCounting");
-        row.cannotClaimRewardBtnWhenCoutingDown = ChildGO(row.gameObject, "CannotClaimCounting");
-        row.gameObject.SetActive(false);
-        return row;
-    }
-
-    [Fact]
-    public void FlashSaleCountsDownBeforeItOpensAndOnlyTheConfirmedBuyIsMarked()
-    {
-        GameData.Instance.playerInfo = new C_PlayerInfo { peakGold = 5 };
-        TimeLimitSecKillActivityPanel panel = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            panel = Child<TimeLimitSecKillActivityPanel>(m.root, "SecKill");
-            panel.titleLabel = Child<UILabel>(panel.gameObject, "Title");
-            panel.thePropRoot = Child<TimeLimitSecKillPropRoot>(panel.gameObject, "Rows");
-            panel.thePropRoot.theScrollView = Child<UIScrollView>(panel.thePropRoot.gameObject, "Scroll");
-            panel.thePropRoot.theDescriptionLabel = Child<UILabel>(panel.thePropRoot.gameObject, "Desc");
-            panel.thePropRoot.propTemplate = SecKillRow(panel.thePropRoot.gameObject).gameObject;
-            m.uiMain.theTimeLimitSecKillActivityPanel = panel;
-        });
-        try
-        {
-            long now = GameTimeManager.instance.Local_MS;
-            // Offer 1 is open: 3 of 10 sold, costs 1 of item 30 (the player holds 5).
-            C_TLSecKillItem open = new C_TLSecKillItem { id = 1, currentNum = 3, maxNum = 10, startTime = "", endTime = "end", singleStartTime = now - 1000, singleEndTime = now + 3600000 };
-            open.target = new C_ActivityItem { type = 1, id = 30, num = 1 };
-            open.provide.Add(new C_ActivityItem { type = 1, id = 30, num = 1 });
-            // Offer 2 opens a little more than a minute from now.
-            C_TLSecKillItem later = new C_TLSecKillItem { id = 2, currentNum = 0, maxNum = 10, startTime = "", endTime = "end", singleStartTime = now + 60 * 1000 + 300, singleEndTime = now + 3600000 };
-            later.target = new C_ActivityItem { type = 1, id = 30, num = 1 };
-            later.provide.Add(new C_ActivityItem { type = 1, id = 30, num = 1 });
-            s.uiMain.theTimeLimitSecKillActivityPanel.ApplyInfo(new List<C_TLSecKillItem> { later, open }, 7, "Sale", "desc", "", "");
-
-            TimeLimitSecKillItemProp openRow = panel.thePropRoot.customPropList[0].GetComponent<TimeLimitSecKillItemProp>();
-            TimeLimitSecKillItemProp laterRow = panel.thePropRoot.customPropList[1].GetComponent<TimeLimitSecKillItemProp>();
-            Assert.Equal("desc\n" + LSCManager.GetLS(LSInfo.活动时间_永久), panel.thePropRoot.theDescriptionLabel.text);
-            Assert.Equal("7/10", openRow.progressLabel.text);
-            Assert.Equal("5/1", openRow.secKillItemCountLabel[0].countLabel.text);
-            Assert.True(openRow.claimRewardBtn.activeSelf);
-            Assert.False(openRow.openTimeRoot.activeSelf);
-
-            // Before it opens: no buy button, the countdown shows, and the button stays grey until
-            // the last minute.
-            Assert.False(laterRow.claimRewardBtn.activeSelf);
-            Assert.True(laterRow.openTimeRoot.activeSelf);
-            Assert.Equal("00:01:00", laterRow.openTimeLabel.GetComponent<UILabel>().text);
-            Assert.True(laterRow.cannotClaimRewardBtnWhenCoutingDown.activeSelf);
-            Assert.False(laterRow.claimRewardBtnWhenCountingDown.activeSelf);
-            bool shifted = false;
-            for (int i = 0; i < 400 && !shifted; i++)
-            {
-                System.Threading.Thread.Sleep(5);
-                Engine.Step();
-                shifted = laterRow.claimRewardBtnWhenCountingDown.activeSelf;
-            }
-            Assert.True(shifted);
-            Assert.False(laterRow.cannotClaimRewardBtnWhenCoutingDown.activeSelf);
-
-            // Buying sends the main id, the offer and its cost items.
-            openRow.OnClaimRewardBtnClicked();
-            IntValuesProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_SECKILL_BUY).Read<IntValuesProto>();
-            Assert.Equal(new List<int> { 7, 1, 30 }, sent.values);
-
-            // A failed answer clears the wait: a later success (someone else's) does not mark it.
-            ActivitySeckillBuyResultProto failed = new ActivitySeckillBuyResultProto();
-            failed.result = 2;
-            failed.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_BUY, failed);
-            ActivitySeckillBuyResultProto ok = new ActivitySeckillBuyResultProto();
-            ok.result = 0;
-            ok.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_BUY, ok);
-            Assert.True(openRow.claimRewardBtn.activeSelf);
-            Assert.Equal("7/10", openRow.progressLabel.text);
-
-            // Bought again and confirmed: one more sold and marked bought.
-            openRow.OnClaimRewardBtnClicked();
-            NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_SECKILL_BUY);
-            Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_BUY, ok);
-            Assert.Equal("6/10", openRow.progressLabel.text);
-            Assert.True(openRow.claimedMark.activeSelf);
-            Assert.False(openRow.claimRewardBtn.activeSelf);
-            Assert.False(laterRow.claimedMark.activeSelf);
-        }
-        finally
-        {
-            Drop(s);
-        }
-    }
-
-    [Fact]
-    public void SingleTopUpAndReachLevelClaimsAreMarkedOnlyWhenConfirmed()
+    public void FriendListFollowsTheRelationRepliesAndTheDetailReplyOpensTheProfile()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo();
-        TimeLimitSingleChargeActivityPanel single = null;
-        TimeLimitReachLevelPropRoot reach = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            single = Child<TimeLimitSingleChargeActivityPanel>(m.root, "SingleCharge");
-            single.titleLabel = Child<UILabel>(single.gameObject, "Title");
-            single.thePropRoot = Child<TimeLimitSingleChargePropRoot>(single.gameObject, "Rows");
-            single.thePropRoot.theScrollView = Child<UIScrollView>(single.thePropRoot.gameObject, "Scroll");
-            single.thePropRoot.theDescriptionLabel = Child<UILabel>(single.thePropRoot.gameObject, "Desc");
-            TimeLimitSingleChargeItemProp row = Child<TimeLimitSingleChargeItemProp>(single.thePropRoot.gameObject, "Template");
-            row.progressLabel = Child<UILabel>(row.gameObject, "Progress");
-            row.consumeLabel = Child<UILabel>(row.gameObject, "Consume");
-            row.rewardGeneralItems = new GeneralItem[] { Item(row.gameObject, "Reward0") };
-            row.claimRewardBtn = ChildGO(row.gameObject, "Claim");
-            row.notAchievedBtn = ChildGO(row.gameObject, "NotAchieved");
-            row.claimedMarks = new GameObject[] { ChildGO(row.gameObject, "Claimed") };
-            row.gameObject.SetActive(false);
-            single.thePropRoot.propTemplate = row.gameObject;
-            m.uiMain.theTimeLimitSingleChargeActivityPanel = single;
+        UIMain ui = BuildMainUI();
+        FriendPanel friends = ui.theFriendPanel;
 
-            reach = Child<TimeLimitReachLevelPropRoot>(m.root, "ReachLevel");
-            reach.theScrollView = Child<UIScrollView>(reach.gameObject, "Scroll");
-            reach.theDescriptionLabel = Child<UILabel>(reach.gameObject, "Desc");
-            TimeLimitReachLevelItemProp lvRow = Child<TimeLimitReachLevelItemProp>(reach.gameObject, "Template");
-            lvRow.progressLabel = Child<UILabel>(lvRow.gameObject, "Progress");
-            lvRow.targetLabel = Child<UILabel>(lvRow.gameObject, "Target");
-            lvRow.rewardGeneralItems = new GeneralItem[] { Item(lvRow.gameObject, "Reward0") };
-            lvRow.claimRewardBtn = ChildGO(lvRow.gameObject, "Claim");
-            lvRow.notAchievedBtn = ChildGO(lvRow.gameObject, "NotAchieved");
-            lvRow.claimedMarks = new GameObject[] { ChildGO(lvRow.gameObject, "Claimed") };
-            lvRow.gameObject.SetActive(false);
-            reach.propTemplate = lvRow.gameObject;
-            m.uiMain.theTimeLimitReachLevelPropRoot = reach;
-        });
-        try
-        {
-            // Single top-up: tier 5 has one of three claims waiting (none made), tier 4 none yet.
-            C_ActivitySingleChargeItem ready = new C_ActivitySingleChargeItem { id = 5, currentNum = 1, maxNum = 3, rewardGotten = 0, needRechargeNum = 60, startTime = "", endTime = "" };
-            C_ActivitySingleChargeItem waiting = new C_ActivitySingleChargeItem { id = 4, currentNum = 0, maxNum = 1, rewardGotten = 0, needRechargeNum = 300, startTime = "", endTime = "" };
-            ready.reward.Add(new C_ActivityItem { type = 1, id = 30, num = 5 });
-            waiting.reward.Add(new C_ActivityItem { type = 1, id = 30, num = 50 });
-            s.uiMain.theTimeLimitSingleChargeActivityPanel.ApplyInfo(new List<C_ActivitySingleChargeItem> { waiting, ready }, 11, "Single", "desc");
-            TimeLimitSingleChargeItemProp readyRow = single.thePropRoot.customPropList[0].GetComponent<TimeLimitSingleChargeItemProp>();
-            TimeLimitSingleChargeItemProp waitingRow = single.thePropRoot.customPropList[1].GetComponent<TimeLimitSingleChargeItemProp>();
-            Assert.Equal("1/3", readyRow.progressLabel.text);
-            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.单笔充值_钻石), "60"), readyRow.consumeLabel.text);
-            Assert.True(readyRow.claimRewardBtn.activeSelf);
-            Assert.True(waitingRow.notAchievedBtn.activeSelf);
+        // The login's relation names Ann (online); the friend button lists her.
+        RelationProto relation = new RelationProto();
+        relation.friends = new BriefPlayersProto();
+        relation.friends.players.Add(Friend(501, "Ann", 40, true));
+        relation.beFriendRequests = new BriefPlayersProto();
+        Feed(ServerMsgDefine.SERVER_MSG_LOGIN_RELATION, relation);
+        Tap("Skill14");
+        Assert.Equal(UIState.FriendState, ui.RecentUISTate);
+        List<FriendItem1> rows = ShownFriends(friends);
+        Assert.Single(rows);
+        Assert.Equal("Ann", rows[0].Name.text);
+        Assert.Equal(LSCManager.GetLS(LSInfo.在线), rows[0].State.text);
+        Assert.False(friends.theFriendInfoPanel.gameObject.activeSelf);
 
-            // A tier with nothing to claim only says so.
-            waitingRow.OnClaimRewardBtnClicked();
-            Assert.Equal(LSCManager.GetLS(LSInfo.所以不能领), s.uiMain.thePopUpPanel.contentLabel.text);
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ACTIVITY_ONCERECHARGE_GETREWARD));
-            s.uiMain.thePopUpPanel.gameObject.SetActive(false);
+        // Bob is added; Ann leaves, Bob goes up a level; then Ann is deleted.
+        Feed(ServerMsgDefine.SERVER_MSG_SOCIAL_FRIEND_ADDED, Friend(502, "Bob", 12, true));
+        Feed(ServerMsgDefine.SERVER_MSG_SOCIAL_FRIEND_LEFT, new IntValueProto { value = 501 });
+        Feed(ServerMsgDefine.SERVER_MSG_SOCIAL_FRIEND_LEVEL_CHANGE, new VariableValueProto { id = 502, value = 13 });
+        rows = ShownFriends(friends);
+        Assert.Equal(2, rows.Count);
+        Assert.Equal(LSCManager.GetLS(LSInfo.离线), rows[0].State.text);
+        Assert.Equal("13", rows[1].Level.text);
+        Feed(ServerMsgDefine.SERVER_MSG_SOCIAL_FRIEND_DELETE, new IntValueProto { value = 501 });
+        rows = ShownFriends(friends);
+        Assert.Single(rows);
+        Assert.Equal("Bob", rows[0].Name.text);
 
-            readyRow.OnClaimRewardBtnClicked();
-            ActivityIntValueProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_ACTIVITY_ONCERECHARGE_GETREWARD).Read<ActivityIntValueProto>();
-            Assert.Equal(11, sent.mainId);
-            Assert.Equal(5, sent.singleId);
-            ActivityOnceRechargeGetRewardResultProto refused = new ActivityOnceRechargeGetRewardResultProto();
-            refused.result = 1;
-            refused.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_ACTIVITY_ONCERECHARGE_GETREWARD, refused);
-            Assert.True(readyRow.claimRewardBtn.activeSelf);
-            ActivityOnceRechargeGetRewardResultProto granted = new ActivityOnceRechargeGetRewardResultProto();
-            granted.result = 0;
-            granted.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_ACTIVITY_ONCERECHARGE_GETREWARD, granted);
-            // The claim moves from waiting to made: nothing left now, two still possible.
-            Assert.Equal("0/2", readyRow.progressLabel.text);
-            Assert.False(readyRow.claimRewardBtn.activeSelf);
-            Assert.True(readyRow.notAchievedBtn.activeSelf);
+        // Bob's row opens the operations for him.
+        rows[0].OnOperateBtnClick();
+        Assert.Equal(502, friends.selectedFriendID);
+        Assert.True(friends.friendOperationRoot.activeSelf);
 
-            // Reach level: level 30 reached (claimable), level 50 not yet.
-            C_TLActivityUpgradeItem lv30 = new C_TLActivityUpgradeItem { id = 1, currentNum = 30, maxNum = 30, startTime = "", endTime = "" };
-            C_TLActivityUpgradeItem lv50 = new C_TLActivityUpgradeItem { id = 2, currentNum = 30, maxNum = 50, startTime = "", endTime = "" };
-            lv30.reward.Add(new C_ActivityItem { type = 1, id = 30, num = 5 });
-            lv50.reward.Add(new C_ActivityItem { type = 1, id = 30, num = 5 });
-            s.uiMain.theTimeLimitReachLevelPropRoot.ApplyInfo(new List<C_TLActivityUpgradeItem> { lv50, lv30 }, 12, "desc");
-            TimeLimitReachLevelItemProp row30 = reach.customPropList[0].GetComponent<TimeLimitReachLevelItemProp>();
-            TimeLimitReachLevelItemProp row50 = reach.customPropList[1].GetComponent<TimeLimitReachLevelItemProp>();
-            Assert.Equal("30/30", row30.progressLabel.text);
-            Assert.True(row30.claimRewardBtn.activeSelf);
-            Assert.Equal("30/50", row50.progressLabel.text);
-            Assert.True(row50.notAchievedBtn.activeSelf);
+        // The profile from the server's detail reply: realm 2 (two stars), a sword in its slot.
+        FriendDetailResponseProto reply = new FriendDetailResponseProto();
+        reply.result = 0;
+        reply.detail = new FriendDetailProto();
+        reply.detail.id = 502;
+        reply.detail.name = "Bob";
+        reply.detail.level = 13;
+        reply.detail.reborns = 1;
+        reply.detail.viplevel = 4;
+        reply.detail.isMale = true;
+        reply.detail.realmLevel = 2;
+        reply.detail.battlePower = 1234;
+        reply.detail.battleInfo = new BaseBattleInfoProto();
+        reply.detail.battleInfo.hp = 1000;
+        reply.detail.battleInfo.raiseEF = 0.5;
+        WeaponProto sword = new WeaponProto();
+        sword.id = 1001;
+        sword.lv = 5;
+        reply.detail.weapons.Add(sword);
+        Feed(ServerMsgDefine.SERVER_MSG_SOCIAL_OTHER_PLAYER_DETAIL, reply);
 
-            row30.OnClaimRewardBtnClicked();
-            ActivityIntValueProto lvSent = NextRequest(ClientMsgDefine.CLIENT_MSG_TLA_GET_UPGRADE).Read<ActivityIntValueProto>();
-            Assert.Equal(12, lvSent.mainId);
-            Assert.Equal(1, lvSent.singleId);
-            ActivityUpgradeGetRewardResultProto lvRefused = new ActivityUpgradeGetRewardResultProto();
-            lvRefused.result = 1;
-            lvRefused.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_UPGRADE, lvRefused);
-            Assert.True(row30.claimRewardBtn.activeSelf);
-            ActivityUpgradeGetRewardResultProto lvOk = new ActivityUpgradeGetRewardResultProto();
-            lvOk.result = 0;
-            lvOk.reward = new RewardProto();
-            Feed(ServerMsgDefine.SERVER_MSG_TLA_GET_UPGRADE, lvOk);
-            Assert.True(row30.claimedMarks[0].activeSelf);
-            Assert.False(row30.claimRewardBtn.activeSelf);
-            Assert.False(row50.claimedMarks[0].activeSelf);
-            Assert.True(row50.notAchievedBtn.activeSelf);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        FriendInfoPanel profile = friends.theFriendInfoPanel;
+        Assert.True(profile.gameObject.activeSelf);
+        Assert.Equal("Bob", profile.nameLabel.text);
+        Assert.Equal("13", profile.levelLabel.text);
+        Assert.Equal("1", profile.rebornTimesLabel.text);
+        Assert.Equal("4", profile.vipLabel.text);
+        Assert.Equal("RealmLv2", profile.realmNameSprite.spriteName);
+        Assert.True(profile.realmStarGOs[1].activeSelf);
+        Assert.False(profile.realmStarGOs[2].activeSelf);
+        Assert.Equal("MalePortrait", profile.head.spriteName);
+        Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.生命) + "[-]  " + HelperTools.TranslateDoubleToGString(1000), profile.hpLabel.text);
+        Assert.EndsWith("  50%", profile.xpGainLabel.text);
+        int slotIndex = EquipmentConfigManger.GetEquipmentConfig(1001).itemType - 1;
+        FriendPanelEquipmentInfo swordSlot = profile.equipmentInfoList[slotIndex];
+        Assert.Equal("长剑", swordSlot.nameLabel.text);
+        Assert.Equal("Lv.5", swordSlot.levelLabel.text);
+        Assert.False(swordSlot.emptyRoot.activeSelf);
+        Assert.True(profile.equipmentInfoList[(slotIndex + 1) % 4].emptyRoot.activeSelf);
+
+        profile.OnCloseBtnClick();
+        Assert.False(profile.gameObject.activeSelf);
+        // A refused detail says why and opens nothing.
+        Feed(ServerMsgDefine.SERVER_MSG_SOCIAL_OTHER_PLAYER_DETAIL, new FriendDetailResponseProto { result = 3, detail = reply.detail });
+        AssertRefused(ui, 3);
+        Assert.False(profile.gameObject.activeSelf);
     }
 
-    // ------------------------------------------------------------------ black market: the hit, the reward popup, the preview
+    // ------------------------------------------------------------------ black market
 
     private static RefreshItemProto Pot(int id, int itemId, int costType, long cost, bool isSold)
     {
@@ -1126,6 +899,79 @@ public class ActivityScreensTests
     }
 
     [Fact]
+    public void BlackMarketPotsShowFreeHitsThenTheCostAndCaptureNeedsVip7()
+    {
+        int freeHits = BlackMarketConfigManager.GetBlackMarketFreeHitPotTimes();
+        GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 6 };
+        C_BlackMarketInfo market = new C_BlackMarketInfo();
+        market.hitNum = 0;
+        market.npcPotID = 0;
+        market.hitItemList.Add(new C_SecretStoreItem { storeItemID = 30, relatedItemID = 1, num = 5, type = 1, costType = 1, cost = 0, isSold = false });
+        market.hitItemList.Add(new C_SecretStoreItem { storeItemID = 29, relatedItemID = 2, num = 5, type = 1, costType = 1, cost = 0, isSold = true });
+        GameData.Instance.playerInfo.blackMarketInfo = market;
+        UIMain ui = BuildMainUI();
+        BlackMarketeerPanel panel = ui.theBlackMarketeerPanel;
+
+        ui.FadeToUIState(UIState.BlackMarketeerState);
+        BlackMarketeerRewardItemProp closed = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[0];
+        BlackMarketeerRewardItemProp won = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[1];
+
+        // While free hits remain, the unbroken pot is free.
+        Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.免费) + "[-]", closed.itemStatusLabel.text);
+        Assert.False(closed.gemIconSprite.gameObject.activeSelf);
+        // The pot the player won shows its item and offers the capture.
+        Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.点击夺取) + "[-]", won.itemStatusLabel.text);
+        Assert.True(won.itemInfo.gameObject.activeSelf);
+
+        // Once the free hits are used up, the pot shows the price of the next hit.
+        market.hitNum = freeHits;
+        ui.FadeToUIState(UIState.BlackMarketeerState);
+        Assert.True(closed.gemIconSprite.gameObject.activeSelf);
+        Assert.Equal(BlackMarketConfigManager.GetBlackMarketCostConfig(freeHits + 1).ToString(), closed.itemStatusLabel.text);
+
+        // Below VIP 7 the capture only opens the VIP popup.
+        won.OnDespoilClick();
+        Assert.True(ui.theVIPHoneyTrapPanel.gameObject.activeSelf);
+        Assert.False(ui.thePopUpPanel.gameObject.activeSelf);
+
+        // At VIP 7 the first capture is free and goes to the server once confirmed.
+        GameData.Instance.playerInfo.vipLevel = 7;
+        won.OnDespoilClick();
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.Equal(LSCManager.GetLS(LSInfo.首次夺取免费), ui.thePopUpPanel.contentLabel.text);
+        ui.thePopUpPanel.OnConfirmBtnClicked();
+        // The action runs once the box's close animation has ended.
+        Assert.True(Engine.RunUntil(() => !ui.thePopUpPanel.gameObject.activeSelf, 200));
+        Assert.Equal(2, NextRequest(ClientMsgDefine.CLIENT_MSG_CAPTURE_POT).Read<IntValueProto>().value);
+
+        // The capture: the item pops up, and a second later flies to its preview slot and is marked there.
+        CapturePotResponseProto captured = new CapturePotResponseProto();
+        captured.result = 0;
+        captured.showCaptureId = 2;
+        captured.blackMarket = new BlackMarketProto();
+        captured.blackMarket.hitNum = freeHits;
+        captured.blackMarket.hitItems.Add(Pot(1, 30, 1, 0, false));
+        captured.blackMarket.hitItems.Add(Pot(2, 29, 1, 1, true));
+        captured.blackMarket.showItems.Add(Pot(1, 30, 1, 0, false));
+        captured.blackMarket.showItems.Add(Pot(2, 29, 1, 1, true));
+        Feed(ServerMsgDefine.SERVER_MSG_CAPTURE_POT, captured);
+        Assert.True(ui.theSelfDisappearPopUpPanel.gameObject.activeSelf);
+        Assert.True(ui.bafflePlate.activeSelf);
+        int exceptions = Debug.Logged().Count(l => l.Key == LogType.Exception);
+        Engine.RunFrames(90);
+        Assert.Equal(exceptions, Debug.Logged().Count(l => l.Key == LogType.Exception));
+        BlackMarketGetRewardToPreview fly = won.theBlackMarketGetRewardToPreview;
+        Assert.True(fly.gameObject.activeSelf);
+        fly.rewardScaleItemAnimationEvent();
+        Assert.True(fly.selectedMark.activeSelf);
+        Assert.False(ui.bafflePlate.activeSelf);
+
+        // A refused capture says why.
+        Feed(ServerMsgDefine.SERVER_MSG_CAPTURE_POT, new CapturePotResponseProto { result = 4 });
+        AssertRefused(ui, 4);
+    }
+
+    [Fact]
     public void BlackMarketHitSendsAfterTheSwingPopsTheRewardMarksThePreviewAndTheNpcTakesItsTurn()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 0 };
@@ -1135,418 +981,197 @@ public class ActivityScreensTests
         market.showItemList.Add(new C_SecretStoreItem { storeItemID = 30, relatedItemID = 1, num = 5, type = 1, isSold = false });
         market.showItemList.Add(new C_SecretStoreItem { storeItemID = 29, relatedItemID = 2, num = 5, type = 1, isSold = false });
         GameData.Instance.playerInfo.blackMarketInfo = market;
+        UIMain ui = BuildMainUI();
+        BlackMarketeerPanel panel = ui.theBlackMarketeerPanel;
 
-        BlackMarketeerPanel panel = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            panel = Child<BlackMarketeerPanel>(m.root, "BlackMarket");
-            BlackMarketeerRewardPropRoot pots = Child<BlackMarketeerRewardPropRoot>(panel.gameObject, "Pots");
-            for (int i = 0; i < 2; i++)
-            {
-                BlackMarketeerRewardItemProp pot = Child<BlackMarketeerRewardItemProp>(pots.gameObject, "Pot" + i);
-                pot.dialogboxLeftRoot = ChildGO(pot.gameObject, "Left");
-                pot.dialogboxRightRoot = ChildGO(pot.gameObject, "Right");
-                pot.dialogboxLeftRoot.SetActive(false);
-                pot.dialogboxRightRoot.SetActive(false);
-                pot.potIcon = Child<UISprite>(pot.gameObject, "Pot");
-                pot.brokenPotIcon = Child<UISprite>(pot.gameObject, "Broken");
-                pot.npcIcon = Child<UISprite>(pot.gameObject, "Npc");
-                pot.itemStatusLabel = Child<UILabel>(pot.gameObject, "Status");
-                pot.gemIconSprite = Child<UISprite>(pot.gameObject, "Gem");
-                pot.itemInfo = Item(pot.gameObject, "Item");
-                pot.rewardScaleItem = Item(pot.gameObject, "Scale");
-                pot.hammerSprite = Child<UISprite>(pot.gameObject, "HammerIcon");
-                pot.hammerSprite.gameObject.AddComponent<Animation>();
-                pot.hammerSprite.gameObject.SetActive(false);
-                pot.startPositionObj = ChildGO(pot.gameObject, "Start");
-                pot.startPositionObj.transform.localPosition = new Vector3(0, 200, 0);
-                pot.startPositionNPCObj = ChildGO(pot.gameObject, "StartNpc");
-                pot.endPositionObj = ChildGO(pot.gameObject, "End");
-                pot.theBlackMarketRewardPropRoot = pots;
-                BlackMarketGetRewardToPreview fly = Child<BlackMarketGetRewardToPreview>(pot.gameObject, "Fly");
-                fly.rewardScaleItem = ChildGO(fly.gameObject, "ScaleItem");
-                fly.rewardScaleItem.AddComponent<Animation>();
-                fly.selectedMark = ChildGO(fly.gameObject, "Selected");
-                fly.theBlackMarketeerRewardItemProp = pot;
-                pot.theBlackMarketGetRewardToPreview = fly;
-                pots.blackMarketeerRewardItemPropList.Add(pot);
-            }
-            panel.theBlackMarketeerRewardPropRoot = pots;
-            BlackMarketeerPreviewItemRoot preview = Child<BlackMarketeerPreviewItemRoot>(panel.gameObject, "Preview");
-            preview.itemList = new GeneralItem[] { Item(preview.gameObject, "P0"), Item(preview.gameObject, "P1"), Item(preview.gameObject, "P2") };
-            preview.selectItemList = new GameObject[] { ChildGO(preview.gameObject, "S0"), ChildGO(preview.gameObject, "S1"), ChildGO(preview.gameObject, "S2") };
-            panel.theBlackMarketeerPreviewItemRoot = preview;
-            BlackMarketeerRewardPopUp popUp = Child<BlackMarketeerRewardPopUp>(panel.gameObject, "RewardPopUp");
-            popUp.rewardItem = Item(popUp.gameObject, "Reward");
-            popUp.gameObject.SetActive(false);
-            panel.theRewardPopUp = popUp;
-            m.uiMain.theBlackMarketeerPanel = panel;
-        });
-        try
-        {
-            s.uiMain.theBlackMarketeerPanel.ApplyInfo();
-            BlackMarketeerRewardItemProp mine = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[0];
-            BlackMarketeerRewardItemProp npcs = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[1];
-            BlackMarketeerPreviewItemRoot preview = panel.theBlackMarketeerPreviewItemRoot;
-            // The preview lists the two items the pots hold; the third slot stays hidden.
-            Assert.True(preview.itemList[0].gameObject.activeSelf);
-            Assert.Equal(30, preview.itemList[0].OperatingItemCache.ItemID);
-            Assert.False(preview.itemList[2].gameObject.activeSelf);
-            Assert.False(preview.selectItemList[0].activeSelf);
+        ui.FadeToUIState(UIState.BlackMarketeerState);
+        BlackMarketeerRewardItemProp mine = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[0];
+        BlackMarketeerRewardItemProp npcs = panel.theBlackMarketeerRewardPropRoot.blackMarketeerRewardItemPropList[1];
+        mine.startPositionObj.transform.localPosition = new Vector3(0, 200, 0);
+        BlackMarketeerPreviewItemRoot preview = panel.theBlackMarketeerPreviewItemRoot;
+        // The preview lists the two items the pots hold; the third slot stays hidden.
+        Assert.True(preview.itemList[0].gameObject.activeSelf);
+        Assert.Equal(30, preview.itemList[0].OperatingItemCache.ItemID);
+        Assert.False(preview.itemList[2].gameObject.activeSelf);
+        Assert.False(preview.selectItemList[0].activeSelf);
 
-            // A free hit: input is blocked while the hammer flies; nothing is sent before the swing ends.
-            mine.OnDespoilClick();
-            Assert.True(s.uiMain.bafflePlate.activeSelf);
-            Assert.True(mine.hammerSprite.gameObject.activeSelf);
-            Assert.True(Engine.RunUntil(() => mine.hammerSprite.transform.localPosition.y < 20, 200));
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT));
-            mine.EndAnimationEvent();
-            Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT).Read<IntValueProto>().value);
-            Assert.False(s.uiMain.bafflePlate.activeSelf);
+        // A free hit: input is blocked while the hammer flies; nothing is sent before the swing ends.
+        mine.OnDespoilClick();
+        Assert.True(ui.bafflePlate.activeSelf);
+        Assert.True(mine.hammerSprite.gameObject.activeSelf);
+        Assert.True(Engine.RunUntil(() => mine.hammerSprite.transform.localPosition.y < 20, 200));
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT));
+        mine.EndAnimationEvent();
+        Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT).Read<IntValueProto>().value);
+        Assert.False(ui.bafflePlate.activeSelf);
 
-            // The server: the player won pot 1's item, the NPC will swing at pot 2.
-            HitPotResponseProto reply = new HitPotResponseProto();
-            reply.result = 0;
-            reply.showPlayerHitId = 1;
-            reply.npcPotId = 2;
-            reply.blackMarket = new BlackMarketProto();
-            reply.blackMarket.hitNum = 1;
-            reply.blackMarket.hitItems.Add(Pot(1, 30, 1, 0, true));
-            reply.blackMarket.hitItems.Add(Pot(2, 29, 1, 0, false));
-            reply.blackMarket.showItems.Add(Pot(1, 30, 1, 0, true));
-            reply.blackMarket.showItems.Add(Pot(2, 29, 1, 0, true));
-            Feed(ServerMsgDefine.SERVER_MSG_HIT_POT, reply);
+        // The server: the player won pot 1's item, the NPC will swing at pot 2.
+        HitPotResponseProto reply = new HitPotResponseProto();
+        reply.result = 0;
+        reply.showPlayerHitId = 1;
+        reply.npcPotId = 2;
+        reply.blackMarket = new BlackMarketProto();
+        reply.blackMarket.hitNum = 1;
+        reply.blackMarket.hitItems.Add(Pot(1, 30, 1, 0, true));
+        reply.blackMarket.hitItems.Add(Pot(2, 29, 1, 0, false));
+        reply.blackMarket.showItems.Add(Pot(1, 30, 1, 0, true));
+        reply.blackMarket.showItems.Add(Pot(2, 29, 1, 0, true));
+        Feed(ServerMsgDefine.SERVER_MSG_HIT_POT, reply);
 
-            Assert.Equal(1, GameData.Instance.playerInfo.blackMarketInfo.hitNum);
-            Assert.True(panel.theRewardPopUp.gameObject.activeSelf);
-            Assert.Equal(30, panel.theRewardPopUp.rewardItem.OperatingItemCache.ItemID);
-            Assert.Equal("5", panel.theRewardPopUp.rewardItem.numLabel.text);
-            Assert.False(mine.potIcon.gameObject.activeSelf);
-            Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.点击夺取) + "[-]", mine.itemStatusLabel.text);
-            // The NPC's pot stays closed and shows the (still free) next hit.
-            Assert.True(npcs.potIcon.gameObject.activeSelf);
-            Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.免费) + "[-]", npcs.itemStatusLabel.text);
-            // The preview: the player's new item is not yet marked (it flies there first), the other sold one is.
-            Assert.False(preview.selectItemList[0].activeSelf);
-            Assert.True(preview.selectItemList[1].activeSelf);
+        Assert.Equal(1, GameData.Instance.playerInfo.blackMarketInfo.hitNum);
+        Assert.True(panel.theRewardPopUp.gameObject.activeSelf);
+        Assert.Equal(30, panel.theRewardPopUp.rewardItem.OperatingItemCache.ItemID);
+        Assert.Equal("5", panel.theRewardPopUp.rewardItem.numLabel.text);
+        Assert.False(mine.potIcon.gameObject.activeSelf);
+        Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.点击夺取) + "[-]", mine.itemStatusLabel.text);
+        // The NPC's pot stays closed and shows the (still free) next hit.
+        Assert.True(npcs.potIcon.gameObject.activeSelf);
+        Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.免费) + "[-]", npcs.itemStatusLabel.text);
+        // The preview: the player's new item is not yet marked (it flies there first), the other sold one is.
+        Assert.False(preview.selectItemList[0].activeSelf);
+        Assert.True(preview.selectItemList[1].activeSelf);
 
-            // Taking the reward closes the popup and flies the item to the preview.
-            mine.CommitGetReward();
-            Assert.True(Engine.RunUntil(() => !panel.theRewardPopUp.gameObject.activeSelf, 200));
-            Assert.True(mine.theBlackMarketGetRewardToPreview.gameObject.activeSelf);
-            Assert.True(s.uiMain.bafflePlate.activeSelf);
-            mine.theBlackMarketGetRewardToPreview.rewardScaleItemAnimationEvent();
-            Assert.Equal(-1, GameData.Instance.playerInfo.blackMarketInfo.showPlayerHitID);
-            Assert.True(mine.theBlackMarketGetRewardToPreview.selectedMark.activeSelf);
+        // Taking the reward closes the popup and flies the item to the preview.
+        mine.CommitGetReward();
+        Assert.True(Engine.RunUntil(() => !panel.theRewardPopUp.gameObject.activeSelf, 200));
+        Assert.True(mine.theBlackMarketGetRewardToPreview.gameObject.activeSelf);
+        Assert.True(ui.bafflePlate.activeSelf);
+        mine.theBlackMarketGetRewardToPreview.rewardScaleItemAnimationEvent();
+        Assert.Equal(-1, GameData.Instance.playerInfo.blackMarketInfo.showPlayerHitID);
+        Assert.True(mine.theBlackMarketGetRewardToPreview.selectedMark.activeSelf);
 
-            // Then the NPC swings at its pot and says so; input is free again.
-            Assert.True(mine.dialogboxLeftRoot.activeSelf);
-            Assert.True(npcs.hammerSprite.gameObject.activeSelf);
-            npcs.EndAnimationEvent();
-            Assert.True(npcs.dialogboxRightRoot.activeSelf);
-            Assert.False(npcs.dialogboxLeftRoot.activeSelf);
-            Assert.False(s.uiMain.bafflePlate.activeSelf);
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT));
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // Then the NPC swings at its pot and says so; input is free again.
+        Assert.True(mine.dialogboxLeftRoot.activeSelf);
+        Assert.True(npcs.hammerSprite.gameObject.activeSelf);
+        npcs.EndAnimationEvent();
+        Assert.True(npcs.dialogboxRightRoot.activeSelf);
+        Assert.False(npcs.dialogboxLeftRoot.activeSelf);
+        Assert.False(ui.bafflePlate.activeSelf);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT));
     }
 
-    // ------------------------------------------------------------------ friend profile and friend row
+    // ------------------------------------------------------------------ player info, stamina, notice, buy-item
 
     [Fact]
-    public void FriendProfileShowsTheDetailReplyAndAFriendRowShowsItsStateAndOpensItsOperations()
-    {
-        GameData.Instance.playerInfo = new C_PlayerInfo();
-        FriendInfoPanel profile = null;
-        FriendItem1 online = null;
-        FriendItem1 away = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            FriendPanel friends = Child<FriendPanel>(m.root, "FriendPanel");
-            friends.friendOperationRoot = ChildGO(friends.gameObject, "Operations");
-            friends.friendOperationRoot.SetActive(false);
-            m.uiMain.theFriendPanel = friends;
-
-            profile = Child<FriendInfoPanel>(friends.gameObject, "FriendInfo");
-            profile.realmNameSprite = Child<UISprite>(profile.gameObject, "Realm");
-            profile.realmStarGOs = new GameObject[] { ChildGO(profile.gameObject, "Star0"), ChildGO(profile.gameObject, "Star1"), ChildGO(profile.gameObject, "Star2") };
-            profile.nameLabel = Child<UILabel>(profile.gameObject, "Name");
-            profile.levelLabel = Child<UILabel>(profile.gameObject, "Level");
-            profile.rebornTimesLabel = Child<UILabel>(profile.gameObject, "Reborns");
-            profile.battlePowerLabel = Child<UILabel>(profile.gameObject, "Power");
-            profile.hpLabel = Child<UILabel>(profile.gameObject, "Hp");
-            profile.xpGainLabel = Child<UILabel>(profile.gameObject, "XpGain");
-            profile.head = Child<UISprite>(profile.gameObject, "Head");
-            profile.border = Child<UISprite>(profile.gameObject, "Border");
-            profile.vipLabel = Child<UILabel>(profile.gameObject, "Vip");
-            profile.equipmentInfoList = new FriendPanelEquipmentInfo[4];
-            for (int i = 0; i < 4; i++)
-            {
-                FriendPanelEquipmentInfo slot = Child<FriendPanelEquipmentInfo>(profile.gameObject, "Slot" + i);
-                slot.nameLabel = Child<UILabel>(slot.gameObject, "Name");
-                slot.levelLabel = Child<UILabel>(slot.gameObject, "Level");
-                slot.emptyRoot = ChildGO(slot.gameObject, "Empty");
-                profile.equipmentInfoList[i] = slot;
-            }
-
-            foreach (string name in new[] { "Online", "Away" })
-            {
-                FriendItem1 row = Child<FriendItem1>(friends.gameObject, name);
-                row.Icon = Child<UISprite>(row.gameObject, "Icon");
-                row.Border = Child<UISprite>(row.gameObject, "Border");
-                row.Name = Child<UILabel>(row.gameObject, "Name");
-                row.Level = Child<UILabel>(row.gameObject, "Level");
-                row.State = Child<UILabel>(row.gameObject, "State");
-                if (online == null) online = row; else away = row;
-            }
-        });
-        try
-        {
-            // The rows: one friend online, one gone for three days.
-            online.Init(new C_BriefPlayer { id = 501, name = "Ann", level = 40, isMale = false, inGame = true, peakArenaGrade = 3 });
-            away.Init(new C_BriefPlayer { id = 502, name = "Bob", level = 12, isMale = true, inGame = false, leaveTime = GameTimeManager.instance.Local_MS - 3L * 24 * 3600 * 1000 - 5000 });
-            Assert.Equal("Ann", online.Name.text);
-            Assert.Equal("40", online.Level.text);
-            Assert.Equal(LSCManager.GetLS(LSInfo.在线), online.State.text);
-            Assert.Equal("FemalePortrait", online.Icon.spriteName);
-            Assert.Equal("ItemBack3", online.Border.spriteName);
-            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.离线_天), "3"), away.State.text);
-            Assert.Equal("ItemBack", away.Border.spriteName);
-            away.OnOperateBtnClick();
-            Assert.Equal(502, s.uiMain.theFriendPanel.selectedFriendID);
-            Assert.True(s.uiMain.theFriendPanel.friendOperationRoot.activeSelf);
-
-            // The profile from the server's detail reply: realm 2 (two stars), a sword in its slot.
-            FriendDetailResponseProto reply = new FriendDetailResponseProto();
-            reply.result = 0;
-            reply.detail = new FriendDetailProto();
-            reply.detail.id = 502;
-            reply.detail.name = "Bob";
-            reply.detail.level = 12;
-            reply.detail.reborns = 1;
-            reply.detail.viplevel = 4;
-            reply.detail.isMale = true;
-            reply.detail.realmLevel = 2;
-            reply.detail.battlePower = 1234;
-            reply.detail.battleInfo = new BaseBattleInfoProto();
-            reply.detail.battleInfo.hp = 1000;
-            reply.detail.battleInfo.raiseEF = 0.5;
-            WeaponProto sword = new WeaponProto();
-            sword.id = 1001;
-            sword.lv = 5;
-            reply.detail.weapons.Add(sword);
-            Feed(ServerMsgDefine.SERVER_MSG_SOCIAL_OTHER_PLAYER_DETAIL, reply);
-            profile.ApplyInfo(GameData.Instance.playerDetailResponse.player, false);
-
-            Assert.Equal("Bob", profile.nameLabel.text);
-            Assert.Equal("12", profile.levelLabel.text);
-            Assert.Equal("1", profile.rebornTimesLabel.text);
-            Assert.Equal("4", profile.vipLabel.text);
-            Assert.Equal("RealmLv2", profile.realmNameSprite.spriteName);
-            Assert.True(profile.realmStarGOs[1].activeSelf);
-            Assert.False(profile.realmStarGOs[2].activeSelf);
-            Assert.Equal("MalePortrait", profile.head.spriteName);
-            Assert.Equal("[ffd995]" + LSCManager.GetLS(LSInfo.生命) + "[-]  " + HelperTools.TranslateDoubleToGString(1000), profile.hpLabel.text);
-            Assert.EndsWith("  50%", profile.xpGainLabel.text);
-            int slotIndex = EquipmentConfigManger.GetEquipmentConfig(1001).itemType - 1;
-            FriendPanelEquipmentInfo swordSlot = profile.equipmentInfoList[slotIndex];
-            Assert.Equal("长剑", swordSlot.nameLabel.text);
-            Assert.Equal("Lv.5", swordSlot.levelLabel.text);
-            Assert.False(swordSlot.emptyRoot.activeSelf);
-            Assert.True(profile.equipmentInfoList[(slotIndex + 1) % 4].emptyRoot.activeSelf);
-
-            profile.OnCloseBtnClick();
-            Assert.False(profile.gameObject.activeSelf);
-        }
-        finally
-        {
-            Drop(s);
-        }
-    }
-
-    // ------------------------------------------------------------------ small popups: player info, notice, buy-item
-
-    /// <summary>Gives every empty widget field of the component (labels, sprites, sliders, objects) a stand-in child.</summary>
-    private static void FillWidgets(Component owner)
-    {
-        foreach (System.Reflection.FieldInfo f in owner.GetType().GetFields())
-        {
-            if (f.GetValue(owner) != null)
-                continue;
-            if (f.FieldType == typeof(UILabel))
-                f.SetValue(owner, Child<UILabel>(owner.gameObject, f.Name));
-            else if (f.FieldType == typeof(UISprite))
-                f.SetValue(owner, Child<UISprite>(owner.gameObject, f.Name));
-            else if (f.FieldType == typeof(UISlider))
-                f.SetValue(owner, Child<UISlider>(owner.gameObject, f.Name));
-            else if (f.FieldType == typeof(GameObject))
-                f.SetValue(owner, ChildGO(owner.gameObject, f.Name));
-        }
-    }
-
-    [Fact]
-    public void PlayerInfoRefreshesItsStaminaWhenTheBoughtStaminaIsConfirmed()
+    public void PlayerInfoBuysStaminaAndRefreshesWhenThePurchaseIsConfirmed()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo { Name = "Me", Lv = 30, Stamina = 50, Diamond = 300, vipLevel = 2, peakArenaGrading = 2 };
-        PlayerInfoPanel info = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            info = Child<PlayerInfoPanel>(m.root, "PlayerInfo");
-            info.gameObject.AddComponent<UIPanel>();
-            FillWidgets(info);
-            info.gameObject.SetActive(false);
-            m.uiMain.thePlayerInfoPopUp = info;
-            QuickBuyStaminaPopUpPanel buy = Child<QuickBuyStaminaPopUpPanel>(m.root, "QuickBuyStamina");
-            buy.gameObject.AddComponent<UIPanel>();
-            buy.gameObject.SetActive(false);
-            m.uiMain.theQuickBuyStaminaPopUpPanel = buy;
-            m.uiMain.thePopUpManager = Child<PopUpManager>(m.root, "PopUpManager");
-            m.uiMain.theFxHideFlagManager = Child<UIFxHideFlagManager>(m.root, "FxHideFlag");
-        });
-        try
-        {
-            info.gameObject.SetActive(true);
-            s.uiMain.thePlayerInfoPopUp.ApplyInfo();
-            Assert.Equal("Me", info.playerNameLabel.text);
-            Assert.Equal("30", info.playerLevelLabel.text);
-            Assert.Equal("ItemBack2", info.border.spriteName);
-            Assert.Equal("50 / 200", info.SPLabel.text);
-            Assert.Equal(0.25f, info.SPSlider.value);
+        GameData.Instance.playerInfo.bossBattleChallengeInfo = new C_ChallengeInfo { ID = 1, buyTimes = 0 };
+        UIMain ui = BuildMainUI();
+        PlayerInfoPanel info = ui.thePlayerInfoPopUp;
+        QuickBuyStaminaPopUpPanel buy = ui.theQuickBuyStaminaPopUpPanel;
+        int cost = RechargeConfigManager.GetConsumeConfig(1).buyStaminaConsume;
 
-            // Buying stamina opens the stamina popup; the labels wait for the purchase's answer.
-            info.OnBuyStaminaBtnClicked();
-            Assert.True(s.uiMain.theQuickBuyStaminaPopUpPanel.gameObject.activeSelf);
-            StaminaChangeProto stamina = new StaminaChangeProto();
-            stamina.stamina = 170;
-            Feed(ServerMsgDefine.SERVER_MSG_HUMAN_STAMINA_CHANGE, stamina);
-            Assert.Equal(170, GameData.Instance.playerInfo.Stamina);
-            Assert.Equal("50 / 200", info.SPLabel.text);
+        // The account bar's portrait opens the player's info.
+        Host.Command("UIMain OnPlayerInfoBtnClicked");
+        Assert.True(info.gameObject.activeSelf);
+        Assert.Equal("Me", info.playerNameLabel.text);
+        Assert.Equal("30", info.playerLevelLabel.text);
+        Assert.Equal("ItemBack2", info.border.spriteName);
+        Assert.Equal("50 / 200", info.SPLabel.text);
+        Assert.Equal(0.25f, info.SPSlider.value);
 
-            // A refused purchase leaves the labels; the confirmed one refreshes them.
-            BuyTimesResponseProto refused = new BuyTimesResponseProto();
-            refused.result = 1;
-            Feed(ServerMsgDefine.SERVER_MSG_BUY_TIMES, refused);
-            Assert.Equal("50 / 200", info.SPLabel.text);
-            BuyTimesResponseProto bought = new BuyTimesResponseProto();
-            bought.result = 0;
-            Feed(ServerMsgDefine.SERVER_MSG_BUY_TIMES, bought);
-            Assert.Equal("170 / 200", info.SPLabel.text);
-            Assert.Equal(0.85f, info.SPSlider.value, 3);
+        // Buying stamina opens the stamina popup with the first purchase's price; the buy goes out.
+        info.OnBuyStaminaBtnClicked();
+        Assert.True(buy.gameObject.activeSelf);
+        Assert.Equal(cost.ToString(), buy.costLabel.text);
+        buy.OnBuyBtnClicked();
+        Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_BUY_TIMES).Read<BuyTimesRequestProto>().type);
+        Assert.True(Engine.RunUntil(() => !buy.gameObject.activeSelf, 200));
 
-            // Closing hides it once its animation has run.
-            info.OnCloseBtnClicked();
-            Assert.True(Engine.RunUntil(() => !info.gameObject.activeSelf, 200));
-        }
-        finally
-        {
-            s.uiMain.RegisterBuyTimesServerResponse(null);
-            Drop(s);
-        }
+        // The stamina arrives; the labels wait for the purchase's answer.
+        Feed(ServerMsgDefine.SERVER_MSG_HUMAN_STAMINA_CHANGE, new StaminaChangeProto { stamina = 170 });
+        Assert.Equal(170, GameData.Instance.playerInfo.Stamina);
+        Assert.Equal("50 / 200", info.SPLabel.text);
+
+        // A refused purchase says why and leaves the labels; the confirmed one refreshes them.
+        Feed(ServerMsgDefine.SERVER_MSG_BUY_TIMES, new BuyTimesResponseProto { result = 1, type = 1 });
+        AssertRefused(ui, 1);
+        Assert.Equal("50 / 200", info.SPLabel.text);
+        Feed(ServerMsgDefine.SERVER_MSG_BUY_TIMES, new BuyTimesResponseProto { result = 0, type = 1, buyTimes = 1 });
+        Assert.Equal("170 / 200", info.SPLabel.text);
+        Assert.Equal(0.85f, info.SPSlider.value, 3);
+        Assert.Equal(1, GameData.Instance.playerInfo.bossBattleChallengeInfo.buyTimes);
+
+        // Past the purchases VIP 2 allows today, the VIP popup shows instead; nothing is sent.
+        GameData.Instance.playerInfo.bossBattleChallengeInfo.buyTimes = RechargeConfigManager.GetVipConfig(2).buyStaminaTimes;
+        ui.PopUpQuickBuyStaminaPopUp(null);
+        buy.OnBuyBtnClicked();
+        Assert.True(ui.theVIPHoneyTrapPanel.gameObject.activeSelf || ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_BUY_TIMES));
+
+        // Closing hides it once its animation has run.
+        info.OnCloseBtnClicked();
+        Assert.True(Engine.RunUntil(() => !info.gameObject.activeSelf, 200));
+        ui.RegisterBuyTimesServerResponse(null);
     }
 
     [Fact]
     public void NoticeShowsTheServersNoticeAndHidesTheEffectsUntilClosed()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo();
-        NoticePanel notice = null;
-        GameObject effect = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            notice = Child<NoticePanel>(m.root, "Notice");
-            notice.NoticeLabel = Child<UILabel>(notice.gameObject, "Label");
-            notice.NoticeCollider = ChildGO(notice.gameObject, "Collider");
-            notice.gameObject.SetActive(false);
-            m.uiMain.theNoticePanel = notice;
-            m.uiMain.theFxHideFlagManager = Child<UIFxHideFlagManager>(m.root, "FxHideFlag");
-            effect = ChildGO(m.uiMain.theFxHideFlagManager.gameObject, "Effect");
-        });
-        try
-        {
-            StringValueProto text = new StringValueProto();
-            text.value = "Maintenance at noon";
-            Feed(ServerMsgDefine.SERVER_MSG_NOTICE, text);
+        UIMain ui = BuildMainUI();
+        NoticePanel notice = ui.theNoticePanel;
+        GameObject effect = new GameObject("Effect");
+        effect.transform.parent = ui.theFxHideFlagManager.transform;
 
-            s.uiMain.FadeToNoticePanel();
-            Assert.True(notice.gameObject.activeSelf);
-            Assert.Equal("Maintenance at noon", notice.NoticeLabel.text);
-            Assert.False(effect.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_NOTICE, new StringValueProto { value = "Maintenance at noon" });
+        Tap("Nav22");
+        Assert.True(notice.gameObject.activeSelf);
+        Assert.Equal("Maintenance at noon", notice.NoticeLabel.text);
+        Assert.False(effect.activeSelf);
 
-            notice.OnCloseBtnClick();
-            Assert.True(Engine.RunUntil(() => !notice.gameObject.activeSelf, 200));
-            Assert.True(effect.activeSelf);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        notice.OnCloseBtnClick();
+        Assert.True(Engine.RunUntil(() => !notice.gameObject.activeSelf, 200));
+        Assert.True(effect.activeSelf);
     }
 
     [Fact]
-    public void BuyItemPickerIsClampedToWhatTheDiamondsBuyAndSendsTheChosenCount()
+    public void BuyItemPickerIsClampedToWhatTheDiamondsBuyAndTheReplyShowsWhatWasBought()
     {
         // 1250 diamonds at 500 a bundle: at most two bundles of 100 books.
         GameData.Instance.playerInfo = new C_PlayerInfo { Diamond = 1250 };
-        BuyCommodityPopUp popUp = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            popUp = Child<BuyCommodityPopUp>(m.root, "BuyCommodity");
-            popUp.gameObject.AddComponent<UIPanel>();
-            popUp.titleLabel = Child<UILabel>(popUp.gameObject, "Title");
-            popUp.theGeneralItem = Item(popUp.gameObject, "Item");
-            NumInputRoot_BuyItem picker = Child<NumInputRoot_BuyItem>(popUp.gameObject, "Picker");
-            picker.costLabel = Child<UILabel>(picker.gameObject, "Cost");
-            picker.recentNumLabel = Child<UILabel>(picker.gameObject, "Num");
-            picker.plusBtn = Child<UIButton>(picker.gameObject, "Plus");
-            picker.plusBtn.gameObject.AddComponent<BoxCollider>();
-            picker.minusBtn = Child<UIButton>(picker.gameObject, "Minus");
-            picker.minusBtn.gameObject.AddComponent<BoxCollider>();
-            popUp.numInputRoot = picker;
-            popUp.gameObject.SetActive(false);
-            m.uiMain.theBuyCommodityPopUp = popUp;
-            m.uiMain.thePopUpManager = Child<PopUpManager>(m.root, "PopUpManager");
-        });
-        try
-        {
-            s.uiMain.PopUpBuyExpBook();
-            NumInputRoot_BuyItem picker = popUp.numInputRoot;
-            Assert.True(popUp.gameObject.activeSelf);
-            Assert.Equal(LSCManager.GetLS(LSInfo.购买) + " " + ItemConfigManager.GetItemConfig(HelperTools.EXPBookID).name, popUp.titleLabel.text);
-            Assert.Equal("100", picker.recentNumLabel.text);
-            Assert.Equal("500", picker.costLabel.text);
+        UIMain ui = BuildMainUI();
+        BuyCommodityPopUp popUp = ui.theBuyCommodityPopUp;
 
-            // The buttons as the popup wires them: a tap reaches a button only while its collider is on.
-            picker.plusBtn.onClick.Add(new EventDelegate(picker.OnPlusBtnClicked));
-            picker.minusBtn.onClick.Add(new EventDelegate(picker.OnMinusBtnClicked));
-            Assert.True(UICamera.Click(picker.plusBtn.gameObject));
-            Assert.Equal("200", picker.recentNumLabel.text);
-            Assert.Equal("1000", picker.costLabel.text);
-            // Two bundles is all the diamonds buy: plus no longer takes taps.
-            Assert.False(UICamera.Click(picker.plusBtn.gameObject));
-            Assert.Equal("200", picker.recentNumLabel.text);
-            Assert.Equal(200, picker.FinalNum);
-            Assert.True(UICamera.Click(picker.minusBtn.gameObject));
-            Assert.Equal("100", picker.recentNumLabel.text);
-            Assert.False(UICamera.Click(picker.minusBtn.gameObject));
-            Assert.True(UICamera.Click(picker.plusBtn.gameObject));
-            picker.OnMaxBtnClicked();
-            Assert.Equal("200", picker.recentNumLabel.text);
-            Assert.Equal("1000", picker.costLabel.text);
+        ui.PopUpBuyExpBook();
+        NumInputRoot_BuyItem picker = popUp.numInputRoot;
+        Assert.True(popUp.gameObject.activeSelf);
+        Assert.Equal(LSCManager.GetLS(LSInfo.购买) + " " + ItemConfigManager.GetItemConfig(HelperTools.EXPBookID).name, popUp.titleLabel.text);
+        Assert.Equal("100", picker.recentNumLabel.text);
+        Assert.Equal("500", picker.costLabel.text);
 
-            popUp.OnBuyBtnClicked();
-            Assert.False(popUp.gameObject.activeSelf);
-            IntValuesProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_DIAMONDBUY_COMMODITY).Read<IntValuesProto>();
-            Assert.Equal(new List<int> { HelperTools.EXPBookID, 200 }, sent.values);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // The buttons as the popup wires them: a tap reaches a button only while its collider is on.
+        picker.plusBtn.onClick.Add(new EventDelegate(picker.OnPlusBtnClicked));
+        picker.minusBtn.onClick.Add(new EventDelegate(picker.OnMinusBtnClicked));
+        Assert.True(UICamera.Click(picker.plusBtn.gameObject));
+        Assert.Equal("200", picker.recentNumLabel.text);
+        Assert.Equal("1000", picker.costLabel.text);
+        // Two bundles is all the diamonds buy: plus no longer takes taps.
+        Assert.False(UICamera.Click(picker.plusBtn.gameObject));
+        Assert.Equal("200", picker.recentNumLabel.text);
+        Assert.Equal(200, picker.FinalNum);
+        Assert.True(UICamera.Click(picker.minusBtn.gameObject));
+        Assert.Equal("100", picker.recentNumLabel.text);
+        Assert.False(UICamera.Click(picker.minusBtn.gameObject));
+        Assert.True(UICamera.Click(picker.plusBtn.gameObject));
+        picker.OnMaxBtnClicked();
+        Assert.Equal("200", picker.recentNumLabel.text);
+        Assert.Equal("1000", picker.costLabel.text);
+
+        popUp.OnBuyBtnClicked();
+        Assert.False(popUp.gameObject.activeSelf);
+        IntValuesProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_DIAMONDBUY_COMMODITY).Read<IntValuesProto>();
+        Assert.Equal(new List<int> { HelperTools.EXPBookID, 200 }, sent.values);
+
+        // The reply shows the books bought; a refusal says why.
+        Feed(ServerMsgDefine.SERVER_MSG_DIAMONDBUY_COMMODITY, new DiamondBuyCommodityResponseProto { result = 0, itemId = HelperTools.EXPBookID, itemNum = 200, diamondCost = 1000 });
+        Assert.True(ui.theSelfDisappearPopUpPanel.gameObject.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_DIAMONDBUY_COMMODITY, new DiamondBuyCommodityResponseProto { result = 5 });
+        AssertRefused(ui, 5);
     }
 
-    // ------------------------------------------------------------------ relic palace: relic-spirit exchange, reset, statue change
+    // ------------------------------------------------------------------ relic palace
 
     private static RelicStatueProto Statue(int id, int level, bool active)
     {
@@ -1571,110 +1196,82 @@ public class ActivityScreensTests
         player.relicPalaceInfo.relicStatueList.Add(new C_RelicStatue { ID = 1, level = 2, curExp = 50, totalExp = 200, isActive = true });
         player.relicPalaceInfo.relicStatueList.Add(new C_RelicStatue { ID = 2, level = 1, curExp = 30, totalExp = 120, isActive = false });
         GameData.Instance.playerInfo = player;
+        UIMain ui = BuildMainUI();
+        RelicPalacePanel palace = ui.theRelicPalacePanel;
 
-        RelicPalacePanel palace = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            palace = Child<RelicPalacePanel>(m.root, "RelicPalace");
-            RPPanelRelicSpiritMiningRoot mining = Child<RPPanelRelicSpiritMiningRoot>(palace.gameObject, "Mining");
-            FillWidgets(mining);
-            mining.statueIcon.gameObject.AddComponent<Animation>();
-            mining.theChangeStatuePropRoot = Child<RPPanelRSMiningChangeStatuePropRoot>(mining.statueChangeRoot, "Statues");
-            RPPanelRSMiningChangeStatueProp row = Child<RPPanelRSMiningChangeStatueProp>(mining.theChangeStatuePropRoot.gameObject, "Template");
-            FillWidgets(row);
-            row.gameObject.SetActive(false);
-            mining.theChangeStatuePropRoot.propTemplate = row.gameObject;
-            palace.theSCMiningRoot = mining;
-            palace.theRelicPackageRoot = Child<RPPanelRelicPackageRoot>(palace.gameObject, "Package");
-            palace.theRelicShopRoot = Child<RPPanelRelicShopRoot>(palace.gameObject, "Shop");
-            palace.SCMinintSelectedMark = ChildGO(palace.gameObject, "MiningMark");
-            palace.RelicPackageSelectedMark = ChildGO(palace.gameObject, "PackageMark");
-            palace.RelicShopSelectedMark = ChildGO(palace.gameObject, "ShopMark");
-            palace.theRelicSpiritNumLabel = Child<UILabel>(palace.gameObject, "Spirit");
-            m.uiMain.theRelicPalacePanel = palace;
-        });
-        try
-        {
-            s.uiMain.FadeToUIState(UIState.RelicPalaceState);
-            RPPanelRelicSpiritMiningRoot mining = palace.theSCMiningRoot;
-            Assert.True(mining.gameObject.activeSelf);
-            Assert.False(palace.theRelicShopRoot.gameObject.activeSelf);
-            Assert.Equal("40", palace.theRelicSpiritNumLabel.text);
-            // The active statue (1, level 2): its name, level and exp toward the level's 200.
-            Assert.Equal(TempleConfigManager.GetTempleStatueConfig(1).statueName, mining.statueNameLabel.text);
-            Assert.Equal("2", mining.curLevelLabel.text);
-            Assert.Equal("200", mining.maxExpLabel.text);
-            Assert.Equal(0.25f, mining.expSlider.value);
-            // One belief exchange made: the next costs 200 belief (250 held); three diamond ones: the next costs 40.
-            Assert.Equal("[FFFFFF]200", mining.beliefPtCostLabel.text);
-            Assert.Equal("40", mining.diamondPtCostLabel.text);
-            Assert.True(mining.beliefStillCanMineRoot.activeSelf);
-            Assert.True(mining.resetFreeRoot.activeSelf);
+        ui.FadeToUIState(UIState.RelicPalaceState);
+        RPPanelRelicSpiritMiningRoot mining = palace.theSCMiningRoot;
+        Assert.True(mining.gameObject.activeSelf);
+        Assert.False(palace.theRelicShopRoot.gameObject.activeSelf);
+        Assert.Equal("40", palace.theRelicSpiritNumLabel.text);
+        // The active statue (1, level 2): its name, level and exp toward the level's 200.
+        Assert.Equal(TempleConfigManager.GetTempleStatueConfig(1).statueName, mining.statueNameLabel.text);
+        Assert.Equal("2", mining.curLevelLabel.text);
+        Assert.Equal("200", mining.maxExpLabel.text);
+        Assert.Equal(0.25f, mining.expSlider.value);
+        // One belief exchange made: the next costs 200 belief (250 held); three diamond ones: the next costs 40.
+        Assert.Equal("[FFFFFF]200", mining.beliefPtCostLabel.text);
+        Assert.Equal("40", mining.diamondPtCostLabel.text);
+        Assert.True(mining.beliefStillCanMineRoot.activeSelf);
+        Assert.True(mining.resetFreeRoot.activeSelf);
 
-            // The belief exchange: the reply counts it, and the next one costs 300 (more than is held).
-            mining.OnBeliefPtMineBtnClicked();
-            Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_EXCHANGE).Read<IntValueProto>().value);
-            ExchangeResponseProto exchanged = new ExchangeResponseProto();
-            exchanged.result = 0;
-            exchanged.exchangeType = 1;
-            exchanged.curExchangeTimes = 2;
-            exchanged.curConsume = 200;
-            exchanged.exchangeResult = "10";
-            Feed(ServerMsgDefine.SERVER_MSG_RELIC_EXCHANGE, exchanged);
-            Assert.Equal(2, GameData.Instance.playerInfo.relicPalaceInfo.beliefExhchangeTimes);
-            Assert.Equal(3, GameData.Instance.playerInfo.relicPalaceInfo.diamondExchangeTimes);
-            Assert.Equal("[FF0000]300", mining.beliefPtCostLabel.text);
+        // The belief exchange: the reply counts it, and the next one costs 300 (more than is held).
+        mining.OnBeliefPtMineBtnClicked();
+        Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_EXCHANGE).Read<IntValueProto>().value);
+        ExchangeResponseProto exchanged = new ExchangeResponseProto();
+        exchanged.result = 0;
+        exchanged.exchangeType = 1;
+        exchanged.curExchangeTimes = 2;
+        exchanged.curConsume = 200;
+        exchanged.exchangeResult = "10";
+        Feed(ServerMsgDefine.SERVER_MSG_RELIC_EXCHANGE, exchanged);
+        Assert.Equal(2, GameData.Instance.playerInfo.relicPalaceInfo.beliefExhchangeTimes);
+        Assert.Equal(3, GameData.Instance.playerInfo.relicPalaceInfo.diamondExchangeTimes);
+        Assert.Equal("[FF0000]300", mining.beliefPtCostLabel.text);
 
-            // The reset: the counts start over and the next reset costs a ticket.
-            mining.OnResetBtnClicked();
-            NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_PALACE_RESET);
-            ResetExchangeResponseProto reset = new ResetExchangeResponseProto();
-            reset.result = 0;
-            reset.resetTimes = 1;
-            reset.beliefExchangeTimes = 1;
-            reset.diamondExchangeTimes = 1;
-            Feed(ServerMsgDefine.SERVER_MSG_RELIC_PALACE_RESET, reset);
-            Assert.Equal(LSCManager.GetLS(LSInfo.已重置), s.uiMain.theSelfDisappearPopUpPanel.contentLabel.text);
-            Assert.False(mining.resetFreeRoot.activeSelf);
-            Assert.True(mining.costTicketRoot.activeSelf);
-            Assert.Equal("[FFFFFF]200", mining.beliefPtCostLabel.text);
-            Assert.Equal("20", mining.diamondPtCostLabel.text);
+        // The reset: the counts start over and the next reset costs a ticket.
+        mining.OnResetBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_PALACE_RESET);
+        ResetExchangeResponseProto reset = new ResetExchangeResponseProto();
+        reset.result = 0;
+        reset.resetTimes = 1;
+        reset.beliefExchangeTimes = 1;
+        reset.diamondExchangeTimes = 1;
+        Feed(ServerMsgDefine.SERVER_MSG_RELIC_PALACE_RESET, reset);
+        Assert.Equal(LSCManager.GetLS(LSInfo.已重置), ui.theSelfDisappearPopUpPanel.contentLabel.text);
+        Assert.False(mining.resetFreeRoot.activeSelf);
+        Assert.True(mining.costTicketRoot.activeSelf);
+        Assert.Equal("[FFFFFF]200", mining.beliefPtCostLabel.text);
+        Assert.Equal("20", mining.diamondPtCostLabel.text);
 
-            // The statue change: the list shows both statues, the active one marked; a tap asks for the other.
-            mining.OnChangeStatueBtnClicked();
-            Assert.True(mining.statueChangeRoot.activeSelf);
-            Assert.False(mining.mainRoot.activeSelf);
-            List<GameObject> statues = mining.theChangeStatuePropRoot.customPropList;
-            Assert.Equal(2, statues.Count);
-            RPPanelRSMiningChangeStatueProp second = statues[1].GetComponent<RPPanelRSMiningChangeStatueProp>();
-            Assert.True(statues[0].GetComponent<RPPanelRSMiningChangeStatueProp>().isActivatedMark.activeSelf);
-            Assert.False(second.isActivatedMark.activeSelf);
-            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.级_经验), 1, "25.00%"), second.statueLevelAndExpLabel.text);
-            // Return leaves the statue list first, not the screen.
-            palace.OnReturnBtnClicked();
-            Assert.True(mining.mainRoot.activeSelf);
-            Assert.Equal(UIState.RelicPalaceState, s.uiMain.RecentUISTate);
-            mining.OnChangeStatueBtnClicked();
-            second.OnClick();
-            Assert.Equal(2, NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_PALACE_CHANGE_STATUE).Read<IntValueProto>().value);
+        // The statue change: the list shows both statues, the active one marked; a tap asks for the other.
+        mining.OnChangeStatueBtnClicked();
+        Assert.True(mining.statueChangeRoot.activeSelf);
+        Assert.False(mining.mainRoot.activeSelf);
+        List<GameObject> statues = mining.theChangeStatuePropRoot.customPropList;
+        Assert.Equal(2, statues.Count);
+        RPPanelRSMiningChangeStatueProp second = statues[1].GetComponent<RPPanelRSMiningChangeStatueProp>();
+        Assert.True(statues[0].GetComponent<RPPanelRSMiningChangeStatueProp>().isActivatedMark.activeSelf);
+        Assert.False(second.isActivatedMark.activeSelf);
+        Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.级_经验), 1, "25.00%"), second.statueLevelAndExpLabel.text);
+        // Return leaves the statue list first, not the screen.
+        palace.OnReturnBtnClicked();
+        Assert.True(mining.mainRoot.activeSelf);
+        Assert.Equal(UIState.RelicPalaceState, ui.RecentUISTate);
+        mining.OnChangeStatueBtnClicked();
+        second.OnClick();
+        Assert.Equal(2, NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_PALACE_CHANGE_STATUE).Read<IntValueProto>().value);
 
-            ChangeStatueResponseProto changed = new ChangeStatueResponseProto();
-            changed.result = 0;
-            changed.relicStatueInfo.Add(Statue(1, 2, false));
-            changed.relicStatueInfo.Add(Statue(2, 1, true));
-            Feed(ServerMsgDefine.SERVER_MSG_RELIC_PALACE_CHANGE_STATUE, changed);
-            Assert.True(mining.mainRoot.activeSelf);
-            Assert.False(mining.statueChangeRoot.activeSelf);
-            Assert.Equal(TempleConfigManager.GetTempleStatueConfig(2).statueName, mining.statueNameLabel.text);
-            Assert.Equal("1", mining.curLevelLabel.text);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        ChangeStatueResponseProto changed = new ChangeStatueResponseProto();
+        changed.result = 0;
+        changed.relicStatueInfo.Add(Statue(1, 2, false));
+        changed.relicStatueInfo.Add(Statue(2, 1, true));
+        Feed(ServerMsgDefine.SERVER_MSG_RELIC_PALACE_CHANGE_STATUE, changed);
+        Assert.True(mining.mainRoot.activeSelf);
+        Assert.False(mining.statueChangeRoot.activeSelf);
+        Assert.Equal(TempleConfigManager.GetTempleStatueConfig(2).statueName, mining.statueNameLabel.text);
+        Assert.Equal("1", mining.curLevelLabel.text);
     }
-
-    // ------------------------------------------------------------------ relic palace: the package's filter, sort and bulk decompose
 
     private static List<int> ShownRelics(RelicPackagePropRoot root)
     {
@@ -1697,189 +1294,99 @@ public class ActivityScreensTests
         player.relicPackageList.Add(new C_Relic { instID = 3, type = 1, position = 1, rank = 5, lv = 3, relatedRetinueID = 9 });
         player.relicPackageList.Add(new C_Relic { instID = 4, type = 1, position = 2, rank = 3, lv = 10, isNew = true });
         GameData.Instance.playerInfo = player;
+        UIMain ui = BuildMainUI();
+        RelicPalacePanel palace = ui.theRelicPalacePanel;
+        RPPanelRelicPackageRoot package = palace.theRelicPackageRoot;
 
-        RelicPalacePanel palace = null;
-        RPPanelRelicPackageRoot package = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            palace = Child<RelicPalacePanel>(m.root, "RelicPalace");
-            palace.theSCMiningRoot = Child<RPPanelRelicSpiritMiningRoot>(palace.gameObject, "Mining");
-            palace.theRelicShopRoot = Child<RPPanelRelicShopRoot>(palace.gameObject, "Shop");
-            package = Child<RPPanelRelicPackageRoot>(palace.gameObject, "Package");
-            FillWidgets(package);
-            package.thePositionFilter = Child<UIPopupList>(package.gameObject, "PositionFilter");
-            package.theRarityFilter = Child<UIPopupList>(package.gameObject, "RarityFilter");
-            package.theTypeFilter = Child<UIPopupList>(package.gameObject, "TypeFilter");
-            RelicPackagePropRoot rows = Child<RelicPackagePropRoot>(package.gameObject, "Rows");
-            rows.theScrollView = Child<UIScrollView>(package.gameObject, "Scroll");
-            rows.theUIPanel = Child<UIPanel>(package.gameObject, "Clip");
-            rows.cellWidth = 100;
-            rows.cellHeight = 100;
-            RelicPackageProp prop = Child<RelicPackageProp>(package.gameObject, "PropTemplate");
-            prop.equippedLabel = Child<UILabel>(prop.gameObject, "Equipped");
-            prop.theGeneralItem = Item(prop.gameObject, "Item");
-            prop.theGeneralItem.starSprite = Child<UISprite>(prop.theGeneralItem.gameObject, "Star");
-            prop.newMark = ChildGO(prop.gameObject, "New");
-            prop.gameObject.SetActive(false);
-            rows.propPrefab = prop.gameObject;
-            package.theRelicPackagePropRoot = rows;
-            palace.theRelicPackageRoot = package;
-            palace.SCMinintSelectedMark = ChildGO(palace.gameObject, "MiningMark");
-            palace.RelicPackageSelectedMark = ChildGO(palace.gameObject, "PackageMark");
-            palace.RelicShopSelectedMark = ChildGO(palace.gameObject, "ShopMark");
-            palace.theRelicSpiritNumLabel = Child<UILabel>(palace.gameObject, "Spirit");
-            Host.Fill(palace);
-            m.uiMain.theRelicPalacePanel = palace;
-        });
-        try
-        {
-            s.uiMain.FadeToUIState(UIState.RelicPalaceState);
-            palace.OnRelicPackageBtnClicked();
-            Assert.True(package.gameObject.activeSelf);
-            Assert.False(palace.theSCMiningRoot.gameObject.activeSelf);
-            Assert.Equal(LSCManager.GetLS(LSInfo.全部部位), package.postionFilterLabel.text);
-            Assert.Equal(new List<int> { 2, 1, 3, 4 }, ShownRelics(package.theRelicPackagePropRoot));
-            RelicPackageProp worn = package.theRelicPackagePropRoot.propObejctArray[2].GetComponent<RelicPackageProp>();
-            Assert.True(worn.equippedLabel.gameObject.activeSelf);
-            Assert.True(package.theRelicPackagePropRoot.propObejctArray[3].GetComponent<RelicPackageProp>().newMark.activeSelf);
+        Tap("Nav25");
+        palace.OnRelicPackageBtnClicked();
+        Assert.True(package.gameObject.activeSelf);
+        Assert.False(palace.theSCMiningRoot.gameObject.activeSelf);
+        Assert.Equal(LSCManager.GetLS(LSInfo.全部部位), package.postionFilterLabel.text);
+        Assert.Equal(new List<int> { 2, 1, 3, 4 }, ShownRelics(package.theRelicPackagePropRoot));
+        RelicPackageProp worn = package.theRelicPackagePropRoot.propObejctArray[2].GetComponent<RelicPackageProp>();
+        Assert.True(worn.equippedLabel.gameObject.activeSelf);
+        Assert.True(package.theRelicPackagePropRoot.propObejctArray[3].GetComponent<RelicPackageProp>().newMark.activeSelf);
 
-            // Only the first position.
-            string first = RelicConfigManager.relicPosConfigDic[1].positionName;
-            package.thePositionFilter.Set(first, false);
-            package.positionFilterNotify();
-            Assert.Equal(first, package.postionFilterLabel.text);
-            Assert.Equal(new List<int> { 1, 3 }, ShownRelics(package.theRelicPackagePropRoot));
+        // Only the first position.
+        string first = RelicConfigManager.relicPosConfigDic[1].positionName;
+        package.thePositionFilter.Set(first, false);
+        package.positionFilterNotify();
+        Assert.Equal(first, package.postionFilterLabel.text);
+        Assert.Equal(new List<int> { 1, 3 }, ShownRelics(package.theRelicPackagePropRoot));
 
-            // Bulk decompose asks first, then sends the filtered relics that are not worn.
-            package.OnOneBtnDisposeBtnClicked();
-            Assert.Equal(LSCManager.GetLS(LSInfo.您正要分解当前筛选条件下所有传奇及传奇品质以下的圣物_您确定要这么做吗), s.uiMain.thePopUpPanel.contentLabel.text);
-            s.uiMain.thePopUpPanel.OnConfirmBtnClicked();
-            Assert.True(Engine.RunUntil(() => !s.uiMain.thePopUpPanel.gameObject.activeSelf, 200));
-            Assert.Equal(new List<int> { 1 }, NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_DECOMPOSITION).Read<IntValuesProto>().values);
+        // Bulk decompose asks first, then sends the filtered relics that are not worn.
+        package.OnOneBtnDisposeBtnClicked();
+        Assert.Equal(LSCManager.GetLS(LSInfo.您正要分解当前筛选条件下所有传奇及传奇品质以下的圣物_您确定要这么做吗), ui.thePopUpPanel.contentLabel.text);
+        ui.thePopUpPanel.OnConfirmBtnClicked();
+        Assert.True(Engine.RunUntil(() => !ui.thePopUpPanel.gameObject.activeSelf, 200));
+        Assert.Equal(new List<int> { 1 }, NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_DECOMPOSITION).Read<IntValuesProto>().values);
 
-            // The reply takes relic 1 out of the package, and the filtered list follows.
-            RelicDecompositionResultProto reply = new RelicDecompositionResultProto();
-            reply.result = 0;
-            reply.relicIds = new IntValuesProto();
-            reply.relicIds.values.Add(1);
-            reply.returnedRelicSpirit = 30;
-            Feed(ServerMsgDefine.SERVER_MSG_RELIC_DECOMPOSITION_RESULT, reply);
-            Assert.Null(GameData.Instance.playerInfo.relicPackageList.Find(r => r.instID == 1));
-            Assert.Equal(new List<int> { 3 }, ShownRelics(package.theRelicPackagePropRoot));
-            Assert.Equal(first, package.postionFilterLabel.text);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // The reply takes relic 1 out of the package, and the filtered list follows.
+        RelicDecompositionResultProto reply = new RelicDecompositionResultProto();
+        reply.result = 0;
+        reply.relicIds = new IntValuesProto();
+        reply.relicIds.values.Add(1);
+        reply.returnedRelicSpirit = 30;
+        Feed(ServerMsgDefine.SERVER_MSG_RELIC_DECOMPOSITION_RESULT, reply);
+        Assert.Null(GameData.Instance.playerInfo.relicPackageList.Find(r => r.instID == 1));
+        Assert.Equal(new List<int> { 3 }, ShownRelics(package.theRelicPackagePropRoot));
+        Assert.Equal(first, package.postionFilterLabel.text);
     }
-
-    // ------------------------------------------------------------------ relic palace: the shop refresh and the drop preview
 
     [Fact]
     public void RelicShopOpensOnTheServersListAndItsFreeRefreshIsUsedOnce()
     {
         GameData.Instance.playerInfo = new C_PlayerInfo();
         GameData.Instance.relicFreeRefresh = true;
-        RelicPalacePanel palace = null;
-        RelicDropProp drop = null;
-        MainUI s = BuildMainUI(m =>
-        {
-            palace = Child<RelicPalacePanel>(m.root, "RelicPalace");
-            palace.theSCMiningRoot = Child<RPPanelRelicSpiritMiningRoot>(palace.gameObject, "Mining");
-            palace.theRelicPackageRoot = Child<RPPanelRelicPackageRoot>(palace.gameObject, "Package");
-            RPPanelRelicShopRoot shop = Child<RPPanelRelicShopRoot>(palace.gameObject, "Shop");
-            FillWidgets(shop);
-            SecretShopItemRoot items = Child<SecretShopItemRoot>(shop.gameObject, "Items");
-            items.itemRoot = ChildGO(items.gameObject, "Grid");
-            LadderShopItemInfo row = Child<LadderShopItemInfo>(items.gameObject, "Template");
-            row.itemIcon = Child<UISprite>(row.gameObject, "Icon");
-            row.itemNameLabel = Child<UILabel>(row.gameObject, "Name");
-            row.consumeCoinLabel = Child<UILabel>(row.gameObject, "Cost");
-            row.gameObject.SetActive(false);
-            items.itemTemplate = row;
-            shop.theSecretShopItemRoot = items;
-            palace.theRelicShopRoot = shop;
-            palace.SCMinintSelectedMark = ChildGO(palace.gameObject, "MiningMark");
-            palace.RelicPackageSelectedMark = ChildGO(palace.gameObject, "PackageMark");
-            palace.RelicShopSelectedMark = ChildGO(palace.gameObject, "ShopMark");
-            palace.theRelicSpiritNumLabel = Child<UILabel>(palace.gameObject, "Spirit");
-            // The mining tab is the one open.
-            shop.gameObject.SetActive(false);
-            palace.RelicShopSelectedMark.SetActive(false);
-            m.uiMain.theRelicPalacePanel = palace;
+        UIMain ui = BuildMainUI();
+        RelicPalacePanel palace = ui.theRelicPalacePanel;
+        RPPanelRelicShopRoot shop = palace.theRelicShopRoot;
 
-            drop = Child<RelicDropProp>(m.root, "Drop");
-            drop.relicRaritySprite = Child<UISprite>(drop.gameObject, "Rarity");
-            drop.relicPositionSprite = Child<UISprite>(drop.gameObject, "Position");
-            drop.relicTypeIconSprite = Child<UISprite>(drop.gameObject, "Type");
-            drop.relicStarNumLabel = Child<UILabel>(drop.gameObject, "Stars");
-            drop.gameObject.SetActive(false);
-        });
-        try
-        {
-            RPPanelRelicShopRoot shop = palace.theRelicShopRoot;
-            // The tab waits for the server's list.
-            palace.OnRelicShopBtnClicked();
-            Assert.Equal(new List<int> { 5, 1, 1 }, NextRequest(ClientMsgDefine.CLIENT_MSG_SECRETSTORE_REFRESH).Read<IntValuesProto>().values);
-            Assert.Equal(RelicPalacePanel.RelicPalaceState.SCMining, palace.RecentState);
-            Assert.False(shop.gameObject.activeSelf);
+        // The tab waits for the server's list.
+        ui.FadeToUIState(UIState.RelicPalaceState);
+        palace.OnRelicShopBtnClicked();
+        Assert.Equal(new List<int> { 5, 1, 1 }, NextRequest(ClientMsgDefine.CLIENT_MSG_SECRETSTORE_REFRESH).Read<IntValuesProto>().values);
+        Assert.Equal(RelicPalacePanel.RelicPalaceState.SCMining, palace.RecentState);
+        Assert.False(shop.gameObject.activeSelf);
 
-            StoreRefreshResponseProto list = new StoreRefreshResponseProto();
-            list.result = 0;
-            list.storeId = 5;
-            list.item.Add(Pot(1, 30, 1, 120, false));
-            list.item.Add(Pot(2, 29, 1, 80, true));
-            Feed(ServerMsgDefine.SERVER_MSG_SECRETSTORE_REFRESH, list);
-            Assert.True(shop.gameObject.activeSelf);
-            Assert.True(palace.RelicShopSelectedMark.activeSelf);
-            Assert.False(palace.theSCMiningRoot.gameObject.activeSelf);
-            List<LadderShopItemInfo> rows = new List<LadderShopItemInfo>(shop.theSecretShopItemRoot.itemRoot.GetComponentsInChildren<LadderShopItemInfo>(true));
-            Assert.Equal(2, rows.Count);
-            Assert.Equal("120", rows[0].consumeCoinLabel.text);
-            Assert.Equal(ItemConfigManager.GetItemConfig(30).name, rows[0].itemNameLabel.text);
-            Assert.True(rows[0].gameObject.activeSelf);
-            Assert.False(rows[1].gameObject.activeSelf);
-            Assert.Equal("0", shop.refreshStone200003NumLabel.text);
-            Assert.True(shop.freeRefreshRoot.activeSelf);
+        StoreRefreshResponseProto list = new StoreRefreshResponseProto();
+        list.result = 0;
+        list.storeId = 5;
+        list.item.Add(Pot(1, 30, 1, 120, false));
+        list.item.Add(Pot(2, 29, 1, 80, true));
+        Feed(ServerMsgDefine.SERVER_MSG_SECRETSTORE_REFRESH, list);
+        Assert.True(shop.gameObject.activeSelf);
+        Assert.True(palace.RelicShopSelectedMark.activeSelf);
+        Assert.False(palace.theSCMiningRoot.gameObject.activeSelf);
+        List<LadderShopItemInfo> rows = shop.theSecretShopItemRoot.itemRoot.GetComponentsInChildren<LadderShopItemInfo>(true).ToList();
+        Assert.Equal(2, rows.Count);
+        Assert.Equal("120", rows[0].consumeCoinLabel.text);
+        Assert.Equal(ItemConfigManager.GetItemConfig(30).name, rows[0].itemNameLabel.text);
+        Assert.True(rows[0].gameObject.activeSelf);
+        Assert.False(rows[1].gameObject.activeSelf);
+        Assert.Equal("0", shop.refreshStone200003NumLabel.text);
+        Assert.True(shop.freeRefreshRoot.activeSelf);
 
-            // The relic spirit the server reports shows on the palace.
-            Feed(ServerMsgDefine.SERVER_MSG_RELIC_SPIRIT_CHANGE, new LongValueProto { value = 345 });
-            Assert.Equal("345", palace.theRelicSpiritNumLabel.text);
+        // The relic spirit the server reports shows on the palace.
+        Feed(ServerMsgDefine.SERVER_MSG_RELIC_SPIRIT_CHANGE, new LongValueProto { value = 345 });
+        Assert.Equal("345", palace.theRelicSpiritNumLabel.text);
 
-            // A bought row leaves the shop when the server confirms the purchase.
-            StoreBuyItemResponseProto bought = new StoreBuyItemResponseProto();
-            bought.result = 0;
-            bought.storeId = 5;
-            bought.id = 1;
-            Feed(ServerMsgDefine.SERVER_MSG_SECRETSTORE_BUY, bought);
-            Assert.False(rows[0].gameObject.activeSelf);
+        // A bought row leaves the shop when the server confirms the purchase.
+        StoreBuyItemResponseProto bought = new StoreBuyItemResponseProto();
+        bought.result = 0;
+        bought.storeId = 5;
+        bought.id = 1;
+        Feed(ServerMsgDefine.SERVER_MSG_SECRETSTORE_BUY, bought);
+        Assert.False(rows[0].gameObject.activeSelf);
 
-            // The free refresh goes out once; without refresh stones the next tap sends nothing.
-            shop.OnRefreshBtnClicked();
-            Assert.Equal(new List<int> { 5, 0, 1 }, NextRequest(ClientMsgDefine.CLIENT_MSG_SECRETSTORE_REFRESH).Read<IntValuesProto>().values);
-            Assert.False(shop.freeRefreshRoot.activeSelf);
-            Assert.True(shop.CostRefreshStoneRefreshRoot.activeSelf);
-            shop.OnRefreshBtnClicked();
-            Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_SECRETSTORE_REFRESH));
-
-            // The drop preview: the first possible relic, then the next one a second later.
-            drop.ApplyInfo(new List<string> { "1:5:3", "2:4:-1" });
-            Assert.True(drop.gameObject.activeSelf);
-            Assert.Equal(RelicConfigManager.GetRelicByType(1).icon, drop.relicTypeIconSprite.spriteName);
-            Assert.Equal("ItemBack_" + HelperTools.GetRarityName(5), drop.relicRaritySprite.spriteName);
-            Assert.Equal("1-4", drop.relicStarNumLabel.text);
-            Assert.Equal("PositionMark1", drop.relicPositionSprite.spriteName);
-            Assert.True(Engine.RunUntil(() => drop.relicStarNumLabel.text == "1-6", 200));
-            Assert.Equal(RelicConfigManager.GetRelicByType(2).icon, drop.relicTypeIconSprite.spriteName);
-            Assert.NotEqual("PositionMark1", drop.relicPositionSprite.spriteName);
-            drop.ApplyInfo(new List<string>());
-            Assert.False(drop.gameObject.activeSelf);
-        }
-        finally
-        {
-            GameData.Instance.relicFreeRefresh = false;
-            Drop(s);
-        }
+        // The free refresh goes out once; without refresh stones the next tap sends nothing.
+        shop.OnRefreshBtnClicked();
+        Assert.Equal(new List<int> { 5, 0, 1 }, NextRequest(ClientMsgDefine.CLIENT_MSG_SECRETSTORE_REFRESH).Read<IntValuesProto>().values);
+        Assert.False(shop.freeRefreshRoot.activeSelf);
+        Assert.True(shop.CostRefreshStoneRefreshRoot.activeSelf);
+        shop.OnRefreshBtnClicked();
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_SECRETSTORE_REFRESH));
+        GameData.Instance.relicFreeRefresh = false;
     }
 }

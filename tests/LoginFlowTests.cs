@@ -489,6 +489,16 @@ public class LoginFlowTests
             // Altar reminders only for the hours still to come, all within three days.
             Assert.All(AndroidNotification.Scheduled.Values.Where(n => n.id >= (int)NoticeType.Altar && n.id < (int)NoticeType.OffLine),
                 n => Assert.True(n.fireTime > DateTime.Now && n.fireTime < DateTime.Today.AddDays(3)));
+
+            // A stamina change: the stamina-full reminder fires when the missing 10 have come back; at
+            // full stamina there is none.
+            GameData.Instance.playerInfo = new C_PlayerInfo();
+            long now = GameTimeManager.instance.Local_MS;
+            Scene.Feed(ServerMsgDefine.SERVER_MSG_HUMAN_STAMINA_CHANGE, new StaminaChangeProto { stamina = GameDefine.FULL_STAMINA - 10, lastStaminaUseTime = now });
+            double seconds = (AndroidNotification.Scheduled[(int)NoticeType.BOSS].fireTime - DateTime.Now).TotalSeconds;
+            Assert.InRange(seconds, GameDefine.STAMINA_TIME * 10 / 1000.0 + 25, GameDefine.STAMINA_TIME * 10 / 1000.0 + 35);
+            Scene.Feed(ServerMsgDefine.SERVER_MSG_HUMAN_STAMINA_CHANGE, new StaminaChangeProto { stamina = GameDefine.FULL_STAMINA, lastStaminaUseTime = now });
+            Assert.False(AndroidNotification.Scheduled.ContainsKey((int)NoticeType.BOSS));
         }
         finally
         {
