@@ -956,6 +956,8 @@ public class NetReceiverHandler
     // COUPON_REWARD
     public void Handle_COUPON_REWARD(C_CouponReward couponReward)
     {
+        if (couponReward.Result != 0)
+            HelperTools.HandleErrorMessge(couponReward.Result);
         if (couponReward.Result == 0 && UIMain.Instance != null && UIMain.Instance.theCouponPanel != null)
             UIMain.Instance.theCouponPanel.OnServerConfirmed(couponReward);
     }
@@ -3286,6 +3288,8 @@ public class NetReceiverHandler
     // RELIC_DECOMPOSITION_RESULT
     public void HandleRelicDecomposition(int result, List<int> values, long returnedRelicSpirit)
     {
+        if (result != 0)
+            HelperTools.HandleErrorMessge(result);
         if (result == 0)
             GameData.Instance.playerInfo.relicPackageList.RemoveAll(r => values.Contains(r.instID));
         // The relic palace's package list (where the bulk decompose is sent from) drops them too.
@@ -3296,6 +3300,8 @@ public class NetReceiverHandler
     // RELIC_PALACE_RESET
     public void HandleRelicPalaceReset(C_ResetExchangeResponse resetExchangeResponse)
     {
+        if (resetExchangeResponse.result != 0)
+            HelperTools.HandleErrorMessge(resetExchangeResponse.result);
         C_RelicPalaceInfo palace = GameData.Instance.playerInfo.relicPalaceInfo;
         if (resetExchangeResponse.result == 0 && palace != null)
         {
@@ -3312,6 +3318,8 @@ public class NetReceiverHandler
     {
         // The exchange is counted under its kind (1 belief points, 2 diamonds, as the mining screen
         // sends them), so the screen shows the next exchange's cost.
+        if (relicSpiritExchangeResponse.result != 0)
+            HelperTools.HandleErrorMessge(relicSpiritExchangeResponse.result);
         C_RelicPalaceInfo palace = GameData.Instance.playerInfo.relicPalaceInfo;
         if (relicSpiritExchangeResponse.result == 0 && palace != null)
         {
@@ -3339,7 +3347,10 @@ public class NetReceiverHandler
     public void HandleChangeStatueResponse(int result, List<C_RelicStatue> relicStatue)
     {
         if (result != 0)
+        {
+            HelperTools.HandleErrorMessge(result);
             return;
+        }
         GameData.Instance.playerInfo.relicPalaceInfo.relicStatueList = relicStatue;
         if (UIMain.Instance != null && UIMain.Instance.theRelicPalacePanel != null)
             UIMain.Instance.theRelicPalacePanel.theSCMiningRoot.OnChangeStatueResponse();

@@ -191,6 +191,11 @@ public class ActivityScreensTests
         panel.OnClaimRewardBtnClicked();
         Assert.Equal("GIFT2024CODE", NextRequest(ClientMsgDefine.CLIENT_MSG_COUPON_GET_REWARD).Read<StringValueProto>().value);
 
+        // A refused code says why and stays in the input.
+        Feed(ServerMsgDefine.SERVER_MSG_COUPON_REWARD, new CouponRewardProto { result = 7, reward = new RewardProto() });
+        AssertRefused(ui, 7);
+        Assert.Equal("GIFT2024CODE", panel.couponCodeInput.value);
+
         CouponRewardProto reply = new CouponRewardProto();
         reply.result = 0;
         reply.reward = new RewardProto();
@@ -1229,9 +1234,13 @@ public class ActivityScreensTests
         Assert.Equal(3, GameData.Instance.playerInfo.relicPalaceInfo.diamondExchangeTimes);
         Assert.Equal("[FF0000]300", mining.beliefPtCostLabel.text);
 
-        // The reset: the counts start over and the next reset costs a ticket.
+        // The reset: a refusal says why and changes nothing; then the counts start over and the next
+        // reset costs a ticket.
         mining.OnResetBtnClicked();
         NextRequest(ClientMsgDefine.CLIENT_MSG_RELIC_PALACE_RESET);
+        Feed(ServerMsgDefine.SERVER_MSG_RELIC_PALACE_RESET, new ResetExchangeResponseProto { result = 6 });
+        AssertRefused(ui, 6);
+        Assert.True(mining.resetFreeRoot.activeSelf);
         ResetExchangeResponseProto reset = new ResetExchangeResponseProto();
         reset.result = 0;
         reset.resetTimes = 1;
