@@ -11,9 +11,10 @@ namespace GameServer
 {
     /// <summary>
     /// Turns the player file into the enter-game snapshot. The file names the player's own values (cid, name,
-    /// isMale, lv, exp, gold, diamond, crystal, stamina, energy, viplevel) and the weapons
+    /// isMale, lv, exp, gold, diamond, crystal, stamina, energy, viplevel), the weapons
     /// ({id, lv, equipped, rank, raise}, ids of the equipment table) and retinues ({id, lv, exp, rank, star}, ids
-    /// of the retinue table) that the player owns. Everything else the player has not got yet: those parts of the
+    /// of the retinue table) that the player owns, and the day's challenge counters ({id, battleTimes, buyTimes,
+    /// totalTimes}, by the client's counter ids: 1 boss, 2 arena, 3 secret place, 4 ladder, 5 goblin, 6 mine ...). Everything else the player has not got yet: those parts of the
     /// snapshot are sent empty.
     /// </summary>
     public static class PlayerFile
@@ -65,6 +66,18 @@ namespace GameServer
                         retinue.rank = Int(r, "rank", 1);
                         retinue.star = Int(r, "star", 1);
                         proto.retinues.Add(retinue);
+                    }
+                }
+                if (root.TryGetProperty("challenges", out list))
+                {
+                    foreach (JsonElement c in list.EnumerateArray())
+                    {
+                        ChallengeInfoProto challenge = new ChallengeInfoProto();
+                        challenge.id = Int(c, "id", 0);
+                        challenge.battleTimes = Int(c, "battleTimes", 0);
+                        challenge.buyTimes = Int(c, "buyTimes", 0);
+                        challenge.totalTimes = Int(c, "totalTimes", 0);
+                        proto.challenges.Add(challenge);
                     }
                 }
                 proto.currentTime = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
