@@ -258,6 +258,8 @@ public class C_PlayerInfo
         // them; the loop near the end of this method reads the cache chosen by
         // useEquipmentSetHang.
         PrepareAllActivatedAwakePowerIDList();
+        // The star mark, resonance and shine levels that the equipment and companion bonuses read.
+        PrepareStarMarkAndResonanceInfo();
         
         PlayerEXPConfigManager.RebornConfig rebornConfig = PlayerEXPConfigManager.GetRebornConfig(rebornTimes);
 
@@ -1917,6 +1919,77 @@ public class C_PlayerInfo
         
         allActivatedAwakePowerIDListCacheForHang.Clear();
         allActivatedAwakePowerIDListCacheForHang.AddRange(allActivatedAwakePowerIDListForHang);
+    }
+
+    /// <summary>
+    /// The star mark, resonance and shine levels, as their popups count them. Gear is the worn set
+    /// and the gear on the companions in formation, by type: the stars (raise) of the best piece of
+    /// each type add up to the total star count, and the best rank of each type counts towards
+    /// resonance. Companions are those in formation and their partners. A star mark level is the
+    /// highest row whose total star count is reached, a resonance level the highest row whose
+    /// number of pieces (companions) at its rank is reached, a shine level the highest row whose
+    /// total aptitude (the sum of the table stats, as the aptitude marks count it) is reached.
+    /// </summary>
+    private void PrepareStarMarkAndResonanceInfo()
+    {
+        Dictionary<int, int> highestRaiseOfType = new Dictionary<int, int>();
+        Dictionary<int, int> highestRankOfType = new Dictionary<int, int>();
+        equipmentTotalApptitudeNum = 0;
+        List<C_Weapon> equipmentList = GetAllWeapon(false);
+        for (int i = 0; i < equipmentList.Count; i++)
+        {
+            C_Weapon weapon = equipmentList[i];
+            int raise, rank;
+            highestRaiseOfType.TryGetValue(weapon.equipmentType, out raise);
+            highestRankOfType.TryGetValue(weapon.equipmentType, out rank);
+            highestRaiseOfType[weapon.equipmentType] = Mathf.Max(raise, weapon.raise);
+            highestRankOfType[weapon.equipmentType] = Mathf.Max(rank, weapon.rank);
+            equipmentTotalApptitudeNum += EquipmentConfigManger.GetEquipmentConfig(weapon.ItemID).totalAptitudeNum;
+        }
+        int equipmentTotalStar = 0;
+        foreach (int raise in highestRaiseOfType.Values)
+        {
+            equipmentTotalStar += raise;
+        }
+        equipmentStarMarkLevel = StarMarkAndResonanceConfigManager.GetEquipmentStarConfigWithTotalStarNum(equipmentTotalStar).starMarkLevel;
+        equipmentResonanceLevel = 0;
+        foreach (StarMarkAndResonanceConfigManager.EquipmentResonanceConfig config in StarMarkAndResonanceConfigManager.equipmentResonanceList)
+        {
+            int reached = 0;
+            foreach (int rank in highestRankOfType.Values)
+            {
+                if (rank >= config.rankNeeded)
+                {
+                    reached++;
+                }
+            }
+            if (reached >= config.equipmentNumNeeded && config.resonanceLevel > equipmentResonanceLevel)
+            {
+                equipmentResonanceLevel = config.resonanceLevel;
+            }
+        }
+        equipmentShineLevel = EquipmentConfigManger.GetEquipmentShinningConfigByTotalApptitude(equipmentTotalApptitudeNum).equipmentShinningLevel;
+
+        List<C_Retinue> retinueInUseList = GetAllRetinue();
+        int retinueTotalStar = 0;
+        retinueTotalApptitudeNum = 0;
+        for (int i = 0; i < retinueInUseList.Count; i++)
+        {
+            retinueTotalStar += retinueInUseList[i].raise;
+            RetinueConfigManger.RetinueConfig config = RetinueConfigManger.GetRetinueConfig(retinueInUseList[i].ItemID);
+            retinueTotalApptitudeNum += config.hpMultiplier + config.dpsMultiplier + config.hpsMultiplier;
+        }
+        retinueStarMarkLevel = StarMarkAndResonanceConfigManager.GetRetinueStarMarkConfigWithTotalStarNum(retinueTotalStar).starMarkLevel;
+        retinueResonanceLevel = 0;
+        foreach (StarMarkAndResonanceConfigManager.RetinueResonanceConfig config in StarMarkAndResonanceConfigManager.retinueResonanceList)
+        {
+            int reached = retinueInUseList.FindAll(retinue => retinue.rank >= config.rankNeeded).Count;
+            if (reached >= config.retinueNumNeeded && config.resonanceLevel > retinueResonanceLevel)
+            {
+                retinueResonanceLevel = config.resonanceLevel;
+            }
+        }
+        retinueShineLevel = RetinueConfigManger.GetRetinueShinConfigByTotalApptitude(retinueTotalApptitudeNum).shinningLevel;
     }
     
     //v2.50更变

@@ -156,10 +156,21 @@ public class NetReceiverHandler
 
     #endregion
 
+    /// <summary>
+    /// A reply changed what the player's stats are made of (gear, companions, level, rules and
+    /// realm, talents ...): they are worked out again, and what changed pops up.
+    /// </summary>
+    private void RecalculateBattleInfo()
+    {
+        GameData.Instance.playerInfo.CalculateBattleInfo();
+        AttributeChangeManager.SetLandMark(GameData.Instance.playerInfo);
+    }
+
     // EGF_ENTERGAMERET
     public void Handle_ENTER_GAMERET(C_PlayerInfo playerInfo)
     {
         GameData.Instance.playerInfo = playerInfo;
+        playerInfo.CalculateBattleInfo();
         GameData.Instance.ResetChat();
         for (int i = 0; i < playerInfo.chatContentList.Count; i++)
             GameData.Instance.AddChatContent(playerInfo.chatContentList[i], false);
@@ -326,15 +337,21 @@ public class NetReceiverHandler
     // HUMAN_EXPERIENCE_CHANGE
     public void Handle_HUMAN_LEVEL_EXPERIENCE_CHANGE(int lv, double exp, double increaseExp)
     {
+        bool levelChanged = GameData.Instance.playerInfo.Lv != lv;
         GameData.Instance.playerInfo.Lv = lv;
         GameData.Instance.playerInfo.Exp = exp;
+        if (levelChanged)
+            RecalculateBattleInfo();
     }
 
     // HUMAN_REBORN_CHANGE
     public void Handle_HUMAN_REBORN(int result, int reborns, int staminaRecover)
     {
         if (result == 0)
+        {
             GameData.Instance.playerInfo.rebornTimes = reborns;
+            RecalculateBattleInfo();
+        }
     }
 
     // HUMAN_UNIONGOLD_CHANGE
@@ -455,6 +472,7 @@ public class NetReceiverHandler
         weapon.gemSlotList = new List<int> { weaponInlayOneKeyResponse.inlay1, weaponInlayOneKeyResponse.inlay2, weaponInlayOneKeyResponse.inlay3, weaponInlayOneKeyResponse.inlay4 };
         weapon.mysteryStoneID1 = weaponInlayOneKeyResponse.inlay5;
         weapon.mysteryStoneID2 = weaponInlayOneKeyResponse.inlay6;
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
     }
@@ -469,18 +487,21 @@ public class NetReceiverHandler
         else
             player.Weapons.Weapons.Add(weapon);
         player.PrepareEquipmentInfo();
+        RecalculateBattleInfo();
     }
 
     // WEAPON_LEVELUP
     public void Handle_WEAPON_STRENGTHEN(C_WeaponChange weaponChange)
     {
         ApplyWeaponChange(weaponChange);
+        RecalculateBattleInfo();
     }
 
     // WEAPON_RANKUP
     public void Handle_WEAPON_RANKUP(C_WeaponChange weaponChange)
     {
         ApplyWeaponChange(weaponChange);
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
     }
@@ -489,6 +510,7 @@ public class NetReceiverHandler
     public void Handle_WEAPON_RAISEUP(C_WeaponChange weaponChange)
     {
         ApplyWeaponChange(weaponChange);
+        RecalculateBattleInfo();
     }
 
     // WEAPON_INLAY_CHANGE
@@ -504,6 +526,7 @@ public class NetReceiverHandler
             weapon.mysteryStoneID1 = weaponInlayChange.itemId;
         else if (weaponInlayChange.inlayNum == 6)
             weapon.mysteryStoneID2 = weaponInlayChange.itemId;
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
     }
@@ -523,6 +546,7 @@ public class NetReceiverHandler
         if (!player.Weapons.EquippedIDs.Contains(value))
             player.Weapons.EquippedIDs.Add(value);
         player.PrepareEquipmentInfo();
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment.gameObject.activeSelf)
             UIMain.Instance.theEquipmentListPanelForChangingEquipment.Refresh();
         if (UIMain.Instance != null && UIMain.Instance.theLeadingPanel != null && UIMain.Instance.theLeadingPanel.gameObject.activeSelf)
@@ -535,6 +559,7 @@ public class NetReceiverHandler
         C_PlayerInfo player = GameData.Instance.playerInfo;
         player.Weapons.EquippedIDs.Remove(value);
         player.PrepareEquipmentInfo();
+        RecalculateBattleInfo();
     }
 
     // WEAPON_ABILITY_CHANGE
@@ -1580,6 +1605,7 @@ public class NetReceiverHandler
                 rule.ownedTalentedIdList = ruleLevelResponse.ownedTalentedIdList;
             }
         }
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theRulePanel != null && UIMain.Instance.theRulePanel.gameObject.activeSelf)
         {
             UIMain.Instance.theRulePanel.OnLevelUpRuleServerResponse();
@@ -1591,7 +1617,10 @@ public class NetReceiverHandler
     public void Handle_RealmUp(C_RealmUpResponse realmUpResponse)
     {
         if (realmUpResponse.result == 0 && GameData.Instance.playerInfo.rulesInfo != null)
+        {
             GameData.Instance.playerInfo.rulesInfo.realmLevel = realmUpResponse.level;
+            RecalculateBattleInfo();
+        }
         if (realmUpResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theRulePanel != null && UIMain.Instance.theRulePanel.gameObject.activeSelf)
             UIMain.Instance.theRulePanel.ApplyInfo();
     }
@@ -1601,7 +1630,10 @@ public class NetReceiverHandler
     {
         C_Retinue retinue = FindRetinue(retinueMyRetinueOnResponse.id);
         if (retinueMyRetinueOnResponse.result == 0 && retinue != null)
+        {
             retinue.specialRetinueID = retinueMyRetinueOnResponse.myRetinueId;
+            RecalculateBattleInfo();
+        }
     }
 
     // RETINUE_MYRETINUE_OFF
@@ -1609,7 +1641,10 @@ public class NetReceiverHandler
     {
         C_Retinue retinue = FindRetinue(retinueMyRetinueOffResponse.id);
         if (retinueMyRetinueOffResponse.result == 0 && retinue != null)
+        {
             retinue.specialRetinueID = 0;
+            RecalculateBattleInfo();
+        }
     }
 
     // RETINUE_MYWEAPON_ON
@@ -1617,7 +1652,10 @@ public class NetReceiverHandler
     {
         C_Retinue retinue = FindRetinue(retinueMyWeaponOnResponse.id);
         if (retinueMyWeaponOnResponse.result == 0 && retinue != null)
+        {
             retinue.specialWeaponID = retinueMyWeaponOnResponse.myWeaponId;
+            RecalculateBattleInfo();
+        }
     }
 
     // RETINUE_MYWEAPON_OFF
@@ -1625,13 +1663,17 @@ public class NetReceiverHandler
     {
         C_Retinue retinue = FindRetinue(retinueMyWeaponOffResponse.id);
         if (retinueMyWeaponOffResponse.result == 0 && retinue != null)
+        {
             retinue.specialWeaponID = 0;
+            RecalculateBattleInfo();
+        }
     }
 
     // RETINUE_RANKUP
     public void Handle_Retinue_RankUp(C_RetinueChange retinueChange)
     {
         ApplyRetinueChange(retinueChange);
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
     }
@@ -1651,12 +1693,14 @@ public class NetReceiverHandler
     public void Handle_Retinue_StarUp(C_RetinueChange retinueChange)
     {
         ApplyRetinueChange(retinueChange);
+        RecalculateBattleInfo();
     }
 
     // RETINUE_LEVELUP
     public void Handle_RetinueLevelUp(C_RetinueChange retinueChange)
     {
         ApplyRetinueChange(retinueChange);
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theRetinueStrengthenPanel != null && UIMain.Instance.theRetinueStrengthenPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueStrengthenPanel.RefreshScreen();
     }
@@ -1699,6 +1743,7 @@ public class NetReceiverHandler
                 retinue.Exp = info.exp;
             }
         }
+        RecalculateBattleInfo();
     }
 
     // RETINUE_INLAY_ONEKEY
@@ -1739,14 +1784,20 @@ public class NetReceiverHandler
     {
         C_TalentSkill skill = FindTalentSkill(talentLevelUpResponse.tabID, talentLevelUpResponse.id);
         if (talentLevelUpResponse.result == 0 && skill != null)
+        {
             skill.level = talentLevelUpResponse.level;
+            RecalculateBattleInfo();
+        }
     }
 
     // TALENT_REMOVE
     public void Handle_Talent_Remove(C_TalentRemoveResponse talentRemoveResponse)
     {
         if (talentRemoveResponse.result == 0)
+        {
             GameData.Instance.playerInfo.GetTargetTalentSystem(talentRemoveResponse.tabID).talentSkillList.RemoveAll(skill => talentRemoveResponse.idList.Contains(skill.ID));
+            RecalculateBattleInfo();
+        }
     }
 
     // DIAMOND_CHANGE
@@ -1968,6 +2019,7 @@ public class NetReceiverHandler
     {
         GameData.Instance.playerInfo.vipLevel = vIPExpChange.vipLevel;
         GameData.Instance.playerInfo.vipExp = vIPExpChange.vipExp;
+        RecalculateBattleInfo();
     }
 
     // FIRSTRECHARGE_REWARD
@@ -2180,6 +2232,7 @@ public class NetReceiverHandler
             info.soulID = fixSoulResponse.soulID;
             // The soul fragments left after the lighting, as the login snapshot's "soul".
             GameData.Instance.playerInfo.soulPt = fixSoulResponse.soul;
+            RecalculateBattleInfo();
         }
         if (fixSoulResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theFixSoulPanel != null && UIMain.Instance.theFixSoulPanel.gameObject.activeSelf)
             UIMain.Instance.theFixSoulPanel.ApplyInfo(fixSoulResponse);
@@ -2555,6 +2608,7 @@ public class NetReceiverHandler
         C_Retinue retinue = FindRetinue(godHoodsInfo.retinueID);
         if (retinue != null)
             retinue.godHoodsInfo = godHoodsInfo;
+        RecalculateBattleInfo();
     }
 
     // ONEKEY_ITEMS_CHANGE
@@ -2607,6 +2661,7 @@ public class NetReceiverHandler
     public void HandleMysterStoneNumChange(C_MysteryStoneInfo mysteryStoneInfo)
     {
         SetMysteryStone(mysteryStoneInfo);
+        RecalculateBattleInfo();
     }
 
     // ONKEY_APRAT
@@ -2807,6 +2862,7 @@ public class NetReceiverHandler
             weapon.enchantInfoList[index] = weaponEnchantRefresh.enchantInfo;
         else
             weapon.enchantInfoList.Add(weaponEnchantRefresh.enchantInfo);
+        RecalculateBattleInfo();
     }
 
     // WEAPONENCHANT_CHANGE
@@ -2820,7 +2876,10 @@ public class NetReceiverHandler
     {
         C_Weapon weapon = FindWeapon(weaponEnchantRefreshAll.weaponId);
         if (weaponEnchantRefreshAll.result == 0 && weapon != null)
+        {
             weapon.enchantInfoList = weaponEnchantRefreshAll.enchantInfoList;
+            RecalculateBattleInfo();
+        }
     }
 
     // JL_CREATE_ORDER
@@ -2858,6 +2917,7 @@ public class NetReceiverHandler
         C_Weapon weapon = FindWeapon(weaponChange.weaponID);
         if (weaponChange.result == 0 && weapon != null)
             weapon.awakeLevel = weaponChange.weaponAwakeLevel;
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentAwakeDetailPanel != null && UIMain.Instance.theEquipmentAwakeDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentAwakeDetailPanel.RefreshScreen();
     }
@@ -2869,6 +2929,7 @@ public class NetReceiverHandler
         C_Retinue retinue = FindRetinue(retinueChange.id);
         if (retinueChange.result == 0 && retinue != null)
             retinue.awakeLevel = retinueChange.retinueAwakeLevel;
+        RecalculateBattleInfo();
     }
 
     // UNION_ENTERSHOP
@@ -3098,6 +3159,7 @@ public class NetReceiverHandler
             }
         }
         GameData.Instance.playerInfo.PrepareRelicInfo();
+        RecalculateBattleInfo();
     }
 
     // RELIC_ENHANCE_RESULT
@@ -3124,6 +3186,7 @@ public class NetReceiverHandler
             retinue.relicList.Add(0);
         retinue.relicList[slotId - 1] = instId;
         GameData.Instance.playerInfo.PrepareRelicInfo();
+        RecalculateBattleInfo();
     }
 
     // RELIC_DECOMPOSITION_RESULT

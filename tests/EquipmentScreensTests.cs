@@ -116,6 +116,8 @@ public class EquipmentScreensTests
     {
         C_PlayerInfo player = new C_PlayerInfo();
         player.Weapons = new C_Weapons();
+        // As the enter-game snapshot always carries it, soul 1 at least (the stats read it).
+        player.fixSoulInfo = new C_FixSoulInfo { soulID = 1 };
         GameData.Instance.playerInfo = player;
         return player;
     }

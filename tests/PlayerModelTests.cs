@@ -266,7 +266,7 @@ public class PlayerModelTests
 
     // A level-5 first-life player wearing the given equipment (1001 and 1002, level 5) with companions 301 and 307,
     // only 307 (level 5, rank 1) in formation; the hang-up set wears both pieces.
-    private static C_PlayerInfo LevelFivePlayer(params int[] worn)
+    private static EnterGameCharProto LevelFiveSnapshot(params int[] worn)
     {
         EnterGameCharProto proto = new EnterGameCharProto { cid = 1, name = "P", lv = 5 };
         proto.weapons = new WeaponsProto();
@@ -281,10 +281,22 @@ public class PlayerModelTests
         proto.retinues.Add(Retinue(307, 5, 1));
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 307 });
         proto.handbook = new HandBookProto { bitSet1 = new byte[0], bitSet2 = new byte[0] };
-        Filled(proto);
-        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(proto);
+        return Filled(proto);
+    }
+
+    private static C_PlayerInfo LevelFivePlayer(params int[] worn)
+    {
+        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(LevelFiveSnapshot(worn));
         GameData.Instance.playerInfo = player;
         return player;
+    }
+
+    // The snapshot as the server sends it (its bytes inside the enter-game frame), read by NetReceiver.
+    private static C_PlayerInfo EnterGame(EnterGameCharProto snapshot)
+    {
+        Scene.Connect();
+        Scene.Feed(ServerMsgDefine.SERVER_MSG_EGF_ENTERGAMERET, new EnterGameRetProto { data = GameServer.Server.Bytes(snapshot) });
+        return GameData.Instance.playerInfo;
     }
 
     [Fact]
@@ -297,46 +309,115 @@ public class PlayerModelTests
         logic.parryLevel = logic.parryDamage = 1;
 
         // Base (NPlayerConfig level 5): HP 330, attack 33. Equipment 1001 (Damage 10, CriticalRate 2) at level 5,
-        // rank 1 and raise 1 (multipliers 1): +250 attack, +50 critical rate. Companion 307 (hp 30, dps 15, hps 1)
-        // at level 5: +750 HP, +375 dps, +25 recovery; its passive 202 (rank 1) raises attack 5%.
+        // rank 1 and raise 1 (multipliers 1): +250 attack, +50 critical rate, raised 5% by the equipment shine
+        // level 1 (aptitude 12 reaches 10). Companion 307 (hp 30, dps 15, hps 1) at level 5: +750 HP, +375 dps,
+        // +25 recovery, raised 10% by the companion shine level 2 (aptitude 46 reaches 30); its passive 202
+        // (rank 1) raises attack 5%. One star each and rank 1 reach no star mark or resonance level.
         C_PlayerInfo one = LevelFivePlayer(1001);
         one.CalculateBattleInfo();
         BaseBattleInfo b1 = one.playerBattleInfo;
-        Near(330 + 750, b1.HP);
-        Near((33 + 250) * 1.05, b1.damageAttack);
-        Near(375, b1.dps);
-        Near(25, b1.hpps);
-        Near(50, b1.criticalRate);
-        Near((33 + 250) * 1.05, b1.criticalDamage); // click damage is added to critical damage
-        Near(1, b1.parryRate);                      // rates are floored at 1
+        double attack1 = (33 + 262.5) * 1.05;
+        Near(330 + 825, b1.HP);
+        Near(attack1, b1.damageAttack);
+        Near(412.5, b1.dps);
+        Near(27.5, b1.hpps);
+        Near(52.5, b1.criticalRate);
+        Near(attack1, b1.criticalDamage); // click damage is added to critical damage
+        Near(1, b1.parryRate);            // rates are floored at 1
         Near(0, b1.parryDamage);
-        double power1 = 1080 + 297.15 + 375 + 25 + 50 + 297.15 + 1;
+        double power1 = 1155 + attack1 + 412.5 + 27.5 + 52.5 + attack1 + 1;
         Near(power1, b1.battlePower);
         Assert.False(one.Weapons.Weapons[0].setInfoList[0].isTriggered);
-        Assert.Equal(0, one.CalculatePVPGP());
+        // Arena figure: the equipment shine level counts 2 a level.
+        Assert.Equal(2, one.CalculatePVPGP());
 
-        // A second piece, 1002 (HP 20, CriticalDamage 5): +500 HP, +125 critical damage, and it completes both set
-        // pieces: 1001's "1002:2:5" (attack +5%) and 1002's "1001:1:5" (HP +5%).
+        // A second piece, 1002 (HP 20, CriticalDamage 5): +500 HP, +125 critical damage, the aptitude 37 reaches
+        // shine level 2 (10% on the gear), and it completes both set pieces: 1001's "1002:2:5" (attack +5%) and
+        // 1002's "1001:1:5" (HP +5%).
         C_PlayerInfo two = LevelFivePlayer(1001, 1002);
         two.CalculateBattleInfo();
         BaseBattleInfo b2 = two.playerBattleInfo;
-        double attack2 = (33 + 250) * 1.05 * 1.05;
-        Near((330 + 750 + 500) * 1.05, b2.HP);
+        double attack2 = (33 + 275) * 1.05 * 1.05;
+        Near((330 + 550 + 825) * 1.05, b2.HP);
         Near(attack2, b2.damageAttack);
-        Near(125 + attack2, b2.criticalDamage);
-        Near(50, b2.criticalRate);
-        Near(1659 + attack2 + 375 + 25 + 50 + 125 + attack2 + 1, b2.battlePower);
+        Near(137.5 + attack2, b2.criticalDamage);
+        Near(55, b2.criticalRate);
+        Near(1790.25 + attack2 + 412.5 + 27.5 + 55 + 137.5 + attack2 + 1, b2.battlePower);
         Assert.True(b2.battlePower > b1.battlePower);
-        Assert.True(b2.HP > b1.HP);
         Assert.True(two.Weapons.Weapons[0].setInfoList[0].isTriggered);
-        // Arena figure: 5% of 1002's table HP (20) is 1 point.
-        Assert.Equal(1, two.CalculatePVPGP());
+        // Arena figure: 5% of 1002's table HP (20) is 1 point, and 4 for shine level 2.
+        Assert.Equal(5, two.CalculatePVPGP());
 
-        // The hang-up variant reads the hang-up set, which wears both pieces.
+        // The hang-up variant reads the hang-up set, which wears both pieces (with the shine level of the worn set).
         one.CalculateBattleInfo(true);
-        Near(b2.HP, one.playerBattleInfoHang.HP);
-        Near(b2.battlePower, one.playerBattleInfoHang.battlePower);
+        Near((330 + 525 + 825) * 1.05, one.playerBattleInfoHang.HP);
         Near(power1, one.playerBattleInfo.battlePower);
+    }
+
+    /// <summary>
+    /// The enter-game snapshot gives the stats of the player's level and gear (the numbers of
+    /// PlayerStatsAndBattlePowerFollowTheTables), not the level-1 defaults.
+    /// </summary>
+    [Fact]
+    public void TheEnterGameSnapshotGivesTheStatsOfTheGear()
+    {
+        C_PlayerInfo player = EnterGame(LevelFiveSnapshot(1001));
+
+        Near(330 + 825, player.playerBattleInfo.HP);
+        Near((33 + 262.5) * 1.05, player.playerBattleInfo.damageAttack);
+        Near(52.5, player.playerBattleInfo.criticalRate);
+    }
+
+    /// <summary>
+    /// Putting on a second piece recomputes the stats: its HP, the shine level its aptitude reaches and the set it
+    /// completes.
+    /// </summary>
+    [Fact]
+    public void AnEquipReplyRecomputesTheStats()
+    {
+        C_PlayerInfo player = EnterGame(LevelFiveSnapshot(1001));
+        BigDecimal power = player.playerBattleInfo.battlePower;
+
+        Scene.Feed(ServerMsgDefine.SERVER_MSG_WEAPON_EQUIP, new IntValueProto { value = 1002 });
+
+        Near((330 + 550 + 825) * 1.05, player.playerBattleInfo.HP);
+        Near((33 + 275) * 1.05 * 1.05, player.playerBattleInfo.damageAttack);
+        Assert.True(player.playerBattleInfo.battlePower > power);
+    }
+
+    /// <summary>
+    /// The star mark levels follow the stars of the worn gear and of the companions in formation, the resonance
+    /// levels how many of them reach a rank, the shine levels their aptitude (rows: 5 stars; 2 at rank 2; aptitude
+    /// 10, 30, 60); taking a piece off lowers them.
+    /// </summary>
+    [Fact]
+    public void StarMarkAndResonanceLevelsFollowTheGear()
+    {
+        EnterGameCharProto snapshot = LevelFiveSnapshot(1001, 1002);
+        snapshot.weapons.weapons[0].raise = 3;
+        snapshot.weapons.weapons[0].rank = 2;
+        snapshot.weapons.weapons[1].raise = 2;
+        snapshot.weapons.weapons[1].rank = 2;
+        snapshot.retinues[0].star = 3;
+        snapshot.retinues[0].rank = 2;
+        snapshot.retinues[1].star = 2;
+        snapshot.retinues[1].rank = 2;
+        snapshot.retinueFormation.Add(new RetinueFormationProto { formationId = 1, retinueId = 301 });
+        C_PlayerInfo player = EnterGame(snapshot);
+
+        Assert.Equal(1, player.equipmentStarMarkLevel);
+        Assert.Equal(1, player.equipmentResonanceLevel);
+        Assert.Equal(37, player.equipmentTotalApptitudeNum);
+        Assert.Equal(2, player.equipmentShineLevel);
+        Assert.Equal(1, player.retinueStarMarkLevel);
+        Assert.Equal(1, player.retinueResonanceLevel);
+        Assert.Equal(3, player.retinueShineLevel);
+
+        Scene.Feed(ServerMsgDefine.SERVER_MSG_WEAPON_UNEQUIP, new IntValueProto { value = 1002 });
+
+        Assert.Equal(0, player.equipmentStarMarkLevel);
+        Assert.Equal(0, player.equipmentResonanceLevel);
+        Assert.Equal(1, player.equipmentShineLevel);
     }
 
     [Fact]
