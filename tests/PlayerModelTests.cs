@@ -420,6 +420,28 @@ public class PlayerModelTests
         Assert.Equal(1, player.equipmentShineLevel);
     }
 
+    /// <summary>
+    /// Talent 1 (TalentConfig's first row) raises the stat its text names: learning it raises HP by its level-1
+    /// value, 2%, and leaves attack as it was.
+    /// </summary>
+    [Fact]
+    public void TalentOneRaisesTheStatItsTextNames()
+    {
+        EnterGameCharProto snapshot = LevelFiveSnapshot(1001);
+        TalentSystemProto page = new TalentSystemProto { tabId = 1, isEnabled = true };
+        page.talentSkills.Add(new TalentSkillProto { id = 1, level = 0 });
+        snapshot.talentSkillSystem.Add(page);
+        C_PlayerInfo player = EnterGame(snapshot);
+        BigDecimal hp = player.playerBattleInfo.HP;
+        BigDecimal attack = player.playerBattleInfo.damageAttack;
+
+        Scene.Feed(ServerMsgDefine.SERVER_MSG_TATLENT_LEVELUP, new TalentLevelupResponseProto { result = 0, id = 1, level = 1, tabId = 1 });
+
+        Assert.StartsWith(LSCManager.GetLS(LSInfo.生命), TalentConfigManger.GetTalentConfig(1).talentDescript);
+        Near((double)hp * 1.02, player.playerBattleInfo.HP);
+        Near(attack, player.playerBattleInfo.damageAttack);
+    }
+
     [Fact]
     public void FeatureRepliesCarryBothItemsOfTheirLists()
     {

@@ -226,7 +226,7 @@ public class TableTests
     public void TalentCostsAddUpByTargetLevel()
     {
         Tables.Load();
-        Assert.Equal("体质", TalentConfigManger.GetTalentConfig(2).talentName);
+        Assert.Equal("力量", TalentConfigManger.GetTalentConfig(2).talentName);
         Assert.Equal(-1, TalentConfigManger.GetTalentConfig(99).ID);
         Assert.Equal(15, TalentConfigManger.GetTalentLevelConfig(3).talentLevelUpNeedCount);
         Assert.Equal(30, TalentConfigManger.GetTalentCreateConfig(2).createNeTalentNeedCount);
