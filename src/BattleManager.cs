@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -64,6 +65,12 @@ public class BattleManager : MonoBehaviour
 
     private BattleAreaType recentBattleAreaType = BattleAreaType.NormalArea;
 
+    // Seconds until each skill of the enemy's skill list fires again.
+    private List<float> enemySkillRestTimeList = new List<float>();
+    // Set once the fight is won or lost and reported; nothing fights until the next enemy.
+    private bool battleEnded;
+    private long battleBeginTime;
+
     void Awake()
     {
         instance = this;
@@ -85,6 +92,7 @@ public class BattleManager : MonoBehaviour
         thePlayerHUD.ApplyPlayerSkillInfo(playerBattleInfo);
         BuffManager.Instance.ExternalUpdate(deltaTime);
         DOTManager.Instance.ExternalUpdate(deltaTime);
+        UpdateFight(deltaTime);
         // The HP bar follows the figures, a shield that ran out too.
         thePlayerHUD.ApplyInfo(playerBattleInfo.recentHP);
     }
@@ -181,6 +189,7 @@ public class BattleManager : MonoBehaviour
             case BattleStageType.WantedStage: theAccountInfoHUD.ApplyWantedStageInfo(); break;
             case BattleStageType.GuildBoss: theAccountInfoHUD.ApplyGuildBossStageInfo(); break;
             case BattleStageType.PreachingBattle: theAccountInfoHUD.ApplyPreachingStageInfo(); break;
+            case BattleStageType.SurvivorTrial: ApplySurvivorWave(); break;
         }
     }
 
@@ -201,7 +210,8 @@ public class BattleManager : MonoBehaviour
         theSealManager.Clear();
 
         // A stage fights its first monster, a boss stage its boss, at the stage's monster level
-        // and the difficulty played.
+        // and the difficulty played; a D-mode brief names the big stage, whose last small stage
+        // holds the boss.
         recentEnemyBattleInfo = null;
         recentBattleAreaType = BattleAreaType.NormalArea;
         if (recentBattleStageType == BattleStageType.NormalStage)
@@ -216,15 +226,72 @@ public class BattleManager : MonoBehaviour
                  || recentBattleStageType == BattleStageType.DModeBossStage)
         {
             C_BossStageBrief brief = GameData.Instance.recentBossStageBrief;
-            StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(brief.stageID);
+            StageConfigManager.SmallStageConfig smallStageConfig = GetBossSmallStageConfig(brief.stageID);
             recentEnemyBattleInfo = new EnemyBattleInfo(smallStageConfig.monsterLevel,
                     BossConfigManager.GetBossConfig(smallStageConfig.bossID),
                     DifficultyConfigManager.GetDifficultyConfig(brief.rankID),
                     recentBattleStageType == BattleStageType.DModeBossStage);
             recentBattleAreaType = BattleAreaType.BossArea;
         }
+        StartFight();
 
         thePlayerHUD.Init(playerBattleInfo, true);
+    }
+
+    /// <summary>
+    /// The small stage whose boss a boss brief fights: the brief's own, or for a D-mode boss the
+    /// last small stage of the big stage it names.
+    /// </summary>
+    public StageConfigManager.SmallStageConfig GetBossSmallStageConfig(int stageID)
+    {
+        if (recentBattleStageType == BattleStageType.DModeBossStage)
+        {
+            List<int> smallStageList = StageConfigManager.GetBigStageConfig(stageID).containingSmallStageList;
+            stageID = smallStageList[smallStageList.Count - 1];
+        }
+        return StageConfigManager.GetSmallStageConfig(stageID);
+    }
+
+    /// <summary>
+    /// The fight with the enemy made starts: each of its skills waits its first round's cool
+    /// down.
+    /// </summary>
+    void StartFight()
+    {
+        battleEnded = false;
+        battleBeginTime = GameTimeManager.instance.Local_MS;
+        enemySkillRestTimeList.Clear();
+        if (recentEnemyBattleInfo == null)
+        {
+            return;
+        }
+        for (int i = 0; i < recentEnemyBattleInfo.skillIDList.Count; i++)
+        {
+            enemySkillRestTimeList.Add(MosASkillConfigManager.GetMonsterActiveSkill(recentEnemyBattleInfo.skillIDList[i]).coolDownTimeFirstRound
+                    * recentEnemyBattleInfo.coolDownMultiplier);
+        }
+    }
+
+    /// <summary>
+    /// A normal stage goes on with its next monster (the server has counted the last one), the
+    /// player as the fight left it.
+    /// </summary>
+    public void NextEnemy()
+    {
+        if (recentBattleStageType != BattleStageType.NormalStage || playerBattleInfo == null)
+        {
+            return;
+        }
+        C_NormalStageBrief brief = GameData.Instance.recentNormalStageBrief;
+        StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(brief.stageID);
+        recentEnemyBattleInfo = new EnemyBattleInfo(smallStageConfig.monsterLevel,
+                MonsterConfigManager.GetMonsterConfig(smallStageConfig.availableEnemyIDList[Random.Range(0, smallStageConfig.availableEnemyIDList.Count)]), 0,
+                DifficultyConfigManager.GetDifficultyConfig(brief.rankID));
+        if (playerBattleInfo.recentHP <= 0)
+        {
+            playerBattleInfo.recentHP = playerBattleInfo.HP;
+        }
+        StartFight();
     }
 
     //==================================================================
@@ -232,11 +299,131 @@ public class BattleManager : MonoBehaviour
     //==================================================================
 
     /// <summary>
-    /// A skill slot fires: it spends a charge (which starts its recharge), gives the shield and
-    /// self buffs its config names, and shortens the other skills' cool down when it says so.
+    /// Each frame of the fight: the player strikes with its attack and its companions' dps every
+    /// second and heals its hpps; the enemy strikes with its attack (less the player's damage
+    /// reduction, shields first) and fires each skill whose cool down is over. At HP 0 the fight
+    /// ends.
+    /// </summary>
+    void UpdateFight(float deltaTime)
+    {
+        if (recentEnemyBattleInfo == null || battleEnded)
+        {
+            return;
+        }
+        DamageEnemy((playerBattleInfo.damageAttack + playerBattleInfo.dps) * (double)deltaTime);
+        playerBattleInfo.recentHP = HelperTools.Min(playerBattleInfo.recentHP + playerBattleInfo.hpps * (double)deltaTime, playerBattleInfo.HP);
+        DamagePlayer((recentEnemyBattleInfo.damageAttack - playerBattleInfo.damageReduction) * (double)deltaTime);
+
+        for (int i = 0; i < enemySkillRestTimeList.Count && !battleEnded; i++)
+        {
+            enemySkillRestTimeList[i] -= deltaTime;
+            if (enemySkillRestTimeList[i] <= 0)
+            {
+                MosASkillConfigManager.MonsterActiveSkillConfig skillConfig = MosASkillConfigManager.GetMonsterActiveSkill(recentEnemyBattleInfo.skillIDList[i]);
+                enemySkillRestTimeList[i] += Mathf.Max(skillConfig.cooldownTime * recentEnemyBattleInfo.coolDownMultiplier, 1f);
+                FireEnemySkill(skillConfig);
+            }
+        }
+    }
+
+    /// <summary>
+    /// An enemy skill: one with a damage interval hurts over its time through DOTManager, one
+    /// that raises floating shields seals the player's skills, any other strikes once with its
+    /// damage multiplier.
+    /// </summary>
+    void FireEnemySkill(MosASkillConfigManager.MonsterActiveSkillConfig skillConfig)
+    {
+        if (skillConfig.damageIntervalInMilliSecond > 0)
+        {
+            DOTManager.Instance.AddDOT(skillConfig.ID);
+            StartCoroutine(RemoveDOTAfter(skillConfig.ID, skillConfig.continuousTimeInMilliSecond / 1000f));
+        }
+        else if (skillConfig.floatingShieldNum > 0)
+        {
+            theSealManager.ApplySealPower(skillConfig.ID, skillConfig.floatingShieldNum * skillConfig.floatingShieldDifficulty);
+        }
+        else
+        {
+            DamagePlayer(recentEnemyBattleInfo.damageAttack * (BigDecimal)(double)skillConfig.damageMultiplier - playerBattleInfo.damageReduction);
+        }
+    }
+
+    System.Collections.IEnumerator RemoveDOTAfter(int skillID, float timeInSecond)
+    {
+        yield return new WaitForSeconds(timeInSecond);
+        DOTManager.Instance.RemoveDOT(skillID);
+    }
+
+    void DamageEnemy(BigDecimal damage)
+    {
+        recentEnemyBattleInfo.recentHP = HelperTools.Max(recentEnemyBattleInfo.recentHP - damage, (BigDecimal)0);
+        if (recentEnemyBattleInfo.recentHP <= 0 && !recentEnemyBattleInfo.isImmortal)
+        {
+            EndFight(true);
+        }
+    }
+
+    /// <summary>
+    /// The shields take the damage first; a negative damage (reduction above it) does nothing.
+    /// </summary>
+    void DamagePlayer(BigDecimal damage)
+    {
+        damage = BuffManager.Instance.AbsorbDamageByShield(HelperTools.Max(damage, (BigDecimal)0));
+        playerBattleInfo.recentHP = HelperTools.Max(playerBattleInfo.recentHP - damage, (BigDecimal)0);
+        if (playerBattleInfo.recentHP <= 0 && !battleEnded)
+        {
+            EndFight(false);
+        }
+    }
+
+    /// <summary>
+    /// The fight is won or lost: a stage's fight is reported to the server with its record, and
+    /// the reply (the stage's next step, or the boss's result) takes the battle on.
+    /// </summary>
+    void EndFight(bool isWin)
+    {
+        battleEnded = true;
+        DOTManager.Instance.Clear();
+
+        int stageID, rankID;
+        if (recentBattleStageType == BattleStageType.NormalStage)
+        {
+            stageID = GameData.Instance.recentNormalStageBrief.stageID;
+            rankID = GameData.Instance.recentNormalStageBrief.rankID;
+        }
+        else if (recentBattleStageType == BattleStageType.BossStage || recentBattleStageType == BattleStageType.DModeBossStage)
+        {
+            stageID = GameData.Instance.recentBossStageBrief.stageID;
+            rankID = GameData.Instance.recentBossStageBrief.rankID;
+        }
+        else
+        {
+            return;
+        }
+
+        C_BattleDetailInfo battleDetailInfo = new C_BattleDetailInfo();
+        battleDetailInfo.battleBeginTime = battleBeginTime;
+        battleDetailInfo.battleEndTime = GameTimeManager.instance.Local_MS;
+        battleDetailInfo.enemyID = recentEnemyBattleInfo.enemyID;
+        battleDetailInfo.enemyLevel = recentEnemyBattleInfo.finalLevel;
+        battleDetailInfo.battleResult = isWin ? 1 : 0;
+        battleDetailInfo.remainingHP = (double)playerBattleInfo.recentHP;
+        battleDetailInfo.personInfo = playerBattleInfo.GetBattlePersonInfo();
+        NetSender.instance.SEND_STAGE_BATTLEEND(rankID, stageID, (int)recentBattleStageType,
+                battleDetailInfo.battleEndTime - battleBeginTime, battleDetailInfo);
+    }
+
+    /// <summary>
+    /// A skill slot fires: it spends a charge (which starts its recharge), hits the enemy with
+    /// its damage multiplier of the player's attack, gives the shield and self buffs its config
+    /// names, and shortens the other skills' cool down when it says so. A seal holds the skills.
     /// </summary>
     public void TriggerSkill(int retinueID, int skillID, bool isAdvance)
     {
+        if (theSealManager.IsInSeal())
+        {
+            return;
+        }
         for (int i = 0; i < playerBattleInfo.playerSkillInfoList.Count; i++)
         {
             PlayerSkillInfo skillInfo = playerBattleInfo.playerSkillInfoList[i];
@@ -246,6 +433,10 @@ public class BattleManager : MonoBehaviour
 
                 RetinueSkillConfigManager.RetinueActiveSkillConfig skillConfig
                         = RetinueSkillConfigManager.GetRetinueActiveSkill(skillID, isAdvance ? 2 : 1);
+                if (skillConfig.damageMultiplier > 0 && recentEnemyBattleInfo != null && !battleEnded)
+                {
+                    DamageEnemy(playerBattleInfo.damageAttack * (BigDecimal)(double)skillConfig.damageMultiplier);
+                }
                 if (skillConfig.shieldMultiplier > 0)
                 {
                     BuffManager.Instance.AddShield(playerBattleInfo.HP * (BigDecimal)(double)skillConfig.shieldMultiplier,
@@ -274,24 +465,20 @@ public class BattleManager : MonoBehaviour
     public void DOTTriggerEnemySkill(int skillID)
     {
         MosASkillConfigManager.MonsterActiveSkillConfig skillConfig = MosASkillConfigManager.GetMonsterActiveSkill(skillID);
-        BigDecimal damage = recentEnemyBattleInfo.damageAttack * (BigDecimal)(double)skillConfig.damageMultiplier
-                - playerBattleInfo.damageReduction;
-        damage = HelperTools.Max(damage, (BigDecimal)0);
-        damage = BuffManager.Instance.AbsorbDamageByShield(damage);
-        playerBattleInfo.recentHP = HelperTools.Max(playerBattleInfo.recentHP - damage, (BigDecimal)0);
+        DamagePlayer(recentEnemyBattleInfo.damageAttack * (BigDecimal)(double)skillConfig.damageMultiplier
+                - playerBattleInfo.damageReduction);
 
         thePlayerHUD.ApplyInfo(playerBattleInfo.recentHP);
     }
 
     /// <summary>
-    /// The area is cleared: the boss of the stage is asked of the server and fought in the battle
-    /// scene loaded for it (its HUD reads the boss brief that the answer brings).
+    /// The area is cleared: the boss of the stage is asked of the server, whose answer (the boss
+    /// brief) loads the battle scene for it.
     /// </summary>
     public void OnFightBossBtnClicked()
     {
         C_NormalStageBrief brief = GameData.Instance.recentNormalStageBrief;
         NetSender.instance.SEND_STAGE_BATTLEBEGIN(brief.stageID, brief.rankID);
-        LoadingManager.Instance.StartLoadBattleSceneForBoss(recentSceneBgName);
     }
 
     /// <summary>
@@ -355,6 +542,7 @@ public class BattleManager : MonoBehaviour
         playerInfo = null;
         playerBattleInfo = null;
         recentEnemyBattleInfo = null;
+        enemySkillRestTimeList.Clear();
         BuffManager.Instance.Clear();
         DOTManager.Instance.Clear();
         blockingReasons = 0;
@@ -375,6 +563,17 @@ public class BattleManager : MonoBehaviour
         {
             LoadingManager.Instance.StartLoadMainScene();
         }
+        else
+        {
+            GameData.Instance.recentSurvivorWave = response.wave;
+            ApplySurvivorWave();
+        }
+    }
+
+    void ApplySurvivorWave()
+    {
+        C_SurvivorWaveInfo wave = GameData.Instance.recentSurvivorWave;
+        theAccountInfoHUD.ApplySurvivorTrialStageInfo(wave.waveID, BossConfigManager.GetBossConfig(wave.bossID).name);
     }
 
     //==================================================================

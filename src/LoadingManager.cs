@@ -876,10 +876,12 @@ public class LoadingManager : MonoBehaviour
 
     /// <summary>
     /// The fade-out always starts from full black. The cover FX are shown at once, not at the end
-    /// of the tween.
+    /// of the tween. The screen counts as left from here, so a load started while it fades out
+    /// fades in again (and drops this fade-out's callback).
     /// </summary>
     void BlackScreenFadeOut()
     {
+        inBlackScreen = false;
         loadingBlackScreen.GetComponent<UIPanel>().alpha = 1f;
         TweenAlpha tweener = TweenAlpha.Begin(loadingBlackScreen, 0.4f, 0f, 0f);
         tweener.AddOnFinished(new EventDelegate.Callback(OnFadeOutFinished));
@@ -893,10 +895,8 @@ public class LoadingManager : MonoBehaviour
     {
         // This guard keeps a late fade-out callback from resuming the battle when a new fade-in
         // has already begun.
-        if (inBlackScreen)
+        if (!inBlackScreen)
         {
-            inBlackScreen = false;
-
             if (cameraOnLoadingBlackScreen != null)
             {
                 cameraOnLoadingBlackScreen.SetActive(false);

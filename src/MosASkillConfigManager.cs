@@ -77,12 +77,24 @@ public class MosASkillConfigManager : ProtoBase
         public int ID;                              //技能ID
         public float damageMultiplier;              //伤害倍数
         public int damageIntervalInMilliSecond;     //持续伤害的间隔
+        public int continuousTimeInMilliSecond;     //持续伤害的时间
+        public float coolDownTimeFirstRound;        //第一次释放前的冷却（秒）
+        public float cooldownTime;                  //之后每次的冷却（秒）
+        // Floating shields the skill raises, and what each takes to break: together the power of
+        // the seal it puts on the player's skills.
+        public int floatingShieldNum;
+        public int floatingShieldDifficulty;
 
         public MonsterActiveSkillConfig(m.MosASkillConfig s)
         {
             ID = s.ID;
             damageMultiplier = s.DamageMultiplier;
             damageIntervalInMilliSecond = s.DamageIntervalInMilliSecond;
+            continuousTimeInMilliSecond = s.ContinuousTimeInMilliSecond;
+            coolDownTimeFirstRound = s.CoolDownTimeFirstRound;
+            cooldownTime = s.CooldownTime;
+            floatingShieldNum = s.FloatingShieldNum;
+            floatingShieldDifficulty = s.FloatingShieldDifficulty;
         }
 
         public MonsterActiveSkillConfig()

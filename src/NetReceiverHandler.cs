@@ -560,6 +560,9 @@ public class NetReceiverHandler
             stage.progress = normalStageBrief.progress;
             stage.difficulty = normalStageBrief.difficulty;
         }
+        // The stage entered is fought in the battle scene, on its terrain.
+        if (normalStageBrief.result == 0 && LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleScene(StageConfigManager.GetSmallStageConfig(normalStageBrief.stageID).terrain);
     }
 
     // STAGE_LEAVE
@@ -585,17 +588,50 @@ public class NetReceiverHandler
         // recentProgress follows the steps walked since the brief arrived.
         if (stageStep.result == 0 && GameData.Instance.recentNormalStageBrief != null)
             GameData.Instance.recentNormalStageBrief.recentProgress = stageStep.progress;
+        // The stage's fight goes on with its next monster and the bar shows the progress; a
+        // finished stage plays its effect, which then fights the boss.
+        BattleManager battle = BattleManager.Instance;
+        if (stageStep.result == 0 && battle != null && battle.RecentBattleStageTypeCache == BattleStageType.NormalStage)
+        {
+            battle.theAccountInfoHUD.UpdateProgressBar(false);
+            if (stageStep.progress >= 100)
+                battle.theAccountInfoHUD.PlayStageCompleteEffect();
+            else
+                battle.NextEnemy();
+        }
     }
 
     // BOSS_BATTLE_BEGIN_INFO_RESPONSE
     public void Handle_StageBossInfo(C_BossStageBrief bossStageBrief)
     {
         GameData.Instance.recentBossStageBrief = bossStageBrief;
+        // The boss is fought in the battle scene, on its stage's terrain.
+        if (bossStageBrief.result == 0 && LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleSceneForBoss(StageConfigManager.GetSmallStageConfig(bossStageBrief.stageID).terrain);
     }
 
     // BOSS_BATTLE_END_INFO_RESPONSE
     public void Handle_StageBossResult(C_StageBossBattleResult stageBossBattleResult)
     {
+        if (stageBossBattleResult.result != 0)
+        {
+            HelperTools.HandleErrorMessge(stageBossBattleResult.result);
+            return;
+        }
+        // The boss's attempts and stars; then the next stage is entered when the level screen
+        // asked for it (a boss won for the first time), else the main scene comes back.
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(stageBossBattleResult.stageID).ID;
+        C_BossIroIroInfoOfTargetSmallStage stage = player.bossIroIroInfo.GetInfo(stageBossBattleResult.rankID, bigStageID).GetInfo(stageBossBattleResult.stageID);
+        stage.times = stageBossBattleResult.stageTimes;
+        stage.star = stageBossBattleResult.star;
+        if (GameData.Instance.enterNextStageAfterBossBattle && stageBossBattleResult.nextSmallStageID > 0)
+        {
+            GameData.Instance.enterNextStageAfterBossBattle = false;
+            NetSender.instance.SEND_STAGE_ENTER(stageBossBattleResult.nextSmallStageID, stageBossBattleResult.nextRankID);
+        }
+        else if (LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadMainScene();
     }
 
     // BOSS_BATTLE_END_REWARD_RESPONSE
@@ -623,6 +659,13 @@ public class NetReceiverHandler
     // HARDSTAGEBOSS_BATTLE_BEGIN_INFO_RESPONSE
     public void Handle_DMode_StageBossInfo(C_BossStageBrief bossStageBrief)
     {
+        GameData.Instance.recentBossStageBrief = bossStageBrief;
+        // The brief names the big stage; its last small stage's terrain is the battle's.
+        if (bossStageBrief.result == 0 && LoadingManager.Instance != null)
+        {
+            List<int> smallStageList = StageConfigManager.GetBigStageConfig(bossStageBrief.stageID).containingSmallStageList;
+            LoadingManager.Instance.StartLoadBattleSceneForDModeBoss(StageConfigManager.GetSmallStageConfig(smallStageList[smallStageList.Count - 1]).terrain);
+        }
     }
 
     // HARSTAGEBOSS_BATTLE_END_INFO_RESPONSE
@@ -1899,6 +1942,8 @@ public class NetReceiverHandler
             GameData.Instance.goblinClickGoldNum = eventGoblinStartResponse.goldRatio;
         if (eventGoblinStartResponse.result == 0 && GameData.Instance.playerInfo.goblinChallengeInfo != null)
             GameData.Instance.playerInfo.goblinChallengeInfo.battleTimes = eventGoblinStartResponse.battleTimes;
+        if (eventGoblinStartResponse.result == 0 && LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleSceneForGoblinBattle(string.Empty);
     }
 
     // END_GBL
@@ -1923,6 +1968,8 @@ public class NetReceiverHandler
     {
         if (damageLadderStartResponse.result == 0 && GameData.Instance.playerInfo.ladderChallengeInfo != null)
             GameData.Instance.playerInfo.ladderChallengeInfo.battleTimes = damageLadderStartResponse.battleTimes;
+        if (damageLadderStartResponse.result == 0 && LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleSceneForLadder(string.Empty);
     }
 
     // END_DAMAGE
@@ -1993,6 +2040,8 @@ public class NetReceiverHandler
             return;
         GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = beginSecretPlaceFightResponse.currentFloor;
         GameData.Instance.recentFightingSecretPlaceDropItemList = beginSecretPlaceFightResponse.itemList;
+        if (LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleSceneForSecretPlace(string.Empty);
     }
 
     // END_SECRETPLACE_FIGHT
@@ -2495,6 +2544,12 @@ public class NetReceiverHandler
             belief.diceNum = beliefGoResult.diceNum;
             if (UIMain.Instance != null && UIMain.Instance.thePreachingAreaRoot != null)
                 UIMain.Instance.thePreachingAreaRoot.StepForward(beliefGoResult.step, beliefGoResult);
+            // A step onto a boss's block fights it.
+            if (beliefGoResult.bossId > 0 && LoadingManager.Instance != null)
+            {
+                GameData.Instance.preachingBossID = beliefGoResult.bossId;
+                LoadingManager.Instance.StartLoadBattleSceneForPreaching(string.Empty);
+            }
         }
     }
 
@@ -2776,6 +2831,8 @@ public class NetReceiverHandler
     {
         if (guildBossBegin.result == 0)
             GameData.Instance.unionBossInfo = guildBossBegin.bossInfo;
+        if (guildBossBegin.result == 0 && LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleSceneForGuildBoss(string.Empty);
     }
 
     // GUILDBOSS_END
@@ -3041,6 +3098,12 @@ public class NetReceiverHandler
     // EVENT_SURVIVOR_BATTLE_BEGIN
     public void HandleStartSurvivorTrial(C_SurvivorTrialBeginResponse survivorTrialBeginResponse)
     {
+        if (survivorTrialBeginResponse.result != 0)
+            return;
+        // The first wave is fought in the battle scene; its HUD names the wave and its boss.
+        GameData.Instance.recentSurvivorWave = survivorTrialBeginResponse.wave;
+        if (LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleSceneForSurvivorTrial(string.Empty);
     }
 
     // FAIL_SURVIVOREVENT
@@ -3056,6 +3119,8 @@ public class NetReceiverHandler
     // SKILL_BATTLE_BEGIN
     public void HandleStartSkillBattle(C_SkillBattleBeginResponse skillBattleBeginResponse)
     {
+        if (skillBattleBeginResponse.result == 0 && LoadingManager.Instance != null)
+            LoadingManager.Instance.StartLoadBattleSceneForSkillBattle(string.Empty);
     }
 
     // SKILL_BATTLE_END

@@ -214,6 +214,11 @@ public class NetSender
         Send(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_BEGIN, ClientClass.C2S_Build_StageBossBattleBeginRequest(stageID, rankID));
     }
 
+    public void SEND_STAGE_BATTLEEND(int rankID, int stageID, int type, long battleTime, C_BattleDetailInfo battleDetailInfo)
+    {
+        Send(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END, ClientClass.C2S_Build_StageBossBattleEnedRequest(rankID, stageID, type, battleTime, battleDetailInfo));
+    }
+
     public void SEND_STAGE_BOSS_CLEAR(int stageID, int rankID, int times)
     {
         Send(ClientMsgDefine.CLIENT_MSG_BOSS_CLEAR, ClientClass.C2S_BuildStageBossClearBegin(stageID, rankID, times));

@@ -13,6 +13,9 @@ public class RetinueListPanel : MonoBehaviour
     public List<C_Retinue> showingRetinueList = new List<C_Retinue>();
     private List<EntourageSingleDetail> rows = new List<EntourageSingleDetail>();
 
+    // While the list picks a retinue for a slot: what the retinue whose row is tapped goes to.
+    public System.Action<C_Retinue> onRetinuePicked;
+
     /// <param name="targetPlayerInfo">null means the local player.</param>
     /// <param name="retinueType">0 means every type.</param>
     /// <param name="isForChangingRetinue">Whether the list picks a retinue for a formation slot; the rows show the same either way.</param>
@@ -22,6 +25,7 @@ public class RetinueListPanel : MonoBehaviour
         {
             targetPlayerInfo = GameData.Instance.playerInfo;
         }
+        onRetinuePicked = null;
 
         showingRetinueList.Clear();
         for (int i = 0; i < targetPlayerInfo.retinueList.Count; i++)
@@ -37,6 +41,7 @@ public class RetinueListPanel : MonoBehaviour
         {
             GameObject row = NGUITools.AddChild(retinueRowRoot, retinueRowTemplate.gameObject);
             rows.Add(row.GetComponent<EntourageSingleDetail>());
+            row.GetComponent<UIButton>().onClick.Add(new EventDelegate(OnRowClicked));
         }
 
         for (int i = 0; i < rows.Count; i++)
@@ -50,6 +55,15 @@ public class RetinueListPanel : MonoBehaviour
             {
                 rows[i].gameObject.SetActive(false);
             }
+        }
+    }
+
+    void OnRowClicked()
+    {
+        int index = rows.IndexOf(UIButton.current.GetComponent<EntourageSingleDetail>());
+        if (onRetinuePicked != null && index >= 0 && index < showingRetinueList.Count)
+        {
+            onRetinuePicked(showingRetinueList[index]);
         }
     }
 

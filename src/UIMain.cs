@@ -465,6 +465,12 @@ public class UIMain : MonoBehaviour
     {
         FadeToUIState(UIState.RetinueListState);
         theRetinueListPanel.ApplyInfoImple(GameData.Instance.playerInfo, 0, true);
+        // The retinue tapped goes into the slot, back on the peak formation screen.
+        theRetinueListPanel.onRetinuePicked = retinue =>
+        {
+            ReturnToLastUIState();
+            pvpFormationPanel.ChangeRetinue(formationIndex, retinue);
+        };
     }
 
     /// <summary>

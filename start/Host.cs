@@ -135,7 +135,11 @@ public static class Host
         }
     }
 
-    static void Register()
+    /// <summary>
+    /// Tells the engine what each scene and prefab the code loads holds (the tests register them
+    /// the same way).
+    /// </summary>
+    public static void Register()
     {
         Application.RegisterScene(GameDefine.START_SCENE, BuildStartScene);
         Application.RegisterScene("RestartScene", BuildRestartScene);
@@ -324,6 +328,8 @@ public static class Host
         { "UIScrollView", new[] { typeof(UIPanel) } },
         { "PlayerHUD.playerSkillHUDs", new[] { typeof(BoxCollider) } },
         { "SealManager.sealSprite", new[] { typeof(BoxCollider), typeof(SealManagerSingleSeal) } },
+        // A retinue list row is tapped to pick its retinue.
+        { "RetinueListPanel.retinueRowTemplate", new[] { typeof(UIButton) } },
     };
 
     /// <summary>

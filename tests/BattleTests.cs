@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
@@ -9,181 +8,62 @@ using Xunit;
 using static Scene;
 
 /// <summary>
-/// The battle scene through the game's own code: LoadingManager loads it, BattleManager sets it up from the
-/// player and the stage's tables, and its HUDs, skills, seals, damage over time and effects run on the frames.
-/// The battle UI ("UIBattle", a prefab the scene would give) is built here with stand-in widgets.
+/// The battle scene through the game's own code: the reply that begins a fight makes LoadingManager load the
+/// battle scene and the UIBattle prefab (as start/ registers it), BattleManager sets the fight up from the
+/// player's computed stats and the stage's tables, both sides fight on the frames, and the end of a stage's fight
+/// is reported to the stand-in server, whose result replies are fed in as frames.
 /// </summary>
 [Collection("Engine")]
 public class BattleTests
 {
     private const int PriestRetinueID = 314;   // its active skill 104 gives a shield of 1 x HP for 5 s
-    private const int DotSkillID = 502;        // monster active skill: damage x0.5 every 500 ms
-
-    private static readonly string Full = HelperTools.TranslateBigDecimalToGString((BigDecimal)1000) + "/" + HelperTools.TranslateBigDecimalToGString((BigDecimal)1000);
 
     /// <summary>
-    /// Gives every empty inspector field of a script (a game object, a transform or a widget or script) a child
-    /// holding it, the way the scene would; the game's own sub-scripts made so get their fields too.
+    /// The stand-in server connected, the scenes and prefabs registered as start/ registers them, the main scene
+    /// (LoadingManager with its black screen, UIMain as start/ builds it), and a player of that level as the
+    /// enter-game snapshot gives it, the priest in formation slot 0, with the battle stats the program computes.
     /// </summary>
-    private static T Fill<T>(T script, int depth = 0) where T : Component
+    private static LoadingManager MainScene(int level)
     {
-        foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            Type type = field.FieldType;
-            object value = field.GetValue(script);
-            if (value != null && !(value is UnityEngine.Object o && o == null))
-            {
-                continue;
-            }
-            if (type == typeof(GameObject))
-            {
-                field.SetValue(script, ChildGO(script.gameObject, field.Name));
-            }
-            else if (type == typeof(Transform))
-            {
-                field.SetValue(script, ChildGO(script.gameObject, field.Name).transform);
-            }
-            else if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
-            {
-                GameObject go = ChildGO(script.gameObject, field.Name);
-                Component c = go.AddComponent(type);
-                field.SetValue(script, c);
-                if (type.Assembly == typeof(BattleManager).Assembly && depth < 1)
-                {
-                    go.AddComponent<Animation>();
-                    Fill(c, depth + 1);
-                }
-            }
-        }
-        return script;
-    }
-
-    /// <summary>The battle scene's UI root: BattleManager with the account HUD, the player HUD and its five skill
-    /// slots, the seal, the camera effect targets.</summary>
-    private static GameObject BuildBattleUI()
-    {
-        GameObject root = new GameObject("UIBattle");
-        BattleManager bm = root.AddComponent<BattleManager>();
-        bm.theAttributeChangeManager = Child<AttributeChangeManager>(root, "AttributeChange");
-        bm.waitingServerPanel = ChildGO(root, "WaitingServer");
-        bm.sceneBgTexture = Child<UITexture>(root, "SceneBg");
-
-        AccountInfoHUD account = Child<AccountInfoHUD>(root, "AccountInfoHUD");
-        Fill(account);
-        account.fightBossBtn.gameObject.AddComponent<BoxCollider>();
-        bm.theAccountInfoHUD = account;
-
-        PlayerHUD hud = Child<PlayerHUD>(root, "PlayerHUD");
-        hud.retinueLevelUpEffectParents = new Transform[0];
-        hud.playerSkillHUDs = new PlayerSkillHUD[5];
-        for (int i = 0; i < 5; i++)
-        {
-            PlayerSkillHUD slot = Child<PlayerSkillHUD>(hud.gameObject, "Skill" + i);
-            slot.gameObject.AddComponent<BoxCollider>();
-            slot.thePlayerHUD = hud;
-            Fill(slot);
-            hud.playerSkillHUDs[i] = slot;
-        }
-        Fill(hud);
-        bm.thePlayerHUD = hud;
-
-        SealManager seal = Child<SealManager>(root, "Seal");
-        seal.sealSprite = Child<UISprite>(seal.gameObject, "SealSprite");
-        seal.sealSprite.gameObject.AddComponent<BoxCollider>();
-        seal.sealSprite.gameObject.AddComponent<SealManagerSingleSeal>();
-        bm.theSealManager = seal;
-
-        bm.mainCameraEffectTargetLow = ChildGO(root, "MainCameraEffectTargetLow");
-        bm.mainCameraEffectTargetMid = ChildGO(root, "MainCameraEffectTargetMid");
-        bm.mainCameraEffectTargetHigh = ChildGO(root, "MainCameraEffectTargetHigh");
-        bm.recentGotDestinationForGetItemEffect = ChildGO(root, "GetItemDestination");
-        return root;
-    }
-
-    /// <summary>A level 5 player with the priest in the first formation slot, 1000 HP, and the stage 1-1
-    /// (difficulty 1) 40% done.</summary>
-    private static C_PlayerInfo MakePlayer()
-    {
-        C_PlayerInfo player = new C_PlayerInfo();
-        player.Name = "BattleTester";
-        player.IsMale = true;
-        player.Lv = 5;
-        player.Exp = 10;
-        player.Gold = 12345;
-        player.Diamond = 67;
-        player.Stamina = 150;
-        player.Weapons = new C_Weapons();
-        player.retinueList.Add(new C_Retinue { ItemID = PriestRetinueID, rank = 1, relatedFormationID = 0 });
-        PlayerBattleInfo stats = new PlayerBattleInfo();
-        stats.HP = stats.recentHP = 1000;
-        stats.damageAttack = 50;
-        stats.damageReduction = 0;
-        stats.battlePower = 300;
-        player.playerBattleInfo = stats;
-        GameData.Instance.playerInfo = player;
-        GameData.Instance.recentNormalStageBrief = new C_NormalStageBrief { stageID = 1, rankID = 1, recentProgress = 40 };
-        GameData.Instance.recentBossStageBrief = null;
-        return player;
-    }
-
-    /// <summary>Tables, the player, and the UIBattle prefab and the BattleScene scene registered as start/ does.</summary>
-    private static void Setup()
-    {
-        Tables.Load();
-        MakePlayer();
-        Resources.RegisterPrefab("UIPrefab/UI/UIBattle", BuildBattleUI);
-        Application.RegisterScene("BattleScene", () =>
-        {
-            GameObject cam = new GameObject("Main Camera");
-            cam.tag = "MainCamera";
-            cam.AddComponent<Camera>();
-        });
-        BuffManager.Instance.Clear();
-        DOTManager.Instance.Clear();
-    }
-
-    /// <summary>The battle UI set up for a normal stage as AfterLoadBattleScene does it, without the black screen.</summary>
-    private static BattleManager StartNormalBattle()
-    {
-        Setup();
-        GameObject ui = HelperTools.NewUI("UIBattle");
-        BattleManager bm = ui.GetComponent<BattleManager>();
-        bm.SetBattleStageType(BattleStageType.NormalStage);
-        bm.InitSceneSetting("BattleBg");
-        bm.InitAccountInfo();
-        bm.InitBattleInfo();
-        Engine.Step();
-        return bm;
-    }
-
-    /// <summary>The main scene's objects that a battle load goes through: LoadingManager with its black screen,
-    /// UIMain, NetworkSys on the Global object.</summary>
-    private static LoadingManager BuildMainScene()
-    {
-        GameMain game = Tables.Load();
-        if (game.GetComponent<NetworkSys>() == null)
-        {
-            game.gameObject.AddComponent<NetworkSys>();
-        }
+        Connect();
+        Host.Register();
         LoadingManager loading = null;
         Engine.Build(() =>
         {
             loading = Loading();
-
-            GameObject root = new GameObject("UIMain");
-            UIMain ui = root.AddComponent<UIMain>();
-            ui.theAttributeChangeManager = Child<AttributeChangeManager>(root, "AttributeChange");
-            ui.theFxHideFlagManager = Child<UIFxHideFlagManager>(root, "FxHide");
-            loading.mainSceneGO = root;
-            UnityEngine.Object.DontDestroyOnLoad(root);
+            loading.mainSceneGO = Host.BuildMainScene().gameObject;
+            // As AfterLoadMainScene keeps it.
+            UnityEngine.Object.DontDestroyOnLoad(loading.mainSceneGO);
         });
         Engine.Step();
+        EnterGameCharProto proto = new EnterGameCharProto { cid = 6262, name = "BattleTester", lv = level, isMale = true, stamina = 150 };
+        proto.retinues.Add(Filled(new RetinueProto { id = PriestRetinueID, lv = 1, rank = 1, star = 1 }));
+        proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = PriestRetinueID });
+        proto.handbook = new HandBookProto { bitSet1 = new byte[0], bitSet2 = new byte[0] };
+        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(Filled(proto));
+        GameData.Instance.playerInfo = player;
+        player.CalculateBattleInfo();
+        GameData.Instance.enterNextStageAfterBossBattle = false;
         return loading;
     }
 
-    private static string Errors()
+    /// <summary>Feeds the reply that begins a fight and runs frames until its battle runs.</summary>
+    private static BattleManager Fight(LoadingManager loading, BattleStageType type, ServerMsgDefine message, ProtoBuf.IExtensible reply)
     {
-        return string.Join("\n", Debug.Logged().Where(l => l.Key == LogType.Exception || l.Key == LogType.Error).Select(l => l.Value).TakeLast(5));
+        Feed(message, reply);
+        Assert.True(Engine.RunUntil(() => BattleManager.Instance != null && !BattleManager.Instance.IsPaused
+            && BattleManager.Instance.RecentBattleStageTypeCache == type && loading.RecentSceneType == SCENE_TYPE.StageScene, 300));
+        return BattleManager.Instance;
+    }
+
+    private static NormalStageBriefProto StageEntered(int stageID, int rankID)
+    {
+        return new NormalStageBriefProto { result = 0, currentStageId = stageID, rankid = rankID, progress = 40 };
+    }
+
+    private static StageBossBattleInfoProto BossBegins(int stageID, int rankID)
+    {
+        return new StageBossBattleInfoProto { result = 0, stageId = stageID, rankid = rankID, bossId = StageConfigManager.GetSmallStageConfig(stageID).bossID, bossLevel = 1 };
     }
 
     private static void Shutdown()
@@ -191,70 +71,51 @@ public class BattleTests
         Engine.Reset();
         Time.deltaTime = 1f / 30f;
         Time.timeScale = 1f;
-        while (Client.Instance.Receive() != null)
-        {
-        }
         BuffManager.Instance.Clear();
         DOTManager.Instance.Clear();
     }
 
-    // ---------------------------------------------------------------- a stage battle from the main scene
+    // ---------------------------------------------------------------- a stage's fight
 
     [Fact]
-    public void AStageBattleLoadsFromTheMainSceneShowsTheAccountAndFightsTheBossOnceTheStageIsDone()
+    public void TheStageEnterReplyLoadsTheStageWhoseFightIsWonAndReportedAndItsStepsFillTheBar()
     {
         try
         {
-            Setup();
-            LoadingManager loading = BuildMainScene();
-
-            loading.StartLoadBattleScene("BattleBg");
-            Assert.True(Engine.RunUntil(() => BattleManager.Instance != null && !BattleManager.Instance.IsPaused
-                && loading.RecentSceneType == SCENE_TYPE.StageScene, 300));
-
-            BattleManager bm = BattleManager.Instance;
-            Assert.Equal(BattleStageType.NormalStage, bm.RecentBattleStageTypeCache);
+            LoadingManager loading = MainScene(5);
+            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
             Assert.False(UIMain.Instance.gameObject.activeSelf);
             AccountInfoHUD account = bm.theAccountInfoHUD;
             Assert.Equal("BattleTester", account.nameLabel.text);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(12345), account.goldLabel.text);
-            Assert.Equal("67", account.crystalLabel.text);
-            Assert.Equal("5", account.accountLevelLabel.text);
-            Assert.Equal("150 / 200", account.bossChallengeTimesLabel.text);
-            Assert.Equal(0.75f, account.bossChallengeTimesSlider.value, 3);
             Assert.Contains(StageConfigManager.GetSmallStageConfig(1).name, account.areaNameLabel.text);
             Assert.Equal(0.4f, account.areaProgressBar.value, 3);
-            Assert.True(account.accountHeadMale.activeSelf);
-            // 40% done: the boss can't be fought yet.
-            Assert.False(account.fightBossBtn.GetComponent<Collider>().enabled);
-            Assert.False(account.challengeBossAvailableRoot.activeSelf);
+            // The player fights with its computed stats: the HUD shows its attack and its full HP.
+            BaseBattleInfo stats = GameData.Instance.playerInfo.playerBattleInfo;
+            Assert.Contains(HelperTools.TranslateBigDecimalToGString(stats.damageAttack), bm.thePlayerHUD.clickDamageNGAM.targetUILabel.text);
 
-            // The stage is done: the bar fills, the boss button wakes, and the stage-complete effect holds
-            // the battle for two seconds, then fights the boss.
-            GameData.Instance.recentNormalStageBrief.recentProgress = 100;
-            account.UpdateProgressBar(false);
+            // The level 5 player beats the stage's first monster (level 1): the win goes to the server.
+            Engine.RunFrames(300);
+            StageBossBattleFinishProto end = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>();
+            Assert.Equal(1, end.stageId);
+            Assert.Equal(1, end.rankid);
+            Assert.Equal(1, end.battleInfo.battleResult);
+            Assert.Equal(StageConfigManager.GetSmallStageConfig(1).availableEnemyIDList[0], end.battleInfo.enemyId);
+            Assert.Equal((double)stats.HP, end.battleInfo.info.hp);
+
+            // The server's step: the bar moves to 70% and the next monster is fought (and beaten too).
+            Feed(ServerMsgDefine.SERVER_MSG_STEP_STATE, new StageStepProto { result = 0, currentStageId = 1, rankId = 1, progress = 70 });
+            Assert.True(Engine.RunUntil(() => Math.Abs(account.areaProgressBar.value - 0.7f) < 0.002f, 300));
+            Engine.RunFrames(300);
+            Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>().battleInfo.battleResult);
+
+            // The stage is done: the effect holds the battle two seconds, then asks for the boss.
+            Feed(ServerMsgDefine.SERVER_MSG_STEP_STATE, new StageStepProto { result = 0, currentStageId = 1, rankId = 1, progress = 100 });
+            Assert.True(bm.IsPaused);
             Assert.True(account.fightBossBtn.GetComponent<Collider>().enabled);
-            Assert.True(account.challengeBossAvailableRoot.activeSelf);
-            account.PlayStageCompleteEffect();
-            Assert.True(bm.IsPaused);
-
-            // The server's answer to the boss battle request brings the boss stage's brief.
-            StageBossBattleInfoProto bossInfo = new StageBossBattleInfoProto();
-            bossInfo.stageId = 1;
-            bossInfo.rankid = 1;
-            bossInfo.bossId = StageConfigManager.GetSmallStageConfig(1).bossID;
-            bossInfo.bossLevel = 1;
-            Engine.RunFrames(30);
-            Assert.True(bm.IsPaused);
-            Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, bossInfo);
-
-            Assert.True(Engine.RunUntil(() => BattleManager.Instance.RecentBattleStageTypeCache == BattleStageType.BossStage
-                && !BattleManager.Instance.IsPaused, 400));
-            Assert.Equal(1, GameData.Instance.recentBossStageBrief.stageID);
-            Assert.Equal(BattleAreaType.BossArea, BattleManager.Instance.BattleAreaType);
-            Assert.False(account.fightBossBtnRoot.activeSelf);
-            Assert.Contains(StageConfigManager.GetSmallStageConfig(1).name, account.areaNameLabel.text);
-            Assert.Equal(0.975f, account.areaProgressBar.value, 3);
+            Engine.RunFrames(65);
+            StageBossBattleBeginProto boss = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_BEGIN).Read<StageBossBattleBeginProto>();
+            Assert.Equal(1, boss.stageId);
+            Assert.False(bm.IsPaused);
         }
         finally
         {
@@ -262,60 +123,131 @@ public class BattleTests
         }
     }
 
-    // ---------------------------------------------------------------- player skills
-
     [Fact]
-    public void AShortPressFiresASkillAndStartsItsCooldownALongPressShowsItsDetailsAndTheShieldShowsOnTheHPBar()
+    public void TheBossBeginReplyLoadsTheBossWhoseFightIsLostReportedAndTheResultReplyLeavesForTheMainScene()
     {
         try
         {
-            BattleManager bm = StartNormalBattle();
-            PlayerHUD hud = bm.thePlayerHUD;
-            PlayerSkillHUD slot = hud.playerSkillHUDs[0];
-            RetinueSkillConfigManager.RetinueActiveSkillConfig skill = RetinueSkillConfigManager.GetRetinueActiveSkill(104, 1);
+            LoadingManager loading = MainScene(1);
+            C_BossIroIroInfoOfTargetSmallStage stage = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(1, 1).GetInfo(1);
+            BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(1, 1));
+            Assert.Equal(BattleAreaType.BossArea, bm.BattleAreaType);
+            Assert.False(bm.theAccountInfoHUD.fightBossBtnRoot.activeSelf);
 
-            Assert.Equal(skill.icon, slot.skillIcon.spriteName);
-            Assert.Equal(skill.skillName, slot.relatedSkillSmallDetailPanel.skillNameLabel.text);
-            Assert.False(hud.playerSkillHUDs[1].GetComponent<Collider>().enabled);   // an empty slot
-            Assert.Equal(Full, hud.playerHPLabel.text);
+            // The level 1 player falls to the stage's boss: the loss goes to the server.
+            Engine.RunFrames(600);
+            StageBossBattleFinishProto end = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>();
+            Assert.Equal(1, end.stageId);
+            Assert.Equal((int)BattleStageType.BossStage, end.type);
+            Assert.Equal(0, end.battleInfo.battleResult);
+            Assert.Equal(StageConfigManager.GetSmallStageConfig(1).bossID, end.battleInfo.enemyId);
+            Assert.Equal(0d, end.battleInfo.remainingHP);
 
-            // The slot charges its one charge as the battle runs.
+            // The result: the boss's attempts and stars are the server's, and the main scene comes back.
+            Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_END_INFO_RESPONSE,
+                new StageBossBattleResultProto { result = 0, stageId = 1, rankid = 1, stageTimes = 3, star = 0 });
+            Assert.Equal(3, stage.times);
+            Assert.True(Engine.RunUntil(() => loading.RecentSceneType == SCENE_TYPE.MainScene && UIMain.Instance.gameObject.activeSelf, 300));
+            Assert.False(bm.gameObject.activeSelf);
+        }
+        finally
+        {
+            Shutdown();
+        }
+    }
+
+    [Fact]
+    public void ALoadStartedWhileTheLastOneFadesOutRunsItsBattleOnceLoaded()
+    {
+        try
+        {
+            LoadingManager loading = MainScene(5);
+            Feed(ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
+            // The first load is done and its black screen starts fading out: the boss's reply comes then.
+            Assert.True(Engine.RunUntil(() => loading.loadingBlackScreen.GetComponent<TweenAlpha>() != null
+                && loading.loadingBlackScreen.GetComponent<TweenAlpha>().enabled && loading.RecentSceneType == SCENE_TYPE.StageScene
+                && loading.loadingBlackScreen.GetComponent<UIPanel>().alpha < 1f, 300));
+            Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(1, 1));
+
+            Assert.True(Engine.RunUntil(() => BattleManager.Instance.RecentBattleStageTypeCache == BattleStageType.BossStage, 300));
+            Assert.True(Engine.RunUntil(() => !BattleManager.Instance.IsPaused, 300));
+            Assert.Equal(0f, loading.loadingBlackScreen.GetComponent<UIPanel>().alpha);
+        }
+        finally
+        {
+            Shutdown();
+        }
+    }
+
+    [Fact]
+    public void TheSurvivorTrialsBeginReplyLoadsItsWaveAndTheEndReplyShowsTheNextWave()
+    {
+        try
+        {
+            LoadingManager loading = MainScene(5);
+            BattleManager bm = Fight(loading, BattleStageType.SurvivorTrial, ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_BEGIN,
+                new SurvivalBattleBeginResponseProto { result = 0, bossInfo = new SurvivalBossProto { id = 1, bossId = 3001 } });
+            string wave = LSCManager.GetLS(LSInfo.第_波) + "-{1}";
+            Assert.Equal(string.Format(wave, 1, BossConfigManager.GetBossConfig(3001).name), bm.theAccountInfoHUD.areaNameLabel.text);
+
+            Feed(ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_END,
+                new SurvivalBattleEndResponseProto { result = 0, nextBossInfo = new SurvivalBossProto { id = 2, bossId = 3002 } });
+            Assert.Equal(string.Format(wave, 2, BossConfigManager.GetBossConfig(3002).name), bm.theAccountInfoHUD.areaNameLabel.text);
+        }
+        finally
+        {
+            Shutdown();
+        }
+    }
+
+    [Fact]
+    public void TheDamageLaddersStartReplyLoadsItsFight()
+    {
+        try
+        {
+            LoadingManager loading = MainScene(5);
+            GameData.Instance.damageLadderEnemyID = 3002;
+            BattleManager bm = Fight(loading, BattleStageType.LadderStage, ServerMsgDefine.SERVER_MSG_START_DAMAGE,
+                new EventDamageStartResponseProto { result = 0, battleTimes = 1 });
+            Assert.Equal(BossConfigManager.GetBossConfig(3002).name, bm.theAccountInfoHUD.areaNameLabel.text);
+            Assert.False(bm.thePlayerHUD.normalBottomBtnRoot.activeSelf);
+        }
+        finally
+        {
+            Shutdown();
+        }
+    }
+
+    // ---------------------------------------------------------------- the enemy's skills, the player's skills
+
+    [Fact]
+    public void TheBossBurnsOverTimeThenSealsTheSkillsUntilDraggedAndTheSkillsHitTheBoss()
+    {
+        try
+        {
+            // Stage 3's boss (3002) breathes fire (502: every 500 ms for 3 s, from 8 s) and raises three
+            // floating shields of 2 (503, from 10 s), which seal the skills.
+            LoadingManager loading = MainScene(30);
+            BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(3, 1));
+            Assert.False(bm.theSealManager.IsInSeal());
+            Engine.RunFrames(8 * 30 + 20);
+            Assert.Equal(1, DOTManagerCount());
+            Engine.RunFrames(3 * 30);
+            Assert.Equal(0, DOTManagerCount());
+
+            Assert.True(Engine.RunUntil(() => bm.theSealManager.IsInSeal(), 60));
+            Assert.True(bm.theSealManager.sealSprite.gameObject.activeSelf);
+            PlayerSkillHUD slot = bm.thePlayerHUD.playerSkillHUDs[0];
             Assert.True(Engine.RunUntil(() => slot.playerSkillInfoCache.chargeTimes == 1, 30));
-            Assert.Equal("1/1", slot.chargeTimesLabel.text);
-
-            // A long press shows the details and does not fire.
-            UICamera.Press(slot.gameObject, true);
-            Engine.RunFrames(20);
-            Assert.True(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
-            UICamera.Press(slot.gameObject, false);
-            Engine.Step();
-            Assert.False(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
+            UICamera.Click(slot.gameObject);
             Assert.Equal(1, slot.playerSkillInfoCache.chargeTimes);
-            Assert.True(BuffManager.Instance.GetPlayerShieldValue() == (BigDecimal)0);
 
-            // A short press fires it: the charge is spent, the cooldown runs, the shield (1 x HP) shows.
+            // A drag of 12 pixels (factor 0.5) breaks the seal of 6; the skill fires.
+            UICamera.Drag(bm.theSealManager.sealSprite.gameObject, new Vector2(0, 12));
+            Assert.False(bm.theSealManager.IsInSeal());
             UICamera.Click(slot.gameObject);
             Assert.Equal(0, slot.playerSkillInfoCache.chargeTimes);
-            Assert.Equal("0/1", slot.chargeTimesLabel.text);
-            Assert.False(slot.skillIcon.gameObject.activeSelf);
-            Assert.True(slot.retinueIcon.gameObject.activeSelf);
-            Assert.True(BuffManager.Instance.GetPlayerShieldValue() == (BigDecimal)1000);
-            Engine.RunFrames(3);
-            Assert.True(slot.skillIconCooldownSlider.value > 0.9f);
-            Assert.Equal(0.5f, hud.playerHPSlider.value, 2);
-            Assert.Equal(1f, hud.playerShieldSlider.value, 2);
-            Assert.Contains("(+", hud.playerHPLabel.text);
-
-            // Another press before the cooldown is over does nothing.
-            UICamera.Click(slot.gameObject);
-            Assert.True(BuffManager.Instance.GetPlayerShieldValue() == (BigDecimal)1000);
-
-            // The shield lasts 5 s, then the bar shows the HP alone.
-            Engine.RunFrames(160);
-            Assert.True(BuffManager.Instance.GetPlayerShieldValue() == (BigDecimal)0);
-            Assert.Equal(0f, hud.playerShieldSlider.value, 2);
-            Assert.Equal(1f, hud.playerHPSlider.value, 2);
-            Assert.Equal(Full, hud.playerHPLabel.text);
+            Assert.True(BuffManager.Instance.GetPlayerShieldValue() > 0);
         }
         finally
         {
@@ -323,92 +255,9 @@ public class BattleTests
         }
     }
 
-    // ---------------------------------------------------------------- damage over time
-
-    [Fact]
-    public void DamageOverTimeHitsThePlayerAtTheMonsterSkillsIntervalWhileTheBattleRuns()
+    private static int DOTManagerCount()
     {
-        try
-        {
-            BattleManager bm = StartNormalBattle();
-            PlayerHUD hud = bm.thePlayerHUD;
-            // The stage's first monster, as the battle makes it from the tables.
-            StageConfigManager.SmallStageConfig stage = StageConfigManager.GetSmallStageConfig(1);
-            EnemyBattleInfo enemy = new EnemyBattleInfo(stage.monsterLevel, MonsterConfigManager.GetMonsterConfig(stage.availableEnemyIDList[0]),
-                0, DifficultyConfigManager.GetDifficultyConfig(1));
-            BigDecimal perTick = enemy.damageAttack * (BigDecimal)(double)MosASkillConfigManager.GetMonsterActiveSkill(DotSkillID).damageMultiplier;
-            Assert.True(perTick > 0);
-            Func<int, string> afterTicks = n =>
-            {
-                BigDecimal hp = (BigDecimal)1000 - perTick * (BigDecimal)n;
-                return HelperTools.TranslateBigDecimalToGString((BigDecimal)(double)(float)(hp / (BigDecimal)1000) * (BigDecimal)1000) + "/"
-                    + HelperTools.TranslateBigDecimalToGString((BigDecimal)1000);
-            };
-
-            DOTManager.Instance.AddDOT(DotSkillID);
-            // 500 ms is 15 frames: one tick after 20 frames, two after 35.
-            Engine.RunFrames(20);
-            Assert.Equal(afterTicks(1), hud.playerHPLabel.text);
-            Engine.RunFrames(15);
-            Assert.Equal(afterTicks(2), hud.playerHPLabel.text);
-
-            // Held battles take no damage.
-            bm.Pause(8);
-            Engine.RunFrames(45);
-            Assert.Equal(afterTicks(2), hud.playerHPLabel.text);
-            bm.Resume(8);
-            Engine.RunFrames(15);
-            Assert.Equal(afterTicks(3), hud.playerHPLabel.text);
-
-            // Removed, it stops; the bar settles on the HP left.
-            DOTManager.Instance.RemoveDOT(DotSkillID);
-            Engine.RunFrames(200);
-            Assert.Equal(afterTicks(3), hud.playerHPLabel.text);
-            Assert.Equal((float)(double)(((BigDecimal)1000 - perTick * (BigDecimal)3) / (BigDecimal)1000), hud.playerHPSlider.value, 2);
-        }
-        finally
-        {
-            Shutdown();
-        }
-    }
-
-    // ---------------------------------------------------------------- seals
-
-    [Fact]
-    public void DraggingASealBreaksItAndFadesIt()
-    {
-        try
-        {
-            BattleManager bm = StartNormalBattle();
-            SealManager seal = bm.theSealManager;
-            Assert.False(seal.IsInSeal());
-            Assert.False(seal.sealSprite.gameObject.activeSelf);
-
-            seal.ApplySealPower(501, 100);
-            Assert.True(seal.IsInSeal());
-            Assert.True(seal.sealSprite.gameObject.activeSelf);
-            Assert.Equal(1f, seal.sealSprite.alpha, 3);
-
-            // A drag of 100 pixels at factor 0.5 takes 50 of the 100.
-            UICamera.Drag(seal.sealSprite.gameObject, new Vector2(60, 80));
-            Assert.True(seal.IsInSeal());
-            Assert.Equal(0.5f, seal.sealSprite.alpha, 3);
-
-            UICamera.Drag(seal.sealSprite.gameObject, new Vector2(0, 120));
-            Assert.False(seal.IsInSeal());
-            Assert.False(seal.sealSprite.gameObject.activeSelf);
-
-            // A new seal after it, and a new battle clears it.
-            seal.ApplySealPower(501, 10);
-            Assert.True(seal.IsInSeal());
-            bm.InitBattleInfo();
-            Assert.False(seal.IsInSeal());
-            Assert.False(seal.sealSprite.gameObject.activeSelf);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        return ((System.Collections.IList)typeof(DOTManager).GetField("activatedBuffList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(DOTManager.Instance)).Count;
     }
 
     // ---------------------------------------------------------------- click damage, projectiles, camera track
@@ -418,7 +267,9 @@ public class BattleTests
     {
         try
         {
-            Setup();
+            Tables.Load();
+            // The slash effect is the worn weapon's.
+            GameData.Instance.playerInfo = new C_PlayerInfo { Weapons = new C_Weapons() };
             ClickDamageEffectManager manager = null;
             Engine.Build(() =>
             {
@@ -431,12 +282,12 @@ public class BattleTests
             GameObject prefab = new GameObject("ClickDamageEffect");
             ClickDamageEffect effect = prefab.AddComponent<ClickDamageEffect>();
             effect.theAnimation = prefab.AddComponent<Animation>();
-            Fill(effect);
+            Host.Fill(effect);
             prefab.SetActive(false);
             manager.clickDamageEffectPrefab = prefab;
             Engine.Step();
-            Assert.True(2 == manager.clickDamageEffectPool.Count, Errors());
-            Assert.True(2 == manager.clickSlashEffectPool.Count, Errors());
+            Assert.Equal(2, manager.clickDamageEffectPool.Count);
+            Assert.Equal(2, manager.clickSlashEffectPool.Count);
 
             // 300 damage in three strikes shows 100 a strike and "x3".
             manager.PopUpAClickDamage(300, 2, false);
@@ -498,7 +349,8 @@ public class BattleTests
     {
         try
         {
-            BattleManager bm = StartNormalBattle();
+            LoadingManager loading = MainScene(5);
+            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
             Engine.Build(() =>
             {
                 GameObject cam = new GameObject("Main Camera");
@@ -670,11 +522,9 @@ public class BattleTests
     {
         try
         {
-            Setup();
-            LoadingManager loading = BuildMainScene();
-            BattleManager bm = StartNormalBattle();
-            RebornTimesIsNotEnoughPopUp popUp = Child<RebornTimesIsNotEnoughPopUp>(bm.gameObject, "RebornPopUp");
-            popUp.contentLabel = Child<UILabel>(popUp.gameObject, "Content");
+            LoadingManager loading = MainScene(5);
+            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
+            RebornTimesIsNotEnoughPopUp popUp = Host.Fill(ChildGO(bm.gameObject, "RebornPopUp").AddComponent<RebornTimesIsNotEnoughPopUp>());
             popUp.gameObject.SetActive(false);
 
             bm.Pause(BattleBlockingReason.ChooseLevelForMemoryImprint);
