@@ -215,6 +215,11 @@ public static class Host
         ui.waitingServerPanel.SetActive(false);
         ui.bafflePlate.SetActive(false);
         Tutorial(root, ui.theTutorialManager);
+        // Each peak formation card draws its retinue's picture through its own material.
+        foreach (PVPFormationRetinueItem card in ui.pvpFormationPanel.GetComponentsInChildren<PVPFormationRetinueItem>(true))
+        {
+            card.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        }
 
         // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
         GameObject bar = Child(root, "NavBar");
@@ -276,6 +281,7 @@ public static class Host
         { "PVPBattleManager.retinuess", 12 }, { "PVPBattleManager.retinuesDies", 12 },
         { "PVPBattleManager.states", 12 }, { "PVPBattleManager.damageRoots", 12 },
         { "PVPBattleManager.battlePowerLabels", 2 }, { "WantedBossPanel.ItemPrefabList", 3 },
+        { "PVPFormationPanel.pluss", 6 }, { "PVPChangeFormation.retinueItems", 6 },
         // Lists: the prefab fills only these; the others the code fills itself.
         { "ChatPanel.channelSpList", 2 }, { "ChatPanel.SAMList", 2 }, { "WantedBossPanel.ToggleList", 3 },
         { "WantedLabel1.BossNameList", 5 }, { "WantedLabel1.BossLVList", 5 },

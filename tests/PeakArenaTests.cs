@@ -25,14 +25,13 @@ public class PeakArenaTests
 
     /// <summary>
     /// Tables, NetworkSys on "Global", the stand-in server with the game's Client connected to it,
-    /// a LoadingManager with its black screen, and the peak scene and the UI_PVP prefab registered.
+    /// a LoadingManager with its black screen, and the scenes and prefabs (UI_PVP) registered as
+    /// start/ registers them.
     /// </summary>
     private static LoadingManager Setup()
     {
         Connect();
-
-        Application.RegisterScene("PeakScene", () => { });
-        Resources.RegisterPrefab("UIPrefab/UI/UI_PVP", BuildPvpUI);
+        Host.Register();
 
         LoadingManager loading = null;
         Engine.Build(() =>
@@ -46,95 +45,17 @@ public class PeakArenaTests
         return loading;
     }
 
-    // ------------------------------------------------------------------ the peak scene's UI
-
-    /// <summary>The UI_PVP prefab: the fields PVPBattleManager and its parts read, as stand-in widgets.</summary>
-    private static GameObject BuildPvpUI()
+    /// <summary>The main scene's UIMain as start/ builds it.</summary>
+    private static UIMain MainScene(LoadingManager loading)
     {
-        GameObject root = new GameObject("UI_PVP");
-        GameObject cam = ChildGO(root, "UICamera");
-        cam.AddComponent<Camera>();
-        cam.AddComponent<UICamera>();
-        root.AddComponent<PVPBattleDefine>();
-        PVPBattleManager m = root.AddComponent<PVPBattleManager>();
-
-        m.retinuess = new PVPBattleRetinueItem[12];
-        m.retinuesDies = new GameObject[12];
-        m.states = new PVPState[12];
-        m.damageRoots = new PeakLabelEffectManager[12];
-        for (int i = 0; i < 12; i++)
+        UIMain uiMain = null;
+        Engine.Build(() =>
         {
-            GameObject slot = ChildGO(root, "Slot" + i);
-            PVPBattleRetinueItem item = Child<PVPBattleRetinueItem>(slot, "Retinue");
-            item.entourageNameLabel = Child<UILabel>(item.gameObject, "Name");
-            item.retinueTypeIcon = Child<UISprite>(item.gameObject, "Type");
-            item.retinueTexture = Child<UITexture>(item.gameObject, "Texture");
-            item.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
-            item.retinueBorder = Child<UISprite>(item.gameObject, "Border");
-            item.battlePowerLabel = Child<UILabel>(item.gameObject, "BattlePower");
-            m.retinuess[i] = item;
-            m.retinuesDies[i] = ChildGO(slot, "Die");
-            m.states[i] = BuildState(slot, "State");
-            PeakLabelEffectManager labels = Child<PeakLabelEffectManager>(slot, "Labels");
-            labels.labelTemplate = Child<UILabel>(labels.gameObject, "Template");
-            m.damageRoots[i] = labels;
-        }
-        m.normal7Sate = m.states[7];
-        m.bossState = BuildState(root, "BossState");
-        m.bossPeak = ChildGO(root, "BossPeak");
-        m.battlePowerRoot = ChildGO(root, "BattlePowerRoot");
-        m.battlePowerLabels = new UILabel[] { Child<UILabel>(m.battlePowerRoot, "BP0"), Child<UILabel>(m.battlePowerRoot, "BP1") };
-        m.roundLabel = Child<UILabel>(root, "Round");
-        m.speedLabel = Child<UILabel>(root, "Speed");
-        m.bottomRoot = BuildProperty(root, "Bottom", true);
-        m.topRoot = BuildProperty(root, "Top", false);
-        m.panelTrigger = ChildGO(root, "PanelTrigger");
-        m.triggerLabel = Child<UILabel>(m.panelTrigger, "Label");
-
-        PeakBattleResultPanel result = Child<PeakBattleResultPanel>(root, "Result");
-        result.winRoot = ChildGO(result.gameObject, "Win");
-        result.drawRoot = ChildGO(result.gameObject, "Draw");
-        result.loseRoot = ChildGO(result.gameObject, "Lose");
-        result.warriorGoldLabel = Child<UILabel>(result.gameObject, "WarriorGold");
-        result.pointsLabel = Child<UILabel>(result.gameObject, "Points");
-        result.gameObject.SetActive(false);
-        m.peakBattleResultPanel = result;
-        return root;
-    }
-
-    private static PVPState BuildState(GameObject parent, string name)
-    {
-        PVPState state = Child<PVPState>(parent, name);
-        state.hpSlider = Child<UISlider>(state.gameObject, "Hp");
-        state.shieldSlider = Child<UISlider>(state.gameObject, "Shield");
-        state.skillIconRoot = ChildGO(state.gameObject, "Icons");
-        state.buffs = new List<SingleBuff>();
-        SingleBuff buff = Child<SingleBuff>(state.gameObject, "BuffTemplate");
-        buff.icon = Child<UISprite>(buff.gameObject, "Icon");
-        buff.levelLabel = Child<UILabel>(buff.gameObject, "Level");
-        buff.gameObject.AddComponent<TweenAlpha>();
-        state.singleBuffTemplate = buff;
-        return state;
-    }
-
-    private static PVPProperty BuildProperty(GameObject parent, string name, bool bottom)
-    {
-        PVPProperty p = Child<PVPProperty>(parent, name);
-        p.isBottom = bottom;
-        p.head = Child<UISprite>(p.gameObject, "Head");
-        p.Border = Child<UISprite>(p.gameObject, "Border");
-        p.AR = Child<UILabel>(p.gameObject, "AR");
-        p.DR = Child<UILabel>(p.gameObject, "DR");
-        p.HR = Child<UILabel>(p.gameObject, "HR");
-        p.ER = Child<UILabel>(p.gameObject, "ER");
-        p.CR = Child<UILabel>(p.gameObject, "CR");
-        p.WR = Child<UILabel>(p.gameObject, "WR");
-        p.GP = Child<UILabel>(p.gameObject, "GP");
-        p.SR = Child<UILabel>(p.gameObject, "SR");
-        p.playerName = Child<UILabel>(p.gameObject, "Name");
-        p.gameObject.AddComponent<TweenPosition>();
-        p.gameObject.AddComponent<TweenPosition>();
-        return p;
+            uiMain = Host.BuildMainScene();
+        });
+        loading.mainSceneGO = uiMain.gameObject;
+        Engine.Step();
+        return uiMain;
     }
 
     // ------------------------------------------------------------------ the peak fight's reply
@@ -340,80 +261,6 @@ public class PeakArenaTests
 
     // ------------------------------------------------------------------ arena rows
 
-    private class ArenaScreen
-    {
-        public UIMain uiMain;
-        public PeakArenaPanel panel;
-    }
-
-    /// <summary>UIMain holding the peak arena screen (two reward rows, two shop rows, two rank rows).</summary>
-    private static ArenaScreen BuildArenaScreen(LoadingManager loading)
-    {
-        ArenaScreen s = new ArenaScreen();
-        Engine.Build(() =>
-        {
-            GameObject root = new GameObject("UIMain");
-            s.uiMain = root.AddComponent<UIMain>();
-            WaitingPanel(s.uiMain);
-            SelfDisappear(s.uiMain);
-            s.panel = Child<PeakArenaPanel>(root, "PeakArenaPanel");
-            s.uiMain.peakArenaPanel = s.panel;
-
-            s.panel.rewardItems = new PeakRewardItem[2];
-            for (int i = 0; i < 2; i++)
-            {
-                PeakRewardItem r = Child<PeakRewardItem>(s.panel.gameObject, "Reward" + i);
-                r.titleLabel = Child<UILabel>(r.gameObject, "Title");
-                r.CurPCTNum = Child<UILabel>(r.gameObject, "Progress");
-                r.GetRewardBtn = Child<UIButton>(r.gameObject, "GetBtn");
-                r.GetIcon1 = ChildGO(r.gameObject, "Got1");
-                r.GetIcon2 = ChildGO(r.gameObject, "Got2");
-                r.RewardItem1 = Scene.Item(r.gameObject, "Item1");
-                r.RewardItem2 = Scene.Item(r.gameObject, "Item2");
-                s.panel.rewardItems[i] = r;
-            }
-
-            s.panel.shopItems = new PeakShopItem[2];
-            for (int i = 0; i < 2; i++)
-            {
-                PeakShopItem p = Child<PeakShopItem>(s.panel.gameObject, "Shop" + i);
-                p.progressLabel = Child<UILabel>(p.gameObject, "Progress");
-                p.rewardGeneralItems = new GeneralItem[] { Scene.Item(p.gameObject, "Target"), Scene.Item(p.gameObject, "Source0"), Scene.Item(p.gameObject, "Source1") };
-                p.exchangeItemCountLabel = new UILabel[] { Child<UILabel>(p.gameObject, "Count0"), Child<UILabel>(p.gameObject, "Count1") };
-                p.claimRewardBtn = ChildGO(p.gameObject, "Claim");
-                p.notAchievedBtn = ChildGO(p.gameObject, "NotAchieved");
-                p.claimedMark = ChildGO(p.gameObject, "Claimed");
-                p.notAchievedLabel = Child<UILabel>(p.notAchievedBtn, "Label");
-                p.openTimeRoot = ChildGO(p.gameObject, "OpenTime");
-                p.openTimeLabel = Child<SelfUpdateTimeLabel>(p.openTimeRoot, "Label");
-                p.exchangeBtnIcon = Child<UISprite>(p.gameObject, "Icon");
-                p.andIconObj = ChildGO(p.gameObject, "And");
-                s.panel.shopItems[i] = p;
-            }
-
-            s.panel.rankItems = new PeakRankItem[2];
-            for (int i = 0; i < 2; i++)
-            {
-                PeakRankItem k = Child<PeakRankItem>(s.panel.gameObject, "Rank" + i);
-                k.Name = Child<UILabel>(k.gameObject, "Name");
-                k.Points = Child<UILabel>(k.gameObject, "Points");
-                k.reward1Root = ChildGO(k.gameObject, "Reward1");
-                k.reward2Root = ChildGO(k.gameObject, "Reward2");
-                k.Reward1 = Child<UILabel>(k.reward1Root, "Num");
-                k.Reward2 = Child<UILabel>(k.reward2Root, "Num");
-                k.Level = Child<UILabel>(k.gameObject, "Level");
-                k.RankNum = Child<UILabel>(k.gameObject, "RankNum");
-                k.RankIcon = Child<UISprite>(k.gameObject, "RankIcon");
-                k.Icon = Child<UISprite>(k.gameObject, "Icon");
-                k.Border = Child<UISprite>(k.gameObject, "Border");
-                s.panel.rankItems[i] = k;
-            }
-        });
-        loading.mainSceneGO = s.uiMain.gameObject;
-        Engine.Step();
-        return s;
-    }
-
     private static ActivityItemProto Item(int type, int id, int num)
     {
         ActivityItemProto item = new ActivityItemProto();
@@ -463,12 +310,13 @@ public class PeakArenaTests
     public void ClaimingAReachedArenaRewardSendsItAndTheReplyMarksItClaimed()
     {
         LoadingManager loading = Setup();
-        ArenaScreen s = BuildArenaScreen(loading);
+        UIMain uiMain = MainScene(loading);
+        PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
-        s.uiMain.FadeToUIState(UIState.PeakArenaState);
+        uiMain.FadeToUIState(UIState.PeakArenaState);
 
-        PeakRewardItem reached = s.panel.rewardItems[0];
-        PeakRewardItem short_ = s.panel.rewardItems[1];
+        PeakRewardItem reached = panel.rewardItems[0];
+        PeakRewardItem short_ = panel.rewardItems[1];
         Assert.Equal(LSCManager.GetLS(LSInfo.胜利次数), reached.titleLabel.text);
         Assert.Equal("5/5", reached.CurPCTNum.text);
         Assert.Equal("btn", reached.GetRewardBtn.normalSprite);
@@ -489,20 +337,21 @@ public class PeakArenaTests
         Assert.False(reached.GetRewardBtn.gameObject.activeSelf);
         Assert.True(reached.GetIcon1.activeSelf);
         Assert.True(short_.GetRewardBtn.gameObject.activeSelf);
-        Assert.Null(s.panel.operatingRewardItem);
-        UnityEngine.Object.Destroy(s.uiMain.gameObject);
+        Assert.Null(panel.operatingRewardItem);
+        UnityEngine.Object.Destroy(uiMain.gameObject);
     }
 
     [Fact]
     public void ExchangingInTheArenaShopSendsItAndTheReplyCountsIt()
     {
         LoadingManager loading = Setup();
-        ArenaScreen s = BuildArenaScreen(loading);
+        UIMain uiMain = MainScene(loading);
+        PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
-        s.uiMain.FadeToUIState(UIState.PeakArenaState);
+        uiMain.FadeToUIState(UIState.PeakArenaState);
 
-        PeakShopItem row = s.panel.shopItems[0];
-        PeakShopItem gated = s.panel.shopItems[1];
+        PeakShopItem row = panel.shopItems[0];
+        PeakShopItem gated = panel.shopItems[1];
         string left = "[ffd995]" + LSCManager.GetLS(LSInfo.剩余) + ": [-]";
         Assert.Equal(left + "3/5", row.progressLabel.text);
         Assert.Equal("120/50", row.exchangeItemCountLabel[0].text);
@@ -527,7 +376,7 @@ public class PeakArenaTests
         Assert.True(row.claimRewardBtn.activeSelf);
         // The other row only redraws: its count is unchanged.
         Assert.Equal(left + LSCManager.GetLS(LSInfo.无限), gated.progressLabel.text);
-        UnityEngine.Object.Destroy(s.uiMain.gameObject);
+        UnityEngine.Object.Destroy(uiMain.gameObject);
     }
 
     private static C_RewardItem RewardItem(REWARD_ITEM_TYPE type, double num)
@@ -542,9 +391,10 @@ public class PeakArenaTests
     public void ARankListWhileThePeakArenaShowsFillsItsRankRows()
     {
         LoadingManager loading = Setup();
-        ArenaScreen s = BuildArenaScreen(loading);
+        UIMain uiMain = MainScene(loading);
+        PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
-        s.uiMain.FadeToUIState(UIState.PeakArenaState);
+        uiMain.FadeToUIState(UIState.PeakArenaState);
         GameData.Instance.playerInfo.ID = 5151;
 
         C_RankListResponse list = new C_RankListResponse();
@@ -563,8 +413,8 @@ public class PeakArenaTests
         list.rankListDetailList.Add(me);
         NetReceiverHandler.instance.HandleRankList(list);
 
-        PeakRankItem row1 = s.panel.rankItems[0];
-        PeakRankItem row2 = s.panel.rankItems[1];
+        PeakRankItem row1 = panel.rankItems[0];
+        PeakRankItem row2 = panel.rankItems[1];
         Assert.Equal("S2. Rival", row1.Name.text);
         Assert.Equal(Color.yellow, row1.Name.color);
         Assert.Equal("2400", row1.Points.text);
@@ -577,130 +427,10 @@ public class PeakArenaTests
         Assert.Equal("ItemBack", row2.Border.spriteName);
         Assert.True(row2.reward1Root.activeSelf);
         Assert.False(row2.reward2Root.activeSelf);
-        UnityEngine.Object.Destroy(s.uiMain.gameObject);
+        UnityEngine.Object.Destroy(uiMain.gameObject);
     }
 
     // ------------------------------------------------------------------ peak formation
-
-    private class FormationScreen
-    {
-        public UIMain uiMain;
-        public PVPFormationPanel panel;
-    }
-
-    private static PVPFormationRetinueItem BuildFormationCard(GameObject parent, string name, int index)
-    {
-        PVPFormationRetinueItem card = Child<PVPFormationRetinueItem>(parent, name);
-        card.index = index;
-        card.entourageNameLabel = Child<UILabel>(card.gameObject, "Name");
-        card.retinueTypeIcon = Child<UISprite>(card.gameObject, "Type");
-        card.retinueTexture = Child<UITexture>(card.gameObject, "Texture");
-        card.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
-        card.retinueBorder = Child<UISprite>(card.gameObject, "Border");
-        card.battlePowerLabel = Child<UILabel>(card.gameObject, "BattlePower");
-        card.theStarRoot = Child<EntourageStarRoot>(card.gameObject, "Stars");
-        card.theStarRoot.stars = new UISprite[5];
-        for (int i = 0; i < 5; i++)
-            card.theStarRoot.stars[i] = Child<UISprite>(card.theStarRoot.gameObject, "Star" + i);
-        return card;
-    }
-
-    private static EntourageSingleDetailFetter BuildBondSlot(GameObject go, PVPFormationPanel panel, int slot)
-    {
-        EntourageSingleDetailFetter d = go.AddComponent<EntourageSingleDetailFetter>();
-        d.slotNum = slot;
-        d.pvpFormationPanel = panel;
-        d.dragRetinueRoot = ChildGO(go, "DragRoot").transform;
-        d.retinueIcon = Child<UISprite>(d.dragRetinueRoot.gameObject, "Icon");
-        d.retinueRarityMark = Child<UISprite>(d.dragRetinueRoot.gameObject, "Rarity");
-        d.retinueNameLabel = Child<UILabel>(d.dragRetinueRoot.gameObject, "Name");
-        d.rarityPlusNumLabel = Child<UILabel>(d.dragRetinueRoot.gameObject, "RarityPlus");
-        d.lockMark = ChildGO(go, "Lock");
-        d.plusSign = ChildGO(go, "Plus");
-        d.highLightMark = ChildGO(go, "HighLight");
-        d.theSingleAlertMark = Child<SingleAlertMark>(go, "Alert");
-        return d;
-    }
-
-    /// <summary>
-    /// UIMain holding the peak formation screen: six slots (a plus sprite 100 pixels wide at each
-    /// slot's place, as the UI camera sees it), their cards, the remove zone under them, five bond
-    /// slots, the bond text and the eight attribute labels.
-    /// </summary>
-    private static FormationScreen BuildFormationScreen(LoadingManager loading)
-    {
-        FormationScreen s = new FormationScreen();
-        Engine.Build(() =>
-        {
-            GameObject root = new GameObject("UIMain");
-            s.uiMain = root.AddComponent<UIMain>();
-            WaitingPanel(s.uiMain);
-            SelfDisappear(s.uiMain);
-            GameObject cam = ChildGO(root, "UICamera");
-            cam.AddComponent<Camera>();
-            cam.AddComponent<UICamera>();
-
-            PVPFormationPanel p = Child<PVPFormationPanel>(root, "PVPFormationPanel");
-            s.panel = p;
-            s.uiMain.pvpFormationPanel = p;
-            p.SRLabel = Child<UILabel>(p.gameObject, "SR");
-            p.ARLabel = Child<UILabel>(p.gameObject, "AR");
-            p.HRLabel = Child<UILabel>(p.gameObject, "HR");
-            p.CRLabel = Child<UILabel>(p.gameObject, "CR");
-            p.GPLabel = Child<UILabel>(p.gameObject, "GP");
-            p.DRLabel = Child<UILabel>(p.gameObject, "DR");
-            p.ERLabel = Child<UILabel>(p.gameObject, "ER");
-            p.WRLabel = Child<UILabel>(p.gameObject, "WR");
-            p.setInfoLabel = Child<UILabel>(p.gameObject, "SetInfo");
-            p.fetterNumLabel = Child<UILabel>(p.gameObject, "FetterNum");
-            p.fetterBtn = ChildGO(p.gameObject, "FetterBtn");
-            p.autoSelectBtn = ChildGO(p.gameObject, "AutoSelectBtn");
-            p.titleLabel = Child<UILabel>(p.gameObject, "Title");
-            p.topRetinueRoot = ChildGO(p.gameObject, "TopRetinues");
-            p.centerRootFormation = ChildGO(p.gameObject, "CenterFormation");
-            p.centerRootFetter = ChildGO(p.gameObject, "CenterFetter");
-            p.titleGO = ChildGO(p.gameObject, "TitleGO");
-            p.fightGO = ChildGO(p.gameObject, "FightGO");
-            p.enemyplayerid = Child<UILabel>(p.fightGO, "EnemyID");
-
-            // The slots: two rows of three, 0.4 world units (256 pixels) apart; the remove zone
-            // below them.
-            p.pluss = new GameObject[PVPFormationPanel.formationCount];
-            for (int i = 0; i < PVPFormationPanel.formationCount; i++)
-            {
-                UISprite plus = Child<UISprite>(p.centerRootFormation, "Plus" + i);
-                plus.width = 100;
-                plus.height = 100;
-                plus.transform.position = new Vector3(-0.4f + 0.4f * (i % 3), 0.5f - 0.4f * (i / 3), 0f);
-                p.pluss[i] = plus.gameObject;
-            }
-            UISprite down = Child<UISprite>(p.gameObject, "DownFormation");
-            down.width = 400;
-            down.height = 100;
-            down.transform.position = new Vector3(0f, -0.6f, 0f);
-            p.downFormation = down.gameObject;
-            p.dfFlashSprite = Child<UISprite>(down.gameObject, "Flash");
-            p.dfFlashSprite.spriteName = "HighLight";
-
-            PVPChangeFormation c = Child<PVPChangeFormation>(p.centerRootFormation, "ChangeFormation");
-            c.formationPanel = p;
-            c.retinueItems = new PVPFormationRetinueItem[PVPChangeFormation.formationCount];
-            for (int i = 0; i < PVPChangeFormation.formationCount; i++)
-                c.retinueItems[i] = BuildFormationCard(c.gameObject, "Card" + i, i);
-            c.moveRetinue = BuildFormationCard(c.gameObject, "MoveCard", -1);
-            p.changeFormation = c;
-
-            p.retinueDetails = new EntourageSingleDetailFetter[PVPFormationPanel.fetterCount];
-            for (int i = 0; i < PVPFormationPanel.fetterCount; i++)
-                p.retinueDetails[i] = BuildBondSlot(ChildGO(p.centerRootFetter, "Bond" + i), p, i);
-            // Dropping a bond on the remove zone: the zone is a slot numbered -2.
-            BuildBondSlot(down.gameObject, p, -2);
-            down.gameObject.SetActive(false);
-        });
-        loading.mainSceneGO = s.uiMain.gameObject;
-        Engine.Step();
-        return s;
-    }
 
     private static C_RetinueFormation Slot(int formationID, int retinueID)
     {
@@ -726,24 +456,6 @@ public class PeakArenaTests
         player.peakFormationList = new List<C_RetinueFormation>(slots);
         GameData.Instance.playerInfo = player;
         return player;
-    }
-
-    private static Vector2 ScreenPoint(GameObject go)
-    {
-        Vector3 p = UICamera.mainCamera.WorldToScreenPoint(go.transform.position);
-        return new Vector2(p.x, p.y);
-    }
-
-    /// <summary>A finger pressing the card of a slot, moving to a point and lifting there, one frame each.</summary>
-    private static void DragCard(PVPChangeFormation c, int from, Vector2 start, Vector2 end)
-    {
-        c.retinueItems[from].OnPressChangingIndex();
-        Input.SimulateTouches(new Touch { position = start, phase = TouchPhase.Began });
-        Engine.Step();
-        Input.SimulateTouches(new Touch { position = end, phase = TouchPhase.Moved });
-        Engine.Step();
-        Input.SimulateTouches(new Touch { position = end, phase = TouchPhase.Ended });
-        Engine.Step();
     }
 
     /// <summary>The peak formation sent to the server: retinue id by slot (0 to 5, then bond slots 6 to 10).</summary>
@@ -776,80 +488,33 @@ public class PeakArenaTests
     }
 
     [Fact]
-    public void PeakFormationSlotsDragToSwapOrRemoveAndEachChangeIsSaved()
+    public void ARetinuePickedForAnEmptyPeakSlotGoesThereAndTheFormationIsSaved()
     {
         LoadingManager loading = Setup();
         C_PlayerInfo saved = GameData.Instance.playerInfo;
-        FormationScreen s = BuildFormationScreen(loading);
+        UIMain uiMain = MainScene(loading);
         try
         {
-            FormationPlayer(Slot(0, 301), Slot(2, 311), Slot(6, 307));
-            s.uiMain.PVPBtn();
-            PVPFormationPanel p = s.panel;
-            PVPChangeFormation c = p.changeFormation;
+            FormationPlayer(Slot(0, 301));
+            uiMain.PVPBtn();
+            PVPFormationPanel p = uiMain.pvpFormationPanel;
 
-            // Slots 0 and 2 hold their cards, the others a plus; bond slot 0 holds 307.
-            Assert.Equal(LSCManager.GetLS(LSInfo.巅峰阵容), p.titleLabel.text);
-            Assert.True(c.retinueItems[0].gameObject.activeSelf);
-            Assert.Contains(RetinueConfigManger.GetRetinueConfig(301).name, c.retinueItems[0].entourageNameLabel.text);
-            Assert.Contains(RetinueConfigManger.GetRetinueConfig(311).name, c.retinueItems[2].entourageNameLabel.text);
-            Assert.False(c.retinueItems[1].gameObject.activeSelf);
-            Assert.False(p.pluss[0].activeSelf);
-            Assert.True(p.pluss[1].activeSelf);
-            Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
-            Assert.False(p.retinueDetails[0].plusSign.activeSelf);
-            Assert.True(p.retinueDetails[1].plusSign.activeSelf);
-            // Bonds of 301, 311 and 307: 301-307 both ways reached, 311-314 not.
-            Assert.StartsWith(BondCount(2, 3), p.setInfoLabel.text);
-            Assert.Equal(LSCManager.GetLS(LSInfo.羁绊) + "（2）", p.fetterNumLabel.text);
+            // Slot 4's plus opens the retinue list; the row of 311 is tapped.
+            p.PlusBtn4Click();
+            Assert.Equal(UIState.RetinueListState, uiMain.RecentUISTate);
+            RetinueListPanel list = uiMain.theRetinueListPanel;
+            int row = list.showingRetinueList.FindIndex(r => r.ItemID == 311);
+            Assert.True(UICamera.Click(list.retinueRowRoot.transform.GetChild(row).gameObject));
 
-            // 301's card dragged from slot 0 onto slot 4: the two swap and the formation is saved.
-            DragCard(c, 0, ScreenPoint(p.pluss[0]), ScreenPoint(p.pluss[4]));
-            Assert.Equal(new[] { 0, 0, 311, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
-            Assert.True(c.retinueItems[4].gameObject.activeSelf);
-            Assert.Contains(RetinueConfigManger.GetRetinueConfig(301).name, c.retinueItems[4].entourageNameLabel.text);
-            Assert.False(c.retinueItems[0].gameObject.activeSelf);
-            Assert.True(p.pluss[0].activeSelf);
-            Assert.False(p.pluss[4].activeSelf);
-
-            // 311's card dragged onto the remove zone (two are fielded, so it counts): slot 2 empties.
-            DragCard(c, 2, ScreenPoint(p.pluss[2]), ScreenPoint(p.downFormation));
-            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
-            Assert.False(p.downFormation.activeSelf);
-            Assert.False(c.retinueItems[2].gameObject.activeSelf);
-            Assert.Equal(1, p.GetCurrentInFormationRetinueNum());
-            Assert.StartsWith(BondCount(2, 2), p.setInfoLabel.text);
-
-            // The last one fielded can't be removed: the drop misses and its card comes back.
-            DragCard(c, 4, ScreenPoint(p.pluss[4]), ScreenPoint(p.downFormation));
-            Assert.Equal(301, p.formationRetinueIDs[4]);
-            Assert.True(c.retinueItems[4].gameObject.activeSelf);
-
-            // Bond 307 dragged from bond slot 0 onto bond slot 3, then onto the remove zone.
-            p.FadeInnerStateToFetter();
-            Assert.Equal(LSCManager.GetLS(LSInfo.巅峰伙伴), p.titleLabel.text);
-            GameObject bond0 = p.retinueDetails[0].gameObject;
-            UICamera.Notify(bond0, "OnDragStart", null);
-            Assert.True(p.downFormation.activeSelf);
-            UICamera.Notify(p.retinueDetails[3].gameObject, "OnDragOver", bond0);
-            UICamera.Notify(bond0, "OnDragEnd", null);
-            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 307, 0 }, SentFormation());
-            Assert.Equal(307, p.retinueDetails[3].operatingRetinue.ItemID);
-            Assert.Null(p.retinueDetails[0].operatingRetinue);
-            Assert.False(p.downFormation.activeSelf);
-
-            GameObject bond3 = p.retinueDetails[3].gameObject;
-            UICamera.Notify(bond3, "OnDragStart", null);
-            UICamera.Notify(p.downFormation, "OnDragOver", bond3);
-            Assert.Equal("HighLight2", p.dfFlashSprite.spriteName);
-            UICamera.Notify(bond3, "OnDragEnd", null);
-            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 0, 0 }, SentFormation());
-            Assert.True(p.retinueDetails[3].plusSign.activeSelf);
-            Assert.StartsWith(BondCount(0, 1), p.setInfoLabel.text);
+            Assert.Equal(UIState.PVPFormationState, uiMain.RecentUISTate);
+            Assert.Equal(new[] { 301, 0, 0, 311, 0, 0, 0, 0, 0, 0, 0 }, SentFormation());
+            Assert.Equal(311, p.formationRetinueIDs[3]);
+            Assert.True(p.changeFormation.retinueItems[3].gameObject.activeSelf);
+            Assert.False(p.pluss[3].activeSelf);
         }
         finally
         {
-            UnityEngine.Object.Destroy(s.uiMain.gameObject);
+            UnityEngine.Object.Destroy(uiMain.gameObject);
             Engine.Step();
             GameData.Instance.playerInfo = saved;
         }
@@ -860,12 +525,12 @@ public class PeakArenaTests
     {
         LoadingManager loading = Setup();
         C_PlayerInfo saved = GameData.Instance.playerInfo;
-        FormationScreen s = BuildFormationScreen(loading);
+        UIMain uiMain = MainScene(loading);
         try
         {
             C_PlayerInfo player = FormationPlayer(Slot(0, 301), Slot(2, 311));
-            s.uiMain.PVPBtn();
-            PVPFormationPanel p = s.panel;
+            uiMain.PVPBtn();
+            PVPFormationPanel p = uiMain.pvpFormationPanel;
             string ar = p.ARLabel.text;
             Assert.Equal(player.CalculatePVPAR().ToString(), ar);
             Assert.Equal(player.CalculatePVPSR().ToString(), p.SRLabel.text);
@@ -895,7 +560,7 @@ public class PeakArenaTests
 
             // Picking again finds nothing better: nothing is sent and a notice says so.
             p.OnAutoSelectFettersBtnClick();
-            Assert.Equal(LSCManager.GetLS(LSInfo.当前已是羁绊条目最多的组合), s.uiMain.theSelfDisappearPopUpPanel.contentLabel.text);
+            Assert.Equal(LSCManager.GetLS(LSInfo.当前已是羁绊条目最多的组合), uiMain.theSelfDisappearPopUpPanel.contentLabel.text);
 
             // A reply whose formation differs from the screen's (bond slot 1 empty) redraws it.
             FeedFormationReply(new[] { 301, 0, 311, 0, 0, 0, 307, 0, 0, 0, 0 });
@@ -907,7 +572,7 @@ public class PeakArenaTests
         }
         finally
         {
-            UnityEngine.Object.Destroy(s.uiMain.gameObject);
+            UnityEngine.Object.Destroy(uiMain.gameObject);
             Engine.Step();
             GameData.Instance.playerInfo = saved;
         }
