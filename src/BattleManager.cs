@@ -53,7 +53,6 @@ public class BattleManager : MonoBehaviour
     private int blockingReasons = 0;
 
     private BattleStageType recentBattleStageType = BattleStageType.NormalStage;
-    private string recentSceneBgName;
 
     // The player the battle is fought for, and the stats it fights with.
     private C_PlayerInfo playerInfo;
@@ -77,8 +76,8 @@ public class BattleManager : MonoBehaviour
     }
 
     /// <summary>
-    /// While nothing holds the battle, the skills recharge and the buffs, shields and damage over
-    /// time run on the frame time.
+    /// While nothing holds the battle, the skills recharge, the buffs, shields and damage over
+    /// time run on the frame time, and the fight goes on.
     /// </summary>
     void Update()
     {
@@ -162,7 +161,6 @@ public class BattleManager : MonoBehaviour
     /// </summary>
     public void InitSceneSetting(string sceneBgName)
     {
-        recentSceneBgName = sceneBgName;
         if (sceneBgTexture != null)
         {
             sceneBgTexture.mainTexture = HelperTools.GetBattleSceneBg(sceneBgName);
@@ -242,7 +240,7 @@ public class BattleManager : MonoBehaviour
     /// The small stage whose boss a boss brief fights: the brief's own, or for a D-mode boss the
     /// last small stage of the big stage it names.
     /// </summary>
-    public StageConfigManager.SmallStageConfig GetBossSmallStageConfig(int stageID)
+    StageConfigManager.SmallStageConfig GetBossSmallStageConfig(int stageID)
     {
         if (recentBattleStageType == BattleStageType.DModeBossStage)
         {
