@@ -2095,8 +2095,14 @@ public partial class NetReceiver
                         NetReceiverHandler.instance.Handle_StartArena(ClientClass.S2C_BuildStartArenaResponse(packet));
                     }
                     break;
+                // This case still decodes and forwards the payload, even though its log text
+                // says otherwise.
                 case (int)ServerMsgDefine.SERVER_MSG_END_ARENA:
                     Debug.LogError("S2C_END_ARENA REMOVED");
+                    {
+                        EndArenaResponseProto packet = Client.Instance.DeserializeMsg<EndArenaResponseProto>(protoMessage);
+                        NetReceiverHandler.instance.Handle_EndArena(ClientClass.S2C_BuildEndArenaResponse(packet));
+                    }
                     break;
                 case (int)ServerMsgDefine.SERVER_MSG_REFRESH_SHOP:
                     {
@@ -2283,8 +2289,14 @@ public partial class NetReceiver
                         NetReceiverHandler.instance.HandleStartAutoUpResponse(ClientClass.S2C_BuildBeginAutoUpResponse(packet));
                     }
                     break;
+                // This case still decodes and forwards the payload, even though its log text
+                // says otherwise.
                 case (int)ServerMsgDefine.SERVER_MSG_END_AUTO_UP:
                     Debug.Log("S2C_END_AUTO_UP REMOVED");
+                    {
+                        EndAutoUpResponseProto packet = Client.Instance.DeserializeMsg<EndAutoUpResponseProto>(protoMessage);
+                        NetReceiverHandler.instance.HandleEndAutoUpResponse(ClientClass.S2C_BuildEndAutoUpResponse(packet));
+                    }
                     break;
                 case (int)ServerMsgDefine.SERVER_MSG_MINER_RESET:
                     {

@@ -202,6 +202,7 @@ public class NetReceiverHandler
     // EGF_INVALID_OPERATION
     public void Handle_INVALID_OPERATION(int value)
     {
+        HelperTools.HandleErrorMessge(value);
     }
 
     // ALERT_REWARD_HALF
@@ -1809,6 +1810,21 @@ public class NetReceiverHandler
             GameData.Instance.playerInfo.arenaInfo.rank = startArenaResponse.rank;
     }
 
+    // END_ARENA
+    public void Handle_EndArena(C_EndArenaResponse endArenaResponse)
+    {
+        if (endArenaResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(endArenaResponse.result);
+            return;
+        }
+        if (GameData.Instance.playerInfo.arenaInfo != null)
+        {
+            GameData.Instance.playerInfo.arenaInfo.rank = endArenaResponse.playerRank;
+            GameData.Instance.playerInfo.arenaInfo.opponentList = endArenaResponse.opponentInfoList;
+        }
+    }
+
     // REFRESH_SHOP
     public void Handle_RefreshShop(C_RefreshShopResponse refreshShopResponse)
     {
@@ -2020,6 +2036,17 @@ public class NetReceiverHandler
             GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = beginAutoUpResponse.nextFloor;
             GameData.Instance.playerInfo.secretPlaceInfo.highestFloor = beginAutoUpResponse.highestFloor;
         }
+    }
+
+    // END_AUTO_UP
+    public void HandleEndAutoUpResponse(C_EndAutoUpResponse endAutoUpResponse)
+    {
+        if (endAutoUpResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(endAutoUpResponse.result);
+            return;
+        }
+        GameData.Instance.playerInfo.secretPlaceInfo.currentFloor = endAutoUpResponse.nextFloor;
     }
 
     // MINER_RESET
@@ -3205,6 +3232,11 @@ public class NetReceiverHandler
     // ERROR_STRING
     public void HandleErrorString(string value)
     {
+        // The server's own text, in the warning box HandleErrorMessge shows the error table's text in.
+        if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.MainScene)
+            UIMain.Instance.PopUpSingelBtnMessageBox(LSCManager.GetLS(LSInfo.警告), value);
+        else if (LoadingManager.Instance.RecentSceneType == SCENE_TYPE.StageScene)
+            BattleManager.Instance.PopUpSingelBtnMessageBox(LSCManager.GetLS(LSInfo.警告), value);
     }
 
     // SERVER_FORCE_ACTION
@@ -3295,5 +3327,9 @@ public class NetReceiverHandler
     public void Handle_SERVER_MSG(int msgType)
     {
         GameMain.instance.ReceiveServerMsg(msgType);
+        // A reply takes down the cover its request put up; the server's clock and a lost
+        // connection answer no request.
+        if (msgType != -1 && msgType != (int)ServerMsgDefine.SERVER_MSG_EGF_REALTIME && LoadingManager.Instance != null)
+            GameMain.instance.LeaveWaitServerPanel();
     }
 }

@@ -455,6 +455,38 @@ public class NetworkSys : MonoBehaviour
     {
     }
 
+	/// <summary>
+	/// Fetches the resource list, the config file that the version check named, and checks it
+	/// against its MD5. The list gives the bundles' site (cdnsite) and each bundle (res), and
+	/// every bundle is then downloaded and cached.
+	/// </summary>
+	public void GetResConfig(string configFilePath, string configFileMd5)
+	{
+		StartCoroutine(DoGetResConfig(configFilePath, configFileMd5));
+	}
+
+	IEnumerator DoGetResConfig(string configFilePath, string configFileMd5)
+	{
+		WWW www = new WWW(configFilePath);
+		yield return www;
+		string error = www.error;
+		if (error == null && BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(www.bytes)).Replace("-", "").ToLower() != configFileMd5)
+			error = "MD5";
+		if (error != null)
+		{
+			UIStart_AssetBundle.instance.ErrorHandler(error, (int)ResReturnType.Req_ResList);
+			yield break;
+		}
+		JsonData jd = JsonMapper.ToObject(www.text);
+		cdnsite = (string)jd["cdnsite"];
+		resDataList = JsonMapper.ToObject<List<Res_DATA>>(jd["res"].ToJson());
+		UIStart_AssetBundle.instance.OnResListFinished(resDataList.Count);
+		for (int i = 0; i < resDataList.Count; i++)
+		{
+			DownLoadAndCache(cdnsite, resDataList[i].filePath, resDataList[i].filename);
+		}
+	}
+
 
 	public void DownLoadAndCache(string prefixPath, string filePath, string bundleName)
 	{
@@ -478,6 +510,7 @@ public class NetworkSys : MonoBehaviour
 			}
             AssetBundle bundle = www.assetBundle;
             writeFile(Application.persistentDataPath + "/" + filePath, bundleName, www.bytes);
+            UIStart_AssetBundle.instance.OnBundleCached(bundleName);
             // Unload(false) frees the bundle's data and keeps any objects already loaded from it.
             bundle.Unload(false);
 		}

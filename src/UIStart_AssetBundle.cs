@@ -2,15 +2,21 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The resource-update screen shown at start. NetworkSys.GetResList reports the resource version
-/// check here: up to date, a new resource version to fetch, or an error, which pops up a message
-/// whose button runs the given callback (a retry, or the app store).
+/// The resource-update screen shown at start. As it opens it asks for the resource version check
+/// (NetworkSys.GetResList) with the resource version the phone holds, and NetworkSys reports here:
+/// up to date, a new resource version whose list and bundles it then fetches, or an error, which
+/// pops up a message whose button runs the given callback (a retry, or the app store).
 /// </summary>
 public class UIStart_AssetBundle : MonoBehaviour
 {
     static UIStart_AssetBundle sInstance;
 
     public static UIStart_AssetBundle instance => sInstance;
+
+    // The update's message (or the error's), the bundles cached so far, and the error's button.
+    public UILabel messageLabel;
+    public UILabel progressLabel;
+    public GameObject errorBtn;
 
     // The popup's text and the action of its button.
     public string errorMessage;
@@ -22,9 +28,22 @@ public class UIStart_AssetBundle : MonoBehaviour
     public string configFilePath;
     public string configFileMd5;
 
+    // The bundles of the resource list, and those cached so far.
+    int bundleNum;
+    int cachedNum;
+
     void Awake()
     {
         sInstance = this;
+    }
+
+    /// <summary>
+    /// The phone holds the client's own resources (GameDefine.VERSION_CODE) until an update has
+    /// cached a newer version.
+    /// </summary>
+    void Start()
+    {
+        NetworkSys.instance.GetResList(PlayerPrefs.GetInt("ResVersion", GameDefine.VERSION_CODE));
     }
 
     /// <summary>
@@ -36,8 +55,8 @@ public class UIStart_AssetBundle : MonoBehaviour
     }
 
     /// <summary>
-    /// A newer resource version exists: its message is shown and the version, config file path and
-    /// MD5 are kept for the download.
+    /// A newer resource version exists: its message is shown, and the version, config file path and
+    /// MD5 are kept while its list and bundles are fetched.
     /// </summary>
     public void OnResVersionFinished(string message, int resVersion, string configFilePath, string configFileMd5)
     {
@@ -45,12 +64,42 @@ public class UIStart_AssetBundle : MonoBehaviour
         newResVersion = resVersion;
         this.configFilePath = configFilePath;
         this.configFileMd5 = configFileMd5;
+        messageLabel.text = message;
+        NetworkSys.instance.GetResConfig(configFilePath, configFileMd5);
+    }
+
+    /// <summary>
+    /// The resource list has come: this many bundles are to be cached.
+    /// </summary>
+    public void OnResListFinished(int bundleNum)
+    {
+        this.bundleNum = bundleNum;
+        cachedNum = 0;
+        OnBundleCached(null);
+    }
+
+    /// <summary>
+    /// One more bundle is cached (none for the call that starts the count). Once all are, the phone
+    /// holds the new resource version and the screen closes.
+    /// </summary>
+    public void OnBundleCached(string bundleName)
+    {
+        if (bundleName != null)
+            cachedNum++;
+        progressLabel.text = cachedNum + "/" + bundleNum;
+        if (cachedNum == bundleNum)
+        {
+            PlayerPrefs.SetInt("ResVersion", newResVersion);
+            OnCheckVersionOKNoNeedToUpdate();
+        }
     }
 
     public void PopUpErrorMessage(string message, Action onConfirm)
     {
         errorMessage = message;
         errorCallback = onConfirm;
+        messageLabel.text = message;
+        errorBtn.SetActive(true);
     }
 
     /// <summary>
@@ -61,6 +110,7 @@ public class UIStart_AssetBundle : MonoBehaviour
         Action callback = errorCallback;
         errorMessage = null;
         errorCallback = null;
+        errorBtn.SetActive(false);
         if (callback != null)
             callback();
     }
@@ -75,6 +125,9 @@ public class UIStart_AssetBundle : MonoBehaviour
         {
             case ResReturnType.Req_Res:
                 PopUpErrorMessage(error, NetworkSys.instance.GetResList);
+                break;
+            case ResReturnType.Req_ResList:
+                PopUpErrorMessage(error, () => NetworkSys.instance.GetResConfig(configFilePath, configFileMd5));
                 break;
         }
     }

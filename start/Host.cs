@@ -12,8 +12,9 @@ using UnityEngine;
 /// StartScene holds what lives through every scene load (the "Global" object with GameMain,
 /// NetworkSys and the channel receiver, and LoadingManager with its black screen); the start
 /// screen is then entered the way the code enters it, LoadingManager.StartLoadRestartScene, so
-/// LoadingManager knows it is on the start scene. RestartScene holds the start screen (UIStart),
-/// MainScene the main UI (UIMain); MainScene_Empty, BattleScene and PeakScene hold nothing, since
+/// LoadingManager knows it is on the start scene. RestartScene holds the start screen (UIStart)
+/// with the resource update over it, MainScene the main UI (UIMain) with the broadcast banner;
+/// MainScene_Empty, BattleScene and PeakScene hold nothing, since
 /// LoadingManager keeps UIMain and makes UIBattle and UI_PVP from their prefabs.
 /// </summary>
 public static class Host
@@ -193,6 +194,10 @@ public static class Host
         GameObject waiting = Child(root, "WaitingServer");
         ui.waitingServerPanel = waiting.AddComponent<WaitingServerPanel>();
         waiting.SetActive(false);
+
+        // The resource update over the start screen, its error button wired and hidden.
+        UIStart_AssetBundle update = Fill(Child(root, "AssetBundle").AddComponent<UIStart_AssetBundle>());
+        Button(update.errorBtn, update, "OnErrorPopUpBtnClicked").SetActive(false);
     }
 
     // The values NavBtnClick handles: the navigation bar's buttons and the player's menu buttons.
@@ -211,6 +216,9 @@ public static class Host
         ui.waitingServerPanel.SetActive(false);
         ui.bafflePlate.SetActive(false);
         Tutorial(root, ui.theTutorialManager);
+        // The broadcast banner; its row scrolls at the prefab's speed.
+        BroadCastManager broadCast = Fill(Child(root, "BroadCast").AddComponent<BroadCastManager>());
+        broadCast.broadCastPropTemplate.GetComponent<BroadCastProp>().pixelLengthPerSecond = 100;
 
         // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
         GameObject bar = Child(root, "NavBar");

@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using lanmetia;
 using UnityEngine;
 using Xunit;
 using static Scene;
 
 /// <summary>
 /// The main screen's frame through the game's own code: UIMain's screen state machine and the
-/// navigation buttons (NavBtnClick) behind the function-unlock gate, the message boxes, the
-/// popups' depth order (PopUpManager), the red-dot checks (SasayakiSystem), the broadcast banner
-/// (BroadCastManager, BroadCastProp) and HelperTools' formatting and error popup. UIMain is built
-/// as the main scene would hold it, with stand-in widgets in the fields the code reads.
+/// navigation buttons (NavBtnClick) behind the function-unlock gate, the wait cover, the message
+/// boxes, the popups' depth order (PopUpManager), the red-dot checks (SasayakiSystem), the
+/// broadcast banner (BroadCastManager, BroadCastProp), HelperTools' formatting and the refused
+/// replies' error popup. UIMain is the main scene's, as start/ builds it.
 /// </summary>
 [Collection("Engine")]
 public class FrameTests
@@ -35,6 +37,15 @@ public class FrameTests
         s.loading.mainSceneGO = s.uiMain.gameObject;
         Engine.Step();
         return s;
+    }
+
+    /// <summary>The player the enter-game snapshot of the stand-in's player file gives (the frame fed as the server sends it).</summary>
+    private static void EnterGame()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "frame-tests-player-" + Guid.NewGuid().ToString("N") + ".json");
+        File.WriteAllText(path, @"{ ""cid"": 6060, ""name"": ""FrameTester"", ""lv"": 30, ""weapons"": [ { ""id"": 1001, ""lv"": 3, ""equipped"": true } ] }");
+        Feed(ServerMsgDefine.SERVER_MSG_EGF_ENTERGAMERET, new EnterGameRetProto { data = GameServer.Server.Bytes(GameServer.PlayerFile.Load(path)) });
+        File.Delete(path);
     }
 
     private static void Drop(MainUI s)
@@ -73,10 +84,11 @@ public class FrameTests
     [Fact]
     public void FadeToUIState_shows_the_screen_with_the_players_data_and_returns_back()
     {
+        Connect();
         MainUI s = BuildMainUI();
         try
         {
-            GameData.Instance.playerInfo.Name = "FrameTester";
+            EnterGame();
             s.uiMain.Init(FadeToAfterLoadMainScene.None);
             Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
 
@@ -136,11 +148,6 @@ public class FrameTests
             UICamera.Click(mine.gameObject);
             Assert.Equal(UIState.MineState, s.uiMain.RecentUISTate);
 
-            // Achievements (skill button 9): the wait cover and the request.
-            UICamera.Click(NavButton(s, 0, 9).gameObject);
-            Assert.True(s.uiMain.waitingServerPanel.activeSelf);
-            NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
-
             // Relic palace (nav 25, function 64): the request-free gate both ways.
             SetUnlocked(64, false);
             UICamera.Click(NavButton(s, 25, 0).gameObject);
@@ -149,6 +156,32 @@ public class FrameTests
             SetUnlocked(64, true);
             UICamera.Click(NavButton(s, 25, 0).gameObject);
             Assert.Equal(UIState.RelicPalaceState, s.uiMain.RecentUISTate);
+        }
+        finally
+        {
+            Drop(s);
+        }
+    }
+
+    [Fact]
+    public void The_wait_cover_comes_down_on_the_reply_and_not_on_the_servers_clock()
+    {
+        Connect();
+        MainUI s = BuildMainUI();
+        try
+        {
+            EnterGame();
+            s.uiMain.Init(FadeToAfterLoadMainScene.None);
+            // Achievements (skill button 9): the cover goes up with the request.
+            UICamera.Click(NavButton(s, 0, 9).gameObject);
+            Assert.True(s.uiMain.waitingServerPanel.activeSelf);
+            NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
+
+            Feed(ServerMsgDefine.SERVER_MSG_EGF_REALTIME, new LongValueProto { value = GameTimeManager.instance.Local_MS });
+            Assert.True(s.uiMain.waitingServerPanel.activeSelf);
+            Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_INFO, new AchievementProto());
+            Assert.False(s.uiMain.waitingServerPanel.activeSelf);
+            Assert.Equal(UIState.AchievementState, s.uiMain.RecentUISTate);
         }
         finally
         {
@@ -289,22 +322,8 @@ public class FrameTests
     [Fact]
     public void A_broadcast_added_to_GameData_scrolls_by_within_the_five_second_poll()
     {
-        Tables.Load();
-        BroadCastManager manager = null;
-        GameObject template = null;
-        Engine.Build(() =>
-        {
-            GameObject root = new GameObject("BroadCast");
-            manager = root.AddComponent<BroadCastManager>();
-            manager.blackBack = ChildGO(root, "BlackBack");
-            manager.broadCastContentRoot = ChildGO(root, "Content");
-            BroadCastProp prop = Child<BroadCastProp>(root, "PropTemplate");
-            prop.contentLabel = Child<UILabel>(prop.gameObject, "Label");
-            prop.pixelLengthPerSecond = 100;
-            prop.gameObject.SetActive(false);
-            template = prop.gameObject;
-            manager.broadCastPropTemplate = template;
-        });
+        MainUI s = BuildMainUI();
+        BroadCastManager manager = GameObject.Find("UIMain/BroadCast").GetComponent<BroadCastManager>();
         float oldDelta = Time.deltaTime;
         try
         {
@@ -336,8 +355,7 @@ public class FrameTests
         finally
         {
             Time.deltaTime = oldDelta;
-            UnityEngine.Object.Destroy(manager.gameObject);
-            Engine.Step();
+            Drop(s);
         }
     }
 
@@ -358,33 +376,32 @@ public class FrameTests
     }
 
     [Fact]
-    public void HelperTools_function_gate_and_server_errors()
+    public void A_refused_request_shows_the_error_tables_text_and_a_serious_one_goes_back_to_the_title()
     {
+        Connect();
         MainUI s = BuildMainUI();
         try
         {
             GeneralPopUpPanel box = s.uiMain.thePopUpPanel;
 
-            SetUnlocked(41, true);
-            Assert.True(HelperTools.CheckFunctionUnlocked(41));
-            Assert.False(box.gameObject.activeSelf);
-            SetUnlocked(41, false);
-            Assert.False(HelperTools.CheckFunctionUnlocked(41));
-            Assert.True(box.gameObject.activeSelf);
-            CloseBox(box.OnSingleBtnClicked, box);
-
             // Below 900: a warning, and the player stays.
-            HelperTools.HandleErrorMessge(12);
+            Feed(ServerMsgDefine.SERVER_MSG_EGF_INVALID_OPERATION, new IntValueProto { value = 12 });
             Assert.Equal(LSCManager.GetLS(LSInfo.警告), box.titleLabel.text);
             Assert.Equal(ErrorCodeConfigManager.GetErrorCode(12), box.contentLabel.text);
             CloseBox(box.OnSingleBtnClicked, box);
             Engine.RunFrames(5);
             Assert.Equal(SCENE_TYPE.MainScene, s.loading.RecentSceneType);
 
+            // The server's own text, in the same warning.
+            Feed(ServerMsgDefine.SERVER_MSG_ERROR_STRING, new StringValueProto { value = "Not while the arena is closed." });
+            Assert.Equal(LSCManager.GetLS(LSInfo.警告), box.titleLabel.text);
+            Assert.Equal("Not while the arena is closed.", box.contentLabel.text);
+            CloseBox(box.OnSingleBtnClicked, box);
+
             // 900 or more: a serious error, and its button goes back to the title.
             bool restarted = false;
             Application.RegisterScene("RestartScene", () => { restarted = true; });
-            HelperTools.HandleErrorMessge(901);
+            Feed(ServerMsgDefine.SERVER_MSG_EGF_INVALID_OPERATION, new IntValueProto { value = 901 });
             Assert.Equal(LSCManager.GetLS(LSInfo.严重错误), box.titleLabel.text);
             CloseBox(box.OnSingleBtnClicked, box);
             Assert.True(Engine.RunUntil(() => restarted, 600));

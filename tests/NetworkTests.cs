@@ -48,7 +48,6 @@ public class NetworkTests
                 server.Start();
             }
         }
-        PointAt(server);
         Client.Instance.Close();
         while (Client.Instance.Receive() != null)
         {
@@ -60,57 +59,17 @@ public class NetworkTests
         return server;
     }
 
-    private static void PointAt(Server s)
-    {
-        string root = "http://127.0.0.1:" + s.LoginPort;
-        GameDefine.LOGIN_ADDRESS = root + "/projectg_login/pc";
-        GameDefine.COLLECT_ADDRESS = root + "/projectg_info";
-        GameDefine.ResVersion_ADDRESS = root + "/ResVersion";
-    }
-
     /// <summary>
-    /// The start screen, entered the way the code enters it: LoadingManager loads RestartScene, which holds UIStart
-    /// (notice, login part, message box, wait panel), so LoadingManager knows it is on the start scene. UIStart
-    /// asks the login server that GameDefine points at for its list as it starts.
+    /// The program's start as start/ runs it (Host.Build on an empty engine): StartScene, then the start screen, which
+    /// asks the login server that GameDefine points at (s) for its list and its resource version.
     /// </summary>
-    private static UIStart EnterStartScreen()
+    private static UIStart StartScreen(Server s)
     {
-        Application.RegisterScene("RestartScene", () =>
-        {
-            GameObject root = new GameObject("UIStart");
-            UIStart start = root.AddComponent<UIStart>();
-            start.noticeLabel = ChildGO(root, "Notice").AddComponent<UILabel>();
-            start.loginPartPanel = ChildGO(root, "LoginPart").AddComponent<LoginPartPanel>();
-            start.loginPartPanel.serverNameLabel = ChildGO(root, "ServerName").AddComponent<UILabel>();
-            start.waitingServerPanel = ChildGO(root, "Waiting").AddComponent<WaitingServerPanel>();
-            GameObject box = ChildGO(root, "PopUp");
-            start.popUpPanel = box.AddComponent<GeneralPopUpPanel>();
-            start.popUpPanel.titleLabel = ChildGO(box, "Title").AddComponent<UILabel>();
-            start.popUpPanel.contentLabel = ChildGO(box, "Content").AddComponent<UILabel>();
-            start.popUpPanel.singleBtnRoot = ChildGO(box, "SingleBtn");
-            start.popUpPanel.twoBtnRoot = ChildGO(box, "TwoBtn");
-            box.SetActive(false);
-        });
-        Engine.Build(() =>
-        {
-            GameObject go = new GameObject("LoadingManager");
-            LoadingManager loading = go.AddComponent<LoadingManager>();
-            loading.loadingBlackScreen = ChildGO(go, "LoadingBlackScreen");
-            loading.loadingBlackScreen.AddComponent<UIPanel>();
-            loading.cameraOnLoadingBlackScreen = ChildGO(go, "LoadingCamera");
-            loading.tipsLabelOnLoadingBlackScreen = ChildGO(loading.loadingBlackScreen, "Tips").AddComponent<UILabel>();
-        });
-        Engine.Step();
-        LoadingManager.Instance.StartLoadRestartScene();
+        Engine.Reset();
+        Host.PointAt("127.0.0.1", s.LoginPort);
+        Host.Build();
         Assert.True(RunUntil(() => UIStart.instance != null && LoadingManager.Instance.RecentSceneType == SCENE_TYPE.LoadingScene, 10));
         return UIStart.instance;
-    }
-
-    /// <summary>Leaves RestartScene for an empty scene (so the next test loads it again) and drops the LoadingManager.</summary>
-    private static void LeaveStartScreen()
-    {
-        Application.LoadLevel("MainScene_Empty");
-        UnityEngine.Object.DestroyImmediate(LoadingManager.Instance.gameObject);
     }
 
     private static Request NextRequest(Server s, int type)
@@ -203,6 +162,22 @@ public class NetworkTests
     }
 
     [Fact]
+    public void TheArenaAndTheAutoClimbEndingsReachThePlayer()
+    {
+        Setup();
+        GameData.Instance.playerInfo = new C_PlayerInfo { arenaInfo = new C_ArenaInfo(), secretPlaceInfo = new C_SecretPlaceInfo() };
+
+        EndArenaResponseProto arena = new EndArenaResponseProto { rank = 12 };
+        arena.opponentList.Add(new OpponentProto { id = 77, name = "Rival", lv = 20 });
+        Feed(ServerMsgDefine.SERVER_MSG_END_ARENA, arena);
+        Assert.Equal(12, GameData.Instance.playerInfo.arenaInfo.rank);
+        Assert.Equal("Rival", Assert.Single(GameData.Instance.playerInfo.arenaInfo.opponentList).name);
+
+        Feed(ServerMsgDefine.SERVER_MSG_END_AUTO_UP, new EndAutoUpResponseProto { nextFloor = 8 });
+        Assert.Equal(8, GameData.Instance.playerInfo.secretPlaceInfo.currentFloor);
+    }
+
+    [Fact]
     public void ALostConnectionIsReportedToGameMain()
     {
         Server s = Setup();
@@ -218,47 +193,31 @@ public class NetworkTests
     public void LoginHandshakeHandsTheServerListToTheStartScreenThenEntersTheServer()
     {
         Server s = Setup();
-        UIStart ui = null;
-        Engine.Build(() =>
-        {
-            GameObject root = new GameObject("UIStart");
-            ui = root.AddComponent<UIStart>();
-            ui.noticeLabel = new GameObject("Notice").AddComponent<UILabel>();
-            ui.loginPartPanel = new GameObject("LoginPart").AddComponent<LoginPartPanel>();
-            ui.loginPartPanel.serverNameLabel = new GameObject("ServerName").AddComponent<UILabel>();
-            ui.waitingServerPanel = new GameObject("Waiting").AddComponent<WaitingServerPanel>();
-        });
-        try
-        {
-            // UIStart.Start asks the login server for its list (NetworkSys.StartLoginManager).
-            Assert.True(RunUntil(() => ui.noticeLabel.text == "Stand-in server on this machine", 10));
-            Assert.Equal(Server.ServerName, ui.loginPartPanel.serverNameLabel.text);
+        UIStart ui = StartScreen(s);
+        // UIStart.Start asks the login server for its list (NetworkSys.StartLoginManager).
+        Assert.True(RunUntil(() => ui.noticeLabel.text == "Stand-in server on this machine", 10));
+        Assert.Equal(Server.ServerName, ui.loginPartPanel.serverNameLabel.text);
 
-            GameData.Instance.playerInfo = null;
-            GameData.Instance.notice = null;
-            ui.StartWaitForServer();
+        GameData.Instance.playerInfo = null;
+        GameData.Instance.notice = null;
+        ui.StartWaitForServer();
 
-            // Account type 2 logs in with "account|password" on the listed server, which points at the stand-in.
-            NetworkSys.instance.SetAccountPassword(2, "acc", "pw", "user", "type", string.Empty, string.Empty);
-            NetworkSys.instance.ConnectGameServer(Server.ServerID);
-            LoginRequestProto login = NextRequest(s, (int)ClientMsgDefine.CLIENT_MSG_EGF_LOGIN).Read<LoginRequestProto>();
-            Assert.Equal("acc|pw", login.session);
-            Assert.Equal("user", login.userName);
-            Assert.Equal(Server.ServerID, login.serverId);
-            Assert.Equal(GameDefine.VERSION, login.version);
-            Assert.Equal(Server.ServerID, GameDefine.SERVER_ID);
+        // Account type 2 logs in with "account|password" on the listed server, which points at the stand-in.
+        NetworkSys.instance.SetAccountPassword(2, "acc", "pw", "user", "type", string.Empty, string.Empty);
+        NetworkSys.instance.ConnectGameServer(Server.ServerID);
+        LoginRequestProto login = NextRequest(s, (int)ClientMsgDefine.CLIENT_MSG_EGF_LOGIN).Read<LoginRequestProto>();
+        Assert.Equal("acc|pw", login.session);
+        Assert.Equal("user", login.userName);
+        Assert.Equal(Server.ServerID, login.serverId);
+        Assert.Equal(GameDefine.VERSION, login.version);
+        Assert.Equal(Server.ServerID, GameDefine.SERVER_ID);
 
-            // The answer: the session ends the wait on the start screen, then the snapshot of the player file and the login data reach GameData.
-            bool done = RunUntil(() => GameData.Instance.notice == "Welcome to the stand-in server.", 10);
-            Assert.True(done, string.Join("\n", Debug.Logged().Where(l => l.Key == LogType.Exception).Select(l => l.Value).TakeLast(3)));
-            Assert.False(ui.waitingServerPanel.gameObject.activeSelf);
-            Assert.Equal("NetTester", GameData.Instance.playerInfo.Name);
-            Assert.Equal(17, GameData.Instance.playerInfo.Lv);
-        }
-        finally
-        {
-            UnityEngine.Object.DestroyImmediate(ui.gameObject);
-        }
+        // The answer: the session ends the wait on the start screen, then the snapshot of the player file and the login data reach GameData.
+        bool done = RunUntil(() => GameData.Instance.notice == "Welcome to the stand-in server.", 10);
+        Assert.True(done, string.Join("\n", Debug.Logged().Where(l => l.Key == LogType.Exception).Select(l => l.Value).TakeLast(3)));
+        Assert.False(ui.waitingServerPanel.gameObject.activeSelf);
+        Assert.Equal("NetTester", GameData.Instance.playerInfo.Name);
+        Assert.Equal(17, GameData.Instance.playerInfo.Lv);
     }
 
     [Theory]
@@ -271,7 +230,7 @@ public class NetworkTests
         s.LoginServerError = error;
         try
         {
-            UIStart ui = EnterStartScreen();
+            UIStart ui = StartScreen(s);
             GeneralPopUpPanel box = ui.popUpPanel;
             // Errors 1 and 3 reach GameMain as its codes 3 and 4, which have no text of their own; others as 2, maintenance.
             Assert.True(RunUntil(() => box.gameObject.activeSelf, 10));
@@ -279,14 +238,13 @@ public class NetworkTests
             Assert.Equal(maintenance ? LSCManager.GetLS(LSInfo.服务器维护中) : string.Empty, box.contentLabel.text);
 
             s.LoginServerError = 0;
-            box.OnSingleBtnClicked();
+            UICamera.Click(box.singleBtnRoot);
             Assert.True(RunUntil(() => ui.noticeLabel.text == "Stand-in server on this machine", 10));
             Assert.False(box.gameObject.activeSelf);
         }
         finally
         {
             s.LoginServerError = 0;
-            LeaveStartScreen();
         }
     }
 
@@ -298,19 +256,18 @@ public class NetworkTests
         s.NewVersionUrl = "http://127.0.0.1/client-" + Guid.NewGuid().ToString("N") + ".apk";
         try
         {
-            UIStart ui = EnterStartScreen();
+            UIStart ui = StartScreen(s);
             GeneralPopUpPanel box = ui.popUpPanel;
             Assert.True(RunUntil(() => box.gameObject.activeSelf, 10));
             Assert.Equal(LSCManager.GetLS(LSInfo.版本升级), box.titleLabel.text);
             Assert.Equal(LSCManager.GetLS(LSInfo.请更新至最新游戏版本), box.contentLabel.text);
 
-            box.OnSingleBtnClicked();
+            UICamera.Click(box.singleBtnRoot);
             Assert.True(RunUntil(() => Debug.Logged().Any(l => l.Value == "OpenURL: " + s.NewVersionUrl), 5));
         }
         finally
         {
             s.LoginServerError = 0;
-            LeaveStartScreen();
         }
     }
 
@@ -328,10 +285,9 @@ public class NetworkTests
         down.ServerMessage = "Down for maintenance until 12:00.";
         down.Start();
         down.StopGame();
-        PointAt(down);
         try
         {
-            UIStart ui = EnterStartScreen();
+            UIStart ui = StartScreen(down);
             Assert.True(RunUntil(() => ui.loginPartPanel.serverNameLabel.text == Server.ServerName, 10));
             ui.StartWaitForServer();
 
@@ -344,83 +300,77 @@ public class NetworkTests
         }
         finally
         {
-            LeaveStartScreen();
             down.Stop();
         }
     }
 
+    /// <summary>
+    /// A resource folder for the stand-in: one bundle, and the resource list (config file) that names the bundles' site
+    /// and the bundle; the server announces a newer resource version whose config file it is.
+    /// </summary>
+    private static byte[] ServeNewResources(Server s, string folder)
+    {
+        byte[] bundle = Guid.NewGuid().ToByteArray();
+        Directory.CreateDirectory(Path.Combine(folder, "android"));
+        File.WriteAllBytes(Path.Combine(folder, "android", "ui_main.bundle"), bundle);
+        File.WriteAllText(Path.Combine(folder, "resconfig.json"), "{\"cdnsite\": \"http://127.0.0.1:" + s.LoginPort + "/Res/\", \"res\": [" +
+            "{\"id\": 1, \"filePath\": \"android/\", \"filename\": \"ui_main.bundle\", \"filelen\": \"16\", \"md5\": \"\", \"fileSize\": 16}]}");
+        s.ResFolder = folder;
+        s.ResResult = 0;
+        s.ResVersion = GameDefine.VERSION_CODE + 1;
+        s.ResMessage = "New resources";
+        s.ResConfigFile = "resconfig.json";
+        return bundle;
+    }
+
     [Fact]
-    public void TheResourceVersionCheckReportsEachResultToTheUpdateScreen()
+    public void TheStartScreensResourceUpdateCachesEachBundleOfTheNewVersionsListThenCloses()
     {
         Server s = Setup();
         string folder = Path.Combine(Path.GetTempPath(), "network-tests-res-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(folder, "android"));
-        byte[] config = System.Text.Encoding.UTF8.GetBytes("ui_main.bundle|2048");
-        File.WriteAllBytes(Path.Combine(folder, "android", "resconfig.txt"), config);
-        s.ResFolder = folder;
-        UIStart_AssetBundle screen = null;
-        Engine.Build(() => screen = new GameObject("UIStart_AssetBundle").AddComponent<UIStart_AssetBundle>());
+        byte[] bundle = ServeNewResources(s, folder);
+        string saved = Application.persistentDataPath;
+        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "network-tests-data-" + Guid.NewGuid().ToString("N"));
         try
         {
-            // -1: the client itself is too old; the box's button goes to the app store.
-            s.ResResult = -1;
-            NetworkSys.instance.GetResList(GameDefine.VERSION_CODE);
-            Assert.True(RunUntil(() => screen.errorMessage != null, 10));
-            Assert.Equal("请去应用商店更新最新版本", screen.errorMessage);
-            Assert.NotNull(screen.errorCallback);
-
-            // 0: a newer resource version, with the address and MD5 of its config file.
-            s.ResResult = 0;
-            s.ResVersion = GameDefine.VERSION_CODE + 1;
-            s.ResMessage = "New resources";
-            s.ResConfigFile = "android/resconfig.txt";
-            NetworkSys.instance.GetResList(GameDefine.VERSION_CODE);
-            Assert.True(RunUntil(() => screen.newResVersion == s.ResVersion, 10));
-            Assert.Equal("New resources", screen.updateMessage);
-            Assert.Equal("http://127.0.0.1:" + s.LoginPort + "/Res/android/resconfig.txt", screen.configFilePath);
-            Assert.Equal(Convert.ToHexString(System.Security.Cryptography.MD5.HashData(config)).ToLowerInvariant(), screen.configFileMd5);
-            Assert.True(screen.gameObject.activeSelf);
-
-            // 1: up to date; the update screen closes.
-            s.ResResult = 1;
-            NetworkSys.instance.GetResList(GameDefine.VERSION_CODE);
+            StartScreen(s);
+            UIStart_AssetBundle screen = GameObject.Find("UIStart/AssetBundle").GetComponent<UIStart_AssetBundle>();
             Assert.True(RunUntil(() => !screen.gameObject.activeSelf, 10));
+            Assert.Equal("New resources", screen.messageLabel.text);
+            Assert.Equal("1/1", screen.progressLabel.text);
+            Assert.Equal(bundle, File.ReadAllBytes(Path.Combine(Application.persistentDataPath, "android", "ui_main.bundle")));
+            // The phone now holds the new version: the next check asks with it.
+            Assert.Equal(s.ResVersion, PlayerPrefs.GetInt("ResVersion"));
         }
         finally
         {
             s.ResResult = 1;
             s.ResFolder = null;
-            UnityEngine.Object.DestroyImmediate(screen.gameObject);
             Directory.Delete(folder, true);
+            Directory.Delete(Application.persistentDataPath, true);
+            Application.persistentDataPath = saved;
         }
     }
 
     [Fact]
-    public void DownLoadAndCacheWritesTheBundleUnderPersistentDataPath()
+    public void AClientTooOldForTheResourcesIsSentToTheAppStore()
     {
         Server s = Setup();
-        string folder = Path.Combine(Path.GetTempPath(), "network-tests-res-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(folder, "android"));
-        byte[] bundle = Guid.NewGuid().ToByteArray();
-        File.WriteAllBytes(Path.Combine(folder, "android", "ui_main.bundle"), bundle);
-        s.ResFolder = folder;
-        string saved = Application.persistentDataPath;
-        string data = Path.Combine(Path.GetTempPath(), "network-tests-data-" + Guid.NewGuid().ToString("N"));
-        Application.persistentDataPath = data;
+        s.ResResult = -1;
         try
         {
-            NetworkSys.instance.DownLoadAndCache("http://127.0.0.1:" + s.LoginPort + "/Res/", "android/", "ui_main.bundle");
-            string cached = Path.Combine(data, "android", "ui_main.bundle");
-            Assert.True(RunUntil(() => File.Exists(cached) && new FileInfo(cached).Length == bundle.Length, 10));
-            Assert.Equal(bundle, File.ReadAllBytes(cached));
+            StartScreen(s);
+            UIStart_AssetBundle screen = GameObject.Find("UIStart/AssetBundle").GetComponent<UIStart_AssetBundle>();
+            Assert.True(RunUntil(() => screen.errorBtn.activeSelf, 10));
+            Assert.Equal("请去应用商店更新最新版本", screen.messageLabel.text);
+            // Its button goes to the store; the update screen stays over the start screen.
+            UICamera.Click(screen.errorBtn);
+            Assert.False(screen.errorBtn.activeSelf);
+            Assert.True(screen.gameObject.activeSelf);
         }
         finally
         {
-            Application.persistentDataPath = saved;
-            s.ResFolder = null;
-            Directory.Delete(folder, true);
-            if (Directory.Exists(data))
-                Directory.Delete(data, true);
+            s.ResResult = 1;
         }
     }
 }

@@ -7,7 +7,8 @@ using Xunit;
 
 /// <summary>
 /// The config tables as GameMain's ConfigInit loads them from Assets/Resources/Config/ClientProto: the lookups of each
-/// family of managers against the rows of Assets/TableSource, the server's hot update and the chat filter.
+/// family of managers against the rows of Assets/TableSource, the server's hot update (its LOGIN_NEW_CONFIG frame) and
+/// the chat filter.
 /// </summary>
 public class TableTests
 {
@@ -297,14 +298,14 @@ public class TableTests
     [Fact]
     public void TheServersNewConfigReplacesTheIdsItSendsAndKeepsTheOthers()
     {
-        GameMain game = Tables.Load();
+        Scene.Connect();
         // Ids of their own so that no other test sees them change.
-        game.DisposeNewConfig("{\"BossConfig\": [{\"ID\": 3901, \"Name\": \"旧首领\", \"HPMultiplier\": 10}]," +
+        NewConfig("{\"BossConfig\": [{\"ID\": 3901, \"Name\": \"旧首领\", \"HPMultiplier\": 10}]," +
             " \"ItemConfig\": [{\"ID\": 99001, \"Name\": \"旧道具\", \"GemAttributeBonus\": \"1:0\", \"ItemType\": 5}]}");
         Assert.Equal("旧首领", BossConfigManager.GetBossConfig(3901).name);
         Assert.Equal("旧道具", ItemConfigManager.GetItemConfig(99001).name);
 
-        game.DisposeNewConfig("{\"BossConfig\": [{\"ID\": 3901, \"Name\": \"新首领\", \"HPMultiplier\": 20}, {\"ID\": 3902, \"Name\": \"加的首领\"}]," +
+        NewConfig("{\"BossConfig\": [{\"ID\": 3901, \"Name\": \"新首领\", \"HPMultiplier\": 20}, {\"ID\": 3902, \"Name\": \"加的首领\"}]," +
             " \"ItemConfig\": [{\"ID\": 99001, \"Name\": \"新道具\", \"GemAttributeBonus\": \"1:0\", \"ItemType\": 5}]}");
         Assert.Equal("新首领", BossConfigManager.GetBossConfig(3901).name);
         Assert.Equal(20, BossConfigManager.GetBossConfig(3901).HPMultiplier);
@@ -317,10 +318,24 @@ public class TableTests
 
         int bosses = BossConfigManager.bossConfigDic.Count;
         int items = ItemConfigManager.itemConfigDic.Count;
-        game.DisposeNewConfig(string.Empty);
+        NewConfig(string.Empty);
         Assert.Equal(bosses, BossConfigManager.bossConfigDic.Count);
         Assert.Equal(items, ItemConfigManager.itemConfigDic.Count);
         Assert.Equal("新首领", BossConfigManager.GetBossConfig(3901).name);
+    }
+
+    // The server's LOGIN_NEW_CONFIG frame, as it arrives after the enter-game snapshot.
+    private static void NewConfig(string json)
+    {
+        Scene.Feed(ServerMsgDefine.SERVER_MSG_LOGIN_NEW_CONFIG, new lanmetia.StringValueProto { value = json });
+    }
+
+    [Fact]
+    public void TheLastTierOfEachRankRewardTableIsTheOpenOne()
+    {
+        Tables.Load();
+        Assert.Equal(-1, LadderRewardConfigManager.GetLadderRewardConfig(LadderRewardConfigManager.ladderRewardConfigDic.Count - 1).ranking);
+        Assert.Equal(-1, SurvivorRewardConfigManager.survivorRewardConfigDic[SurvivorRewardConfigManager.survivorRewardConfigDic.Count - 1].ranking);
     }
 
     [Fact]
