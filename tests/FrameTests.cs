@@ -256,7 +256,7 @@ public class FrameTests
     public void Sasayaki_red_dots_follow_what_the_player_can_do()
     {
         Tables.Load();
-        SasayakiSystem sasayaki = new SasayakiSystem();
+        SasayakiSystem sasayaki = GameData.Instance.theSasayakiSystem;
         C_PlayerInfo player = GameData.Instance.playerInfo;
 
         // Sign-in: today's sign still open and day 1 unclaimed, against everything claimed today.

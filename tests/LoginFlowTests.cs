@@ -356,7 +356,7 @@ public class LoginFlowTests
             Assert.Equal("ORD-77", purchase[6]);
             Assert.Equal("1|" + PlayerID + "|10003|ORD-77", purchase[7]);
 
-            // The stand-in answers unpaid: the wait ends and nothing is validated.
+            // The reply took the cover down; the stand-in answers unpaid, so nothing is validated.
             Assert.True(RunUntil(() => !waiting.activeSelf, 5));
             Assert.Null(NextRequest(s, (int)ClientMsgDefine.CLIENT_MSG_RECEIPT_VALIDATING, 300));
         }

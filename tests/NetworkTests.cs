@@ -11,7 +11,8 @@ using static Scene;
 
 /// <summary>
 /// The network layer through the game's own code (NetworkSys, NetReceiver, NetSender, Client) against the
-/// stand-in login and game server, started in this process on free ports of 127.0.0.1.
+/// stand-in login and game server, started in this process on free ports of 127.0.0.1; the start screen (its login
+/// and its resource update) as start/ builds it.
 /// </summary>
 [Collection("Engine")]
 public class NetworkTests

@@ -7,6 +7,7 @@ namespace GameServer
     /// <summary>
     /// dotnet run --project stubs/GameServer -- [player.json] [loginPort] [gamePort]
     /// Ports also come from GAME_LOGIN_PORT / GAME_SERVER_PORT; defaults 18088 / 18090. Runs until Ctrl+C.
+    /// GAME_RES_FOLDER, GAME_RES_CONFIG and GAME_RES_VERSION make it announce a new resource version.
     /// </summary>
     public static class Program
     {
@@ -22,6 +23,15 @@ namespace GameServer
             }
 
             Server server = new Server(player, loginPort, gamePort);
+            // GAME_RES_FOLDER: the resource folder it serves; the version check then announces version
+            // GAME_RES_VERSION whose resource list is GAME_RES_CONFIG under that folder.
+            server.ResFolder = Environment.GetEnvironmentVariable("GAME_RES_FOLDER");
+            if (!string.IsNullOrEmpty(server.ResFolder))
+            {
+                server.ResResult = 0;
+                server.ResVersion = int.Parse(Environment.GetEnvironmentVariable("GAME_RES_VERSION") ?? "0");
+                server.ResConfigFile = Environment.GetEnvironmentVariable("GAME_RES_CONFIG") ?? string.Empty;
+            }
             server.Start();
 
             ManualResetEvent stop = new ManualResetEvent(false);
