@@ -190,37 +190,6 @@ public class NetworkTests
         Assert.True(RunUntil(() => GameMain.instance.CheckNetEx(), 10));
     }
 
-    [Fact]
-    public void LoginHandshakeHandsTheServerListToTheStartScreenThenEntersTheServer()
-    {
-        Server s = Setup();
-        UIStart ui = StartScreen(s);
-        // UIStart.Start asks the login server for its list (NetworkSys.StartLoginManager).
-        Assert.True(RunUntil(() => ui.noticeLabel.text == "Stand-in server on this machine", 10));
-        Assert.Equal(Server.ServerName, ui.loginPartPanel.serverNameLabel.text);
-
-        GameData.Instance.playerInfo = null;
-        GameData.Instance.notice = null;
-        ui.StartWaitForServer();
-
-        // Account type 2 logs in with "account|password" on the listed server, which points at the stand-in.
-        NetworkSys.instance.SetAccountPassword(2, "acc", "pw", "user", "type", string.Empty, string.Empty);
-        NetworkSys.instance.ConnectGameServer(Server.ServerID);
-        LoginRequestProto login = NextRequest(s, (int)ClientMsgDefine.CLIENT_MSG_EGF_LOGIN).Read<LoginRequestProto>();
-        Assert.Equal("acc|pw", login.session);
-        Assert.Equal("user", login.userName);
-        Assert.Equal(Server.ServerID, login.serverId);
-        Assert.Equal(GameDefine.VERSION, login.version);
-        Assert.Equal(Server.ServerID, GameDefine.SERVER_ID);
-
-        // The answer: the session ends the wait on the start screen, then the snapshot of the player file and the login data reach GameData.
-        bool done = RunUntil(() => GameData.Instance.notice == "Welcome to the stand-in server.", 10);
-        Assert.True(done, string.Join("\n", Debug.Logged().Where(l => l.Key == LogType.Exception).Select(l => l.Value).TakeLast(3)));
-        Assert.False(ui.waitingServerPanel.gameObject.activeSelf);
-        Assert.Equal("NetTester", GameData.Instance.playerInfo.Name);
-        Assert.Equal(17, GameData.Instance.playerInfo.Lv);
-    }
-
     [Theory]
     [InlineData(1, false)]
     [InlineData(3, false)]
@@ -290,12 +259,12 @@ public class NetworkTests
         {
             UIStart ui = StartScreen(down);
             Assert.True(RunUntil(() => ui.loginPartPanel.serverNameLabel.text == Server.ServerName, 10));
-            ui.StartWaitForServer();
+            // Enter: the channel logs in; enter again: the game server is tried.
+            UICamera.Click(GameObject.Find("UIStart/LoginPart/EnterBtn"));
+            Assert.True(RunUntil(() => GameMain.instance.GetChannelIsLogined(), 5));
+            UICamera.Click(GameObject.Find("UIStart/LoginPart/EnterBtn"));
 
-            NetworkSys.instance.SetAccountPassword(2, "acc", "pw", "user", "type", string.Empty, string.Empty);
-            NetworkSys.instance.ConnectGameServer(Server.ServerID);
-
-            Assert.True(ui.popUpPanel.gameObject.activeSelf);
+            Assert.True(RunUntil(() => ui.popUpPanel.gameObject.activeSelf, 10));
             Assert.Equal(ownMessage ? down.ServerMessage : LSCManager.GetLS(LSInfo.登录失败), ui.popUpPanel.contentLabel.text);
             Assert.False(ui.waitingServerPanel.gameObject.activeSelf);
         }

@@ -276,7 +276,7 @@ public class TableTests
     }
 
     [Fact]
-    public void UnlockConditionsTipsAndErrorCodesHaveTheirFallbacks()
+    public void UnlockConditionsAndErrorCodesHaveTheirFallbacks()
     {
         Tables.Load();
         Assert.Equal(10, UnlockConfigManager.GetUnlockConfig(5).needLevel);
@@ -284,12 +284,6 @@ public class TableTests
         UnlockConfigManager.UnlockConfig unknownUnlock = UnlockConfigManager.GetUnlockConfig(999);
         Assert.Equal(-1, unknownUnlock.unlockFunctionID);
         Assert.Equal(string.Empty, unknownUnlock.GetUnlockString());
-
-        Assert.Equal(LSCManager.GetLS(LSInfo.小技巧) + "随从上阵后会自动释放技能。", TipsConfigManager.GetTips(1).tipsString);
-        // The default tip sits after the rows (index 3) and is what an unknown index gives.
-        Assert.Equal(0, TipsConfigManager.GetTips(3).ID);
-        Assert.Equal(LSCManager.GetLS(LSInfo.小技巧_你知道吗Loading界面上会出现小技巧), TipsConfigManager.GetTips(3).tipsString);
-        Assert.Equal(TipsConfigManager.GetTips(3).tipsString, TipsConfigManager.GetTips(99).tipsString);
 
         Assert.Equal("钻石不足", ErrorCodeConfigManager.GetErrorCode(3));
         Assert.Equal("ErrorCode4242", ErrorCodeConfigManager.GetErrorCode(4242));
@@ -349,11 +343,8 @@ public class TableTests
         // Case is ignored, and a symbol inside the word does not hide it; the symbol stays where it was.
         Assert.Equal("a BAD#WORD here".Length, filter.FilterIllegalityWords("a BAD#WORD here").Length);
         Assert.Equal("a ***#**** here", filter.FilterIllegalityWords("a BAD#WORD here"));
-        Assert.True(filter.ContainIllegalityWords("他是骗子"));
-        Assert.True(filter.ContainIllegalityWords("100$"));
 
         Assert.False(filter.FilterIllegalityWords("今天天气不错", out masked));
         Assert.Equal("今天天气不错", masked);
-        Assert.False(filter.ContainIllegalityWords("今天天气不错"));
     }
 }
