@@ -602,7 +602,10 @@ public class NetReceiverHandler
     public void Handle_StageBossClearResult(C_StageBossClearResult stageBossClearResult)
     {
         if (stageBossClearResult.result != 0)
+        {
+            HelperTools.HandleErrorMessge(stageBossClearResult.result);
             return;
+        }
         // The sweep used attempts: the boss detail shows the tries left again.
         int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(stageBossClearResult.stageID).ID;
         GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(stageBossClearResult.rankID, bigStageID).GetInfo(stageBossClearResult.stageID).times = stageBossClearResult.stageTimes;
@@ -1858,7 +1861,10 @@ public class NetReceiverHandler
     public void HandleBuyStageBossTimesResponse(C_BuyStageBossResponse buyStageBossResponse)
     {
         if (buyStageBossResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(buyStageBossResponse.result);
             return;
+        }
         int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(buyStageBossResponse.stageID).ID;
         C_BossIroIroInfoOfTargetSmallStage smallStageInfo = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(buyStageBossResponse.rankID, bigStageID).GetInfo(buyStageBossResponse.stageID);
         smallStageInfo.buyTimes = buyStageBossResponse.buyTimes;
@@ -1909,6 +1915,11 @@ public class NetReceiverHandler
     // ENTER_DAMAGE
     public void HandleEnterDamageLadder(C_DamageLadderEnterResponse damageLadderEnterResponse)
     {
+        if (damageLadderEnterResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(damageLadderEnterResponse.result);
+            return;
+        }
         if (damageLadderEnterResponse.result == 0)
             GameData.Instance.playerInfo.damageLadderRank = damageLadderEnterResponse.rank;
         if (damageLadderEnterResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
@@ -2035,6 +2046,11 @@ public class NetReceiverHandler
     // SECRETSTORE_REFRESH
     public void HandleSecretStoreRefreshResponse(C_SecretStoreRefreshResponse secretStoreRefreshResponse)
     {
+        if (secretStoreRefreshResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(secretStoreRefreshResponse.result);
+            return;
+        }
         if (secretStoreRefreshResponse.result == 0 && secretStoreRefreshResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop
             && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
             UIMain.Instance.theDamageLadderPanel.FadeToLadderShopStateImpl(secretStoreRefreshResponse);
@@ -2047,6 +2063,8 @@ public class NetReceiverHandler
     // SECRETSTORE_BUY
     public void HandleSecretStoreBuyItemRespose(C_SecretStoreBuyItemResponse secretStoreBuyItemResponse)
     {
+        if (secretStoreBuyItemResponse.result != 0)
+            HelperTools.HandleErrorMessge(secretStoreBuyItemResponse.result);
         if (secretStoreBuyItemResponse.storeID == (int)SecretShopPanel.SecretShopType.DamageLadderShop && UIMain.Instance != null && UIMain.Instance.theDamageLadderPanel != null)
             UIMain.Instance.theDamageLadderPanel.OnServerConfirmed(secretStoreBuyItemResponse);
         if (secretStoreBuyItemResponse.storeID == (int)SecretShopPanel.SecretShopType.RelicShop && UIMain.Instance != null
@@ -2114,7 +2132,10 @@ public class NetReceiverHandler
     public void Handle_HangUpBagReveive(C_HangUpBagReceive hangUpBagReceive)
     {
         if (hangUpBagReceive.result != 0)
+        {
+            HelperTools.HandleErrorMessge(hangUpBagReceive.result);
             return;
+        }
         // The bag was emptied into the player's items; the hang-up panel shows what came.
         GameData.Instance.playerInfo.hangUpPackageItemList.Clear();
         if (UIMain.Instance != null && UIMain.Instance.theOnHookPanel != null)
@@ -2126,24 +2147,38 @@ public class NetReceiverHandler
     {
         GameData.Instance.playerInfo.hangUpPackageItemList.Clear();
         GameData.Instance.playerInfo.hangUpPackageItemList.AddRange(hangUpItemNumChange.itemList);
+        if (OnHookPanelShown())
+            UIMain.Instance.theOnHookPanel.UpdateItemNum();
     }
 
     // HANGUP_GOLD_CHANGE
     public void Handle_HangUpGoldChange(double value)
     {
         GameData.Instance.playerInfo.hangUpGold = value;
+        if (OnHookPanelShown())
+            UIMain.Instance.theOnHookPanel.UpdateInfo();
     }
 
     // HANGUP_EXP_CHANGE
     public void Handle_HangUpExpChange(double value)
     {
         GameData.Instance.playerInfo.hangUpExp = value;
+        if (OnHookPanelShown())
+            UIMain.Instance.theOnHookPanel.UpdateInfo();
     }
 
     // HANGUP_MONSTERNUM_CHANGE
     public void Handle_HangUpMonsterNumChange(int value)
     {
         GameData.Instance.playerInfo.hangUpKilledMonsterNum = value;
+        if (OnHookPanelShown())
+            UIMain.Instance.theOnHookPanel.UpdateInfo();
+    }
+
+    // Whether the hang-up panel shows (its counts and items then follow the changes).
+    bool OnHookPanelShown()
+    {
+        return UIMain.Instance != null && UIMain.Instance.theOnHookPanel != null && UIMain.Instance.RecentUISTate == UIState.OnHookState;
     }
 
     // FUNCTION_LOCK_CHANGE
@@ -2160,13 +2195,19 @@ public class NetReceiverHandler
     public void HandleAchievementBossGetReward(C_BossAchievementGetRewardResponse bossAchievementGetRewardResponse)
     {
         if (bossAchievementGetRewardResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(bossAchievementGetRewardResponse.result);
             return;
+        }
         // The claimed star reward is kept with its big stage, and its popup shows what it gave.
         C_BossIroIroInfoOfTargetBigStage bigStageInfo = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(bossAchievementGetRewardResponse.rankID, bossAchievementGetRewardResponse.bigStageID);
         if (!bigStageInfo.sentLevels.Contains(bossAchievementGetRewardResponse.level))
             bigStageInfo.sentLevels.Add(bossAchievementGetRewardResponse.level);
         if (UIMain.Instance != null && UIMain.Instance.theSmallLevelSelectPanel != null && UIMain.Instance.theSmallLevelSelectPanel.theStarNumRewardPopUp != null)
             UIMain.Instance.theSmallLevelSelectPanel.theStarNumRewardPopUp.OnServerConfirmed();
+        // The stage select shows the box opened.
+        if (UIMain.Instance != null && UIMain.Instance.theSmallLevelSelectPanel != null && UIMain.Instance.RecentUISTate == UIState.LevelSelectState)
+            UIMain.Instance.theSmallLevelSelectPanel.ApplyInfo();
     }
 
     // FIX_SOUL
@@ -2218,7 +2259,12 @@ public class NetReceiverHandler
     public void HandleUpToolLevelResponse(C_UpToolLevelResponse upToolLevelResponse)
     {
         C_MysteryCaveInfo cave = GameData.Instance.playerInfo.mysteryCaveInfo;
-        if (upToolLevelResponse.result != 0 || cave == null)
+        if (upToolLevelResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(upToolLevelResponse.result);
+            return;
+        }
+        if (cave == null)
             return;
         for (int i = 0; i < cave.toolList.Count; i++)
         {
@@ -2232,6 +2278,11 @@ public class NetReceiverHandler
     // MYSTERYCAVE
     public void HandleMysteryCaveResponse(C_MysteryCaveResponse mysteryCaveResponse)
     {
+        if (mysteryCaveResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(mysteryCaveResponse.result);
+            return;
+        }
         if (mysteryCaveResponse.result == 0 && mysteryCaveResponse.mysteryCaveInfo != null)
             GameData.Instance.playerInfo.mysteryCaveInfo = mysteryCaveResponse.mysteryCaveInfo;
         if (mysteryCaveResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theEnchantingRockCaveExplorationPanel != null)
@@ -2241,6 +2292,11 @@ public class NetReceiverHandler
     // MYSTERYCAVE_GETITEM
     public void HandleMysteryCaveGetItemResponse(C_MysteryCaveGetItem mysteryCaveGetItem)
     {
+        if (mysteryCaveGetItem.result != 0)
+        {
+            HelperTools.HandleErrorMessge(mysteryCaveGetItem.result);
+            return;
+        }
         C_MysteryCaveInfo cave = GameData.Instance.playerInfo.mysteryCaveInfo;
         if (mysteryCaveGetItem.result == 0 && cave != null)
         {
@@ -2481,11 +2537,19 @@ public class NetReceiverHandler
     public void HandleBeliefInfo(C_BeliefInfo beliefInfo)
     {
         GameData.Instance.playerInfo.beliefInfo = beliefInfo;
+        // The answer to the preaching button (NavBtnClick): the board opens on it.
+        if (UIMain.Instance != null)
+            UIMain.Instance.FadeToUIState(UIState.PreachingState);
     }
 
     // BELIEF_GO
     public void HandleBeliefGoResponse(C_BeliefGoResult beliefGoResult)
     {
+        if (beliefGoResult.result != 0)
+        {
+            HelperTools.HandleErrorMessge(beliefGoResult.result);
+            return;
+        }
         C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
         if (beliefGoResult.result == 0 && belief != null)
         {
@@ -2501,8 +2565,27 @@ public class NetReceiverHandler
     // BELIEF_BUILD
     public void HandleBeliefBuildResponse(C_BeliefUpgradeStructureResponse beliefUpgradeStructureResponse)
     {
-        if (beliefUpgradeStructureResponse.result == 0 && GameData.Instance.playerInfo.beliefInfo != null)
+        if (beliefUpgradeStructureResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(beliefUpgradeStructureResponse.result);
+            return;
+        }
+        if (GameData.Instance.playerInfo.beliefInfo != null)
+        {
             GameData.Instance.playerInfo.beliefInfo.beliefThisRound = beliefUpgradeStructureResponse.beliefThisRound;
+            SetBeliefStructure(beliefUpgradeStructureResponse);
+        }
+        // The board shows the structure on its block.
+        if (UIMain.Instance != null && UIMain.Instance.thePreachingAreaRoot != null && UIMain.Instance.RecentUISTate == UIState.PreachingState)
+            UIMain.Instance.thePreachingAreaRoot.ApplyInfo();
+    }
+
+    // The structure built stands on the block of its index.
+    void SetBeliefStructure(C_BeliefUpgradeStructureResponse upgrade)
+    {
+        C_BeliefBlockInfo block = GameData.Instance.playerInfo.beliefInfo.blockList.Find(b => b.index == upgrade.index);
+        if (block != null)
+            block.structureId = upgrade.structureID;
     }
 
     // BELIEF_FIGHT_END
@@ -2520,6 +2603,8 @@ public class NetReceiverHandler
     // BELIEF_BUY_DICE
     public void HandleBuyDiceResponse(int result, int buyDiceNumToday, int buyMobileDiceNumToday, int diceNum)
     {
+        if (result != 0)
+            HelperTools.HandleErrorMessge(result);
         C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
         if (result == 0 && belief != null)
         {
@@ -2532,6 +2617,31 @@ public class NetReceiverHandler
     // BELIEF_TRAVEL
     public void HandleBeliefTravelResponse(C_BeliefTravelResult beliefTravelResult)
     {
+        if (beliefTravelResult.result != 0)
+        {
+            HelperTools.HandleErrorMessge(beliefTravelResult.result);
+            return;
+        }
+        C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
+        if (belief == null)
+            return;
+        // Several throws in a row: the counter ends where the last one stands, and the structures
+        // built on the way stand on their blocks.
+        for (int i = 0; i < beliefTravelResult.beliefGoResultList.Count; i++)
+        {
+            C_BeliefGoResult go = beliefTravelResult.beliefGoResultList[i];
+            belief.currentBlockIndex = go.currentIndex;
+            belief.beliefPoint = go.beliefPoint;
+            belief.beliefThisRound = go.beliefThisRound;
+            belief.diceNum = go.diceNum;
+        }
+        for (int i = 0; i < beliefTravelResult.beliefUpgradeStructureList.Count; i++)
+        {
+            if (beliefTravelResult.beliefUpgradeStructureList[i].result == 0)
+                SetBeliefStructure(beliefTravelResult.beliefUpgradeStructureList[i]);
+        }
+        if (UIMain.Instance != null && UIMain.Instance.thePreachingAreaRoot != null)
+            UIMain.Instance.thePreachingAreaRoot.StepForward(beliefTravelResult.beliefGoResultList, beliefTravelResult.beliefUpgradeStructureList);
     }
 
     // GODHOOD_SET
@@ -2623,7 +2733,10 @@ public class NetReceiverHandler
     public void Handle_RefreshWantedList(C_RefreshWanted refreshWanted)
     {
         if (refreshWanted.result != 0)
+        {
+            HelperTools.HandleErrorMessge(refreshWanted.result);
             return;
+        }
         GameData.Instance.playerInfo.wantedInfo.wantedList = refreshWanted.wantedList;
         if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
             UIMain.Instance.theWantedBossPanel.ReceiveRefreshWantedList(refreshWanted);
@@ -2658,13 +2771,18 @@ public class NetReceiverHandler
     // SHAREWANTED
     public void Handle_ShareWanted(int result)
     {
+        if (result != 0)
+            HelperTools.HandleErrorMessge(result);
     }
 
     // BOSSOPERATE
     public void Handle_BossOpreate(C_BossOperate bossOperate)
     {
         if (bossOperate.result != 0)
+        {
+            HelperTools.HandleErrorMessge(bossOperate.result);
             return;
+        }
         // The boss handled (its reward taken, or dismissed) leaves the shared list.
         GameData.Instance.playerInfo.wantedInfo.shareList.RemoveAll(boss => boss.instanceID == bossOperate.instanceID);
         if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
@@ -2682,7 +2800,10 @@ public class NetReceiverHandler
     public void Handle_WantedDamageReward(C_WantedDamageReward wantedDamageReward)
     {
         if (wantedDamageReward.result != 0)
+        {
+            HelperTools.HandleErrorMessge(wantedDamageReward.result);
             return;
+        }
         if (!GameData.Instance.playerInfo.wantedInfo.alreadyGotList.Contains(wantedDamageReward.reward.id))
             GameData.Instance.playerInfo.wantedInfo.alreadyGotList.Add(wantedDamageReward.reward.id);
         if (UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)

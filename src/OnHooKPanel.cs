@@ -31,6 +31,7 @@ public class OnHooKPanel : UIBasePopUpPanel
 
     public void UpdateItemNum()
     {
+        theproproot.ApplyInfo(GameData.Instance.playerInfo.hangUpPackageItemList.ToArray());
     }
 
     public void OnOffLineSettingBtnClicked()

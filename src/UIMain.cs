@@ -225,7 +225,7 @@ public class UIMain : MonoBehaviour
                 if (Show(theChallengePanel)) theChallengePanel.ApplyInfo(player);
                 break;
             case UIState.LevelSelectState:
-                Show(theSmallLevelSelectPanel);
+                if (Show(theSmallLevelSelectPanel)) theSmallLevelSelectPanel.ApplyInfo();
                 break;
             case UIState.RebornState:
                 if (Show(theSmeltPanel)) theSmeltPanel.OpenRebornSmelt();
@@ -274,6 +274,16 @@ public class UIMain : MonoBehaviour
                 break;
             case UIState.EnchantingRockCaveExplorationState:
                 if (Show(theEnchantingRockCaveExplorationPanel)) theEnchantingRockCaveExplorationPanel.ApplyInfo(true);
+                break;
+            case UIState.OnHookState:
+                if (Show(theOnHookPanel))
+                {
+                    theOnHookPanel.PlayPopUpAnimation();
+                    theOnHookPanel.ApplyInfo();
+                }
+                break;
+            case UIState.PreachingState:
+                if (Show(thePreachingAreaRoot)) thePreachingAreaRoot.ApplyInfo();
                 break;
             case UIState.DamageLadderState:
                 Show(theDamageLadderPanel);
@@ -359,6 +369,14 @@ public class UIMain : MonoBehaviour
     public void FadeToGuildPanel()
     {
         FadeToUIState(UIState.GuildState);
+    }
+
+    /// <summary>
+    /// The main screen's hang-up button: the hang-up panel with what hanging up has gathered.
+    /// </summary>
+    public void FadeToOnHookPanel()
+    {
+        FadeToUIState(UIState.OnHookState);
     }
 
     /// <summary>

@@ -32,6 +32,9 @@ public enum UIState
     BlackMarketeerState,
     GambleStoneState,
     EnchantingRockCaveExplorationState,
+    // The hang-up panel (what hanging up has gathered) and the preaching board.
+    OnHookState,
+    PreachingState,
     DamageLadderState,
     WantedBossState,
     SecretPlaceState,

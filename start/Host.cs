@@ -211,6 +211,7 @@ public static class Host
         ui.waitingServerPanel.SetActive(false);
         ui.bafflePlate.SetActive(false);
         Tutorial(root, ui.theTutorialManager);
+        StageScreens(ui);
 
         // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
         GameObject bar = Child(root, "NavBar");
@@ -223,6 +224,38 @@ public static class Host
             Child(bar, "Skill" + value).AddComponent<NavBtnClick>().playerSkillBtnNum = value;
         }
         return ui;
+    }
+
+    // The challenge screen's entries in the prefab's order, the order ChallengePanel.ReSetTo* scroll
+    // to: arena, secret place, ladder, goblin, wanted boss, grand secret, skill battle, survivor trial.
+    static readonly int[] ChallengeItemIDs = { 2, 3, 4, 5, 9, 8, 11, 10 };
+
+    // What the prefabs set beside the inspector's objects: the challenge entries' ids; the ladder's
+    // boss drawn through its own material; the survivor trial's ranking rows; the cave's effects
+    // hidden until they play; and the wanted boss screen's four tabs, toggles named item1 ... item4
+    // in a group of their own, each telling the screen when it changes.
+    static void StageScreens(UIMain ui)
+    {
+        for (int i = 0; i < ChallengeItemIDs.Length; i++)
+        {
+            ui.theChallengePanel.theChallengeItemList[i].challengeItemID = ChallengeItemIDs[i];
+        }
+        ui.theDamageLadderPanel.bossTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        ui.theSurvivorTrialPanel.theTrialRankingDetail.playerRankingTemplate.GetComponent<RankingPlayerInfo>().isSurvivalTrial = true;
+        EnchantingRockCaveExplorationPanel cave = ui.theEnchantingRockCaveExplorationPanel;
+        cave.particleSystemOnReward.gameObject.SetActive(false);
+        foreach (EnchantingRockCaveExplorationItemProp tool in cave.theEnchantingRockCaveExplorationPropRoot.mysteryCaveItemTool)
+        {
+            tool.levelUpEffect.gameObject.SetActive(false);
+        }
+        WantedBossPanel wanted = ui.theWantedBossPanel;
+        for (int i = 0; i < wanted.ToggleList.Count; i++)
+        {
+            UIToggle toggle = wanted.ToggleList[i];
+            toggle.name = "item" + (i + 1);
+            toggle.group = 42;
+            toggle.onChange.Add(new EventDelegate(() => wanted.OnToggleClick(toggle)));
+        }
     }
 
     static GameObject BuildUIBattle()
@@ -273,13 +306,19 @@ public static class Host
         { "PVPBattleManager.states", 12 }, { "PVPBattleManager.damageRoots", 12 },
         { "PVPBattleManager.battlePowerLabels", 2 }, { "WantedBossPanel.ItemPrefabList", 3 },
         // Lists: the prefab fills only these; the others the code fills itself.
-        { "ChatPanel.channelSpList", 2 }, { "ChatPanel.SAMList", 2 }, { "WantedBossPanel.ToggleList", 3 },
+        { "ChatPanel.channelSpList", 2 }, { "ChatPanel.SAMList", 2 }, { "WantedBossPanel.ToggleList", 4 },
         { "WantedLabel1.BossNameList", 5 }, { "WantedLabel1.BossLVList", 5 },
         { "WantedLabel1.BossIconList", 5 }, { "WantedLabel1.BossBorderList", 5 },
+        // A boss wins three stars at most, a big stage has three star reward boxes, the challenge
+        // screen eight entries (StageScreens gives their ids).
+        { "LevelSelectSmallLevelDetailPanel.stars", 3 }, { "LevelSelectSmallLevelDetailPanel.grayStars", 3 },
+        { "SmallLevelSelectStageProp.stars", 3 }, { "SmallLevelSelectStarNumRewardPanel.boxes", 3 },
+        { "ChallengePanel.theChallengeItemList", 8 },
     };
 
-    // The script that a plain object field (a row template, a panel) carries in the prefab, by the
-    // owner's class and the field's name; a list field names one per entry.
+    // The script that a plain object field (a row template, a panel) carries in the prefab, or that
+    // a field of an abstract script's type holds, by the owner's class and the field's name; a list
+    // field names one per entry.
     static readonly Dictionary<string, Type[]> Carried = new Dictionary<string, Type[]>
     {
         { "AchievementItemPropRoot.propTemplate", new[] { typeof(AchievementItemProp) } },
@@ -305,6 +344,8 @@ public static class Host
         { "WantedBossPanel.ItemPrefabList", new[] { typeof(WantedItem1), typeof(WantedItem2), typeof(WantedItem3) } },
         { "UIMain.waitingServerPanel", new[] { typeof(WaitingServerPanel) } },
         { "BattleManager.waitingServerPanel", new[] { typeof(WaitingServerPanel) } },
+        // An abstract field holds the script of the kind the prefab picks.
+        { "HusKkaPropRoot.propPrefab", new[] { typeof(OnHookItemProp) } },
     };
 
     // The engine's and NGUI's parts that an object of the prefab carries beside its field's type.
@@ -410,7 +451,7 @@ public static class Host
                 }
                 field.SetValue(script, list);
             }
-            else if (Makeable(type))
+            else if (Makeable(type) || (key != null && Carried.ContainsKey(key)))
             {
                 field.SetValue(script, Make(script, field, type, field.Name, 0, depth, parts));
             }
@@ -510,7 +551,7 @@ public static class Host
         {
             return go.transform;
         }
-        Component made = go.AddComponent(type);
+        Component made = go.AddComponent(type.IsAbstract ? Carried[key][0] : type);
         if (Extras.TryGetValue(type.Name, out extras))
         {
             foreach (Type extra in extras)
