@@ -392,6 +392,14 @@ public static class Host
         { "RetinueListPanel.retinueRowTemplate", new[] { typeof(UIButton) } },
     };
 
+    // The clip an object's animation plays and the script method its event calls at the clip's end (the
+    // hammer's swing, the won item settling in its slot); the art itself is not shipped.
+    static readonly Dictionary<string, string> ClipEvents = new Dictionary<string, string>
+    {
+        { "BlackMarketeerRewardItemProp.hammerSprite", "EndAnimationEvent" },
+        { "BlackMarketGetRewardToPreview.rewardScaleItem", "rewardScaleItemAnimationEvent" },
+    };
+
     // Objects the code finds by their name in the prefab rather than through a field.
     static readonly Dictionary<string, string> Names = new Dictionary<string, string>
     {
@@ -518,7 +526,7 @@ public static class Host
         for (Type t = owner; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
         {
             string key = t.Name + "." + field;
-            if (Carried.ContainsKey(key) || Extras.ContainsKey(key) || Lengths.ContainsKey(key))
+            if (Carried.ContainsKey(key) || Extras.ContainsKey(key) || Lengths.ContainsKey(key) || ClipEvents.ContainsKey(key))
             {
                 return key;
             }
@@ -555,7 +563,14 @@ public static class Host
         // A scrolling list empties itself when it makes its rows: what it points at lies beside it.
         GameObject parent = owner is ImprovedUICustomPropRoot ? owner.transform.parent.gameObject : owner.gameObject;
         GameObject go = Child(parent, Names.TryGetValue(owner.GetType().Name + "." + field.Name, out prefabName) ? prefabName : name);
-        go.AddComponent<Animation>();
+        Animation animation = go.AddComponent<Animation>();
+        string function;
+        if (key != null && ClipEvents.TryGetValue(key, out function))
+        {
+            animation.clip = new AnimationClip();
+            animation.clip.name = field.Name;
+            animation.clip.AddEvent(new AnimationEvent { functionName = function });
+        }
         if (name.IndexOf("Btn", StringComparison.OrdinalIgnoreCase) >= 0 || name.IndexOf("Button", StringComparison.OrdinalIgnoreCase) >= 0)
         {
             go.AddComponent<BoxCollider>();

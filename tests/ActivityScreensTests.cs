@@ -906,7 +906,6 @@ public class ActivityScreensTests
     [Fact]
     public void BlackMarketPotsShowFreeHitsThenTheCostAndCaptureNeedsVip7()
     {
-        int freeHits = BlackMarketConfigManager.GetBlackMarketFreeHitPotTimes();
         GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 6 };
         C_BlackMarketInfo market = new C_BlackMarketInfo();
         market.hitNum = 0;
@@ -915,6 +914,7 @@ public class ActivityScreensTests
         market.hitItemList.Add(new C_SecretStoreItem { storeItemID = 29, relatedItemID = 2, num = 5, type = 1, costType = 1, cost = 0, isSold = true });
         GameData.Instance.playerInfo.blackMarketInfo = market;
         UIMain ui = BuildMainUI();
+        int freeHits = BlackMarketConfigManager.GetBlackMarketFreeHitPotTimes();
         BlackMarketeerPanel panel = ui.theBlackMarketeerPanel;
 
         ui.FadeToUIState(UIState.BlackMarketeerState);
@@ -967,7 +967,6 @@ public class ActivityScreensTests
         Assert.Equal(exceptions, Debug.Logged().Count(l => l.Key == LogType.Exception));
         BlackMarketGetRewardToPreview fly = won.theBlackMarketGetRewardToPreview;
         Assert.True(fly.gameObject.activeSelf);
-        fly.rewardScaleItemAnimationEvent();
         Assert.True(fly.selectedMark.activeSelf);
         Assert.False(ui.bafflePlate.activeSelf);
 
@@ -1004,11 +1003,11 @@ public class ActivityScreensTests
         mine.OnDespoilClick();
         Assert.True(ui.bafflePlate.activeSelf);
         Assert.True(mine.hammerSprite.gameObject.activeSelf);
-        Assert.True(Engine.RunUntil(() => mine.hammerSprite.transform.localPosition.y < 20, 200));
         Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT));
-        mine.EndAnimationEvent();
+        // The hammer reaches the pot and swings; the swing's end sends the hit.
+        Assert.True(Engine.RunUntil(() => !ui.bafflePlate.activeSelf, 200));
+        Assert.True(mine.hammerSprite.transform.localPosition.y < 20);
         Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT).Read<IntValueProto>().value);
-        Assert.False(ui.bafflePlate.activeSelf);
 
         // The server: the player won pot 1's item, the NPC will swing at pot 2.
         HitPotResponseProto reply = new HitPotResponseProto();
@@ -1036,20 +1035,14 @@ public class ActivityScreensTests
         Assert.False(preview.selectItemList[0].activeSelf);
         Assert.True(preview.selectItemList[1].activeSelf);
 
-        // Taking the reward closes the popup and flies the item to the preview.
+        // Taking the reward closes the popup and flies the item to the preview, where it settles and is marked;
+        // then the NPC swings at its pot and says so; input is free again.
         mine.CommitGetReward();
-        Assert.True(Engine.RunUntil(() => !panel.theRewardPopUp.gameObject.activeSelf, 200));
-        Assert.True(mine.theBlackMarketGetRewardToPreview.gameObject.activeSelf);
         Assert.True(ui.bafflePlate.activeSelf);
-        mine.theBlackMarketGetRewardToPreview.rewardScaleItemAnimationEvent();
+        Assert.True(Engine.RunUntil(() => npcs.dialogboxRightRoot.activeSelf && !panel.theRewardPopUp.gameObject.activeSelf, 200));
         Assert.Equal(-1, GameData.Instance.playerInfo.blackMarketInfo.showPlayerHitID);
         Assert.True(mine.theBlackMarketGetRewardToPreview.selectedMark.activeSelf);
-
-        // Then the NPC swings at its pot and says so; input is free again.
         Assert.True(mine.dialogboxLeftRoot.activeSelf);
-        Assert.True(npcs.hammerSprite.gameObject.activeSelf);
-        npcs.EndAnimationEvent();
-        Assert.True(npcs.dialogboxRightRoot.activeSelf);
         Assert.False(npcs.dialogboxLeftRoot.activeSelf);
         Assert.False(ui.bafflePlate.activeSelf);
         Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_HIT_POT));

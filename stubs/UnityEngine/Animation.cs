@@ -1,18 +1,41 @@
-// Stand-in for UnityEngine.Animation and AnimationClip: plays named clips by keeping which one runs and since when; nothing moves.
+// Stand-in for UnityEngine.Animation, AnimationClip and AnimationEvent: plays named clips by keeping which one runs and since when, and calls the clip's events when their time comes; nothing moves.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    /// <summary>A call that a clip makes when it reaches time: the method of that name on the animated object's scripts.</summary>
+    public class AnimationEvent
+    {
+        public string functionName { get; set; }
+        public float time { get; set; }
+    }
+
     public class AnimationClip : Object
     {
+        private readonly List<AnimationEvent> _events = new List<AnimationEvent>();
+
         /// <summary>Seconds the clip lasts; a blank clip (art is not shipped) lasts 0.</summary>
         public float length { get; set; }
+
+        public AnimationEvent[] events
+        {
+            get { return _events.ToArray(); }
+        }
+
+        public void AddEvent(AnimationEvent evt)
+        {
+            _events.Add(evt);
+        }
     }
 
     public class Animation : Behaviour
     {
+        // The animations whose running clip has events still to call.
+        private static readonly List<Animation> WithEvents = new List<Animation>();
+
         private string _playing;
         private float _startTime;
+        private int _eventsCalled;
         private List<string> _queue = new List<string>();
 
         /// <summary>The clip Play() with no name plays.</summary>
@@ -34,7 +57,43 @@ namespace UnityEngine
             _queue.Clear();
             _playing = animation;
             _startTime = Time.time;
-            return GetClip(animation) != null;
+            _eventsCalled = 0;
+            AnimationClip playing = GetClip(animation);
+            if (playing != null && playing.events.Length > 0 && !WithEvents.Contains(this))
+            {
+                WithEvents.Add(this);
+            }
+            return playing != null;
+        }
+
+        /// <summary>
+        /// Run by the frame loop: each playing clip's events whose time has come, in order. An event reaches the
+        /// scripts of the animated object, or, with no receiver there, of the nearest object above it that has one
+        /// (the part of the prefab that handles its children's animations).
+        /// </summary>
+        internal static void CallDueEvents()
+        {
+            foreach (Animation animation in WithEvents.ToArray())
+            {
+                AnimationClip running = animation.destroyed || animation._playing == null ? null : animation.GetClip(animation._playing);
+                AnimationEvent[] events = running == null ? new AnimationEvent[0] : running.events;
+                while (animation._eventsCalled < events.Length && events[animation._eventsCalled].time <= Time.time - animation._startTime)
+                {
+                    string function = events[animation._eventsCalled++].functionName;
+                    for (Transform t = animation.transform; t != null; t = t.parent)
+                    {
+                        if (Messages.HasReceiver(t.gameObject, function))
+                        {
+                            t.gameObject.SendMessage(function);
+                            break;
+                        }
+                    }
+                }
+                if (animation._eventsCalled >= events.Length)
+                {
+                    WithEvents.Remove(animation);
+                }
+            }
         }
 
         /// <summary>Plays the named clip once the running one has ended.</summary>

@@ -9,8 +9,8 @@ namespace UnityEngine
 {
     /// <summary>
     /// The host's handle on the engine. One frame (Step) advances Time and Input, runs a scene load asked for by
-    /// LoadLevelAsync, then Start for scripts that have not started, Update, the coroutines whose wait is over,
-    /// LateUpdate (for started scripts), and the destroys that fall due.
+    /// LoadLevelAsync, then Start for scripts that have not started, Update, the coroutines whose wait is over, the
+    /// animation events that fall due, LateUpdate (for started scripts), and the destroys that fall due.
     /// </summary>
     public static class Engine
     {
@@ -59,6 +59,7 @@ namespace UnityEngine
                 }
             }
             RunCoroutines();
+            Animation.CallDueEvents();
             foreach (MonoBehaviour mb in LiveScripts())
             {
                 if (mb.started && IsRunning(mb))

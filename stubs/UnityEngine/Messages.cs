@@ -46,6 +46,19 @@ namespace UnityEngine
             return found;
         }
 
+        /// <summary>Whether a script of go has a method of that name.</summary>
+        internal static bool HasReceiver(GameObject go, string name)
+        {
+            foreach (Component c in go.components)
+            {
+                if (c is MonoBehaviour && !c.destroyed && Find(c.GetType(), name) != null)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>Calls a message with no argument if the script has it; a message returning IEnumerator runs as a coroutine.</summary>
         internal static bool Call(MonoBehaviour mb, string name)
         {
