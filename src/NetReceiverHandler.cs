@@ -449,6 +449,8 @@ public class NetReceiverHandler
     // WEAPON_INLAY_ONEKEY
     public void Handle_WeaponInLayOneKey(C_WeaponInlayOneKeyResponse weaponInlayOneKeyResponse)
     {
+        if (weaponInlayOneKeyResponse.result != 0)
+            HelperTools.HandleErrorMessge(weaponInlayOneKeyResponse.result);
         C_Weapon weapon = FindWeapon(weaponInlayOneKeyResponse.weaponID);
         if (weaponInlayOneKeyResponse.result != 0 || weapon == null)
             return;
@@ -474,12 +476,16 @@ public class NetReceiverHandler
     // WEAPON_LEVELUP
     public void Handle_WEAPON_STRENGTHEN(C_WeaponChange weaponChange)
     {
+        if (weaponChange.result != 0)
+            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
     }
 
     // WEAPON_RANKUP
     public void Handle_WEAPON_RANKUP(C_WeaponChange weaponChange)
     {
+        if (weaponChange.result != 0)
+            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
@@ -488,12 +494,16 @@ public class NetReceiverHandler
     // WEAPON_RAISEUP
     public void Handle_WEAPON_RAISEUP(C_WeaponChange weaponChange)
     {
+        if (weaponChange.result != 0)
+            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
     }
 
     // WEAPON_INLAY_CHANGE
     public void Handle_WEAPON_INLAY_CHANGE(C_WeaponInlayChange weaponInlayChange)
     {
+        if (weaponInlayChange.result != 0)
+            HelperTools.HandleErrorMessge(weaponInlayChange.result);
         C_Weapon weapon = FindWeapon(weaponInlayChange.weaponID);
         if (weaponInlayChange.result != 0 || weapon == null)
             return;
@@ -511,6 +521,8 @@ public class NetReceiverHandler
     // DIAMOND_COMPOSE
     public void Handle_DIAMOND_COMPOSE(C_DiamondComposeResult diamondComposeResult)
     {
+        if (diamondComposeResult.result != 0)
+            HelperTools.HandleErrorMessge(diamondComposeResult.result);
         // The merged gem goes straight into the socket the detail screen chose.
         if (diamondComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentDetailPanel.OnGemComposeResult(diamondComposeResult);
@@ -523,6 +535,7 @@ public class NetReceiverHandler
         if (!player.Weapons.EquippedIDs.Contains(value))
             player.Weapons.EquippedIDs.Add(value);
         player.PrepareEquipmentInfo();
+        EquipmentConfigManger.UpdateEquipmentENnum();
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment.gameObject.activeSelf)
             UIMain.Instance.theEquipmentListPanelForChangingEquipment.Refresh();
         if (UIMain.Instance != null && UIMain.Instance.theLeadingPanel != null && UIMain.Instance.theLeadingPanel.gameObject.activeSelf)
@@ -535,6 +548,7 @@ public class NetReceiverHandler
         C_PlayerInfo player = GameData.Instance.playerInfo;
         player.Weapons.EquippedIDs.Remove(value);
         player.PrepareEquipmentInfo();
+        EquipmentConfigManger.UpdateEquipmentENnum();
     }
 
     // WEAPON_ABILITY_CHANGE
@@ -1566,6 +1580,8 @@ public class NetReceiverHandler
     // RULE_UP
     public void Handle_RuleUp(C_RuleLevelResponse ruleLevelResponse)
     {
+        if (ruleLevelResponse.result != 0)
+            HelperTools.HandleErrorMessge(ruleLevelResponse.result);
         C_RulesInfo rulesInfo = GameData.Instance.playerInfo.rulesInfo;
         if (ruleLevelResponse.result != 0 || rulesInfo == null)
             return;
@@ -1590,6 +1606,8 @@ public class NetReceiverHandler
     // REALM_UP
     public void Handle_RealmUp(C_RealmUpResponse realmUpResponse)
     {
+        if (realmUpResponse.result != 0)
+            HelperTools.HandleErrorMessge(realmUpResponse.result);
         if (realmUpResponse.result == 0 && GameData.Instance.playerInfo.rulesInfo != null)
             GameData.Instance.playerInfo.rulesInfo.realmLevel = realmUpResponse.level;
         if (realmUpResponse.result == 0 && UIMain.Instance != null && UIMain.Instance.theRulePanel != null && UIMain.Instance.theRulePanel.gameObject.activeSelf)
@@ -1599,6 +1617,8 @@ public class NetReceiverHandler
     // RETINUE_MYRETINUE_ON
     public void Handle_RetinueMyRetinue_On(C_RetinueMyRetinueOnResponse retinueMyRetinueOnResponse)
     {
+        if (retinueMyRetinueOnResponse.result != 0)
+            HelperTools.HandleErrorMessge(retinueMyRetinueOnResponse.result);
         C_Retinue retinue = FindRetinue(retinueMyRetinueOnResponse.id);
         if (retinueMyRetinueOnResponse.result == 0 && retinue != null)
             retinue.specialRetinueID = retinueMyRetinueOnResponse.myRetinueId;
@@ -1607,6 +1627,8 @@ public class NetReceiverHandler
     // RETINUE_MYRETINUE_OFF
     public void Handle_RetinueMyRetinue_Off(C_RetinueMyRetinueOffResponse retinueMyRetinueOffResponse)
     {
+        if (retinueMyRetinueOffResponse.result != 0)
+            HelperTools.HandleErrorMessge(retinueMyRetinueOffResponse.result);
         C_Retinue retinue = FindRetinue(retinueMyRetinueOffResponse.id);
         if (retinueMyRetinueOffResponse.result == 0 && retinue != null)
             retinue.specialRetinueID = 0;
@@ -1615,22 +1637,30 @@ public class NetReceiverHandler
     // RETINUE_MYWEAPON_ON
     public void Handle_RetinueMyWeapon_On(C_RetinueMyWeaponOnResponse retinueMyWeaponOnResponse)
     {
+        if (retinueMyWeaponOnResponse.result != 0)
+            HelperTools.HandleErrorMessge(retinueMyWeaponOnResponse.result);
         C_Retinue retinue = FindRetinue(retinueMyWeaponOnResponse.id);
         if (retinueMyWeaponOnResponse.result == 0 && retinue != null)
             retinue.specialWeaponID = retinueMyWeaponOnResponse.myWeaponId;
+        EquipmentConfigManger.UpdateEquipmentENnum();
     }
 
     // RETINUE_MYWEAPON_OFF
     public void Handle_RetinueMyWeapon_Off(C_RetinueMyWeaponOffResponse retinueMyWeaponOffResponse)
     {
+        if (retinueMyWeaponOffResponse.result != 0)
+            HelperTools.HandleErrorMessge(retinueMyWeaponOffResponse.result);
         C_Retinue retinue = FindRetinue(retinueMyWeaponOffResponse.id);
         if (retinueMyWeaponOffResponse.result == 0 && retinue != null)
             retinue.specialWeaponID = 0;
+        EquipmentConfigManger.UpdateEquipmentENnum();
     }
 
     // RETINUE_RANKUP
     public void Handle_Retinue_RankUp(C_RetinueChange retinueChange)
     {
+        if (retinueChange.result != 0)
+            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
         if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
@@ -1639,6 +1669,8 @@ public class NetReceiverHandler
     // RETINUE_RUNESINLAY
     public void Handle_Retinue_RunesInLay(C_RetinueRunesInLay retinueRunesInLay)
     {
+        if (retinueRunesInLay.result != 0)
+            HelperTools.HandleErrorMessge(retinueRunesInLay.result);
         C_Retinue retinue = FindRetinue(retinueRunesInLay.id);
         // Holes count from 0, as the one-key reply names them runesHole0 ...
         if (retinueRunesInLay.result == 0 && retinue != null && retinueRunesInLay.runesHole >= 0 && retinueRunesInLay.runesHole < retinue.runeInSlotList.Count)
@@ -1650,12 +1682,16 @@ public class NetReceiverHandler
     // RETINUE_STARUP
     public void Handle_Retinue_StarUp(C_RetinueChange retinueChange)
     {
+        if (retinueChange.result != 0)
+            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
     }
 
     // RETINUE_LEVELUP
     public void Handle_RetinueLevelUp(C_RetinueChange retinueChange)
     {
+        if (retinueChange.result != 0)
+            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
         if (UIMain.Instance != null && UIMain.Instance.theRetinueStrengthenPanel != null && UIMain.Instance.theRetinueStrengthenPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueStrengthenPanel.RefreshScreen();
@@ -1664,16 +1700,40 @@ public class NetReceiverHandler
     // RETINUE_INBATTLE
     public void Handle_RetinueInBattle(C_RetinueInBattleResponse retinueInBattleResponse)
     {
+        if (retinueInBattleResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(retinueInBattleResponse.result);
+            return;
+        }
+        // The retinue takes its slot; the slot it came from (secondFormation) takes secondID, the
+        // retinue it changed places with (0: none).
+        C_PlayerInfo player = GameData.Instance.playerInfo;
+        for (int i = 0; i < player.retinueFormationList.Count; i++)
+        {
+            C_RetinueFormation slot = player.retinueFormationList[i];
+            if (slot.formationID == retinueInBattleResponse.formatioin)
+                slot.retinueID = retinueInBattleResponse.id;
+            else if (slot.formationID == retinueInBattleResponse.secondFormation && slot.retinueID == retinueInBattleResponse.id)
+                slot.retinueID = retinueInBattleResponse.secondID;
+        }
+        player.RefreshRetinueAttendBattleState();
+        EquipmentConfigManger.UpdateEquipmentENnum();
+        if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
     }
 
     // RETINUE_COMPOSE
     public void Handle_RetinueCompose(C_RetinueComposeResponse retinueComposeResponse)
     {
+        if (retinueComposeResponse.result != 0)
+            HelperTools.HandleErrorMessge(retinueComposeResponse.result);
     }
 
     // WEAPON_COMPOSE
     public void Handle_WeaponCompose(C_WeaponComposeResult weaponComposeResult)
     {
+        if (weaponComposeResult.result != 0)
+            HelperTools.HandleErrorMessge(weaponComposeResult.result);
         if (weaponComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theEquipmentListPanel != null && UIMain.Instance.theEquipmentListPanel.gameObject.activeSelf)
             UIMain.Instance.theEquipmentListPanel.Refresh();
     }
@@ -1681,6 +1741,8 @@ public class NetReceiverHandler
     // RUNE_COMPOSE
     public void Handle_RuneCompose(C_RuneComposeResult runeComposeResult)
     {
+        if (runeComposeResult.result != 0)
+            HelperTools.HandleErrorMessge(runeComposeResult.result);
         // The composed rune goes straight into the slot the retinue screen chose.
         if (runeComposeResult.result == 0 && UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueDetailPanel.OnRuneComposeResult(runeComposeResult);
@@ -1704,6 +1766,8 @@ public class NetReceiverHandler
     // RETINUE_INLAY_ONEKEY
     public void Handle_RetinueInLayOneKey(C_RetinueInLayOneKey retinueInLayOneKey)
     {
+        if (retinueInLayOneKey.result != 0)
+            HelperTools.HandleErrorMessge(retinueInLayOneKey.result);
         C_Retinue retinue = FindRetinue(retinueInLayOneKey.id);
         if (retinueInLayOneKey.result != 0 || retinue == null)
             return;
@@ -1732,11 +1796,24 @@ public class NetReceiverHandler
     // TALENT_CREATE
     public void Handle_Talent_Create(C_TalentCreateResponse talentCreateResponse)
     {
+        if (talentCreateResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(talentCreateResponse.result);
+            return;
+        }
+        // The new talent joins its page at level 1, and the page keeps the points the reply names.
+        C_TalentSystem page = GameData.Instance.playerInfo.GetTargetTalentSystem(talentCreateResponse.tabID);
+        page.talentSkillList.Add(new C_TalentSkill { ID = talentCreateResponse.id, level = 1 });
+        page.remainTalent = talentCreateResponse.recentTalentPt;
+        if (UIMain.Instance != null && UIMain.Instance.theCreateNewTalentProp != null && UIMain.Instance.theCreateNewTalentProp.gameObject.activeSelf)
+            UIMain.Instance.theCreateNewTalentProp.ApplyInfo(GameData.Instance.playerInfo);
     }
 
     // TATLENT_LEVELUP
     public void Handle_Talent_Levelup(C_TalentLevelUpResponse talentLevelUpResponse)
     {
+        if (talentLevelUpResponse.result != 0)
+            HelperTools.HandleErrorMessge(talentLevelUpResponse.result);
         C_TalentSkill skill = FindTalentSkill(talentLevelUpResponse.tabID, talentLevelUpResponse.id);
         if (talentLevelUpResponse.result == 0 && skill != null)
             skill.level = talentLevelUpResponse.level;
@@ -1745,6 +1822,8 @@ public class NetReceiverHandler
     // TALENT_REMOVE
     public void Handle_Talent_Remove(C_TalentRemoveResponse talentRemoveResponse)
     {
+        if (talentRemoveResponse.result != 0)
+            HelperTools.HandleErrorMessge(talentRemoveResponse.result);
         if (talentRemoveResponse.result == 0)
             GameData.Instance.playerInfo.GetTargetTalentSystem(talentRemoveResponse.tabID).talentSkillList.RemoveAll(skill => talentRemoveResponse.idList.Contains(skill.ID));
     }
@@ -1776,6 +1855,8 @@ public class NetReceiverHandler
     // TALENTLOCK
     public void Handle_TalentLock(C_TalentLockResponse talentLockResponse)
     {
+        if (talentLockResponse.result != 0)
+            HelperTools.HandleErrorMessge(talentLockResponse.result);
         C_TalentSkill skill = FindTalentSkill(talentLockResponse.tabID, talentLockResponse.id);
         if (talentLockResponse.result == 0 && skill != null)
             skill.isLocked = talentLockResponse.locked != 0;
@@ -2074,6 +2155,11 @@ public class NetReceiverHandler
     // MELT
     public void Handle_BlackSmith_Melt(C_MeltResponse meltResponse)
     {
+        if (meltResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(meltResponse.result);
+            return;
+        }
         if (UIMain.Instance != null && UIMain.Instance.theSmeltPanel != null && UIMain.Instance.theSmeltPanel.gameObject.activeSelf)
             UIMain.Instance.theSmeltPanel.ApplyMeltReward(meltResponse);
     }
@@ -2081,6 +2167,13 @@ public class NetReceiverHandler
     // REBIRTH
     public void Handle_BlackSmith_Rebirth(C_RebirthResponse rebirthResponse)
     {
+        if (rebirthResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(rebirthResponse.result);
+            return;
+        }
+        if (UIMain.Instance != null && UIMain.Instance.theSmeltPanel != null && UIMain.Instance.theSmeltPanel.gameObject.activeSelf)
+            UIMain.Instance.theSmeltPanel.ApplyRebornReward(rebirthResponse);
     }
 
     // RULEMANA_CHANGE
@@ -2172,6 +2265,8 @@ public class NetReceiverHandler
     // FIX_SOUL
     public void HandleFixSoulResponse(C_FixSoulResponse fixSoulResponse)
     {
+        if (fixSoulResponse.result != 0)
+            HelperTools.HandleErrorMessge(fixSoulResponse.result);
         C_FixSoulInfo info = GameData.Instance.playerInfo.fixSoulInfo;
         if (fixSoulResponse.result == 0 && info != null)
         {
@@ -2537,16 +2632,33 @@ public class NetReceiverHandler
     // GODHOOD_SET
     public void HandleGodHoodSetResponse(C_GodHoodSetResponse godHoodSetResponse)
     {
+        if (godHoodSetResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(godHoodSetResponse.result);
+            return;
+        }
+        // The deity popup that asked writes the slot into its retinue and redraws.
+        if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.theDeityPopUp.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.theDeityPopUp.OnServerSetDeityResponse(godHoodSetResponse);
     }
 
     // GODHOOD_REFRESH
     public void HandleGodHoodRefreshResponse(C_GodHoodRefreshReponse godHoodRefreshReponse)
     {
+        if (godHoodRefreshReponse.result != 0)
+            HelperTools.HandleErrorMessge(godHoodRefreshReponse.result);
     }
 
     // GODHOOD_REFRESH_CONFIRM
     public void HandleGodHoodRefreshConfirmResponse(C_GodHoodRefreshConfirmResponse godHoodRefreshConfirmResponse)
     {
+        if (godHoodRefreshConfirmResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(godHoodRefreshConfirmResponse.result);
+            return;
+        }
+        if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.theDeityPopUp.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.theDeityPopUp.OnServerRefreshDeityConfirmResponse(godHoodRefreshConfirmResponse);
     }
 
     // GODHOOD_CHANGE
@@ -2854,6 +2966,8 @@ public class NetReceiverHandler
     // GODWEAPON_AWAKEN
     public void Handle_WEAPON_AWAKE(C_WeaponChange weaponChange)
     {
+        if (weaponChange.result != 0)
+            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
         C_Weapon weapon = FindWeapon(weaponChange.weaponID);
         if (weaponChange.result == 0 && weapon != null)
@@ -2865,6 +2979,8 @@ public class NetReceiverHandler
     // RETINUE_AWAKEN
     public void Handle_Retinue_Awake(C_RetinueChange retinueChange)
     {
+        if (retinueChange.result != 0)
+            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
         C_Retinue retinue = FindRetinue(retinueChange.id);
         if (retinueChange.result == 0 && retinue != null)

@@ -93,6 +93,8 @@ public class UIMain : MonoBehaviour
     public RetinueStrengthenPanel theRetinueStrengthenPanel;
     public RulePanel theRulePanel;
     public FixSoulPanel theFixSoulPanel;
+    // The talent screen's part that shows the active page's talents and creates the next one.
+    public CreateNewTalentProp theCreateNewTalentProp;
     public SmeltPanel theSmeltPanel;
     public GameObject theAccountPanel;
     // The retinue list (also the one that picks a retinue for a formation slot) and the peak
@@ -245,6 +247,15 @@ public class UIMain : MonoBehaviour
             case UIState.EquipmentDetailState:
                 if (Show(theEquipmentDetailPanel) && returning) theEquipmentDetailPanel.ApplyInfoUsingCache();
                 break;
+            case UIState.EquipmentListStateForEnchantPanel:
+                if (Show(theEquipmentListPanel)) theEquipmentListPanel.ApplyInfo(player, 0, GetRecentOperatingEquipmentSetType(), true, false);
+                break;
+            case UIState.EquipmentListStateForAlchemyPanel:
+                if (Show(theEquipmentListPanel)) theEquipmentListPanel.ApplyInfo(player, 0, GetRecentOperatingEquipmentSetType(), false, true);
+                break;
+            case UIState.EquipmentAwakeState:
+                if (Show(theEquipmentAwakeDetailPanel) && returning) theEquipmentAwakeDetailPanel.RefreshScreen();
+                break;
             case UIState.EnchantState:
                 Show(theEnchantPanel);
                 break;
@@ -295,6 +306,15 @@ public class UIMain : MonoBehaviour
                 break;
             case UIState.EquipmentStrengthenState:
                 Show(theEquipmentStrengthenPanel);
+                break;
+            case UIState.RuleState:
+                if (Show(theRulePanel)) theRulePanel.ApplyInfo();
+                break;
+            case UIState.FixSoulState:
+                if (Show(theFixSoulPanel)) theFixSoulPanel.ApplyInfo(true);
+                break;
+            case UIState.TalentState:
+                if (Show(theCreateNewTalentProp)) theCreateNewTalentProp.ApplyInfo(player);
                 break;
             case UIState.RetinueStrengthenState:
                 if (Show(theRetinueStrengthenPanel) && returning) theRetinueStrengthenPanel.RefreshScreen();
@@ -412,6 +432,12 @@ public class UIMain : MonoBehaviour
     {
         FadeToUIState(UIState.EquipmentStrengthenState);
         theEquipmentStrengthenPanel.UpdateRecentOperatingEquipmentCache(targetEquipment);
+    }
+
+    public void FadeToEquipmentAwakeDetailPanel(C_Weapon targetEquipment)
+    {
+        FadeToUIState(UIState.EquipmentAwakeState);
+        theEquipmentAwakeDetailPanel.ApplyInfo(targetEquipment);
     }
 
     // The raise-up, retinue awakening and retinue raise screens are not in the program: these only

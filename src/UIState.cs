@@ -50,5 +50,11 @@ public enum UIState
     RetinueRaiseState,
     AwakeDetailState,
     AchievementState,
-    DailyTaskState
+    DailyTaskState,
+    // The rules and realm, fix-soul, talent and gear awakening screens (their return buttons go
+    // back to the state left).
+    RuleState,
+    FixSoulState,
+    TalentState,
+    EquipmentAwakeState
 }

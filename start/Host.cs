@@ -211,6 +211,12 @@ public static class Host
         ui.waitingServerPanel.SetActive(false);
         ui.bafflePlate.SetActive(false);
         Tutorial(root, ui.theTutorialManager);
+        // The second gear list is the one whose rows equip the gear; each retinue's picture is
+        // drawn through its own material.
+        ui.theEquipmentListPanelForChangingEquipment.isForChangingEquipment = true;
+        ui.theRetinueDetailPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        ui.theRetinueDetailPanel.theRetinueZoomInPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        ui.theRetinueStrengthenPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
 
         // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
         GameObject bar = Child(root, "NavBar");
@@ -276,6 +282,13 @@ public static class Host
         { "ChatPanel.channelSpList", 2 }, { "ChatPanel.SAMList", 2 }, { "WantedBossPanel.ToggleList", 3 },
         { "WantedLabel1.BossNameList", 5 }, { "WantedLabel1.BossLVList", 5 },
         { "WantedLabel1.BossIconList", 5 }, { "WantedLabel1.BossBorderList", 5 },
+        // Gear has four gem sockets, a retinue four rune slots; the list has a tab for all gear and
+        // one for each of the six types; the soul path six points (each with its bar and tip); the
+        // smelter six slots.
+        { "EquipmentDetailPanel.gemSlots", 4 }, { "EntourageDetailPanel.gemSlots", 4 },
+        { "EquipmentListPanelEquipmentTypeSelectRootKai.propKais", 7 },
+        { "FixSoulLightPathStatus.talentArray", 6 }, { "FixSoulLightPathStatus.lightPathIcon", 6 },
+        { "FixSoulLightPathStatus.tipsLabels", 6 }, { "SmeltItemDetail.theSmeltItemInfo", 6 },
     };
 
     // The script that a plain object field (a row template, a panel) carries in the prefab, by the
@@ -460,11 +473,6 @@ public static class Host
         // one whose type is a screen of the root is that screen (the popups the screens share).
         if (OfTheGame(type))
         {
-            Component shared = sharedParts.Find(part => part.GetType() == type);
-            if (shared != null && parts == null)
-            {
-                return shared;
-            }
             for (Transform t = owner.transform; t != null; t = t.parent)
             {
                 Component above = t.gameObject.GetComponent(type);
@@ -473,13 +481,20 @@ public static class Host
                     return above;
                 }
             }
+            Component shared = sharedParts.Find(part => part.GetType() == type);
+            if (shared != null && parts == null)
+            {
+                return shared;
+            }
         }
         if (OfTheGame(type) && depth >= MaxDepth)
         {
             return null;
         }
         string key = Key(owner.GetType(), field.Name);
-        GameObject go = Child(owner.gameObject, name);
+        // A scrolling list empties itself when it makes its rows: what it points at lies beside it.
+        GameObject parent = owner is ImprovedUICustomPropRoot ? owner.transform.parent.gameObject : owner.gameObject;
+        GameObject go = Child(parent, name);
         go.AddComponent<Animation>();
         if (name.IndexOf("Btn", StringComparison.OrdinalIgnoreCase) >= 0 || name.IndexOf("Button", StringComparison.OrdinalIgnoreCase) >= 0)
         {

@@ -1,14 +1,13 @@
-using System;
 using System.Collections.Generic;
-using System.Reflection;
 using lanmetia;
 using UnityEngine;
 using Xunit;
 using static Scene;
 
 /// <summary>
-/// The equipment, retinue, rules and realm, fix-soul and smelting screens (issue 8) through the game's own
-/// code: UIMain holds and shows the screen with the player's data, its buttons check what the code checks
+/// The equipment, retinue, rules and realm, fix-soul, smelting and talent screens through the game's
+/// own code: the main scene as start/ builds it, each screen entered as the program enters it (its
+/// state, a navigation button, a button of another screen), its buttons check what the code checks
 /// and send their request to the stand-in server, and the server's reply, fed in as a frame that
 /// NetReceiver reads, reaches the player and the screen through NetReceiverHandler.
 /// </summary>
@@ -18,75 +17,8 @@ public class EquipmentScreensTests
     // ------------------------------------------------------------------ frame
 
     /// <summary>
-    /// Fills the inspector fields a screen reads, as its prefab would: each widget, object and game part
-    /// left empty gets a stand-in child (arrays get arrayLength entries), parts are filled the same way.
-    /// </summary>
-    private static void FillFields(Component target, int arrayLength, int depth = 0)
-    {
-        foreach (FieldInfo f in target.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-        {
-            if (f.GetValue(target) != null && !(f.FieldType.IsArray && ((Array)f.GetValue(target)).Length == 0))
-                continue;
-            if (f.FieldType.IsArray)
-            {
-                Type element = f.FieldType.GetElementType();
-                if (!Fillable(element, depth))
-                    continue;
-                int length = FixedArrayLengths.ContainsKey(f.Name) ? FixedArrayLengths[f.Name] : arrayLength;
-                Array array = Array.CreateInstance(element, length);
-                for (int i = 0; i < length; i++)
-                    array.SetValue(Make(target.gameObject, element, f.Name + i, arrayLength, depth), i);
-                f.SetValue(target, array);
-            }
-            else if (Fillable(f.FieldType, depth))
-            {
-                f.SetValue(target, Make(target.gameObject, f.FieldType, f.Name, arrayLength, depth));
-            }
-        }
-    }
-
-    // Arrays whose length the code fixes (a star row always has five stars).
-    private static readonly Dictionary<string, int> FixedArrayLengths = new Dictionary<string, int> { { "stars", 5 } };
-
-    private static bool Fillable(Type t, int depth)
-    {
-        if (t == typeof(GameObject))
-            return true;
-        if (!typeof(Component).IsAssignableFrom(t) || t.IsAbstract)
-            return false;
-        // Widgets of the stand-ins; parts of the game one level down (screens are not nested).
-        if (t.Assembly != typeof(UIMain).Assembly)
-            return true;
-        return depth < 1 && t != typeof(UIMain);
-    }
-
-    private static object Make(GameObject parent, Type t, string name, int arrayLength, int depth)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        if (t == typeof(GameObject))
-            return go;
-        Component c = go.AddComponent(t);
-        if (t.Assembly == typeof(UIMain).Assembly)
-            FillFields(c, arrayLength, depth + 1);
-        return c;
-    }
-
-    private static T Screen<T>(GameObject root, int arrayLength) where T : Component
-    {
-        T screen = null;
-        Engine.Build(() =>
-        {
-            screen = Child<T>(root, typeof(T).Name);
-            FillFields(screen, arrayLength);
-        });
-        Engine.Step();
-        return screen;
-    }
-
-    /// <summary>
-    /// A LoadingManager whose main scene is the "UIMain" object (GameMain finds the waiting panel through
-    /// it), and UIMain with its message box and waiting panel.
+    /// The main scene as start/ builds it (UIMain with every screen, hidden) and a LoadingManager
+    /// whose main scene it is (GameMain finds the waiting panel through it).
     /// </summary>
     private static UIMain BuildUIMain()
     {
@@ -95,10 +27,7 @@ public class EquipmentScreensTests
         Engine.Build(() =>
         {
             loading = Loading();
-            GameObject root = new GameObject("UIMain");
-            ui = root.AddComponent<UIMain>();
-            MessageBox(ui);
-            WaitingPanel(ui);
+            ui = Host.BuildMainScene();
         });
         loading.mainSceneGO = ui.gameObject;
         Engine.Step();
@@ -112,14 +41,24 @@ public class EquipmentScreensTests
         Engine.Step();
     }
 
+    /// <summary>A player as the enter-game snapshot gives one: no gear, items or retinues yet, ten empty formation slots.</summary>
     private static C_PlayerInfo NewPlayer()
     {
         C_PlayerInfo player = new C_PlayerInfo();
         player.Weapons = new C_Weapons();
+        player.Items = new C_Items();
+        player.Handbook = new C_Handbook();
+        player.Handbook.BitArray1 = new System.Collections.BitArray(4096);
+        player.Handbook.BitArray2 = new System.Collections.BitArray(4096);
+        player.fixSoulInfo = new C_FixSoulInfo { soulID = 1, soulLevel = 1 };
+        for (int i = 0; i < 10; i++)
+            player.retinueFormationList.Add(new C_RetinueFormation { formationID = i });
+        player.PrepareEquipmentInfo();
         GameData.Instance.playerInfo = player;
         return player;
     }
 
+    /// <summary>Gear as the server's weapon message gives it (four gem sockets when gems are named).</summary>
     private static C_Weapon AddWeapon(C_PlayerInfo player, int id, int rank, params int[] gems)
     {
         C_Weapon weapon = new C_Weapon();
@@ -129,11 +68,34 @@ public class EquipmentScreensTests
         weapon.raise = 1;
         weapon.equipmentType = EquipmentConfigManger.GetEquipmentConfig(id).itemType;
         weapon.gemSlotList = new List<int>(gems);
-        // As the server's weapon message always carries them.
         weapon.alchemyAttribute = new C_AlchemyAttribute();
         weapon.gemAbility = new C_WeaponAbility();
         player.Weapons.Weapons.Add(weapon);
+        player.PrepareEquipmentInfo();
         return weapon;
+    }
+
+    private static C_Retinue AddRetinue(C_PlayerInfo player, int id, int lv)
+    {
+        C_Retinue retinue = new C_Retinue();
+        retinue.ItemID = id;
+        retinue.LV = lv;
+        retinue.rank = 1;
+        retinue.raise = 1;
+        retinue.runeAbility = new C_WeaponAbility();
+        retinue.godHoodsInfo = new C_GodHoodsInfo();
+        player.retinueList.Add(retinue);
+        return retinue;
+    }
+
+    private static void SetItem(C_PlayerInfo player, int id, double num)
+    {
+        player.Items.Items.RemoveAll(i => i.ItemID == id);
+        C_Item item = new C_Item();
+        item.ItemID = id;
+        item.type = ItemConfigManager.GetItemConfig(id).itemType;
+        item.Num = num;
+        player.Items.Items.Add(item);
     }
 
     // ------------------------------------------------------------------ equipment detail
@@ -141,7 +103,8 @@ public class EquipmentScreensTests
     /// <summary>
     /// Rank-up on the detail screen: refused with a message while the player's rebirths are below what the
     /// gear's rank needs (rank 3 needs one rebirth), sent as SEND_WEAPON_RANKUP once they are enough; the
-    /// reply raises the gear's rank in the player and the screen redraws its rarity frame.
+    /// reply raises the gear's rank in the player and the screen redraws its rarity frame. A refused
+    /// reply shows the error table's text.
     /// </summary>
     [Fact]
     public void EquipmentDetail_RankUp_IsGatedByRebirths_AndTheReplyRedrawsTheGear()
@@ -151,13 +114,11 @@ public class EquipmentScreensTests
         try
         {
             C_PlayerInfo player = NewPlayer();
-            C_Weapon sword = AddWeapon(player, 1001, 3, 11, 12);
-            player.PrepareEquipmentInfo();
-
-            EquipmentDetailPanel detail = Screen<EquipmentDetailPanel>(ui.gameObject, 2);
-            ui.theEquipmentDetailPanel = detail;
+            C_Weapon sword = AddWeapon(player, 1001, 3, 11, 12, 13, 14);
+            EquipmentDetailPanel detail = ui.theEquipmentDetailPanel;
 
             ui.FadeToEquipmentDetailPanel(sword, true);
+            Assert.True(detail.gameObject.activeSelf);
             Assert.True(detail.rankUpBtnGO.activeSelf);
             Assert.False(detail.oneBtnInsertBtnGO.activeSelf);
             Assert.Equal(HelperTools.GetEquipmentRaritySpriteName(3), detail.theDraggableEquipment.raritySprite.spriteName);
@@ -176,6 +137,10 @@ public class EquipmentScreensTests
             Feed(ServerMsgDefine.SERVER_MSG_WEAPON_RANKUP, new WeaponRankChangeProto { result = 0, weaponId = 1001, rank = 4 });
             Assert.Equal(4, player.GetWeapon(1001).rank);
             Assert.Equal(HelperTools.GetEquipmentRaritySpriteName(4), detail.theDraggableEquipment.raritySprite.spriteName);
+
+            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_RANKUP, new WeaponRankChangeProto { result = 2, weaponId = 1001, rank = 5 });
+            Assert.Equal(4, player.GetWeapon(1001).rank);
+            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(2), ui.thePopUpPanel.contentLabel.text);
         }
         finally
         {
@@ -188,18 +153,15 @@ public class EquipmentScreensTests
     /// its request; the reply fills the gear's sockets in the player and the screen's gem slots show them.
     /// </summary>
     [Fact]
-    public void EquipmentDetail_GemInlay_OneKeyAndSingle()
+    public void EquipmentDetail_GemInlay_OneKey()
     {
         Connect();
         UIMain ui = BuildUIMain();
         try
         {
             C_PlayerInfo player = NewPlayer();
-            C_Weapon sword = AddWeapon(player, 1001, 2, 0, 0);
-            player.PrepareEquipmentInfo();
-
-            EquipmentDetailPanel detail = Screen<EquipmentDetailPanel>(ui.gameObject, 2);
-            ui.theEquipmentDetailPanel = detail;
+            C_Weapon sword = AddWeapon(player, 1001, 2, 0, 0, 0, 0);
+            EquipmentDetailPanel detail = ui.theEquipmentDetailPanel;
             ui.FadeToEquipmentDetailPanel(sword, true);
 
             Assert.False(detail.rankUpBtnGO.activeSelf);
@@ -226,53 +188,6 @@ public class EquipmentScreensTests
 
     // ------------------------------------------------------------------ equipment list
 
-    private static void SetItem(C_PlayerInfo player, int id, double num)
-    {
-        if (player.Items == null)
-            player.Items = new C_Items();
-        player.Items.Items.RemoveAll(i => i.ItemID == id);
-        C_Item item = new C_Item();
-        item.ItemID = id;
-        item.type = ItemConfigManager.GetItemConfig(id).itemType;
-        item.Num = num;
-        player.Items.Items.Add(item);
-    }
-
-    /// <summary>
-    /// An equipment list screen as its prefab gives it: the seven type tabs, the row root with a row
-    /// prefab (one EquipmentListPanelSingleEquipmentProp with its widgets).
-    /// </summary>
-    private static EquipmentListPanel EquipmentList(UIMain ui, string name)
-    {
-        EquipmentListPanel list = null;
-        Engine.Build(() =>
-        {
-            list = Child<EquipmentListPanel>(ui.gameObject, name);
-            list.theTypeSelectRootKai = Child<EquipmentListPanelEquipmentTypeSelectRootKai>(list.gameObject, "Types");
-            list.theTypeSelectRootKai.theEquipmentListPanel = list;
-            list.theTypeSelectRootKai.propKais = new EquipmentListPanelEquipmentTypeSelectPropKai[7];
-            for (int i = 0; i < 7; i++)
-            {
-                list.theTypeSelectRootKai.propKais[i] = Child<EquipmentListPanelEquipmentTypeSelectPropKai>(list.theTypeSelectRootKai.gameObject, "Type" + i);
-                FillFields(list.theTypeSelectRootKai.propKais[i], 2);
-            }
-            list.theEquipmentPropRoot = Child<EquipmentListPanelSingleEquipmentPropRoot>(list.gameObject, "Rows");
-            list.theEquipmentPropRoot.cellHeight = 170;
-            list.theEquipmentPropRoot.cellWidth = 400;
-            FillFields(list, 2);
-            FillFields(list.theTypeSelectRootKai, 2);
-            FillFields(list.theEquipmentPropRoot, 2);
-            GameObject prefabs = new GameObject(name + "Prefabs");
-            prefabs.SetActive(false);
-            EquipmentListPanelSingleEquipmentProp row = Child<EquipmentListPanelSingleEquipmentProp>(prefabs, "Row");
-            row.theEquipmentListPanel = list;
-            FillFields(row, 2);
-            list.theEquipmentPropRoot.propPrefab = row.gameObject;
-        });
-        Engine.Step();
-        return list;
-    }
-
     /// <summary>The rows the list shows, top to bottom.</summary>
     private static List<EquipmentListPanelSingleEquipmentProp> Rows(EquipmentListPanel list)
     {
@@ -282,7 +197,6 @@ public class EquipmentScreensTests
             if (prop.gameObject.activeSelf && prop.RelatedPropData != null)
                 rows.Add((EquipmentListPanelSingleEquipmentProp)prop);
         }
-        rows.Sort((a, b) => b.transform.localPosition.y.CompareTo(a.transform.localPosition.y));
         return rows;
     }
 
@@ -300,23 +214,11 @@ public class EquipmentScreensTests
         return shown;
     }
 
-    private static C_PlayerInfo GearPlayer()
-    {
-        C_PlayerInfo player = NewPlayer();
-        player.Handbook = new C_Handbook();
-        player.Handbook.BitArray1 = new System.Collections.BitArray(4096);
-        player.Handbook.BitArray2 = new System.Collections.BitArray(4096);
-        player.Items = new C_Items();
-        player.fixSoulInfo = new C_FixSoulInfo { soulID = 1, soulLevel = 1 };
-        player.PrepareEquipmentInfo();
-        return player;
-    }
-
     /// <summary>
-    /// Browsing: the list opens on all types with shards that make a whole gear first, then owned gear
-    /// (worn before spare), then shards still short; shards of gear never seen are left out. A type tab
-    /// narrows the list to that type. Clicking a full shard row sends Send_WeaponCompose for its gear;
-    /// the reply redraws the list, where the gear now shows as owned.
+    /// Browsing (the menu's gear button): the list opens on all types with shards that make a whole
+    /// gear first, then owned gear (worn before spare), then shards still short; shards of gear never
+    /// seen are left out. A type tab narrows the list to that type. Clicking a full shard row sends
+    /// Send_WeaponCompose for its gear; the reply redraws the list, where the gear now shows as owned.
     /// </summary>
     [Fact]
     public void EquipmentList_BrowseByType_SortOrder_AndCompose()
@@ -325,18 +227,17 @@ public class EquipmentScreensTests
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
+            C_PlayerInfo player = NewPlayer();
             AddWeapon(player, 1004, 1);
             AddWeapon(player, 1002, 1);
             player.Weapons.EquippedIDs.Add(1002);
             player.PrepareEquipmentInfo();
             SetItem(player, 1001, 12);
             SetItem(player, 1003, 3);
+            EquipmentListPanel list = ui.theEquipmentListPanel;
 
-            EquipmentListPanel list = EquipmentList(ui, "EquipmentList");
-            ui.theEquipmentListPanel = list;
-            ui.FadeToUIState(UIState.EquipmentListState);
-
+            UICamera.Click(GameObject.Find("UIMain/NavBar/Skill1"));
+            Assert.True(list.gameObject.activeSelf);
             Assert.Equal(new[] { "shard:1001 12/10", "gear:1002", "gear:1004", "shard:1003 3/10" }, Shown(list));
             Assert.True(list.theTypeSelectRootKai.propKais[0].checkSrite.activeSelf);
 
@@ -354,7 +255,6 @@ public class EquipmentScreensTests
 
             // The server's item and gear messages come first; the compose reply redraws the list.
             AddWeapon(player, 1001, 1);
-            player.PrepareEquipmentInfo();
             SetItem(player, 1001, 2);
             Feed(ServerMsgDefine.SERVER_MSG_WEAPON_COMPOSE, new WeaponComposeResultProto { result = 0, weaponId = 1001 });
             Assert.Equal(new[] { "gear:1001" }, Shown(list));
@@ -366,8 +266,9 @@ public class EquipmentScreensTests
     }
 
     /// <summary>
-    /// Changing gear: the list opened from a gear slot shows that slot's type; a click on a row sends
-    /// SEND_WEAPON_EQUIP for it, and the reply marks the gear as worn in the player and on its row.
+    /// Changing gear: the detail screen's change button opens the list of that gear's type; a click on
+    /// a row sends SEND_WEAPON_EQUIP for it, and the reply marks the gear as worn in the player and on
+    /// its row, which counts the worn pieces of its set (the sword's set names the ring, worn).
     /// </summary>
     [Fact]
     public void EquipmentList_ChangingEquipment_ClickEquips_AndTheReplyMarksTheRow()
@@ -376,18 +277,17 @@ public class EquipmentScreensTests
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
-            AddWeapon(player, 1001, 1);
+            C_PlayerInfo player = NewPlayer();
+            C_Weapon sword = AddWeapon(player, 1001, 1, 0, 0, 0, 0);
             AddWeapon(player, 1002, 1);
+            player.Weapons.EquippedIDs.Add(1002);
             player.PrepareEquipmentInfo();
+            EquipmentListPanel changing = ui.theEquipmentListPanelForChangingEquipment;
 
-            EquipmentListPanel browse = EquipmentList(ui, "EquipmentList");
-            ui.theEquipmentListPanel = browse;
-            EquipmentListPanel changing = EquipmentList(ui, "EquipmentListForChanging");
-            changing.isForChangingEquipment = true;
-            ui.theEquipmentListPanelForChangingEquipment = changing;
-
-            ui.FadeToEquipmentListChangeEquipmentPanel(1, EquipmentHUD.EquipmentSetType.GlobalEquipment);
+            ui.FadeToEquipmentDetailPanel(sword, true);
+            ui.theEquipmentDetailPanel.OnChangeEquipmentBtnClicked();
+            Assert.True(changing.gameObject.activeSelf);
+            Assert.False(ui.theEquipmentDetailPanel.gameObject.activeSelf);
             Assert.Equal(new[] { "gear:1001" }, Shown(changing));
             Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
 
@@ -398,6 +298,7 @@ public class EquipmentScreensTests
             Assert.True(player.GetWeapon(1001).Equipped);
             Assert.Contains(player.GetWeapon(1001), player.equippedWeaponList);
             Assert.True(Rows(changing)[0].isEquippedMark.activeSelf);
+            Assert.Equal("1", Rows(changing)[0].ENNumLabel.text);
         }
         finally
         {
@@ -416,19 +317,17 @@ public class EquipmentScreensTests
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
+            C_PlayerInfo player = NewPlayer();
             int enchantRank = HelperTools.GetRankNeededForTargetEnchantSlot(1);
             AddWeapon(player, 1001, 22);
             AddWeapon(player, 1002, 21);
             AddWeapon(player, 1003, enchantRank);
             AddWeapon(player, 1004, enchantRank - 1);
-            player.PrepareEquipmentInfo();
             SetItem(player, 1001, 12);
+            EquipmentListPanel list = ui.theEquipmentListPanel;
 
-            EquipmentListPanel list = EquipmentList(ui, "EquipmentList");
-            ui.theEquipmentListPanel = list;
             ui.FadeToUIState(UIState.EquipmentListStateForAlchemyPanel);
-            list.ApplyInfo(player, 0, EquipmentHUD.EquipmentSetType.GlobalEquipment, false, true);
+            Assert.True(list.gameObject.activeSelf);
             List<string> alchemy = Shown(list);
             Assert.Contains("gear:1001", alchemy);
             Assert.DoesNotContain("gear:1002", alchemy);
@@ -436,7 +335,6 @@ public class EquipmentScreensTests
             Assert.Equal(enchantRank >= 22 ? 2 : 1, alchemy.Count);
 
             ui.FadeToUIState(UIState.EquipmentListStateForEnchantPanel);
-            list.ApplyInfo(player, 0, EquipmentHUD.EquipmentSetType.GlobalEquipment, true, false);
             List<string> enchant = Shown(list);
             Assert.Contains("gear:1003", enchant);
             Assert.DoesNotContain("gear:1004", enchant);
@@ -448,20 +346,59 @@ public class EquipmentScreensTests
         }
     }
 
-    // ------------------------------------------------------------------ retinue strengthen
+    // ------------------------------------------------------------------ equipment awakening
 
-    private static C_Retinue AddRetinue(C_PlayerInfo player, int id, int lv)
+    /// <summary>
+    /// Awakening gear: the screen shows the next awakening's needs (level, stars, rank, stones) and
+    /// power; the button sends SendEquipmentAwake; the reply raises the gear's awakening in the player
+    /// and the screen moves on to the next one, or to its top once all are reached.
+    /// </summary>
+    [Fact]
+    public void EquipmentAwake_SendsTheRequest_AndTheReplyMovesTheScreenOn()
     {
-        C_Retinue retinue = new C_Retinue();
-        retinue.ItemID = id;
-        retinue.LV = lv;
-        retinue.rank = 1;
-        retinue.raise = 1;
-        retinue.runeAbility = new C_WeaponAbility();
-        retinue.godHoodsInfo = new C_GodHoodsInfo();
-        player.retinueList.Add(retinue);
-        return retinue;
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = NewPlayer();
+            C_Weapon sword = AddWeapon(player, 1001, 1);
+            sword.LV = 12;
+            SetItem(player, 50003, 4);
+            EquipmentAwakeDetailPanel panel = ui.theEquipmentAwakeDetailPanel;
+            ui.FadeToEquipmentAwakeDetailPanel(sword);
+
+            Assert.True(panel.normalAwakeRoot.activeSelf);
+            Assert.Equal("[00FF00]12", panel.retinueLevelBeforeLabel.text);
+            Assert.Equal("10", panel.retinueLevelAfterLabel.text);
+            Assert.True(panel.notReachedMark.activeSelf);
+            Assert.Equal("1", panel.consumeInfoLabel.text);
+            Assert.Equal(HelperTools.TranslateDoubleToGString(4), panel.ownInfoLabel.text);
+            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(1).GetDesc(true), panel.awakeSkillLabel.text);
+
+            panel.OnAwakeBtnClicked();
+            IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_GODWEAPON_AWAKEN).Read<IntIntProto>();
+            Assert.Equal(1001, sent.intValue1);
+            Assert.Equal(0, sent.intValue2);
+
+            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 1 });
+            Assert.Equal(1, player.GetWeapon(1001).awakeLevel);
+            Assert.Equal("[FF0000]12", panel.retinueLevelBeforeLabel.text);
+            Assert.Equal("20", panel.retinueLevelAfterLabel.text);
+            Assert.Equal("2", panel.consumeInfoLabel.text);
+            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(2).GetDesc(true), panel.awakeSkillLabel.text);
+
+            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 2 });
+            Assert.False(panel.normalAwakeRoot.activeSelf);
+            Assert.True(panel.awakeMaxRoot.activeSelf);
+            Assert.Equal("---", panel.consumeInfoLabel.text);
+        }
+        finally
+        {
+            Drop(ui);
+        }
     }
+
+    // ------------------------------------------------------------------ retinue strengthen
 
     /// <summary>
     /// Strengthening a retinue: the screen shows its level against the player's and the book cost; one
@@ -475,14 +412,11 @@ public class EquipmentScreensTests
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
+            C_PlayerInfo player = NewPlayer();
             player.Lv = 104;
             C_Retinue knight = AddRetinue(player, 301, 101);
             SetItem(player, 50004, 12);
-
-            RetinueStrengthenPanel panel = Screen<RetinueStrengthenPanel>(ui.gameObject, 5);
-            panel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
-            ui.theRetinueStrengthenPanel = panel;
+            RetinueStrengthenPanel panel = ui.theRetinueStrengthenPanel;
             ui.FadeToRetinueStrengthenPanel(knight);
 
             Assert.Equal("101/104", panel.beforeLevelLabel.text);
@@ -511,6 +445,66 @@ public class EquipmentScreensTests
         }
     }
 
+    // ------------------------------------------------------------------ retinue detail
+
+    /// <summary>
+    /// The retinue detail screen: with empty rune slots it offers the one-key inlay instead of
+    /// rank-up and sends Send_RetinueInLayOneKey; the reply fills the runes and rank-up shows. Rank-up
+    /// is refused with a message while the player's rebirths are below the rank's need (rank 3 needs
+    /// one), sent as Send_RetinueRankUp once they are enough; the reply raises the retinue's rank and
+    /// the screen redraws its name.
+    /// </summary>
+    [Fact]
+    public void RetinueDetail_OneKeyRunes_ThenRankUpGatedByRebirths()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = NewPlayer();
+            player.Lv = 30;
+            C_Retinue knight = AddRetinue(player, 301, 10);
+            knight.rank = 3;
+            player.rebornTimes = 0;
+            GameData.Instance.functionUnlock.AddNewFunctionUnlocked(5);
+            EntourageDetailPanel panel = ui.theRetinueDetailPanel;
+            ui.FadeToRetinueDetailPanelNoTop(knight);
+
+            Assert.Equal(HelperTools.AssembleRetinueName(3, "骑士", 0), panel.entourageNameLabel.text);
+            Assert.True(panel.oneBtnInsertBtnGO.activeSelf);
+            Assert.False(panel.rankUpBtnGO.activeSelf);
+
+            panel.OnOneBtnInsertBtnClicked();
+            IntIntProto oneKey = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_INLAY_ONEKEY).Read<IntIntProto>();
+            Assert.Equal(301, oneKey.intValue1);
+            Assert.Equal(1, oneKey.intValue2);
+
+            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_INLAY_ONEKEY, new RetinueInlayOneKeyResponseProto { result = 0, id = 301, runesHole0 = 59101, runesHole1 = 59102, runesHole2 = 59103, runesHole3 = 59104 });
+            Assert.Equal(new[] { 59101, 59102, 59103, 59104 }, player.GetRetinue(301).runeInSlotList.ToArray());
+            Assert.True(panel.rankUpBtnGO.activeSelf);
+            Assert.False(panel.oneBtnInsertBtnGO.activeSelf);
+
+            panel.OnRankupBtnClicked();
+            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.转生次数不足_需要_转才能进阶), 1), ui.thePopUpPanel.contentLabel.text);
+
+            player.rebornTimes = 1;
+            panel.OnRankupBtnClicked();
+            IntValuesProto rankUp = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_RANKUP).Read<IntValuesProto>();
+            Assert.Equal(new[] { 301, 3, 1 }, rankUp.values.ToArray());
+
+            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_RANKUP, new RetinueRankUpResponseProto { result = 0, id = 301, rank = 4 });
+            Assert.Equal(4, player.GetRetinue(301).rank);
+            Assert.Equal(HelperTools.AssembleRetinueName(4, "骑士", 0), panel.entourageNameLabel.text);
+        }
+        finally
+        {
+            // Function 5 (retinue rank-up) back to locked, as a new GameData holds it.
+            GameData.Instance.functionUnlock.functionUnlockItemList.Find(u => u.functionID == 5).isUnlocked = false;
+            Drop(ui);
+        }
+    }
+
     // ------------------------------------------------------------------ rules and realm
 
     /// <summary>
@@ -526,7 +520,7 @@ public class EquipmentScreensTests
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
+            C_PlayerInfo player = NewPlayer();
             player.rulesInfo = new C_RulesInfo();
             player.rulesInfo.realmLevel = 1;
             C_SingleRuleInfo rule = new C_SingleRuleInfo { rule = 1, level = 1 };
@@ -540,12 +534,11 @@ public class EquipmentScreensTests
             player.vipLevel = 1;
             player.Diamond = 1000;
             SetItem(player, 61001, 15);
+            RulePanel panel = ui.theRulePanel;
 
-            RulePanel panel = Screen<RulePanel>(ui.gameObject, 3);
-            ui.theRulePanel = panel;
-            panel.ApplyInfo();
-
-            panel.OnSingleRulePropClicked(rule);
+            ui.FadeToUIState(UIState.RuleState);
+            Assert.True(panel.gameObject.activeSelf);
+            panel.ruleProps[0].OnSingleRulePropClicked();
             RulePanelUpgradeRulePopUp popUp = panel.thePopUp;
             Assert.True(popUp.gameObject.activeSelf);
             Assert.Equal("1/2", popUp.talentNumLabel.text);
@@ -569,11 +562,13 @@ public class EquipmentScreensTests
             RuleUpLevelRequestProto diamonds = NextRequest(ClientMsgDefine.CLIENT_MSG_RULE_UP).Read<RuleUpLevelRequestProto>();
             Assert.Equal(2, diamonds.manner);
 
-            RuleUpLevelResponseProto reply = new RuleUpLevelResponseProto { result = 0, rule = 1, level = 2 };
-            Feed(ServerMsgDefine.SERVER_MSG_RULE_UP, reply);
+            Feed(ServerMsgDefine.SERVER_MSG_RULE_UP, new RuleUpLevelResponseProto { result = 0, rule = 1, level = 2 });
             Engine.RunFrames(30);
             Assert.Equal(2, player.rulesInfo.singleRuleInfoList[0].level);
             Assert.False(popUp.gameObject.activeSelf);
+
+            panel.OnReturnBtnClicked();
+            Assert.False(panel.gameObject.activeSelf);
         }
         finally
         {
@@ -581,33 +576,46 @@ public class EquipmentScreensTests
         }
     }
 
-    // ------------------------------------------------------------------ talent creation
+    // ------------------------------------------------------------------ talents
 
     /// <summary>
-    /// Talent creation: the part shows the talents of the active page out of 32 and the cost of the
-    /// next one (by the count held), and its button sends SendTalentCreate.
+    /// Talent creation: the talent screen shows the talents of the active page out of 32 and the cost
+    /// of the next one (by the count held), and its button sends SendTalentCreate. The reply puts the
+    /// new talent in its page at level 1 with the page's points left, and the screen counts it; a
+    /// refused reply shows the error table's text.
     /// </summary>
     [Fact]
-    public void TalentCreate_ShowsTheCount_AndTheCost_AndSendsTheRequest()
+    public void TalentCreate_SendsTheRequest_AndTheReplyAddsTheTalentToItsPage()
     {
         Connect();
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
+            C_PlayerInfo player = NewPlayer();
             C_TalentSystem talents = new C_TalentSystem { tabID = 1, isEnabled = true };
             talents.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
             talents.talentSkillList.Add(new C_TalentSkill { ID = 2, level = 1 });
             player.talentSystemList.Add(new C_TalentSystem { tabID = 2, isEnabled = false });
             player.talentSystemList.Add(talents);
+            CreateNewTalentProp prop = ui.theCreateNewTalentProp;
 
-            CreateNewTalentProp prop = Screen<CreateNewTalentProp>(ui.gameObject, 2);
-            prop.ApplyInfo(player);
+            ui.FadeToUIState(UIState.TalentState);
             Assert.Equal("2/32", prop.recentTalentNumberLabel.text);
             Assert.Equal("30", prop.talentCostLabel.text);
 
             prop.OnCreateNewTalentBtnClicked();
             NextRequest(ClientMsgDefine.CLIENT_MSG_TALENT_CREATE);
+
+            Feed(ServerMsgDefine.SERVER_MSG_TALENT_CREATE, new TalentCreateResponseProto { result = 0, id = 7, talent = 12, tabId = 1 });
+            Assert.Equal(3, talents.talentSkillList.Count);
+            Assert.Equal(1, talents.talentSkillList.Find(t => t.ID == 7).level);
+            Assert.Equal(12, talents.remainTalent);
+            Assert.Equal("3/32", prop.recentTalentNumberLabel.text);
+            Assert.Equal(prop.CalculateNextNewTalentCost(talents.talentSkillList).ToString(), prop.talentCostLabel.text);
+
+            Feed(ServerMsgDefine.SERVER_MSG_TALENT_CREATE, new TalentCreateResponseProto { result = 3, id = 8, tabId = 1 });
+            Assert.Equal(3, talents.talentSkillList.Count);
+            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(3), ui.thePopUpPanel.contentLabel.text);
         }
         finally
         {
@@ -630,24 +638,12 @@ public class EquipmentScreensTests
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
+            C_PlayerInfo player = NewPlayer();
             player.fixSoulInfo = new C_FixSoulInfo { soulLevel = 1, soulPoint = 1, soulID = 2 };
             player.soulPt = 3;
+            FixSoulPanel panel = ui.theFixSoulPanel;
 
-            FixSoulPanel panel = Screen<FixSoulPanel>(ui.gameObject, 6);
-            Engine.Build(() =>
-            {
-                FixSoulLightPathStatus path = panel.theFixSoulLightPathStatus;
-                path.talentArray = new FixSoulPointTips[6];
-                for (int i = 0; i < 6; i++)
-                {
-                    path.talentArray[i] = Child<FixSoulPointTips>(path.gameObject, "Point" + i);
-                    FillFields(path.talentArray[i], 2);
-                }
-            });
-            ui.theFixSoulPanel = panel;
-            panel.ApplyInfo(true);
-
+            ui.FadeToUIState(UIState.FixSoulState);
             FixSoulPointTips[] points = panel.theFixSoulLightPathStatus.talentArray;
             Assert.Equal("3/2", panel.consumeLightPathLabel.text);
             Assert.True(panel.lightPatnBtnGo.activeSelf);
@@ -683,10 +679,10 @@ public class EquipmentScreensTests
     // ------------------------------------------------------------------ smelting
 
     /// <summary>
-    /// Smelting: auto-pick takes up to six items of the type asked, lowest rarity first, and leaves
-    /// out shards of gear that is worn or not owned; a type with nothing to take tells the player so.
-    /// The smelt sends SendBlackSmithMelt with the picked items; the reply clears the slots and pops
-    /// the reward popup with what was got.
+    /// Smelting (the menu's forge button): auto-pick takes up to six items of the type asked, lowest
+    /// rarity first, and leaves out shards of gear that is worn or not owned; a type with nothing to
+    /// take tells the player so. The smelt sends SendBlackSmithMelt with the picked items; the reply
+    /// clears the slots and pops the reward popup with what was got.
     /// </summary>
     [Fact]
     public void Smelt_AutoPicksSixOfAType_LowestRarityFirst_AndTheReplyPopsTheReward()
@@ -695,7 +691,7 @@ public class EquipmentScreensTests
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
+            C_PlayerInfo player = NewPlayer();
             AddWeapon(player, 1001, 1);
             AddWeapon(player, 1002, 1);
             player.Weapons.EquippedIDs.Add(1001);
@@ -705,43 +701,10 @@ public class EquipmentScreensTests
             SetItem(player, 1003, 9);
             foreach (int id in new[] { 50003, 50002, 50001, 50005, 50004, 50007, 50006, 50012 })
                 SetItem(player, id, 2);
+            SmeltDetail detail = ui.theSmeltPanel.smeltRoot;
 
-            SmeltPanel panel = Screen<SmeltPanel>(ui.gameObject, 2);
-            SmeltDetail detail = panel.smeltRoot;
-            Engine.Build(() =>
-            {
-                detail.theSmeltItemDetail = Child<SmeltItemDetail>(detail.gameObject, "Slots");
-                detail.theSmeltItemDetail.theSmeltItemInfo = new SmeltItemInfo[6];
-                for (int i = 0; i < 6; i++)
-                {
-                    SmeltItemInfo slot = Child<SmeltItemInfo>(detail.theSmeltItemDetail.gameObject, "Slot" + i);
-                    FillFields(slot, 2);
-                    slot.smeltPlusIconObj.AddComponent<Animation>();
-                    detail.theSmeltItemDetail.theSmeltItemInfo[i] = slot;
-                }
-                detail.smeltRewardRoot = Child<SmeltRewardDetail>(detail.gameObject, "Reward");
-                FillFields(detail.smeltRewardRoot, 2);
-                AtlasManager atlases = Child<AtlasManager>(ui.gameObject, "Atlases");
-                FillFields(atlases, 2);
-                ui.theAtlasManager = atlases;
-                GetItemPanel getItem = Child<GetItemPanel>(ui.gameObject, "GetItem");
-                getItem.theItemPropRoot = Child<UICustomPropRoot>(getItem.gameObject, "Rows");
-                GeneralItem template = Child<GeneralItem>(getItem.theItemPropRoot.gameObject, "Template");
-                template.iconSprite = Child<UISprite>(template.gameObject, "Icon");
-                template.raritySprite = Child<UISprite>(template.gameObject, "Rarity");
-                template.numLabel = Child<UILabel>(template.gameObject, "Num");
-                template.gameObject.SetActive(false);
-                getItem.theItemPropRoot.propTemplate = template.gameObject;
-                getItem.gameObject.SetActive(false);
-                ui.theGetItemPanel = getItem;
-                PopUpManager popUps = Child<PopUpManager>(ui.gameObject, "PopUpManager");
-                popUps.UIPanelOnGetItemPanel = Child<UIPanel>(ui.gameObject, "GetItemDepth");
-                popUps.UIPanelOnGetItemPanel2 = Child<UIPanel>(ui.gameObject, "GetItemDepth2");
-                popUps.UIPanelOnGetItemPanel2_DraggablePart = Child<UIPanel>(ui.gameObject, "GetItemDrag");
-                ui.thePopUpManager = popUps;
-            });
-            ui.theSmeltPanel = panel;
-            ui.FadeToSmeltPanel(false);
+            UICamera.Click(GameObject.Find("UIMain/NavBar/Skill2"));
+            Assert.True(detail.gameObject.activeInHierarchy);
             SmeltItemInfo[] slots = detail.theSmeltItemDetail.theSmeltItemInfo;
             Assert.True(slots[0].smeltPlusIconObj.activeSelf);
 
@@ -791,54 +754,43 @@ public class EquipmentScreensTests
         }
     }
 
-    // ------------------------------------------------------------------ equipment awakening
-
     /// <summary>
-    /// Awakening gear: the screen shows the next awakening's needs (level, stars, rank, stones) and
-    /// power; the button sends SendEquipmentAwake; the reply raises the gear's awakening in the player
-    /// and the screen moves on to the next one, or to its top once all are reached.
+    /// Rebirth (the reborn state: the smelt screen's reborn view): the view shows the gold, energy and
+    /// rune mana the player holds; the rebirth reply shows what it gave back and pops the items got. A
+    /// refused reply shows the error table's text and no reward.
     /// </summary>
     [Fact]
-    public void EquipmentAwake_SendsTheRequest_AndTheReplyMovesTheScreenOn()
+    public void Rebirth_TheReplyShowsWhatItGaveBack_OrTheError()
     {
         Connect();
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
-            C_Weapon sword = AddWeapon(player, 1001, 1);
-            sword.LV = 12;
-            player.PrepareEquipmentInfo();
-            SetItem(player, 50003, 4);
+            C_PlayerInfo player = NewPlayer();
+            player.Gold = 500;
+            player.Energy = 40;
+            player.runeMana = 7;
+            RebornSmeltDetail reborn = ui.theSmeltPanel.theRebornSmeltDetail;
 
-            EquipmentAwakeDetailPanel panel = Screen<EquipmentAwakeDetailPanel>(ui.gameObject, 2);
-            ui.theEquipmentAwakeDetailPanel = panel;
-            panel.ApplyInfo(sword);
+            ui.FadeToRebornPanel();
+            Assert.True(reborn.gameObject.activeInHierarchy);
+            Assert.False(ui.theSmeltPanel.smeltRoot.gameObject.activeSelf);
+            Assert.Equal(HelperTools.TranslateDoubleToGString(500), reborn.goldLabel.text);
+            Assert.False(reborn.rebornRewardRoot.activeSelf);
 
-            Assert.True(panel.normalAwakeRoot.activeSelf);
-            Assert.Equal("[00FF00]12", panel.retinueLevelBeforeLabel.text);
-            Assert.Equal("10", panel.retinueLevelAfterLabel.text);
-            Assert.True(panel.notReachedMark.activeSelf);
-            Assert.Equal("1", panel.consumeInfoLabel.text);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(4), panel.ownInfoLabel.text);
-            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(1).GetDesc(true), panel.awakeSkillLabel.text);
+            Feed(ServerMsgDefine.SERVER_MSG_REBIRTH, new RebirthResponseProto { result = 3 });
+            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(3), ui.thePopUpPanel.contentLabel.text);
+            Assert.False(reborn.rebornRewardRoot.activeSelf);
 
-            panel.OnAwakeBtnClicked();
-            IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_GODWEAPON_AWAKEN).Read<IntIntProto>();
-            Assert.Equal(1001, sent.intValue1);
-            Assert.Equal(0, sent.intValue2);
-
-            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 1 });
-            Assert.Equal(1, player.GetWeapon(1001).awakeLevel);
-            Assert.Equal("[FF0000]12", panel.retinueLevelBeforeLabel.text);
-            Assert.Equal("20", panel.retinueLevelAfterLabel.text);
-            Assert.Equal("2", panel.consumeInfoLabel.text);
-            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(2).GetDesc(true), panel.awakeSkillLabel.text);
-
-            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 2 });
-            Assert.False(panel.normalAwakeRoot.activeSelf);
-            Assert.True(panel.awakeMaxRoot.activeSelf);
-            Assert.Equal("---", panel.consumeInfoLabel.text);
+            RebirthResponseProto reply = new RebirthResponseProto { result = 0, gold = 120, energy = 6, rulemana = 9 };
+            reply.newItems.Add(new ItemProto { id = 50001, num = 2, type = 4 });
+            Feed(ServerMsgDefine.SERVER_MSG_REBIRTH, reply);
+            Assert.True(reborn.rebornRewardRoot.activeSelf);
+            Assert.Equal(HelperTools.TranslateDoubleToGString(120), reborn.rewardGoldLabel.text);
+            Assert.Equal(HelperTools.TranslateDoubleToGString(6), reborn.rewardEnergyLabel.text);
+            Assert.Equal(HelperTools.TranslateDoubleToGString(9), reborn.rewardRuneManaLabel.text);
+            Assert.True(ui.theGetItemPanel.gameObject.activeSelf);
+            Assert.Single(ui.theGetItemPanel.theItemPropRoot.customPropList);
         }
         finally
         {
@@ -846,92 +798,83 @@ public class EquipmentScreensTests
         }
     }
 
-    // ------------------------------------------------------------------ retinue detail
-
     /// <summary>
-    /// The retinue detail screen: with empty rune slots it offers the one-key inlay instead of
-    /// rank-up and sends Send_RetinueInLayOneKey; the reply fills the runes and rank-up shows. Rank-up
-    /// is refused with a message while the player's rebirths are below the rank's need (rank 3 needs
-    /// one), sent as Send_RetinueRankUp once they are enough; the reply raises the retinue's rank and
-    /// the screen redraws its name.
+    /// Deities: the retinue screen's deity button (rank 22 on) opens the popup with the retinue's
+    /// aptitudes; the set reply writes its slot into the retinue and the popup adds the slot's HP to
+    /// the aptitude shown; the refresh-confirm reply does the same for its slot's attack.
     /// </summary>
     [Fact]
-    public void RetinueDetail_OneKeyRunes_ThenRankUpGatedByRebirths()
+    public void Deity_SetAndRefreshConfirmReplies_ReachTheRetinueAndThePopUp()
     {
         Connect();
         UIMain ui = BuildUIMain();
         try
         {
-            C_PlayerInfo player = GearPlayer();
-            player.Lv = 30;
+            C_PlayerInfo player = NewPlayer();
             C_Retinue knight = AddRetinue(player, 301, 10);
-            knight.rank = 3;
-            player.rebornTimes = 0;
-            GameData.Instance.functionUnlock.AddNewFunctionUnlocked(5);
+            knight.godHoodsInfo.godHoodInfoList.Add(new C_GodHoodInfo { index = 1 });
+            knight.godHoodsInfo.godHoodInfoList.Add(new C_GodHoodInfo { index = 2 });
+            GameData.Instance.functionUnlock.AddNewFunctionUnlocked(54);
+            RetinueDetailDeityPopUp popUp = ui.theRetinueDetailPanel.theDeityPopUp;
 
-            EntourageDetailPanel panel = Screen<EntourageDetailPanel>(ui.gameObject, 4);
-            Engine.Build(() =>
-            {
-                panel.gemSlots = new EntourageDetailGemSlot[4];
-                for (int i = 0; i < 4; i++)
-                {
-                    panel.gemSlots[i] = Child<EntourageDetailGemSlot>(panel.gameObject, "Rune" + i);
-                    FillFields(panel.gemSlots[i], 2);
-                }
-                panel.relicSetProp = new RetinueDetailRelicSetProp[2];
-                for (int i = 0; i < 2; i++)
-                {
-                    panel.relicSetProp[i] = Child<RetinueDetailRelicSetProp>(panel.gameObject, "RelicSet" + i);
-                    FillFields(panel.relicSetProp[i], 2);
-                }
-                // The parts' own parts, as the prefab holds them.
-                foreach (FieldInfo f in typeof(EntourageDetailPanel).GetFields(BindingFlags.Public | BindingFlags.Instance))
-                {
-                    Component part = f.GetValue(panel) as Component;
-                    if (part != null && part.GetType().Assembly == typeof(UIMain).Assembly)
-                        FillFields(part, 2);
-                }
-                // The formation's row on top is not shown here (no formation).
-                panel.theTopEntourageList.retinueDetailArray = new EntourageSingleDetail[0];
-                panel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
-                panel.theRetinueZoomInPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
-                ui.theAccountPanel = new GameObject("Account");
-                ui.theRetinueInfoPopUp = Child<RetinueInfoPopUp>(ui.gameObject, "RetinueInfo");
-            });
-            ui.theRetinueDetailPanel = panel;
             ui.FadeToRetinueDetailPanelNoTop(knight);
+            ui.theRetinueDetailPanel.OnDeityBtnClicked();
+            Assert.True(ui.theSelfDisappearPopUpPanel.gameObject.activeSelf);
+            knight.rank = 22;
+            ui.theRetinueDetailPanel.OnDeityBtnClicked();
+            Assert.True(popUp.gameObject.activeSelf);
+            string hp = popUp.HPApptitudeLabel.text;
+            string dps = popUp.DPSApptitudeLabel.text;
 
-            Assert.Equal(HelperTools.AssembleRetinueName(3, "骑士", 0), panel.entourageNameLabel.text);
-            Assert.True(panel.oneBtnInsertBtnGO.activeSelf);
-            Assert.False(panel.rankUpBtnGO.activeSelf);
+            Feed(ServerMsgDefine.SERVER_MSG_GODHOOD_SET, new GodhoodSetResponseProto { result = 0, godhood = new GodhoodProto { index = 1, hp = 5, set = true, enabled = true } });
+            Assert.Equal(5, knight.godHoodsInfo.godHoodInfoList[0].HP);
+            Assert.Equal(hp + "[00FF00]+5", popUp.HPApptitudeLabel.text);
 
-            panel.OnOneBtnInsertBtnClicked();
-            IntIntProto oneKey = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_INLAY_ONEKEY).Read<IntIntProto>();
-            Assert.Equal(301, oneKey.intValue1);
-            Assert.Equal(1, oneKey.intValue2);
-
-            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_INLAY_ONEKEY, new RetinueInlayOneKeyResponseProto { result = 0, id = 301, runesHole0 = 59101, runesHole1 = 59102, runesHole2 = 59103, runesHole3 = 59104 });
-            Assert.Equal(new[] { 59101, 59102, 59103, 59104 }, player.GetRetinue(301).runeInSlotList.ToArray());
-            Assert.True(panel.rankUpBtnGO.activeSelf);
-            Assert.False(panel.oneBtnInsertBtnGO.activeSelf);
-
-            panel.OnRankupBtnClicked();
-            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
-            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.转生次数不足_需要_转才能进阶), 1), ui.thePopUpPanel.contentLabel.text);
-
-            player.rebornTimes = 1;
-            panel.OnRankupBtnClicked();
-            IntValuesProto rankUp = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_RANKUP).Read<IntValuesProto>();
-            Assert.Equal(new[] { 301, 3, 1 }, rankUp.values.ToArray());
-
-            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_RANKUP, new RetinueRankUpResponseProto { result = 0, id = 301, rank = 4 });
-            Assert.Equal(4, player.GetRetinue(301).rank);
-            Assert.Equal(HelperTools.AssembleRetinueName(4, "骑士", 0), panel.entourageNameLabel.text);
+            Feed(ServerMsgDefine.SERVER_MSG_GODHOOD_REFRESH_CONFIRM, new GodhoodRefreshConfirmResponseProto { result = 0, godhood = new GodhoodProto { index = 2, attack = 3, enabled = true } });
+            Assert.Equal(3, knight.godHoodsInfo.godHoodInfoList[1].ATK);
+            Assert.Equal(dps + "[00FF00]+3", popUp.DPSApptitudeLabel.text);
         }
         finally
         {
-            // Function 5 (retinue rank-up) back to locked, as a new GameData holds it.
-            GameData.Instance.functionUnlock.functionUnlockItemList.Find(u => u.functionID == 5).isUnlocked = false;
+            GameData.Instance.functionUnlock.functionUnlockItemList.Find(u => u.functionID == 54).isUnlocked = false;
+            Drop(ui);
+        }
+    }
+
+    /// <summary>
+    /// A formation change: on the retinue screen with the formation on top (the bar's retinue
+    /// button), the in-battle reply moves the retinue to its slot and the one it changed places with
+    /// to the slot it left; the player's retinues know their slots and the top row shows them.
+    /// </summary>
+    [Fact]
+    public void RetinueInBattle_TheReplyMovesTheRetinues_AndTheFormationRowShowsThem()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = NewPlayer();
+            C_Retinue knight = AddRetinue(player, 301, 10);
+            C_Retinue archer = AddRetinue(player, 307, 10);
+            player.retinueFormationList[0].retinueID = 301;
+            player.retinueFormationList[1].retinueID = 307;
+            player.RefreshRetinueAttendBattleState();
+            EntourageSingleDetail[] row = ui.theRetinueDetailPanel.theTopEntourageList.retinueDetailArray;
+
+            UICamera.Click(GameObject.Find("UIMain/NavBar/Nav3"));
+            Assert.True(ui.theRetinueDetailPanel.gameObject.activeSelf);
+            Assert.Equal(RetinueConfigManger.GetRetinueConfig(301).portrait, row[0].retinueIcon.spriteName);
+
+            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_INBATTLE, new RetinueInBattleResponseProto { result = 0, formation = 1, id = 301, secondFormation = 0, secondId = 307 });
+            Assert.Equal(307, player.retinueFormationList[0].retinueID);
+            Assert.Equal(301, player.retinueFormationList[1].retinueID);
+            Assert.Equal(1, knight.relatedFormationID);
+            Assert.Equal(0, archer.relatedFormationID);
+            Assert.Equal(RetinueConfigManger.GetRetinueConfig(307).portrait, row[0].retinueIcon.spriteName);
+            Assert.Equal(RetinueConfigManger.GetRetinueConfig(301).portrait, row[1].retinueIcon.spriteName);
+        }
+        finally
+        {
             Drop(ui);
         }
     }
