@@ -3005,11 +3005,35 @@ public class NetReceiverHandler
     // WEAPON_EQUIP_EXTRA
     public void HandleWeaponEquipExtraResult(C_WeaponEquipExtraResponse extraResponse)
     {
+        if (extraResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(extraResponse.result);
+            return;
+        }
+        // slotID is the set the request named (1 hang-up, 2 peak).
+        C_Weapons weapons = GameData.Instance.playerInfo.Weapons;
+        List<int> equippedIDs = extraResponse.slotID == (int)EquipmentHUD.EquipmentSetType.HangUpEquipment ? weapons.EquippedIDsHangUp : weapons.EquippedIDsPeak;
+        if (!equippedIDs.Contains(extraResponse.weaponID))
+            equippedIDs.Add(extraResponse.weaponID);
+        GameData.Instance.playerInfo.PrepareExtraEquipmentInfo();
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentListPanelForChangingEquipment.Refresh();
+        if (UIMain.Instance != null && UIMain.Instance.theLeadingPanel != null && UIMain.Instance.theLeadingPanel.gameObject.activeSelf)
+            UIMain.Instance.theLeadingPanel.ApplyInfo(GameData.Instance.playerInfo);
     }
 
     // WEAPON_UNEQUIP_EXTRA
     public void HandleWeaponUnEquipExtraResult(C_WeaponEquipExtraResponse extraResponse)
     {
+        if (extraResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(extraResponse.result);
+            return;
+        }
+        C_Weapons weapons = GameData.Instance.playerInfo.Weapons;
+        List<int> equippedIDs = extraResponse.slotID == (int)EquipmentHUD.EquipmentSetType.HangUpEquipment ? weapons.EquippedIDsHangUp : weapons.EquippedIDsPeak;
+        equippedIDs.Remove(extraResponse.weaponID);
+        GameData.Instance.playerInfo.PrepareExtraEquipmentInfo();
     }
 
     // WEAPON_EXTRA_INIT

@@ -381,6 +381,21 @@ public class UIMain : MonoBehaviour
         FadeToUIState(UIState.GuildState);
     }
 
+    public void FadeToRulePanel()
+    {
+        FadeToUIState(UIState.RuleState);
+    }
+
+    public void FadeToFixSoulPanel()
+    {
+        FadeToUIState(UIState.FixSoulState);
+    }
+
+    public void FadeToTalentPanel()
+    {
+        FadeToUIState(UIState.TalentState);
+    }
+
     /// <summary>
     /// The retinue detail screen with the formation's retinue list on top.
     /// </summary>

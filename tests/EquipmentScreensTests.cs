@@ -307,6 +307,44 @@ public class EquipmentScreensTests
     }
 
     /// <summary>
+    /// The hang-up set: the leading screen's empty slot, while it shows that set, opens the list of
+    /// the slot's type; a row sends SendWeaponEquipExtra with the set, and the reply puts the gear in
+    /// the set and marks its row.
+    /// </summary>
+    [Fact]
+    public void EquipmentList_HangUpSet_ClickEquipsInTheSet_AndTheReplyMarksTheRow()
+    {
+        Connect();
+        UIMain ui = BuildUIMain();
+        try
+        {
+            C_PlayerInfo player = NewPlayer();
+            AddWeapon(player, 1001, 1);
+            EquipmentListPanel changing = ui.theEquipmentListPanelForChangingEquipment;
+
+            ui.FadeToUIState(UIState.LeadingState);
+            ui.theLeadingPanel.recentSelectingType = EquipmentHUD.EquipmentSetType.HangUpEquipment;
+            ui.theLeadingPanel.OnEquipmentSlotClicked(1);
+            Assert.Equal(new[] { "gear:1001" }, Shown(changing));
+            Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
+
+            Rows(changing)[0].OnClick();
+            IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_EQUIP_EXTRA).Read<IntIntProto>();
+            Assert.Equal(1, sent.intValue1);
+            Assert.Equal(1001, sent.intValue2);
+
+            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_EQUIP_EXTRA, new WeaponEquipExtraResponseProto { result = 0, slotId = 1, weaponId = 1001 });
+            Assert.Equal(new[] { 1001 }, player.Weapons.EquippedIDsHangUp.ToArray());
+            Assert.Empty(player.Weapons.EquippedIDsPeak);
+            Assert.True(Rows(changing)[0].isEquippedMark.activeSelf);
+        }
+        finally
+        {
+            Drop(ui);
+        }
+    }
+
+    /// <summary>
     /// Picking gear for alchemy keeps only owned gear of rank 22 or more (no shards); picking for
     /// enchanting keeps owned gear that reaches the first enchant slot's rank.
     /// </summary>
