@@ -217,6 +217,11 @@ public static class Host
         ui.theRetinueDetailPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
         ui.theRetinueDetailPanel.theRetinueZoomInPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
         ui.theRetinueStrengthenPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        // The leading screen's gear slots, one for each gear type in order.
+        for (int i = 0; i < ui.theLeadingPanel.equipmentSlots.Length; i++)
+        {
+            ui.theLeadingPanel.equipmentSlots[i].equipmentTypeID = i + 1;
+        }
 
         // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
         GameObject bar = Child(root, "NavBar");
@@ -284,11 +289,12 @@ public static class Host
         { "WantedLabel1.BossIconList", 5 }, { "WantedLabel1.BossBorderList", 5 },
         // Gear has four gem sockets, a retinue four rune slots; the list has a tab for all gear and
         // one for each of the six types; the soul path six points (each with its bar and tip); the
-        // smelter six slots.
+        // smelter six slots; the leading screen a slot for each of the six gear types.
         { "EquipmentDetailPanel.gemSlots", 4 }, { "EntourageDetailPanel.gemSlots", 4 },
         { "EquipmentListPanelEquipmentTypeSelectRootKai.propKais", 7 },
         { "FixSoulLightPathStatus.talentArray", 6 }, { "FixSoulLightPathStatus.lightPathIcon", 6 },
         { "FixSoulLightPathStatus.tipsLabels", 6 }, { "SmeltItemDetail.theSmeltItemInfo", 6 },
+        { "EquipmentHUD.equipmentSlots", 6 },
     };
 
     // The script that a plain object field (a row template, a panel) carries in the prefab, by the

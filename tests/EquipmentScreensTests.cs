@@ -307,8 +307,8 @@ public class EquipmentScreensTests
     }
 
     /// <summary>
-    /// The hang-up set: the leading screen's empty slot, while it shows that set, opens the list of
-    /// the slot's type; a row sends SendWeaponEquipExtra with the set, and the reply puts the gear in
+    /// The hang-up set: the leading screen's (the bar's hero button) empty weapon slot, while it
+    /// shows that set, opens the list of weapons; a row sends SendWeaponEquipExtra with the set, and the reply puts the gear in
     /// the set and marks its row.
     /// </summary>
     [Fact]
@@ -322,9 +322,9 @@ public class EquipmentScreensTests
             AddWeapon(player, 1001, 1);
             EquipmentListPanel changing = ui.theEquipmentListPanelForChangingEquipment;
 
-            ui.FadeToUIState(UIState.LeadingState);
             ui.theLeadingPanel.recentSelectingType = EquipmentHUD.EquipmentSetType.HangUpEquipment;
-            ui.theLeadingPanel.OnEquipmentSlotClicked(1);
+            UICamera.Click(GameObject.Find("UIMain/NavBar/Nav2"));
+            ui.theLeadingPanel.equipmentSlots[0].OnClick();
             Assert.Equal(new[] { "gear:1001" }, Shown(changing));
             Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
 
