@@ -55,5 +55,11 @@ public enum UIState
     AchievementState,
     DailyTaskState,
     // The time-limited activities and VIP gifts: the panel whose data came last.
-    ActivityState
+    ActivityState,
+    // The rules and realm, fix-soul, talent and gear awakening screens (their return buttons go
+    // back to the state left).
+    RuleState,
+    FixSoulState,
+    TalentState,
+    EquipmentAwakeState
 }

@@ -229,6 +229,17 @@ public static class Host
         BroadCastManager broadCast = Fill(Child(root, "BroadCast").AddComponent<BroadCastManager>());
         broadCast.broadCastPropTemplate.GetComponent<BroadCastProp>().pixelLengthPerSecond = 100;
         StageScreens(ui);
+        // The second gear list is the one whose rows equip the gear; each retinue's picture is
+        // drawn through its own material.
+        ui.theEquipmentListPanelForChangingEquipment.isForChangingEquipment = true;
+        ui.theRetinueDetailPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        ui.theRetinueDetailPanel.theRetinueZoomInPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        ui.theRetinueStrengthenPanel.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        // The leading screen's gear slots, one for each gear type in order.
+        for (int i = 0; i < ui.theLeadingPanel.equipmentSlots.Length; i++)
+        {
+            ui.theLeadingPanel.equipmentSlots[i].equipmentTypeID = i + 1;
+        }
 
         // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
         GameObject bar = Child(root, "NavBar");
@@ -335,6 +346,14 @@ public static class Host
         { "LevelSelectSmallLevelDetailPanel.stars", 3 }, { "LevelSelectSmallLevelDetailPanel.grayStars", 3 },
         { "SmallLevelSelectStageProp.stars", 3 }, { "SmallLevelSelectStarNumRewardPanel.boxes", 3 },
         { "ChallengePanel.theChallengeItemList", 8 },
+        // Gear has four gem sockets, a retinue four rune slots; the list has a tab for all gear and
+        // one for each of the six types; the soul path six points (each with its bar and tip); the
+        // smelter six slots; the leading screen a slot for each of the six gear types.
+        { "EquipmentDetailPanel.gemSlots", 4 }, { "EntourageDetailPanel.gemSlots", 4 },
+        { "EquipmentListPanelEquipmentTypeSelectRootKai.propKais", 7 },
+        { "FixSoulLightPathStatus.talentArray", 6 }, { "FixSoulLightPathStatus.lightPathIcon", 6 },
+        { "FixSoulLightPathStatus.tipsLabels", 6 }, { "SmeltItemDetail.theSmeltItemInfo", 6 },
+        { "EquipmentHUD.equipmentSlots", 6 },
     };
 
     // The script that a plain object field (a row template, a panel) carries in the prefab, or that
@@ -540,11 +559,6 @@ public static class Host
         // one whose type is a screen of the root is that screen (the popups the screens share).
         if (OfTheGame(type))
         {
-            Component shared = sharedParts.Find(part => part.GetType() == type);
-            if (shared != null && parts == null)
-            {
-                return shared;
-            }
             for (Transform t = owner.transform; t != null; t = t.parent)
             {
                 Component above = t.gameObject.GetComponent(type);
@@ -552,6 +566,11 @@ public static class Host
                 {
                     return above;
                 }
+            }
+            Component shared = sharedParts.Find(part => part.GetType() == type);
+            if (shared != null && parts == null)
+            {
+                return shared;
             }
         }
         if (OfTheGame(type) && depth >= MaxDepth)
