@@ -171,6 +171,7 @@ public class NetReceiverHandler
     {
         GameData.Instance.playerInfo = playerInfo;
         playerInfo.CalculateBattleInfo();
+        EquipmentConfigManger.UpdateEquipmentENnum();
         GameData.Instance.ResetChat();
         for (int i = 0; i < playerInfo.chatContentList.Count; i++)
             GameData.Instance.AddChatContent(playerInfo.chatContentList[i], false);
@@ -1903,6 +1904,7 @@ public class NetReceiverHandler
                 slot.retinueID = retinueInBattleResponse.secondID;
         }
         player.RefreshRetinueAttendBattleState();
+        RecalculateBattleInfo();
         EquipmentConfigManger.UpdateEquipmentENnum();
         if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
             UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
@@ -1992,6 +1994,7 @@ public class NetReceiverHandler
         C_TalentSystem page = GameData.Instance.playerInfo.GetTargetTalentSystem(talentCreateResponse.tabID);
         page.talentSkillList.Add(new C_TalentSkill { ID = talentCreateResponse.id, level = 1 });
         page.remainTalent = talentCreateResponse.recentTalentPt;
+        RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theCreateNewTalentProp != null && UIMain.Instance.theCreateNewTalentProp.gameObject.activeSelf)
             UIMain.Instance.theCreateNewTalentProp.ApplyInfo(GameData.Instance.playerInfo);
     }

@@ -11,7 +11,7 @@ namespace GameServer
 {
     /// <summary>
     /// Turns the player file into the enter-game snapshot. The file names the player's own values (cid, name,
-    /// isMale, lv, exp, gold, diamond, crystal, stamina, energy, viplevel), the weapons
+    /// isMale, lv, exp, gold, diamond, crystal, stamina, energy, viplevel, soulLevel, soulPoint), the weapons
     /// ({id, lv, equipped, rank, raise}, ids of the equipment table) and retinues ({id, lv, exp, rank, star}, ids
     /// of the retinue table) that the player owns, and the day's challenge counters ({id, battleTimes, buyTimes,
     /// totalTimes}, by the client's counter ids: 1 boss, 2 arena, 3 secret place, 4 ladder, 5 goblin, 6 mine ...). Everything else the player has not got yet: those parts of the
@@ -36,6 +36,10 @@ namespace GameServer
                 proto.stamina = Int(root, "stamina", 0);
                 proto.energy = Int(root, "energy", 0);
                 proto.viplevel = Int(root, "viplevel", 0);
+                // The soul path starts at level 1 with no point lit.
+                proto.fixsoul = new FixSoulProto();
+                proto.fixsoul.soulLevel = Int(root, "soulLevel", 1);
+                proto.fixsoul.soulPoint = Int(root, "soulPoint", 0);
 
                 proto.weapons = new WeaponsProto();
                 proto.weapons.equippedIds = new IntValuesProto();
