@@ -168,6 +168,12 @@ public static class Host
         // The channel SDK answers the object of this name; under Global it lives through every load.
         Child(global, "HMBTReceiver").AddComponent<HMBTReceiver>();
 
+        BuildLoadingManager();
+    }
+
+    /// <summary>StartScene's LoadingManager with its black screen (tips label, camera) and model places.</summary>
+    public static LoadingManager BuildLoadingManager()
+    {
         GameObject loading = new GameObject("LoadingManager");
         LoadingManager loadingManager = loading.AddComponent<LoadingManager>();
         GameObject blackScreen = Child(loading, "LoadingBlackScreen");
@@ -180,6 +186,7 @@ public static class Host
         loadingManager.modelPositionTransformForFirstCharge = Child(loading, "ModelPositionForFirstCharge").transform;
         blackScreen.SetActive(false);
         loadingManager.cameraOnLoadingBlackScreen.SetActive(false);
+        return loadingManager;
     }
 
     static void BuildRestartScene()

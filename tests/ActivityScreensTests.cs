@@ -25,7 +25,7 @@ public class ActivityScreensTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            loading = Loading();
+            loading = Host.BuildLoadingManager();
             ui = Host.BuildMainScene();
         });
         loading.mainSceneGO = ui.gameObject;

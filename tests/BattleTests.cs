@@ -30,7 +30,7 @@ public class BattleTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            loading = Loading();
+            loading = Host.BuildLoadingManager();
             loading.mainSceneGO = Host.BuildMainScene().gameObject;
             // As AfterLoadMainScene keeps it.
             UnityEngine.Object.DontDestroyOnLoad(loading.mainSceneGO);

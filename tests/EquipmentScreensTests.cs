@@ -26,7 +26,7 @@ public class EquipmentScreensTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            loading = Loading();
+            loading = Host.BuildLoadingManager();
             ui = Host.BuildMainScene();
         });
         loading.mainSceneGO = ui.gameObject;

@@ -30,7 +30,7 @@ public class FrameTests
         MainUI s = new MainUI();
         Engine.Build(() =>
         {
-            s.loading = Loading();
+            s.loading = Host.BuildLoadingManager();
             s.uiMain = Host.BuildMainScene();
         });
         s.popUps = s.uiMain.thePopUpManager;

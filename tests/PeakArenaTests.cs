@@ -36,7 +36,7 @@ public class PeakArenaTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            loading = Loading();
+            loading = Host.BuildLoadingManager();
         });
         Engine.Step();
         GameData.Instance.peakBattleSpeed = 0;

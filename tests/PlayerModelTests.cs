@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using lanmetia;
 using Xunit;
+using static Scene;
 
 /// <summary>
 /// The player model (issue 3): the enter-game snapshot and the feature replies decoded by ClientClass, the player's
@@ -12,38 +13,6 @@ using Xunit;
 /// </summary>
 public class PlayerModelTests
 {
-    // The server sends every part of a message; a part it leaves empty still arrives as an empty message. This
-    // fills each message-typed member left null with an empty message, as protobuf-net would decode it.
-    private static T Filled<T>(T message) where T : class
-    {
-        Fill(message, new List<Type>());
-        return message;
-    }
-
-    private static void Fill(object message, List<Type> path)
-    {
-        path.Add(message.GetType());
-        foreach (PropertyInfo p in message.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
-        {
-            Type t = p.PropertyType;
-            if (t.Namespace != "lanmetia" || !t.IsClass || !p.CanRead || p.GetIndexParameters().Length > 0)
-            {
-                continue;
-            }
-            object value = p.GetValue(message);
-            if (value == null && p.CanWrite && !path.Contains(t) && t.GetConstructor(Type.EmptyTypes) != null)
-            {
-                value = Activator.CreateInstance(t);
-                p.SetValue(message, value);
-            }
-            if (value != null && !path.Contains(t))
-            {
-                Fill(value, path);
-            }
-        }
-        path.RemoveAt(path.Count - 1);
-    }
-
     // As NetReceiver receives it: protobuf-net bytes decoded into a fresh message.
     private static T RoundTrip<T>(T message)
     {

@@ -24,7 +24,7 @@ public class StageScreensTests
         LoadingManager loading = null;
         Engine.Build(() =>
         {
-            loading = Loading();
+            loading = Host.BuildLoadingManager();
             ui = Host.BuildMainScene();
         });
         loading.mainSceneGO = ui.gameObject;
