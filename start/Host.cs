@@ -227,11 +227,11 @@ public static class Host
         ui.waitingServerPanel.SetActive(false);
         ui.bafflePlate.SetActive(false);
         Tutorial(root, ui.theTutorialManager);
-        // Each peak formation card draws its retinue's picture through its own material.
-        foreach (PVPFormationRetinueItem card in ui.pvpFormationPanel.GetComponentsInChildren<PVPFormationRetinueItem>(true))
-        {
-            card.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
-        }
+        // The camera that sees the main scene's UI.
+        GameObject uiCamera = Child(root, "UICamera");
+        uiCamera.AddComponent<Camera>();
+        uiCamera.AddComponent<UICamera>();
+        PeakFormation(ui.pvpFormationPanel);
         // The broadcast banner; its row scrolls at the prefab's speed.
         BroadCastManager broadCast = Fill(Child(root, "BroadCast").AddComponent<BroadCastManager>());
         broadCast.broadCastPropTemplate.GetComponent<BroadCastProp>().pixelLengthPerSecond = 100;
@@ -269,6 +269,44 @@ public static class Host
     // boss drawn through its own material; the survivor trial's ranking rows; the cave's effects
     // hidden until they play; and the wanted boss screen's four tabs, toggles named item1 ... item4
     // in a group of their own, each telling the screen when it changes.
+    /// <summary>
+    /// The peak formation screen as its prefab lays it out: the six slots in two rows of three (a
+    /// plus sprite 100 pixels wide at each), the remove zone under them (a bond slot numbered -2,
+    /// hidden until a drag), each card and bond slot numbered by its place, each card's picture
+    /// drawn through its own material.
+    /// </summary>
+    static void PeakFormation(PVPFormationPanel panel)
+    {
+        for (int i = 0; i < panel.pluss.Length; i++)
+        {
+            UISprite plus = panel.pluss[i].AddComponent<UISprite>();
+            plus.width = 100;
+            plus.height = 100;
+            panel.pluss[i].transform.position = new Vector3(-0.4f + 0.4f * (i % 3), 0.5f - 0.4f * (i / 3), 0f);
+        }
+        UISprite removeZone = panel.downFormation.AddComponent<UISprite>();
+        removeZone.width = 400;
+        removeZone.height = 100;
+        panel.downFormation.transform.position = new Vector3(0f, -0.6f, 0f);
+        panel.dfFlashSprite.spriteName = "HighLight";
+        Fill(panel.downFormation.AddComponent<EntourageSingleDetailFetter>()).slotNum = -2;
+        panel.downFormation.SetActive(false);
+        for (int i = 0; i < panel.retinueDetails.Length; i++)
+        {
+            panel.retinueDetails[i].slotNum = i;
+        }
+        PVPChangeFormation change = panel.changeFormation;
+        for (int i = 0; i < change.retinueItems.Length; i++)
+        {
+            change.retinueItems[i].index = i;
+        }
+        change.moveRetinue.index = -1;
+        foreach (PVPFormationRetinueItem card in panel.GetComponentsInChildren<PVPFormationRetinueItem>(true))
+        {
+            card.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
+        }
+    }
+
     static void StageScreens(UIMain ui)
     {
         for (int i = 0; i < ChallengeItemIDs.Length; i++)
@@ -321,7 +359,11 @@ public static class Host
         {
             item.retinueTexture.material = new Material(Shader.Find("Unlit/Transparent Colored"));
         }
-        battle.peakBattleResultPanel.gameObject.SetActive(false);
+        // The result panel's buttons: watch the fight again, or back to the main scene.
+        GameObject result = battle.peakBattleResultPanel.gameObject;
+        Button(Child(result, "ReplayBtn"), battle.peakBattleResultPanel, "OnReplayBtnClick");
+        Button(Child(result, "BackBtn"), battle.peakBattleResultPanel, "OnBackBtnClick");
+        result.SetActive(false);
         return root;
     }
 

@@ -227,6 +227,10 @@ public class PeakArenaTests
         Engine.RunFrames(100);
         Assert.InRange(m.states[1].hpSlider.value, 0.69f, 0.71f);
         Assert.Equal(0f, m.states[1].shieldSlider.value);
+
+        // The panel's back button asks for the main scene with the peak arena on it.
+        UICamera.Click(m.peakBattleResultPanel.transform.Find("BackBtn").gameObject);
+        Assert.Equal(FadeToAfterLoadMainScene.PeakArenaState, loading.targetPanelAfterLoadToMainScene);
     }
 
     [Fact]
@@ -511,6 +515,85 @@ public class PeakArenaTests
             Assert.Equal(311, p.formationRetinueIDs[3]);
             Assert.True(p.changeFormation.retinueItems[3].gameObject.activeSelf);
             Assert.False(p.pluss[3].activeSelf);
+        }
+        finally
+        {
+            UnityEngine.Object.Destroy(uiMain.gameObject);
+            Engine.Step();
+            GameData.Instance.playerInfo = saved;
+        }
+    }
+
+    private static Vector2 ScreenPoint(GameObject go)
+    {
+        Vector3 p = UICamera.mainCamera.WorldToScreenPoint(go.transform.position);
+        return new Vector2(p.x, p.y);
+    }
+
+    /// <summary>A finger pressing the card of a slot, moving to a point and lifting there, one frame each.</summary>
+    private static void DragCard(PVPChangeFormation c, int from, Vector2 start, Vector2 end)
+    {
+        c.retinueItems[from].OnPressChangingIndex();
+        Input.SimulateTouches(new Touch { position = start, phase = TouchPhase.Began });
+        Engine.Step();
+        Input.SimulateTouches(new Touch { position = end, phase = TouchPhase.Moved });
+        Engine.Step();
+        Input.SimulateTouches(new Touch { position = end, phase = TouchPhase.Ended });
+        Engine.Step();
+    }
+
+    [Fact]
+    public void PeakFormationSlotsDragToSwapOrRemoveAndEachChangeIsSaved()
+    {
+        LoadingManager loading = Setup();
+        C_PlayerInfo saved = GameData.Instance.playerInfo;
+        UIMain uiMain = MainScene(loading);
+        try
+        {
+            FormationPlayer(Slot(0, 301), Slot(2, 311), Slot(6, 307));
+            uiMain.PVPBtn();
+            Engine.Step();
+            PVPFormationPanel p = uiMain.pvpFormationPanel;
+            PVPChangeFormation c = p.changeFormation;
+            Assert.True(c.retinueItems[0].gameObject.activeSelf);
+            Assert.False(p.pluss[0].activeSelf);
+            Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
+
+            // 301's card dragged from slot 0 onto slot 4: the two swap and the formation is saved.
+            DragCard(c, 0, ScreenPoint(p.pluss[0]), ScreenPoint(p.pluss[4]));
+            Assert.Equal(new[] { 0, 0, 311, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
+            Assert.Contains(RetinueConfigManger.GetRetinueConfig(301).name, c.retinueItems[4].entourageNameLabel.text);
+            Assert.False(c.retinueItems[0].gameObject.activeSelf);
+            Assert.True(p.pluss[0].activeSelf);
+
+            // 311's card dragged onto the remove zone (two are fielded, so it counts): slot 2 empties.
+            DragCard(c, 2, ScreenPoint(p.pluss[2]), ScreenPoint(p.downFormation));
+            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
+            Assert.False(c.retinueItems[2].gameObject.activeSelf);
+            Assert.StartsWith(BondCount(2, 2), p.setInfoLabel.text);
+
+            // The last one fielded can't be removed: the drop misses and its card comes back.
+            DragCard(c, 4, ScreenPoint(p.pluss[4]), ScreenPoint(p.downFormation));
+            Assert.Equal(301, p.formationRetinueIDs[4]);
+            Assert.True(c.retinueItems[4].gameObject.activeSelf);
+
+            // Bond 307 dragged from bond slot 0 onto bond slot 3, then onto the remove zone.
+            p.FadeInnerStateToFetter();
+            GameObject bond0 = p.retinueDetails[0].gameObject;
+            UICamera.Notify(bond0, "OnDragStart", null);
+            Assert.True(p.downFormation.activeSelf);
+            UICamera.Notify(p.retinueDetails[3].gameObject, "OnDragOver", bond0);
+            UICamera.Notify(bond0, "OnDragEnd", null);
+            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 307, 0 }, SentFormation());
+            Assert.Equal(307, p.retinueDetails[3].operatingRetinue.ItemID);
+            Assert.False(p.downFormation.activeSelf);
+            GameObject bond3 = p.retinueDetails[3].gameObject;
+            UICamera.Notify(bond3, "OnDragStart", null);
+            UICamera.Notify(p.downFormation, "OnDragOver", bond3);
+            Assert.Equal("HighLight2", p.dfFlashSprite.spriteName);
+            UICamera.Notify(bond3, "OnDragEnd", null);
+            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 0, 0 }, SentFormation());
+            Assert.True(p.retinueDetails[3].plusSign.activeSelf);
         }
         finally
         {
