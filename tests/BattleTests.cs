@@ -124,6 +124,44 @@ public class BattleTests
     }
 
     [Fact]
+    public void ALongPressOnASkillShowsItsDetailsAndATapFiresItWithItsShieldOnTheHPBar()
+    {
+        try
+        {
+            LoadingManager loading = MainScene(5);
+            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
+            PlayerHUD hud = bm.thePlayerHUD;
+            PlayerSkillHUD slot = hud.playerSkillHUDs[0];
+            RetinueSkillConfigManager.RetinueActiveSkillConfig skill = RetinueSkillConfigManager.GetRetinueActiveSkill(104, 1);
+            Assert.Equal(skill.icon, slot.skillIcon.spriteName);
+            Assert.Equal(skill.skillName, slot.relatedSkillSmallDetailPanel.skillNameLabel.text);
+            Assert.False(hud.playerSkillHUDs[1].GetComponent<Collider>().enabled);   // an empty slot
+            Assert.True(Engine.RunUntil(() => slot.playerSkillInfoCache.chargeTimes == 1, 30));
+
+            // A long press shows the details and does not fire.
+            UICamera.Press(slot.gameObject, true);
+            Engine.RunFrames(20);
+            Assert.True(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
+            UICamera.Press(slot.gameObject, false);
+            Engine.Step();
+            Assert.False(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
+            Assert.Equal(1, slot.playerSkillInfoCache.chargeTimes);
+
+            // A tap fires it: the charge is spent and its shield shows on the HP bar.
+            UICamera.Click(slot.gameObject);
+            Assert.Equal("0/1", slot.chargeTimesLabel.text);
+            Assert.True(BuffManager.Instance.GetPlayerShieldValue() > (BigDecimal)0);
+            Engine.RunFrames(3);
+            Assert.True(hud.playerShieldSlider.value > 0f);
+            Assert.Contains("(+", hud.playerHPLabel.text);
+        }
+        finally
+        {
+            Shutdown();
+        }
+    }
+
+    [Fact]
     public void TheBossBeginReplyLoadsTheBossWhoseFightIsLostReportedAndTheResultReplyLeavesForTheMainScene()
     {
         try
