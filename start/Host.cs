@@ -265,10 +265,6 @@ public static class Host
     // to: arena, secret place, ladder, goblin, wanted boss, grand secret, skill battle, survivor trial.
     static readonly int[] ChallengeItemIDs = { 2, 3, 4, 5, 9, 8, 11, 10 };
 
-    // What the prefabs set beside the inspector's objects: the challenge entries' ids; the ladder's
-    // boss drawn through its own material; the survivor trial's ranking rows; the cave's effects
-    // hidden until they play; and the wanted boss screen's four tabs, toggles named item1 ... item4
-    // in a group of their own, each telling the screen when it changes.
     /// <summary>
     /// The peak formation screen as its prefab lays it out: the six slots in two rows of three (a
     /// plus sprite 100 pixels wide at each), the remove zone under them (a bond slot numbered -2,
@@ -307,6 +303,10 @@ public static class Host
         }
     }
 
+    // What the prefabs set beside the inspector's objects: the challenge entries' ids; the ladder's
+    // boss drawn through its own material; the survivor trial's ranking rows; the cave's effects
+    // hidden until they play; and the wanted boss screen's four tabs, toggles named item1 ... item4
+    // in a group of their own, each telling the screen when it changes.
     static void StageScreens(UIMain ui)
     {
         for (int i = 0; i < ChallengeItemIDs.Length; i++)
