@@ -265,7 +265,7 @@ public class BattleTests
         {
             // Stage 3's boss (3002) breathes fire (502: every 500 ms for 3 s, from 8 s) and raises three
             // floating shields of 2 (503, from 10 s), which seal the skills.
-            LoadingManager loading = MainScene(30);
+            LoadingManager loading = MainScene(10);
             BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(3, 1));
             Assert.False(bm.theSealManager.IsInSeal());
             Engine.RunFrames(8 * 30 + 20);
