@@ -141,8 +141,8 @@ namespace ProjectL.Network
         }
 
         /// <summary>
-        /// Queues a server message as the reading thread does when a frame arrives; Receive hands
-        /// it out in turn. Lets a host or a test feed in a frame without a socket.
+        /// Queues a server message (the reading thread queues each frame that arrives); Receive hands
+        /// it out in turn.
         /// </summary>
         public void EnqueueReceived(ProtoMessage message)
         {
@@ -207,7 +207,7 @@ namespace ProjectL.Network
                     {
                         if (mSocket != socket)
                             return;
-                        mMessages.Enqueue(new ProtoMessage(type, body));
+                        EnqueueReceived(new ProtoMessage(type, body));
                     }
                 }
             }

@@ -485,12 +485,6 @@ public class UIMain : MonoBehaviour
         theEquipmentStrengthenPanel.UpdateRecentOperatingEquipmentCache(targetEquipment);
     }
 
-    public void FadeToEquipmentAwakeDetailPanel(C_Weapon targetEquipment)
-    {
-        FadeToUIState(UIState.EquipmentAwakeState);
-        theEquipmentAwakeDetailPanel.ApplyInfo(targetEquipment);
-    }
-
     // The raise-up, retinue awakening and retinue raise screens are not in the program: these only
     // enter their states.
     public void FadeToEquipmentRaiseUpPanel(C_Weapon targetEquipment)

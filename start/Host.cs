@@ -248,6 +248,14 @@ public static class Host
             ui.theLeadingPanel.equipmentSlots[i].equipmentTypeID = i + 1;
         }
 
+        // The main screen's own buttons: the hang-up panel, the account bar's portrait, the rules,
+        // fix-soul and talent screens.
+        Button(Child(root, "HangUpBtn"), ui, "FadeToOnHookPanel");
+        Button(Child(root, "PlayerInfoBtn"), ui, "OnPlayerInfoBtnClicked");
+        Button(Child(root, "RuleBtn"), ui, "FadeToRulePanel");
+        Button(Child(root, "FixSoulBtn"), ui, "FadeToFixSoulPanel");
+        Button(Child(root, "TalentBtn"), ui, "FadeToTalentPanel");
+
         // The navigation bar: one button for each value, named after it (NavBar/Nav3, NavBar/Skill-1).
         GameObject bar = Child(root, "NavBar");
         foreach (int value in NavBtns)

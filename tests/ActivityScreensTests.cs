@@ -1061,7 +1061,7 @@ public class ActivityScreensTests
         int cost = RechargeConfigManager.GetConsumeConfig(1).buyStaminaConsume;
 
         // The account bar's portrait opens the player's info.
-        Host.Command("UIMain OnPlayerInfoBtnClicked");
+        Host.Command("UIMain/PlayerInfoBtn");
         Assert.True(info.gameObject.activeSelf);
         Assert.Equal("Me", info.playerNameLabel.text);
         Assert.Equal("30", info.playerLevelLabel.text);

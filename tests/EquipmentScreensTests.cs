@@ -405,7 +405,9 @@ public class EquipmentScreensTests
             sword.LV = 12;
             SetItem(player, 50003, 4);
             EquipmentAwakeDetailPanel panel = ui.theEquipmentAwakeDetailPanel;
-            ui.FadeToEquipmentAwakeDetailPanel(sword);
+            // Nothing in the fragment opens the awakening screen; it is entered as its state.
+            ui.FadeToUIState(UIState.EquipmentAwakeState);
+            panel.ApplyInfo(sword);
 
             Assert.True(panel.normalAwakeRoot.activeSelf);
             Assert.Equal("[00FF00]12", panel.retinueLevelBeforeLabel.text);

@@ -756,7 +756,7 @@ public class StageScreensTests
         HangUpBag("1:101:2", "1:102:5", "1:103:1");
 
         // The main screen's hang-up button: what the hang-up has gathered, one item box per item.
-        Host.Command("UIMain FadeToOnHookPanel");
+        Host.Command("UIMain/HangUpBtn");
         OnHooKPanel panel = ui.theOnHookPanel;
         Assert.Equal(UIState.OnHookState, ui.RecentUISTate);
         Assert.True(panel.gameObject.activeSelf);
@@ -798,7 +798,7 @@ public class StageScreensTests
         HangUpBag("1:8:2");
         // 25 minutes since the last count: two whole ten-minute periods, plus one.
         player.hangUpInfo.lastCalculationTime = GameTimeManager.instance.Local_MS - 25 * 60 * 1000L;
-        ui.FadeToOnHookPanel();
+        Host.Command("UIMain/HangUpBtn");
         OnHooKPanel panel = ui.theOnHookPanel;
 
         // Below VIP 8 the double claim points at VIP 8, below VIP 10 the triple at VIP 10.

@@ -1,5 +1,6 @@
 // Stand-in for the login server and the game server: the HTTP login with its server list, and the game connection.
 using System;
+using System.Buffers.Binary;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
@@ -338,16 +339,16 @@ namespace GameServer
                 byte[] head = new byte[4];
                 for (; ; )
                 {
-                    if (!ReadFully(stream, head, 4))
+                    if (stream.ReadAtLeast(head, 4, false) < 4)
                         break;
-                    int length = ReadInt(head, 0);
+                    int length = BinaryPrimitives.ReadInt32BigEndian(head);
                     if (length < 4)
                         break;
                     byte[] rest = new byte[length];
-                    if (!ReadFully(stream, rest, length))
+                    if (stream.ReadAtLeast(rest, length, false) < length)
                         break;
                     Request request = new Request();
-                    request.Type = ReadInt(rest, 0);
+                    request.Type = BinaryPrimitives.ReadInt32BigEndian(rest);
                     request.Body = new byte[length - 4];
                     Buffer.BlockCopy(rest, 4, request.Body, 0, request.Body.Length);
 
@@ -452,8 +453,8 @@ namespace GameServer
         {
             byte[] bodyBytes = body == null ? new byte[0] : Bytes(body);
             byte[] frame = new byte[8 + bodyBytes.Length];
-            WriteInt(frame, 0, 4 + bodyBytes.Length);
-            WriteInt(frame, 4, type);
+            BinaryPrimitives.WriteInt32BigEndian(frame.AsSpan(0), 4 + bodyBytes.Length);
+            BinaryPrimitives.WriteInt32BigEndian(frame.AsSpan(4), type);
             Buffer.BlockCopy(bodyBytes, 0, frame, 8, bodyBytes.Length);
             return frame;
         }
@@ -488,32 +489,6 @@ namespace GameServer
                     }
                 }
             }
-        }
-
-        static bool ReadFully(Stream stream, byte[] buffer, int count)
-        {
-            int read = 0;
-            while (read < count)
-            {
-                int n = stream.Read(buffer, read, count - read);
-                if (n <= 0)
-                    return false;
-                read += n;
-            }
-            return true;
-        }
-
-        static void WriteInt(byte[] buffer, int offset, int value)
-        {
-            buffer[offset] = (byte)(value >> 24);
-            buffer[offset + 1] = (byte)(value >> 16);
-            buffer[offset + 2] = (byte)(value >> 8);
-            buffer[offset + 3] = (byte)value;
-        }
-
-        static int ReadInt(byte[] buffer, int offset)
-        {
-            return (buffer[offset] << 24) | (buffer[offset + 1] << 16) | (buffer[offset + 2] << 8) | buffer[offset + 3];
         }
 
         #endregion
