@@ -21,21 +21,7 @@ public class ActivityScreensTests
     private static UIMain BuildMainUI()
     {
         Connect();
-        UIMain ui = null;
-        LoadingManager loading = null;
-        Engine.Build(() =>
-        {
-            loading = Host.BuildLoadingManager();
-            ui = Host.BuildMainScene();
-        });
-        loading.mainSceneGO = ui.gameObject;
-        Engine.Step();
-        return ui;
-    }
-
-    private static void Tap(string button)
-    {
-        UICamera.Click(GameObject.Find("UIMain/NavBar/" + button));
+        return MainScene();
     }
 
     /// <summary>The message box shows the error table's text for code; it is closed again.</summary>
@@ -49,16 +35,6 @@ public class ActivityScreensTests
     private static T Row<T>(UICustomPropRoot root, int i) where T : Component
     {
         return root.customPropList[i].GetComponent<T>();
-    }
-
-    private static ActivityItemProto ActivityItem(int type, int id, int num)
-    {
-        ActivityItemProto item = new ActivityItemProto();
-        item.type = type;
-        item.id = id;
-        item.num = num;
-        item.dNum = num;
-        return item;
     }
 
     // ------------------------------------------------------------------ achievements
@@ -89,7 +65,7 @@ public class ActivityScreensTests
         AchievementItemPropRoot root = ui.theAchievementPanel.theAchievementItemPropRoot;
 
         // The button asks; one chain comes back: 101 reached and unclaimed, then 102 at 3 of 10.
-        Tap("Skill9");
+        Tap("UIMain/NavBar/Skill9");
         NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
         AchievementSeriesProto series = new AchievementSeriesProto();
         series.type = 1;
@@ -137,7 +113,7 @@ public class ActivityScreensTests
         FirstChargeRewardPanel panel = ui.theFirstChargeRewardPanel;
 
         // Not yet charged: only the "cannot claim" part, and the shining button turns plain.
-        Tap("Nav21");
+        Tap("UIMain/NavBar/Nav21");
         Assert.True(panel.gameObject.activeSelf);
         Assert.True(panel.cannotClaimRewardRoot.activeSelf);
         Assert.False(panel.canClaimRewardRoot.activeSelf);
@@ -177,7 +153,7 @@ public class ActivityScreensTests
         GameData.Instance.playerInfo = new C_PlayerInfo();
         UIMain ui = BuildMainUI();
         CouponPanel panel = ui.theCouponPanel;
-        Tap("Nav23");
+        Tap("UIMain/NavBar/Nav23");
         Assert.True(panel.gameObject.activeSelf);
 
         // A code shorter than 8 characters is refused on the spot.
@@ -378,7 +354,7 @@ public class ActivityScreensTests
         TimeLimitRechargeActivityPanel panel = ui.theTimeLimitRechargeActivityPanel;
 
         // The activities button asks for the list; the list names activity 9.
-        Tap("Skill6");
+        Tap("UIMain/NavBar/Skill6");
         NextRequest(ClientMsgDefine.CLIENT_MSG_ENTER_ACTIVITY);
         EnterActivityProto list = new EnterActivityProto();
         list.activityInfo.Add(new EnterActivityDetailProto { mainId = 9, activityTitle = "Recharge", activityRemark = "desc", activityType = 2 });
@@ -721,7 +697,7 @@ public class ActivityScreensTests
         Assert.Equal(new List<int> { 1, 2 }, GameData.Instance.chatUnReadNumList);
 
         // The world channel: its line, its horn count, and the guild's two unread lines marked.
-        Tap("Skill19");
+        Tap("UIMain/NavBar/Skill19");
         List<ChatDetail> lines = ShownLines(panel);
         Assert.Single(lines);
         Assert.Equal("[ffff00]【" + LSCManager.GetLS(LSInfo.世界) + "】 [-][fec894]Bob[-]：hello world", lines[0].contentLabel.text);
@@ -814,7 +790,7 @@ public class ActivityScreensTests
         relation.friends.players.Add(Friend(501, "Ann", 40, true));
         relation.beFriendRequests = new BriefPlayersProto();
         Feed(ServerMsgDefine.SERVER_MSG_LOGIN_RELATION, relation);
-        Tap("Skill14");
+        Tap("UIMain/NavBar/Skill14");
         Assert.Equal(UIState.FriendState, ui.RecentUISTate);
         List<FriendItem1> rows = ShownFriends(friends);
         Assert.Single(rows);
@@ -1114,7 +1090,7 @@ public class ActivityScreensTests
         effect.transform.parent = ui.theFxHideFlagManager.transform;
 
         Feed(ServerMsgDefine.SERVER_MSG_NOTICE, new StringValueProto { value = "Maintenance at noon" });
-        Tap("Nav22");
+        Tap("UIMain/NavBar/Nav22");
         Assert.True(notice.gameObject.activeSelf);
         Assert.Equal("Maintenance at noon", notice.NoticeLabel.text);
         Assert.False(effect.activeSelf);
@@ -1300,7 +1276,7 @@ public class ActivityScreensTests
         RelicPalacePanel palace = ui.theRelicPalacePanel;
         RPPanelRelicPackageRoot package = palace.theRelicPackageRoot;
 
-        Tap("Nav25");
+        Tap("UIMain/NavBar/Nav25");
         palace.OnRelicPackageBtnClicked();
         Assert.True(package.gameObject.activeSelf);
         Assert.False(palace.theSCMiningRoot.gameObject.activeSelf);

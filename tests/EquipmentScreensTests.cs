@@ -20,20 +20,6 @@ public class EquipmentScreensTests
     /// The main scene as start/ builds it (UIMain with every screen, hidden) and a LoadingManager
     /// whose main scene it is (GameMain finds the waiting panel through it).
     /// </summary>
-    private static UIMain BuildUIMain()
-    {
-        UIMain ui = null;
-        LoadingManager loading = null;
-        Engine.Build(() =>
-        {
-            loading = Host.BuildLoadingManager();
-            ui = Host.BuildMainScene();
-        });
-        loading.mainSceneGO = ui.gameObject;
-        Engine.Step();
-        return ui;
-    }
-
     private static void Drop(UIMain ui)
     {
         UnityEngine.Object.Destroy(ui.gameObject);
@@ -110,7 +96,7 @@ public class EquipmentScreensTests
     public void EquipmentDetail_RankUp_IsGatedByRebirths_AndTheReplyRedrawsTheGear()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -158,7 +144,7 @@ public class EquipmentScreensTests
     public void EquipmentDetail_GemInlay_OneKey()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -226,7 +212,7 @@ public class EquipmentScreensTests
     public void EquipmentList_BrowseByType_SortOrder_AndCompose()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -276,7 +262,7 @@ public class EquipmentScreensTests
     public void EquipmentList_ChangingEquipment_ClickEquips_AndTheReplyMarksTheRow()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -317,7 +303,7 @@ public class EquipmentScreensTests
     public void EquipmentList_HangUpSet_ClickEquipsInTheSet_AndTheReplyMarksTheRow()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -354,7 +340,7 @@ public class EquipmentScreensTests
     public void EquipmentList_PickForAlchemyOrEnchanting_KeepsOnlyGearOfTheRankNeeded()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -397,7 +383,7 @@ public class EquipmentScreensTests
     public void EquipmentAwake_SendsTheRequest_AndTheReplyMovesTheScreenOn()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -451,7 +437,7 @@ public class EquipmentScreensTests
     public void RetinueStrengthen_OnceOrRepeated_AndTheReplyRedraws()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -500,7 +486,7 @@ public class EquipmentScreensTests
     public void RetinueDetail_OneKeyRunes_ThenRankUpGatedByRebirths()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -559,7 +545,7 @@ public class EquipmentScreensTests
     public void RuleUpgrade_WithFruitOrDiamonds_BehindAConfirmBox_AndTheReplyClosesThePopUp()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -630,7 +616,7 @@ public class EquipmentScreensTests
     public void TalentCreate_SendsTheRequest_AndTheReplyAddsTheTalentToItsPage()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -677,7 +663,7 @@ public class EquipmentScreensTests
     public void FixSoul_LightsTheNextPoint_AndTheReplyMovesThePathOn()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -730,7 +716,7 @@ public class EquipmentScreensTests
     public void Smelt_AutoPicksSixOfAType_LowestRarityFirst_AndTheReplyPopsTheReward()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -805,7 +791,7 @@ public class EquipmentScreensTests
     public void Rebirth_TheReplyShowsWhatItGaveBack_OrTheError()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -849,7 +835,7 @@ public class EquipmentScreensTests
     public void Deity_SetAndRefreshConfirmReplies_ReachTheRetinueAndThePopUp()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();
@@ -892,7 +878,7 @@ public class EquipmentScreensTests
     public void RetinueInBattle_TheReplyMovesTheRetinues_AndTheFormationRowShowsThem()
     {
         Connect();
-        UIMain ui = BuildUIMain();
+        UIMain ui = MainScene();
         try
         {
             C_PlayerInfo player = NewPlayer();

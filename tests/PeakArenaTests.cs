@@ -265,16 +265,6 @@ public class PeakArenaTests
 
     // ------------------------------------------------------------------ arena rows
 
-    private static ActivityItemProto Item(int type, int id, int num)
-    {
-        ActivityItemProto item = new ActivityItemProto();
-        item.type = type;
-        item.id = id;
-        item.num = num;
-        item.dNum = num;
-        return item;
-    }
-
     /// <summary>
     /// The arena as the server's enter reply gives it: reward 71 (5 of 5 wins, unclaimed), reward
     /// 72 (3 of 5 challenges), shop row 81 (50 warrior points for one item, 2 of 5 used) and shop
@@ -284,19 +274,19 @@ public class PeakArenaTests
     {
         PARewardProto r1 = new PARewardProto();
         r1.id = 71; r1.type = 1; r1.reachNum = 5; r1.totalNum = 5; r1.hasGot = false;
-        r1.reward.Add(Item(1, 30, 20));
+        r1.reward.Add(ActivityItem(1, 30, 20));
         PARewardProto r2 = new PARewardProto();
         r2.id = 72; r2.type = 2; r2.reachNum = 3; r2.totalNum = 5; r2.hasGot = false;
-        r2.reward.Add(Item(1, 29, 10));
+        r2.reward.Add(ActivityItem(1, 29, 10));
 
         ShopInfoProto s1 = new ShopInfoProto();
         s1.id = 81; s1.exchangeNum = 2; s1.totalNum = 5; s1.needGrade = 1;
-        s1.source.Add(Item((int)REWARD_ITEM_TYPE.WarriorGold, 29, 50));
-        s1.target.Add(Item(1, 30, 1));
+        s1.source.Add(ActivityItem((int)REWARD_ITEM_TYPE.WarriorGold, 29, 50));
+        s1.target.Add(ActivityItem(1, 30, 1));
         ShopInfoProto s2 = new ShopInfoProto();
         s2.id = 82; s2.exchangeNum = 0; s2.totalNum = -1; s2.needGrade = 4;
-        s2.source.Add(Item((int)REWARD_ITEM_TYPE.WarriorGold, 29, 10));
-        s2.target.Add(Item(1, 30, 1));
+        s2.source.Add(ActivityItem((int)REWARD_ITEM_TYPE.WarriorGold, 29, 10));
+        s2.target.Add(ActivityItem(1, 30, 1));
 
         C_PAPlayerInfo player = new C_PAPlayerInfo();
         player.grade = 2;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using GameServer;
+using lanmetia;
 using ProjectL.Network;
 using ProtoBuf;
 using UnityEngine;
@@ -109,6 +110,40 @@ public static class Scene
                 return true;
         }
         throw new TimeoutException("the server did not answer");
+    }
+
+    /// <summary>
+    /// The main scene as start/ builds it: StartScene's LoadingManager, and UIMain with its screens as the
+    /// main scene's object.
+    /// </summary>
+    public static UIMain MainScene()
+    {
+        UIMain ui = null;
+        LoadingManager loading = null;
+        Engine.Build(() =>
+        {
+            loading = Host.BuildLoadingManager();
+            ui = Host.BuildMainScene();
+        });
+        loading.mainSceneGO = ui.gameObject;
+        Engine.Step();
+        return ui;
+    }
+
+    /// <summary>A tap on the object at path, which must be there to be tapped.</summary>
+    public static void Tap(string path)
+    {
+        Assert.True(UICamera.Click(GameObject.Find(path)), path);
+    }
+
+    public static ActivityItemProto ActivityItem(int type, int id, int num)
+    {
+        ActivityItemProto item = new ActivityItemProto();
+        item.type = type;
+        item.id = id;
+        item.num = num;
+        item.dNum = num;
+        return item;
     }
 
     /// <summary>Every protocol sub-message of message made present (empty), as a server's snapshot carries them.</summary>

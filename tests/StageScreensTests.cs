@@ -20,21 +20,7 @@ public class StageScreensTests
     {
         Connect();
         GameData.Instance.playerInfo = new C_PlayerInfo();
-        UIMain ui = null;
-        LoadingManager loading = null;
-        Engine.Build(() =>
-        {
-            loading = Host.BuildLoadingManager();
-            ui = Host.BuildMainScene();
-        });
-        loading.mainSceneGO = ui.gameObject;
-        Engine.Step();
-        return ui;
-    }
-
-    private static void Tap(string path)
-    {
-        Assert.True(UICamera.Click(GameObject.Find(path)), path);
+        return MainScene();
     }
 
     private static void Unlock(int functionID)
