@@ -146,30 +146,10 @@ public static class Scene
         return item;
     }
 
-    /// <summary>Every protocol sub-message of message made present (empty), as a server's snapshot carries them.</summary>
+    /// <summary>Every protocol sub-message of message made present (empty), as the stand-in server sends them.</summary>
     public static T Filled<T>(T message) where T : class
     {
-        Fill(message, new List<Type>());
+        PlayerFile.FillEmpty(message, 0);
         return message;
-    }
-
-    private static void Fill(object message, List<Type> path)
-    {
-        path.Add(message.GetType());
-        foreach (System.Reflection.PropertyInfo p in message.GetType().GetProperties())
-        {
-            Type t = p.PropertyType;
-            if (t.Namespace != "lanmetia" || !t.IsClass || !p.CanRead || p.GetIndexParameters().Length > 0)
-                continue;
-            object value = p.GetValue(message);
-            if (value == null && p.CanWrite && !path.Contains(t) && t.GetConstructor(Type.EmptyTypes) != null)
-            {
-                value = Activator.CreateInstance(t);
-                p.SetValue(message, value);
-            }
-            if (value != null && !path.Contains(t))
-                Fill(value, path);
-        }
-        path.RemoveAt(path.Count - 1);
     }
 }
