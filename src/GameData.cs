@@ -143,12 +143,6 @@ public class GameData
     #region What the server last answered
 
     public string notice; // LOGIN_NOTICE
-    public C_PlayerDetailResponse playerDetailResponse; // SOCIAL_OTHER_PLAYER_DETAIL
-    public C_VitalityInfo vitalityInfo; // VITALITY_INFO
-    public C_AchievementInfo achievementInfo; // ACHIEVEMENT_GET_INFO
-    public C_WeeklyGift weeklyGift; // WEEKLYGIFT_SHOW
-    public C_DailyGift dailyGift; // DAILYGIFT_SHOW
-    public C_OnceGift onceGift; // ONCEGIFT_SHOW
     public C_EnterPeakArenaResponse enterPeakArenaResponse; // PA_ENTER
     public C_Relation relation = new C_Relation { friends = new C_BriefPlayers() }; // LOGIN_RELATION
     public C_EnterActivityResponse enterActivityResponse = new C_EnterActivityResponse(); // ENTER_ACTIVITY

@@ -94,10 +94,13 @@ public class NetReceiverHandler
     }
 
     /// <summary>
-    /// A level, rank or raise reply carries -1 for the values it leaves as they are.
+    /// A level, rank or raise reply carries -1 for the values it leaves as they are; a refused one
+    /// shows why.
     /// </summary>
     private void ApplyWeaponChange(C_WeaponChange change)
     {
+        if (change.result != 0)
+            HelperTools.HandleErrorMessge(change.result);
         C_Weapon weapon = FindWeapon(change.weaponID);
         if (change.result != 0 || weapon == null)
             return;
@@ -113,6 +116,8 @@ public class NetReceiverHandler
 
     private void ApplyRetinueChange(C_RetinueChange change)
     {
+        if (change.result != 0)
+            HelperTools.HandleErrorMessge(change.result);
         C_Retinue retinue = FindRetinue(change.id);
         if (change.result != 0 || retinue == null)
             return;
@@ -124,6 +129,31 @@ public class NetReceiverHandler
             retinue.raise = change.raise;
         if (change.newRuneAbility != null)
             retinue.runeAbility = change.newRuneAbility;
+    }
+
+    /// <summary>Where a throw leaves the counter, and the belief and dice it leaves.</summary>
+    private void ApplyBeliefGo(C_BeliefInfo belief, C_BeliefGoResult go)
+    {
+        belief.currentBlockIndex = go.currentIndex;
+        belief.beliefPoint = go.beliefPoint;
+        belief.beliefThisRound = go.beliefThisRound;
+        belief.diceNum = go.diceNum;
+    }
+
+    /// <summary>The player's record of one boss stage (a small stage of its rank).</summary>
+    private C_BossIroIroInfoOfTargetSmallStage FindBossStage(int rankID, int stageID)
+    {
+        int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(stageID).ID;
+        return GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(rankID, bigStageID).GetInfo(stageID);
+    }
+
+    /// <summary>The gear pick list and the leading screen show the worn gear again, where they show.</summary>
+    private void RefreshEquipScreens()
+    {
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentListPanelForChangingEquipment.Refresh();
+        if (UIMain.Instance != null && UIMain.Instance.theLeadingPanel != null && UIMain.Instance.theLeadingPanel.gameObject.activeSelf)
+            UIMain.Instance.theLeadingPanel.ApplyInfo(GameData.Instance.playerInfo);
     }
 
     private void SetMysteryStone(C_MysteryStoneInfo stone)
@@ -501,8 +531,6 @@ public class NetReceiverHandler
     // WEAPON_LEVELUP
     public void Handle_WEAPON_STRENGTHEN(C_WeaponChange weaponChange)
     {
-        if (weaponChange.result != 0)
-            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
         RecalculateBattleInfo();
     }
@@ -510,8 +538,6 @@ public class NetReceiverHandler
     // WEAPON_RANKUP
     public void Handle_WEAPON_RANKUP(C_WeaponChange weaponChange)
     {
-        if (weaponChange.result != 0)
-            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
         RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
@@ -521,8 +547,6 @@ public class NetReceiverHandler
     // WEAPON_RAISEUP
     public void Handle_WEAPON_RAISEUP(C_WeaponChange weaponChange)
     {
-        if (weaponChange.result != 0)
-            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
         RecalculateBattleInfo();
     }
@@ -566,10 +590,7 @@ public class NetReceiverHandler
         player.PrepareEquipmentInfo();
         RecalculateBattleInfo();
         EquipmentConfigManger.UpdateEquipmentENnum();
-        if (UIMain.Instance != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment.gameObject.activeSelf)
-            UIMain.Instance.theEquipmentListPanelForChangingEquipment.Refresh();
-        if (UIMain.Instance != null && UIMain.Instance.theLeadingPanel != null && UIMain.Instance.theLeadingPanel.gameObject.activeSelf)
-            UIMain.Instance.theLeadingPanel.ApplyInfo(player);
+        RefreshEquipScreens();
     }
 
     // WEAPON_UNEQUIP
@@ -665,9 +686,7 @@ public class NetReceiverHandler
         }
         // The boss's attempts and stars; then the next stage is entered when the level screen
         // asked for it (a boss won for the first time), else the main scene comes back.
-        C_PlayerInfo player = GameData.Instance.playerInfo;
-        int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(stageBossBattleResult.stageID).ID;
-        C_BossIroIroInfoOfTargetSmallStage stage = player.bossIroIroInfo.GetInfo(stageBossBattleResult.rankID, bigStageID).GetInfo(stageBossBattleResult.stageID);
+        C_BossIroIroInfoOfTargetSmallStage stage = FindBossStage(stageBossBattleResult.rankID, stageBossBattleResult.stageID);
         stage.times = stageBossBattleResult.stageTimes;
         stage.star = stageBossBattleResult.star;
         if (GameData.Instance.enterNextStageAfterBossBattle && stageBossBattleResult.nextSmallStageID > 0)
@@ -688,8 +707,7 @@ public class NetReceiverHandler
             return;
         }
         // The sweep used attempts: the boss detail shows the tries left again.
-        int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(stageBossClearResult.stageID).ID;
-        GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(stageBossClearResult.rankID, bigStageID).GetInfo(stageBossClearResult.stageID).times = stageBossClearResult.stageTimes;
+        FindBossStage(stageBossClearResult.rankID, stageBossClearResult.stageID).times = stageBossClearResult.stageTimes;
         RefreshSmallLevelDetailPanel();
     }
 
@@ -767,7 +785,6 @@ public class NetReceiverHandler
     // SOCIAL_OTHER_PLAYER_DETAIL
     public void Handle_SocialPlayerDetail(C_PlayerDetailResponse playerDetailResponse)
     {
-        GameData.Instance.playerDetailResponse = playerDetailResponse;
         if (playerDetailResponse.result != 0)
         {
             HelperTools.HandleErrorMessge(playerDetailResponse.result);
@@ -1427,7 +1444,6 @@ public class NetReceiverHandler
     // VITALITY_INFO
     public void Handle_VITALITY_INFO(C_VitalityInfo vitalityInfo)
     {
-        GameData.Instance.vitalityInfo = vitalityInfo;
         // The daily tasks button waits for this reply to open its screen.
         if (UIMain.Instance != null && UIMain.Instance.theDailyTaskListPanel != null)
         {
@@ -1483,7 +1499,6 @@ public class NetReceiverHandler
     // ACHIEVEMENT_GET_INFO
     public void Handle_Achievement_Info(C_AchievementInfo achievementInfo)
     {
-        GameData.Instance.achievementInfo = achievementInfo;
         GameData.Instance.playerInfo.RefreshAchievementInfo(achievementInfo);
         // The achievements button waits for this reply to open its screen.
         if (UIMain.Instance != null && UIMain.Instance.theAchievementPanel != null)
@@ -1723,6 +1738,7 @@ public class NetReceiverHandler
     // TALKING_DATA_CHARGE_SUCCESS
     public void Handle_TalkingData_OnChargeSuccess(C_TalkingDataChargeSuccess talkingDataChargeSuccess)
     {
+        TDGAVirtualCurrency.OnChargeSuccess(talkingDataChargeSuccess.orderID);
     }
 
     // TALKING_DATA_ON_EVENT_X
@@ -1843,8 +1859,6 @@ public class NetReceiverHandler
     // RETINUE_RANKUP
     public void Handle_Retinue_RankUp(C_RetinueChange retinueChange)
     {
-        if (retinueChange.result != 0)
-            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
         RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
@@ -1867,8 +1881,6 @@ public class NetReceiverHandler
     // RETINUE_STARUP
     public void Handle_Retinue_StarUp(C_RetinueChange retinueChange)
     {
-        if (retinueChange.result != 0)
-            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
         RecalculateBattleInfo();
     }
@@ -1876,8 +1888,6 @@ public class NetReceiverHandler
     // RETINUE_LEVELUP
     public void Handle_RetinueLevelUp(C_RetinueChange retinueChange)
     {
-        if (retinueChange.result != 0)
-            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
         RecalculateBattleInfo();
         if (UIMain.Instance != null && UIMain.Instance.theRetinueStrengthenPanel != null && UIMain.Instance.theRetinueStrengthenPanel.gameObject.activeSelf)
@@ -2156,8 +2166,7 @@ public class NetReceiverHandler
             HelperTools.HandleErrorMessge(buyStageBossResponse.result);
             return;
         }
-        int bigStageID = StageConfigManager.GetBigStageConfigWithSmallStageID(buyStageBossResponse.stageID).ID;
-        C_BossIroIroInfoOfTargetSmallStage smallStageInfo = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(buyStageBossResponse.rankID, bigStageID).GetInfo(buyStageBossResponse.stageID);
+        C_BossIroIroInfoOfTargetSmallStage smallStageInfo = FindBossStage(buyStageBossResponse.rankID, buyStageBossResponse.stageID);
         smallStageInfo.buyTimes = buyStageBossResponse.buyTimes;
         smallStageInfo.times = buyStageBossResponse.battleTimes;
         RefreshSmallLevelDetailPanel();
@@ -2361,6 +2370,11 @@ public class NetReceiverHandler
     // RANK_CHANGE
     public void HandleRankChange(C_RankChange rankChange)
     {
+        // The player's own place in the damage ladder (1) and the survivor trial (7), as their rank lists number them.
+        if (rankChange.type == 1)
+            GameData.Instance.playerInfo.damageLadderRank = rankChange.rank;
+        else if (rankChange.type == 7)
+            GameData.Instance.playerInfo.survivorTrialRank = rankChange.rank;
     }
 
     // SECRETSTORE_REFRESH
@@ -2905,12 +2919,9 @@ public class NetReceiverHandler
             return;
         }
         C_BeliefInfo belief = GameData.Instance.playerInfo.beliefInfo;
-        if (beliefGoResult.result == 0 && belief != null)
+        if (belief != null)
         {
-            belief.currentBlockIndex = beliefGoResult.currentIndex;
-            belief.beliefPoint = beliefGoResult.beliefPoint;
-            belief.beliefThisRound = beliefGoResult.beliefThisRound;
-            belief.diceNum = beliefGoResult.diceNum;
+            ApplyBeliefGo(belief, beliefGoResult);
             if (UIMain.Instance != null && UIMain.Instance.thePreachingAreaRoot != null)
                 UIMain.Instance.thePreachingAreaRoot.StepForward(beliefGoResult.step, beliefGoResult);
             // A step onto a boss's block fights it.
@@ -2989,11 +3000,7 @@ public class NetReceiverHandler
         // built on the way stand on their blocks.
         for (int i = 0; i < beliefTravelResult.beliefGoResultList.Count; i++)
         {
-            C_BeliefGoResult go = beliefTravelResult.beliefGoResultList[i];
-            belief.currentBlockIndex = go.currentIndex;
-            belief.beliefPoint = go.beliefPoint;
-            belief.beliefThisRound = go.beliefThisRound;
-            belief.diceNum = go.diceNum;
+            ApplyBeliefGo(belief, beliefTravelResult.beliefGoResultList[i]);
         }
         for (int i = 0; i < beliefTravelResult.beliefUpgradeStructureList.Count; i++)
         {
@@ -3244,7 +3251,6 @@ public class NetReceiverHandler
     // WEEKLYGIFT_SHOW
     public void HandleWeeklyGiftInfo(C_WeeklyGift weeklyGift)
     {
-        GameData.Instance.weeklyGift = weeklyGift;
         // The gifts open their panel; the reply carries no title or description.
         if (UIMain.Instance != null && UIMain.Instance.theVIPWeeklyRewardActivity != null)
         {
@@ -3269,7 +3275,6 @@ public class NetReceiverHandler
     // DAILYGIFT_SHOW
     public void HandleDailyGiftInfo(C_DailyGift dailyGift)
     {
-        GameData.Instance.dailyGift = dailyGift;
         // The gifts open their panel; the reply carries no title or description.
         if (UIMain.Instance != null && UIMain.Instance.theVIPDailyRewardActivity != null)
         {
@@ -3294,7 +3299,6 @@ public class NetReceiverHandler
     // ONCEGIFT_SHOW
     public void HandleOnceGiftInfo(C_OnceGift onceGift)
     {
-        GameData.Instance.onceGift = onceGift;
         // The gifts open their panel; the reply carries no title or description.
         if (UIMain.Instance != null && UIMain.Instance.theVIPSingleTimeRewardActivity != null)
         {
@@ -3376,6 +3380,8 @@ public class NetReceiverHandler
     // VIVO_CREATE_ORDER
     public void HandleVIVOCreateOrderResponse(string stringValue1, string stringValue2)
     {
+        // The server's order number and access key start the channel's payment.
+        ChannelVIVO.PurchaseGoods(stringValue1, stringValue2);
     }
 
     // JZ_CREATE_ORDER
@@ -3392,22 +3398,16 @@ public class NetReceiverHandler
     // GODWEAPON_AWAKEN
     public void Handle_WEAPON_AWAKE(C_WeaponChange weaponChange)
     {
-        if (weaponChange.result != 0)
-            HelperTools.HandleErrorMessge(weaponChange.result);
         ApplyWeaponChange(weaponChange);
         C_Weapon weapon = FindWeapon(weaponChange.weaponID);
         if (weaponChange.result == 0 && weapon != null)
             weapon.awakeLevel = weaponChange.weaponAwakeLevel;
         RecalculateBattleInfo();
-        if (UIMain.Instance != null && UIMain.Instance.theEquipmentAwakeDetailPanel != null && UIMain.Instance.theEquipmentAwakeDetailPanel.gameObject.activeSelf)
-            UIMain.Instance.theEquipmentAwakeDetailPanel.RefreshScreen();
     }
 
     // RETINUE_AWAKEN
     public void Handle_Retinue_Awake(C_RetinueChange retinueChange)
     {
-        if (retinueChange.result != 0)
-            HelperTools.HandleErrorMessge(retinueChange.result);
         ApplyRetinueChange(retinueChange);
         C_Retinue retinue = FindRetinue(retinueChange.id);
         if (retinueChange.result == 0 && retinue != null)
@@ -3444,10 +3444,7 @@ public class NetReceiverHandler
         if (!equippedIDs.Contains(extraResponse.weaponID))
             equippedIDs.Add(extraResponse.weaponID);
         GameData.Instance.playerInfo.PrepareExtraEquipmentInfo();
-        if (UIMain.Instance != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment != null && UIMain.Instance.theEquipmentListPanelForChangingEquipment.gameObject.activeSelf)
-            UIMain.Instance.theEquipmentListPanelForChangingEquipment.Refresh();
-        if (UIMain.Instance != null && UIMain.Instance.theLeadingPanel != null && UIMain.Instance.theLeadingPanel.gameObject.activeSelf)
-            UIMain.Instance.theLeadingPanel.ApplyInfo(GameData.Instance.playerInfo);
+        RefreshEquipScreens();
     }
 
     // WEAPON_UNEQUIP_EXTRA
@@ -3835,7 +3832,15 @@ public class NetReceiverHandler
     // PA_ENTER
     public void HandleEnterPeakArenaPanel(C_EnterPeakArenaResponse enterPeakArenaResponse)
     {
+        // A refused entry carries no arena info (the screen reads it only from a good one).
+        if (enterPeakArenaResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(enterPeakArenaResponse.result);
+            return;
+        }
         GameData.Instance.enterPeakArenaResponse = enterPeakArenaResponse;
+        if (UIMain.Instance != null && UIMain.Instance.RecentUISTate == UIState.PeakArenaState && UIMain.Instance.peakArenaPanel != null)
+            UIMain.Instance.peakArenaPanel.ApplyInfo();
     }
 
     // PA_REFRESH_OPPONENT

@@ -634,9 +634,7 @@ public class NetSender
 
     public void SendRelicDecomposition(List<int> relicInstIDList)
     {
-        IntValuesProto request = new IntValuesProto();
-        request.values.AddRange(relicInstIDList);
-        Send(ClientMsgDefine.CLIENT_MSG_RELIC_DECOMPOSITION, request);
+        Send(ClientMsgDefine.CLIENT_MSG_RELIC_DECOMPOSITION, IntValues(relicInstIDList.ToArray()));
     }
 
     public void SendRelicPalaceReset()

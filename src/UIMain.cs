@@ -84,7 +84,6 @@ public class UIMain : MonoBehaviour
     public EquipmentListPanel theEquipmentListPanelForChangingEquipment;
     public EquipmentDetailPanel theEquipmentDetailPanel;
     public EquipmentInfoPopUp theEquipmentInfoPopUp;
-    public EquipmentAwakeDetailPanel theEquipmentAwakeDetailPanel;
     public EquipmentStrengthenPanel theEquipmentStrengthenPanel;
     public EnchantPanel theEnchantPanel;
     public AlchemyPanel theAlchemyPanel;
@@ -253,9 +252,6 @@ public class UIMain : MonoBehaviour
             case UIState.EquipmentListStateForAlchemyPanel:
                 if (Show(theEquipmentListPanel)) theEquipmentListPanel.ApplyInfo(player, 0, GetRecentOperatingEquipmentSetType(), false, true);
                 break;
-            case UIState.EquipmentAwakeState:
-                if (Show(theEquipmentAwakeDetailPanel) && returning) theEquipmentAwakeDetailPanel.RefreshScreen();
-                break;
             case UIState.EnchantState:
                 Show(theEnchantPanel);
                 break;
@@ -270,9 +266,6 @@ public class UIMain : MonoBehaviour
                 break;
             case UIState.FirstChargeRewardState:
                 if (Show(theFirstChargeRewardPanel)) theFirstChargeRewardPanel.ApplyInfo();
-                break;
-            case UIState.SevenDayTargetState:
-                Show(theSevenDayTargetPanel);
                 break;
             case UIState.CouponState:
                 if (Show(theCouponPanel)) theCouponPanel.ApplyInfo();
@@ -577,29 +570,12 @@ public class UIMain : MonoBehaviour
         theTipsPanel.ShowHowToGetIt(equipmentType);
     }
 
-    // Screens made from their prefab (UIPrefab/UI/<class name>) the first time they are needed.
-    private Dictionary<UIState, Component> loadedScreens = new Dictionary<UIState, Component>();
-
     /// <summary>
-    /// The screen of targetState: the one given if the scene holds it, else the one made for the
-    /// state before, else a new one made from its prefab under UIMain.
+    /// The screen of targetState: the one the main scene holds for it.
     /// </summary>
     public T GetHelp<T>(UIState targetState, T screen) where T : Component
     {
-        if (screen != null)
-        {
-            return screen;
-        }
-        Component loaded;
-        if (loadedScreens.TryGetValue(targetState, out loaded) && loaded != null)
-        {
-            return (T)loaded;
-        }
-        GameObject screenGO = HelperTools.NewUI(typeof(T).Name);
-        screenGO.transform.parent = transform;
-        T newScreen = screenGO.GetComponent<T>();
-        loadedScreens[targetState] = newScreen;
-        return newScreen;
+        return screen;
     }
 
     //==================================================================

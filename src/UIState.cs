@@ -56,10 +56,9 @@ public enum UIState
     DailyTaskState,
     // The time-limited activities and VIP gifts: the panel whose data came last.
     ActivityState,
-    // The rules and realm, fix-soul, talent and gear awakening screens (their return buttons go
-    // back to the state left).
+    // The rules and realm, fix-soul and talent screens (their return buttons go back to the state
+    // left).
     RuleState,
     FixSoulState,
-    TalentState,
-    EquipmentAwakeState
+    TalentState
 }

@@ -653,7 +653,6 @@ public class ActivityScreensTests
         Assert.Equal("Task 4", claimed.titleLabel.text);
         Assert.True(claimed.achievedMark.activeSelf);
         Assert.False(claimed.claimRewardBtn.activeSelf);
-        Assert.True(GameData.Instance.vitalityInfo.vitalityItemList.Find(v => v.vitalityID == 4).isGotten);
     }
 
     // ------------------------------------------------------------------ chat

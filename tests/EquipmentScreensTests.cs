@@ -372,67 +372,6 @@ public class EquipmentScreensTests
         }
     }
 
-    // ------------------------------------------------------------------ equipment awakening
-
-    /// <summary>
-    /// Awakening gear: the screen shows the next awakening's needs (level, stars, rank, stones) and
-    /// power; the button sends SendEquipmentAwake; the reply raises the gear's awakening in the player
-    /// and the screen moves on to the next one, or to its top once all are reached.
-    /// </summary>
-    [Fact]
-    public void EquipmentAwake_SendsTheRequest_AndTheReplyMovesTheScreenOn()
-    {
-        Connect();
-        UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            C_Weapon sword = AddWeapon(player, 1001, 1);
-            sword.LV = 12;
-            SetItem(player, 50003, 4);
-            EquipmentAwakeDetailPanel panel = ui.theEquipmentAwakeDetailPanel;
-            // Nothing in the fragment opens the awakening screen; it is entered as its state.
-            ui.FadeToUIState(UIState.EquipmentAwakeState);
-            panel.ApplyInfo(sword);
-
-            Assert.True(panel.normalAwakeRoot.activeSelf);
-            Assert.Equal("[00FF00]12", panel.retinueLevelBeforeLabel.text);
-            Assert.Equal("10", panel.retinueLevelAfterLabel.text);
-            Assert.True(panel.notReachedMark.activeSelf);
-            Assert.Equal("1", panel.consumeInfoLabel.text);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(4), panel.ownInfoLabel.text);
-            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(1).GetDesc(true), panel.awakeSkillLabel.text);
-
-            panel.OnAwakeBtnClicked();
-            IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_GODWEAPON_AWAKEN).Read<IntIntProto>();
-            Assert.Equal(1001, sent.intValue1);
-            Assert.Equal(0, sent.intValue2);
-
-            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 1 });
-            Assert.Equal(1, player.GetWeapon(1001).awakeLevel);
-            Assert.Equal("[FF0000]12", panel.retinueLevelBeforeLabel.text);
-            Assert.Equal("20", panel.retinueLevelAfterLabel.text);
-            Assert.Equal("2", panel.consumeInfoLabel.text);
-            Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(2).GetDesc(true), panel.awakeSkillLabel.text);
-
-            Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 2 });
-            Assert.False(panel.normalAwakeRoot.activeSelf);
-            Assert.True(panel.awakeMaxRoot.activeSelf);
-            Assert.Equal("---", panel.consumeInfoLabel.text);
-        }
-        finally
-        {
-            Drop(ui);
-        }
-    }
-
-    // ------------------------------------------------------------------ retinue strengthen
-
-    /// <summary>
-    /// Strengthening a retinue: the screen shows its level against the player's and the book cost; one
-    /// level sends Send_RetinueLevelUp with count 1, auto sends as many levels as the books pay for
-    /// (12 books at 5 a level: 2). The reply sets the retinue's level and the screen redraws.
-    /// </summary>
     [Fact]
     public void RetinueStrengthen_OnceOrRepeated_AndTheReplyRedraws()
     {

@@ -332,6 +332,11 @@ public class PeakArenaTests
         Assert.True(reached.GetIcon1.activeSelf);
         Assert.True(short_.GetRewardBtn.gameObject.activeSelf);
         Assert.Null(panel.operatingRewardItem);
+
+        // A refused entry (no arena info) says why and leaves the arena as it was.
+        Feed(ServerMsgDefine.SERVER_MSG_PA_ENTER, new EnterPeakArenaProto { result = -1 });
+        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(-1), uiMain.thePopUpPanel.contentLabel.text);
+        Assert.Equal("5/5", reached.CurPCTNum.text);
         UnityEngine.Object.Destroy(uiMain.gameObject);
     }
 

@@ -304,7 +304,9 @@ public class StageScreensTests
         ladder.BeganFightingClick();
         NextRequest(ClientMsgDefine.CLIENT_MSG_START_DAMAGE);
 
-        // Ranking: list 1; the reply fills a row per player and the player's own rewards.
+        // Ranking: the server has moved the player to place 12; list 1's reply fills a row per player
+        // and the player's own place and rewards.
+        Feed(ServerMsgDefine.SERVER_MSG_RANK_CHANGE, new RankPersonProto { type = 1, rank = 12 });
         ladder.FadeToLadderRankingState();
         Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_RANK_LIST).Read<RankListRequestProto>().rankType);
         RankListResponseProto ranks = new RankListResponseProto { rankType = 1 };
@@ -315,6 +317,7 @@ public class StageScreensTests
         Assert.True(ranking.gameObject.activeSelf);
         Assert.Equal(2, ranking.playerRankingRoot.transform.childCount);
         Assert.Equal("Top", ranking.playerRankingRoot.transform.GetChild(0).GetComponent<RankingPlayerInfo>().playerNameLabel.text);
+        Assert.Equal("12", ranking.rankingLabel.text);
         Assert.Equal("100", ranking.myLadderTokenRewardNumLabel.text);
         Assert.Equal("10", ranking.myCrystalRewardNumLabel.text);
 
