@@ -1,4 +1,4 @@
-// Stand-in for NGUI's layout maths: where widgets lie relative to a transform (bounds for tables, scroll views, colliders, anchors).
+// Stand-in for NGUI's layout maths: where widgets lie relative to a transform (bounds for tables, scroll views and colliders).
 using UnityEngine;
 
 /// <summary>A rectangle as min and max corners; empty until a point is added.</summary>
@@ -17,10 +17,8 @@ internal struct UIBounds
             valid = true;
             return;
         }
-        if (p.x < min.x) min.x = p.x;
-        if (p.y < min.y) min.y = p.y;
-        if (p.x > max.x) max.x = p.x;
-        if (p.y > max.y) max.y = p.y;
+        min = new Vector2(Mathf.Min(min.x, p.x), Mathf.Min(min.y, p.y));
+        max = new Vector2(Mathf.Max(max.x, p.x), Mathf.Max(max.y, p.y));
     }
 
     public Vector2 size
@@ -36,34 +34,10 @@ internal struct UIBounds
 
 internal static class UIGeometry
 {
-    /// <summary>A point given in t's local space, in the local space of its ancestor (or in world space if ancestor is null).</summary>
-    public static Vector3 ToAncestor(Transform ancestor, Transform t, Vector3 p)
-    {
-        while (!ReferenceEquals(t, null) && !ReferenceEquals(t, ancestor))
-        {
-            p = t.localRotation * Vector3.Scale(t.localScale, p) + t.localPosition;
-            t = t.parent;
-        }
-        return p;
-    }
-
-    /// <summary>A world point in t's local space.</summary>
-    public static Vector3 WorldToLocal(Transform t, Vector3 p)
-    {
-        if (ReferenceEquals(t, null))
-        {
-            return p;
-        }
-        p = WorldToLocal(t.parent, p);
-        p = Quaternion.Inverse(t.localRotation) * (p - t.localPosition);
-        Vector3 s = t.localScale;
-        return new Vector3(s.x == 0f ? p.x : p.x / s.x, s.y == 0f ? p.y : p.y / s.y, s.z == 0f ? p.z : p.z / s.z);
-    }
-
     /// <summary>A point in from's local space, in to's local space.</summary>
     public static Vector3 Convert(Transform from, Transform to, Vector3 p)
     {
-        return WorldToLocal(to, ToAncestor(null, from, p));
+        return to.InverseTransformPoint(from.TransformPoint(p));
     }
 
     /// <summary>The rectangle that holds every enabled widget on active objects at and under root, in relativeTo's local space.</summary>

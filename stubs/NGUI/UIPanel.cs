@@ -55,24 +55,12 @@ public class UIPanel : UIRect
     }
 
     /// <summary>The visible window in the panel's local space.</summary>
-    internal override bool GetLocalRect(out Vector2 min, out Vector2 max)
+    internal bool GetLocalRect(out Vector2 min, out Vector2 max)
     {
         Vector2 size = GetViewSize();
         Vector2 centre = hasClipping ? new Vector2(mClipRange.x + mClipOffset.x, mClipRange.y + mClipOffset.y) : mClipOffset;
         min = new Vector2(centre.x - size.x * 0.5f, centre.y - size.y * 0.5f);
         max = new Vector2(centre.x + size.x * 0.5f, centre.y + size.y * 0.5f);
         return true;
-    }
-
-    /// <summary>Moves the window's bottom edge, keeping its top edge; only a clipped panel has edges to move.</summary>
-    internal override void SetBottomEdge(float y)
-    {
-        if (!hasClipping)
-        {
-            return;
-        }
-        float top = mClipRange.y + mClipOffset.y + mClipRange.w * 0.5f;
-        mClipRange.w = top - y;
-        mClipRange.y = (top + y) * 0.5f - mClipOffset.y;
     }
 }

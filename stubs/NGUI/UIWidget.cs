@@ -66,20 +66,4 @@ public class UIWidget : UIRect
         Vector3 s = transform.localScale;
         transform.localScale = new Vector3(s.x < 0f ? -1f : 1f, s.y < 0f ? -1f : 1f, s.z);
     }
-
-    internal override bool GetLocalRect(out Vector2 min, out Vector2 max)
-    {
-        min = new Vector2(-mWidth * 0.5f, -mHeight * 0.5f);
-        max = new Vector2(mWidth * 0.5f, mHeight * 0.5f);
-        return true;
-    }
-
-    internal override void SetBottomEdge(float y)
-    {
-        float top = mHeight * 0.5f;
-        float newHeight = top - y;
-        float newCentre = (top + y) * 0.5f;
-        transform.localPosition = transform.localPosition + transform.localRotation * Vector3.Scale(transform.localScale, new Vector3(0f, newCentre, 0f));
-        height = (int)Math.Round(newHeight);
-    }
 }

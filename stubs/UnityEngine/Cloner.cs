@@ -27,12 +27,6 @@ namespace UnityEngine
             }
             GameObject go = original as GameObject;
             Component component = original as Component;
-            if (go == null && component == null)
-            {
-                Object copy = original.CloneAsset();
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
             GameObject source = go ?? component.gameObject;
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             GameObject root = null;

@@ -9,25 +9,10 @@ namespace UnityEngine
         private Dictionary<string, float> _floats = new Dictionary<string, float>();
         private Dictionary<string, Texture> _textures = new Dictionary<string, Texture>();
 
-        internal Material()
-        {
-        }
-
         public Material(Shader shader)
         {
             this.shader = shader;
             name = "";
-        }
-
-        /// <summary>A copy of another material's shader and values.</summary>
-        public Material(Material source)
-        {
-            shader = source.shader;
-            renderQueue = source.renderQueue;
-            name = source.name;
-            _colors = new Dictionary<string, Color>(source._colors);
-            _floats = new Dictionary<string, float>(source._floats);
-            _textures = new Dictionary<string, Texture>(source._textures);
         }
 
         public Shader shader { get; set; }
@@ -68,15 +53,6 @@ namespace UnityEngine
         {
             Texture t;
             return _textures.TryGetValue(name, out t) ? t : null;
-        }
-
-        internal override Object CloneAsset()
-        {
-            Material copy = (Material)base.CloneAsset();
-            copy._colors = new Dictionary<string, Color>(_colors);
-            copy._floats = new Dictionary<string, float>(_floats);
-            copy._textures = new Dictionary<string, Texture>(_textures);
-            return copy;
         }
     }
 }

@@ -6,10 +6,10 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Abs(float f) { return Math.Abs(f); }
-        public static float Max(float a, float b) { return a > b ? a : b; }
-        public static int Max(int a, int b) { return a > b ? a : b; }
-        public static float Min(float a, float b) { return a < b ? a : b; }
-        public static int Min(int a, int b) { return a < b ? a : b; }
+        public static float Max(float a, float b) { return Math.Max(a, b); }
+        public static int Max(int a, int b) { return Math.Max(a, b); }
+        public static float Min(float a, float b) { return Math.Min(a, b); }
+        public static int Min(int a, int b) { return Math.Min(a, b); }
         public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
         public static float Log10(float f) { return (float)Math.Log10(f); }
         public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
@@ -17,13 +17,13 @@ namespace UnityEngine
 
         public static float Clamp01(float value)
         {
-            return value < 0f ? 0f : (value > 1f ? 1f : value);
+            return Math.Clamp(value, 0f, 1f);
         }
 
-        /// <summary>a + (b - a) * t with t held to [0, 1].</summary>
+        /// <summary>From a to b by t, with t held to [0, 1].</summary>
         public static float Lerp(float a, float b, float t)
         {
-            return a + (b - a) * Clamp01(t);
+            return float.Lerp(a, b, Clamp01(t));
         }
     }
 }

@@ -58,7 +58,7 @@ namespace UnityEngine
             return !ReferenceEquals(o, null) && !o.destroyed;
         }
 
-        /// <summary>A copy: a game object (or a component's game object) with its whole tree, another object field by field.</summary>
+        /// <summary>A copy: a game object (or a component's game object) with its whole tree.</summary>
         public static Object Instantiate(Object original)
         {
             return Cloner.Clone(original, null);
@@ -105,15 +105,6 @@ namespace UnityEngine
             }
             Component c = o as Component;
             return c != null ? c.transform : null;
-        }
-
-        /// <summary>Used by the cloner for objects that are not game objects or components.</summary>
-        internal virtual Object CloneAsset()
-        {
-            Object copy = (Object)MemberwiseClone();
-            copy._id = ++_nextId;
-            copy.destroyed = false;
-            return copy;
         }
     }
 

@@ -1,10 +1,11 @@
 // Stand-in for UnityEngine.Quaternion: a rotation, with Euler angles in degrees (turned about z, then x, then y).
 using System;
 using System.Globalization;
+using Num = System.Numerics;
 
 namespace UnityEngine
 {
-    public struct Quaternion : IEquatable<Quaternion>
+    public struct Quaternion
     {
         public float x;
         public float y;
@@ -19,48 +20,28 @@ namespace UnityEngine
             this.w = w;
         }
 
+        internal Quaternion(Num.Quaternion q) : this(q.X, q.Y, q.Z, q.W)
+        {
+        }
+
+        internal Num.Quaternion numerics { get { return new Num.Quaternion(x, y, z, w); } }
+
         public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
         public static Quaternion operator *(Quaternion a, Quaternion b)
         {
-            return new Quaternion(
-                a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
-                a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
-                a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w,
-                a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+            return new Quaternion(Num.Quaternion.Multiply(a.numerics, b.numerics));
         }
 
         /// <summary>The point turned by the rotation.</summary>
         public static Vector3 operator *(Quaternion q, Vector3 v)
         {
-            Vector3 u = new Vector3(q.x, q.y, q.z);
-            Vector3 t = 2f * Vector3.Cross(u, v);
-            return v + q.w * t + Vector3.Cross(u, t);
-        }
-
-        public static bool operator ==(Quaternion a, Quaternion b)
-        {
-            return Math.Abs(Dot(a, b)) > 0.999999f;
-        }
-
-        public static bool operator !=(Quaternion a, Quaternion b)
-        {
-            return !(a == b);
-        }
-
-        private static float Dot(Quaternion a, Quaternion b)
-        {
-            return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w;
+            return new Vector3(Num.Vector3.Transform(v.numerics, q.numerics));
         }
 
         public static Quaternion Inverse(Quaternion q)
         {
-            float n = Dot(q, q);
-            if (n <= 0f)
-            {
-                return identity;
-            }
-            return new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
+            return new Quaternion(Num.Quaternion.Inverse(q.numerics));
         }
 
         public static Quaternion Euler(Vector3 euler)
@@ -68,23 +49,11 @@ namespace UnityEngine
             return Euler(euler.x, euler.y, euler.z);
         }
 
-        /// <summary>The rotation turning z degrees about z, then x degrees about x, then y degrees about y.</summary>
+        /// <summary>The rotation turning z degrees about z, then x degrees about x, then y degrees about y (yaw y, pitch x, roll z).</summary>
         public static Quaternion Euler(float x, float y, float z)
         {
-            return Axis(0, y) * Axis(1, x) * Axis(2, z);
-        }
-
-        private static Quaternion Axis(int which, float degrees)
-        {
-            double half = degrees * Math.PI / 360.0;
-            float s = (float)Math.Sin(half);
-            float c = (float)Math.Cos(half);
-            switch (which)
-            {
-                case 0: return new Quaternion(0f, s, 0f, c);
-                case 1: return new Quaternion(s, 0f, 0f, c);
-                default: return new Quaternion(0f, 0f, s, c);
-            }
+            const float radians = MathF.PI / 180f;
+            return new Quaternion(Num.Quaternion.CreateFromYawPitchRoll(y * radians, x * radians, z * radians));
         }
 
         /// <summary>The angles (each in [0, 360)) that Euler turns back into this rotation.</summary>
@@ -129,17 +98,11 @@ namespace UnityEngine
         /// <summary>Blends from a to b (t held to [0, 1]) the short way round, at length 1.</summary>
         public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
         {
-            t = Mathf.Clamp01(t);
-            if (Dot(a, b) < 0f)
-            {
-                b = new Quaternion(-b.x, -b.y, -b.z, -b.w);
-            }
-            Quaternion r = new Quaternion(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t, a.w + (b.w - a.w) * t);
-            float n = (float)Math.Sqrt(Dot(r, r));
-            return n > 0f ? new Quaternion(r.x / n, r.y / n, r.z / n, r.w / n) : identity;
+            return new Quaternion(Num.Quaternion.Lerp(a.numerics, b.numerics, Mathf.Clamp01(t)));
         }
 
-        /// <summary>The rotation whose forward (z) axis points along forward, with its up axis toward upwards.</summary>
+        /// <summary>The rotation whose forward (z) axis points along forward, with its up axis toward upwards
+        /// (another axis when upwards lies along forward).</summary>
         public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
         {
             Vector3 f = forward.normalized;
@@ -147,45 +110,13 @@ namespace UnityEngine
             {
                 return identity;
             }
-            Vector3 r = Vector3.Cross(upwards, f).normalized;
-            if (r.sqrMagnitude == 0f)
+            if (Vector3.Cross(upwards, f).normalized.sqrMagnitude == 0f)
             {
-                Vector3 helper = Math.Abs(f.x) < 0.9f ? new Vector3(1f, 0f, 0f) : new Vector3(0f, 0f, 1f);
-                r = Vector3.Cross(helper, f).normalized;
+                upwards = Math.Abs(f.x) < 0.9f ? new Vector3(1f, 0f, 0f) : new Vector3(0f, 0f, 1f);
             }
-            Vector3 u = Vector3.Cross(f, r);
-            // Columns of the rotation matrix: r, u, f.
-            float m00 = r.x, m01 = u.x, m02 = f.x;
-            float m10 = r.y, m11 = u.y, m12 = f.y;
-            float m20 = r.z, m21 = u.z, m22 = f.z;
-            float trace = m00 + m11 + m22;
-            Quaternion q;
-            if (trace > 0f)
-            {
-                float s = (float)Math.Sqrt(trace + 1f) * 2f;
-                q = new Quaternion((m21 - m12) / s, (m02 - m20) / s, (m10 - m01) / s, 0.25f * s);
-            }
-            else if (m00 > m11 && m00 > m22)
-            {
-                float s = (float)Math.Sqrt(1f + m00 - m11 - m22) * 2f;
-                q = new Quaternion(0.25f * s, (m01 + m10) / s, (m02 + m20) / s, (m21 - m12) / s);
-            }
-            else if (m11 > m22)
-            {
-                float s = (float)Math.Sqrt(1f + m11 - m00 - m22) * 2f;
-                q = new Quaternion((m01 + m10) / s, 0.25f * s, (m12 + m21) / s, (m02 - m20) / s);
-            }
-            else
-            {
-                float s = (float)Math.Sqrt(1f + m22 - m00 - m11) * 2f;
-                q = new Quaternion((m02 + m20) / s, (m12 + m21) / s, 0.25f * s, (m10 - m01) / s);
-            }
-            return q;
+            // The engine's forward is +z; the library's world matrix looks along -z.
+            return new Quaternion(Num.Quaternion.CreateFromRotationMatrix(Num.Matrix4x4.CreateWorld(Num.Vector3.Zero, -f.numerics, upwards.numerics)));
         }
-
-        public bool Equals(Quaternion other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z) && w.Equals(other.w); }
-        public override bool Equals(object other) { return other is Quaternion && Equals((Quaternion)other); }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2) ^ (w.GetHashCode() >> 1); }
 
         public override string ToString()
         {

@@ -4,7 +4,6 @@ namespace UnityEngine
     public class Renderer : Component
     {
         private Material[] _materials = new Material[0];
-        private bool _ownsMaterial;
 
         public bool enabled { get; set; } = true;
 
@@ -18,39 +17,20 @@ namespace UnityEngine
                     _materials = new Material[1];
                 }
                 _materials[0] = value;
-                _ownsMaterial = false;
             }
         }
 
         public Material[] sharedMaterials
         {
             get { return (Material[])_materials.Clone(); }
-            set
-            {
-                _materials = (Material[])value.Clone();
-                _ownsMaterial = false;
-            }
+            set { _materials = (Material[])value.Clone(); }
         }
 
-        /// <summary>The renderer's own copy of its first material, made at the first use (as the engine does).</summary>
+        /// <summary>The first material (no copy is made: nothing here reads a material it did not set).</summary>
         public Material material
         {
-            get
-            {
-                if (!_ownsMaterial && sharedMaterial != null)
-                {
-                    Material copy = new Material(sharedMaterial);
-                    copy.name = sharedMaterial.name + " (Instance)";
-                    _materials[0] = copy;
-                    _ownsMaterial = true;
-                }
-                return sharedMaterial;
-            }
-            set
-            {
-                sharedMaterial = value;
-                _ownsMaterial = true;
-            }
+            get { return sharedMaterial; }
+            set { sharedMaterial = value; }
         }
     }
 

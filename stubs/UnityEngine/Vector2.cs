@@ -4,7 +4,7 @@ using System.Globalization;
 
 namespace UnityEngine
 {
-    public struct Vector2 : IEquatable<Vector2>
+    public struct Vector2
     {
         public float x;
         public float y;
@@ -19,13 +19,6 @@ namespace UnityEngine
         {
             get { return (float)Math.Sqrt(x * x + y * y); }
         }
-
-        public static bool operator ==(Vector2 a, Vector2 b) { return a.Equals(b); }
-        public static bool operator !=(Vector2 a, Vector2 b) { return !a.Equals(b); }
-
-        public bool Equals(Vector2 other) { return x.Equals(other.x) && y.Equals(other.y); }
-        public override bool Equals(object other) { return other is Vector2 && Equals((Vector2)other); }
-        public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2); }
 
         public override string ToString()
         {

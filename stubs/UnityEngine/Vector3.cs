@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.Vector3: a 3D point or direction with its arithmetic.
 using System;
 using System.Globalization;
+using Num = System.Numerics;
 
 namespace UnityEngine
 {
@@ -23,6 +24,12 @@ namespace UnityEngine
             this.y = y;
             z = 0f;
         }
+
+        internal Vector3(Num.Vector3 v) : this(v.X, v.Y, v.Z)
+        {
+        }
+
+        internal Num.Vector3 numerics { get { return new Num.Vector3(x, y, z); } }
 
         public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
         public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
@@ -56,7 +63,7 @@ namespace UnityEngine
 
         public static Vector3 Cross(Vector3 a, Vector3 b)
         {
-            return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
+            return new Vector3(Num.Vector3.Cross(a.numerics, b.numerics));
         }
 
         public static Vector3 Scale(Vector3 a, Vector3 b)
@@ -78,16 +85,10 @@ namespace UnityEngine
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-        public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
 
-        /// <summary>Equal when the difference is tiny (as the engine compares vectors).</summary>
-        public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 1e-10f; }
-        public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
-
-        public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
 
         public bool Equals(Vector3 other) { return x.Equals(other.x) && y.Equals(other.y) && z.Equals(other.z); }
