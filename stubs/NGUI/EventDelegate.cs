@@ -18,10 +18,6 @@ public class EventDelegate
     [SerializeField] private string mMethodName;
     [NonSerialized] private Callback mCallback;
 
-    private EventDelegate()
-    {
-    }
-
     public EventDelegate(Callback call)
     {
         mCallback = call;

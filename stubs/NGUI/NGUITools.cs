@@ -1,11 +1,9 @@
-// Stand-in for NGUI's NGUITools: helpers to add and destroy UI children, set layers, fit colliders and play UI sounds.
+// Stand-in for NGUI's NGUITools: helpers to add and destroy UI children, set layers and fit colliders (UI sounds are not heard).
 using UnityEngine;
 
 public static class NGUITools
 {
-    private static AudioSource mSoundSource;
-
-    /// <summary>The UI sounds' volume (0 to 1); PlaySound multiplies by it.</summary>
+    /// <summary>The UI sounds' volume (0 to 1).</summary>
     public static float soundVolume { get; set; } = 1f;
 
     public static AudioSource PlaySound(AudioClip clip)
@@ -13,32 +11,10 @@ public static class NGUITools
         return PlaySound(clip, 1f);
     }
 
-    /// <summary>Plays the clip once at volume × soundVolume on the UI's audio source (on the UI camera's object, else
-    /// the main camera's, else an object made for it); nothing is played when that is too quiet to hear.</summary>
+    /// <summary>Nothing is heard here, and no caller uses the source that would play it: null.</summary>
     public static AudioSource PlaySound(AudioClip clip, float volume)
     {
-        volume *= soundVolume;
-        if (clip == null || volume <= 0.01f)
-        {
-            return null;
-        }
-        if (mSoundSource == null)
-        {
-            Camera cam = UICamera.mainCamera ?? Camera.main;
-            GameObject host;
-            if (cam != null)
-            {
-                host = cam.gameObject;
-            }
-            else
-            {
-                host = new GameObject("UI Sound");
-                Object.DontDestroyOnLoad(host);
-            }
-            mSoundSource = host.GetComponent<AudioSource>() ?? host.AddComponent<AudioSource>();
-        }
-        mSoundSource.PlayOneShot(clip, volume);
-        return mSoundSource;
+        return null;
     }
 
     /// <summary>A copy of prefab made a child of parent, at the parent's origin with no rotation and scale 1, on the parent's layer.</summary>

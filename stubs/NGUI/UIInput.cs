@@ -7,8 +7,6 @@ public class UIInput : MonoBehaviour
 {
     public static UIInput current;
 
-    private static UIInput mSelection;
-
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] private string mValue = "";
@@ -37,20 +35,6 @@ public class UIInput : MonoBehaviour
         }
     }
 
-    /// <summary>Whether the field has the keyboard; one field at a time has it.</summary>
-    public bool isSelected
-    {
-        get { return mSelection == this; }
-        set
-        {
-            if (value)
-            {
-                mSelection = this;
-            }
-            else if (mSelection == this)
-            {
-                mSelection = null;
-            }
-        }
-    }
+    /// <summary>Whether the field has the keyboard.</summary>
+    public bool isSelected { get; set; }
 }

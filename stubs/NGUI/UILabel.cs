@@ -17,36 +17,10 @@ public class UILabel : UIWidget
 
     [SerializeField] private string mText = "";
 
-    private Vector2 mPrinted;
-
     public string text
     {
         get { return mText; }
-        set
-        {
-            mText = value ?? "";
-            Layout();
-        }
-    }
-
-    public override int width
-    {
-        get { return mWidth; }
-        set
-        {
-            mWidth = value;
-            Layout();
-        }
-    }
-
-    public override int height
-    {
-        get { return mHeight; }
-        set
-        {
-            mHeight = value;
-            Layout();
-        }
+        set { mText = value ?? ""; }
     }
 
     /// <summary>The size of the text as printed, in the label's local units.</summary>
@@ -54,21 +28,16 @@ public class UILabel : UIWidget
     {
         get
         {
-            Layout();
-            return mPrinted;
-        }
-    }
-
-    private void Layout()
-    {
-        string plain = Codes.Replace(mText ?? "", "");
-        // The print gets smaller until the text fits the height.
-        int size = FontSize;
-        mPrinted = Measure(plain, size, mWidth);
-        while (size > 1 && mPrinted.y > mHeight)
-        {
-            size--;
-            mPrinted = Measure(plain, size, mWidth);
+            string plain = Codes.Replace(mText ?? "", "");
+            // The print gets smaller until the text fits the height.
+            int size = FontSize;
+            Vector2 printed = Measure(plain, size, mWidth);
+            while (size > 1 && printed.y > mHeight)
+            {
+                size--;
+                printed = Measure(plain, size, mWidth);
+            }
+            return printed;
         }
     }
 

@@ -4,14 +4,11 @@ using UnityEngine;
 
 public class UIProgressBar : MonoBehaviour
 {
-    public static UIProgressBar current;
-
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] private float mValue = 1f;
-    [SerializeField] private float mAlpha = 1f;
 
-    /// <summary>Held to [0, 1]; a change runs onChange with UIProgressBar.current set to this bar.</summary>
+    /// <summary>Held to [0, 1]; a change runs onChange.</summary>
     public float value
     {
         get { return mValue; }
@@ -23,30 +20,10 @@ public class UIProgressBar : MonoBehaviour
                 return;
             }
             mValue = v;
-            UIProgressBar before = current;
-            current = this;
-            try
-            {
-                EventDelegate.Execute(onChange);
-            }
-            finally
-            {
-                current = before;
-            }
+            EventDelegate.Execute(onChange);
         }
     }
 
-    /// <summary>The bar's opacity, given to the widgets it is made of (on its object and under it).</summary>
-    public float alpha
-    {
-        get { return mAlpha; }
-        set
-        {
-            mAlpha = Mathf.Clamp01(value);
-            foreach (UIWidget w in GetComponentsInChildren<UIWidget>(true))
-            {
-                w.alpha = mAlpha;
-            }
-        }
-    }
+    /// <summary>The bar's opacity.</summary>
+    public float alpha { get; set; } = 1f;
 }

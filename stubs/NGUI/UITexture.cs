@@ -6,17 +6,10 @@ public class UITexture : UIWidget
     [SerializeField] private Texture mTexture;
     [SerializeField] private Material mMaterial;
 
-    /// <summary>The texture shown: the one given, else the material's own.</summary>
+    /// <summary>The texture shown.</summary>
     public Texture mainTexture
     {
-        get
-        {
-            if (mTexture != null)
-            {
-                return mTexture;
-            }
-            return mMaterial != null ? mMaterial.mainTexture : null;
-        }
+        get { return mTexture; }
         set { mTexture = value; }
     }
 

@@ -5,12 +5,10 @@ using UnityEngine;
 /// <summary>
 /// Toggles with the same non-zero group under the same root form a radio group: turning one on turns the others
 /// off first (each running its onChange), and a click does not turn the active one off. A click (the OnClick message)
-/// flips the value. UIToggle.current is the toggle whose onChange is running.
+/// flips the value.
 /// </summary>
 public class UIToggle : MonoBehaviour
 {
-    public static UIToggle current;
-
     public int group;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -42,16 +40,7 @@ public class UIToggle : MonoBehaviour
         mIsActive = state;
         if (notify)
         {
-            UIToggle before = current;
-            current = this;
-            try
-            {
-                EventDelegate.Execute(onChange);
-            }
-            finally
-            {
-                current = before;
-            }
+            EventDelegate.Execute(onChange);
         }
     }
 

@@ -5,19 +5,16 @@ using UnityEngine;
 /// <summary>
 /// While enabled (and its object active) a tween advances each Update by the frame's time (Time.unscaledDeltaTime
 /// when ignoreTimeScale, else Time.deltaTime), after waiting delay seconds. Style Once stops at the end (forward: 'to',
-/// reverse: 'from'), switches itself off and runs onFinished with UITweener.current set; Loop starts over; PingPong
-/// turns back at each end. A duration of 0 or less reaches the end at once.
+/// reverse: 'from'), switches itself off and runs onFinished; PingPong turns back at each end. A duration of 0 or
+/// less reaches the end at once.
 /// </summary>
 public abstract class UITweener : MonoBehaviour
 {
     public enum Style
     {
         Once,
-        Loop,
         PingPong
     }
-
-    public static UITweener current;
 
     public Style style = Style.Once;
     public float delay;
@@ -58,18 +55,7 @@ public abstract class UITweener : MonoBehaviour
         float step = duration > 0f ? delta / duration : 1f;
         mFactor += step * mDirection;
         bool finished = false;
-        if (style == Style.Loop)
-        {
-            if (mFactor > 1f)
-            {
-                mFactor -= Mathf.FloorToInt(mFactor);
-            }
-            else if (mFactor < 0f)
-            {
-                mFactor -= Mathf.FloorToInt(mFactor);
-            }
-        }
-        else if (style == Style.PingPong)
+        if (style == Style.PingPong)
         {
             if (mFactor > 1f)
             {
@@ -91,16 +77,7 @@ public abstract class UITweener : MonoBehaviour
         if (finished)
         {
             enabled = false;
-            UITweener before = current;
-            current = this;
-            try
-            {
-                EventDelegate.Execute(onFinished);
-            }
-            finally
-            {
-                current = before;
-            }
+            EventDelegate.Execute(onFinished);
         }
     }
 

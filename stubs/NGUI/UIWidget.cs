@@ -22,13 +22,13 @@ public class UIWidget : UIRect
         set { mColor.a = value; }
     }
 
-    public virtual int width
+    public int width
     {
         get { return mWidth; }
         set { mWidth = value; }
     }
 
-    public virtual int height
+    public int height
     {
         get { return mHeight; }
         set { mHeight = value; }

@@ -1,4 +1,5 @@
 // Stand-in for the game's Android plug-in (AndroidAPI): the phone's network identity, taken from this machine's own network interfaces.
+using System;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 
@@ -14,16 +15,17 @@ public static class AndroidAPI
         foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
         {
             if (nic.OperationalStatus != OperationalStatus.Up || nic.NetworkInterfaceType == NetworkInterfaceType.Loopback)
+            {
                 continue;
+            }
             foreach (UnicastIPAddressInformation address in nic.GetIPProperties().UnicastAddresses)
             {
                 if (address.Address.AddressFamily != AddressFamily.InterNetwork)
+                {
                     continue;
+                }
                 byte[] mac = nic.GetPhysicalAddress().GetAddressBytes();
-                string[] pairs = new string[mac.Length];
-                for (int i = 0; i < mac.Length; i++)
-                    pairs[i] = mac[i].ToString("x2");
-                return string.Join(":", pairs) + "|" + address.Address.ToString();
+                return BitConverter.ToString(mac).Replace('-', ':').ToLowerInvariant() + "|" + address.Address.ToString();
             }
         }
         return "|";

@@ -13,12 +13,12 @@ public static class AndroidNotification
         public string title;
     }
 
-    private static readonly Dictionary<int, Pending> pending = new Dictionary<int, Pending>();
+    private static readonly Dictionary<int, Pending> PendingById = new Dictionary<int, Pending>();
 
     /// <summary>The notifications scheduled and not cancelled, by id.</summary>
     public static Dictionary<int, Pending> Scheduled
     {
-        get { return pending; }
+        get { return PendingById; }
     }
 
     /// <summary>Schedules a notification delayMs milliseconds from now; one already held under the id is replaced.</summary>
@@ -28,13 +28,13 @@ public static class AndroidNotification
         notification.id = id;
         notification.fireTime = DateTime.Now.AddMilliseconds(delayMs);
         notification.title = title;
-        pending[id] = notification;
+        PendingById[id] = notification;
         Debug.Log("Notification stand-in: #" + id + " at " + notification.fireTime.ToString("yyyy-MM-dd HH:mm:ss") + " \"" + title + "\": " + message);
     }
 
     public static void CancelNotification(int id)
     {
-        if (pending.Remove(id))
+        if (PendingById.Remove(id))
         {
             Debug.Log("Notification stand-in: #" + id + " cancelled");
         }
@@ -42,7 +42,7 @@ public static class AndroidNotification
 
     public static void ClearNotifications()
     {
-        pending.Clear();
+        PendingById.Clear();
         Debug.Log("Notification stand-in: all cleared");
     }
 }

@@ -25,19 +25,12 @@ namespace UnityEngine
     {
         private static readonly Dictionary<string, AndroidJavaHandler> Handlers = new Dictionary<string, AndroidJavaHandler>();
 
-        /// <summary>Host hook: the handler that answers calls on objects and classes of that Java class name (null removes it).</summary>
+        /// <summary>Host hook: the handler that answers calls on objects and classes of that Java class name.</summary>
         public static void Register(string className, AndroidJavaHandler handler)
         {
             lock (Handlers)
             {
-                if (handler == null)
-                {
-                    Handlers.Remove(className);
-                }
-                else
-                {
-                    Handlers[className] = handler;
-                }
+                Handlers[className] = handler;
             }
         }
 
@@ -51,14 +44,9 @@ namespace UnityEngine
 
         public void Call(string methodName, params object[] args)
         {
-            Call<object>(methodName, args);
-        }
-
-        public T Call<T>(string methodName, params object[] args)
-        {
             AndroidJavaHandler handler = Handler();
             object result = handler == null ? null : handler.Call(this, methodName, args);
-            return Result<T>(handler, "Call", methodName, result);
+            Result<object>(handler, "Call", methodName, result);
         }
 
         public T GetStatic<T>(string fieldName)
@@ -91,19 +79,11 @@ namespace UnityEngine
             {
                 Debug.Log("AndroidJava: no handler for " + className + "; " + kind + " " + member + " does nothing");
             }
-            if (result is T)
+            if (result == null && typeof(T) == typeof(AndroidJavaObject))
             {
-                return (T)result;
+                return (T)(object)new AndroidJavaObject(className + "." + member);
             }
-            if (result == null)
-            {
-                if (typeof(T) == typeof(AndroidJavaObject))
-                {
-                    return (T)(object)new AndroidJavaObject(className + "." + member);
-                }
-                return default(T);
-            }
-            return (T)Convert.ChangeType(result, typeof(T));
+            return (T)result;
         }
     }
 

@@ -7,7 +7,9 @@ namespace UnityEngine
     public class AnimationEvent
     {
         public string functionName { get; set; }
-        public float time { get; set; }
+
+        /// <summary>Seconds into the clip: 0, its start (nothing here gives another time).</summary>
+        public float time { get; }
     }
 
     public class AnimationClip : Object

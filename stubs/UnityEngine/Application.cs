@@ -23,7 +23,6 @@ namespace UnityEngine
                 }
                 return _dataPath;
             }
-            set { _dataPath = value; }
         }
 
         /// <summary>The folder for saved data: the setting UNITY_PERSISTENT_DATA_PATH, else a folder under the user's profile.</summary>
@@ -60,11 +59,11 @@ namespace UnityEngine
             get { return true; }
         }
 
-        /// <summary>The platform the scripts believe they run on (LinuxPlayer unless the host sets another).</summary>
-        public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
+        /// <summary>The platform the scripts believe they run on: LinuxPlayer.</summary>
+        public static RuntimePlatform platform { get; } = RuntimePlatform.LinuxPlayer;
 
-        /// <summary>Reachable through a local network unless the host sets otherwise.</summary>
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        /// <summary>Reachable through a local network.</summary>
+        public static NetworkReachability internetReachability { get; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
         /// <summary>Nothing opens a browser here: the address is logged.</summary>
         public static void OpenURL(string url)
@@ -120,17 +119,13 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXPlayer = 1,
-        WindowsPlayer = 2,
-        IPhonePlayer = 8,
-        Android = 11,
-        LinuxPlayer = 13
+        Android,
+        LinuxPlayer
     }
 
     public enum NetworkReachability
     {
         NotReachable,
-        ReachableViaCarrierDataNetwork,
         ReachableViaLocalAreaNetwork
     }
 }

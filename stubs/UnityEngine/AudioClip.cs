@@ -1,8 +1,7 @@
-// Stand-in for UnityEngine.AudioClip: a sound asset; art is not shipped, so it is a named blank lasting `length` seconds.
+// Stand-in for UnityEngine.AudioClip: a sound asset; art is not shipped, so it is a named blank.
 namespace UnityEngine
 {
     public class AudioClip : Object
     {
-        public float length { get; set; }
     }
 }

@@ -11,15 +11,5 @@ namespace UnityEngine
         {
             isPlaying = clip != null;
         }
-
-        public void Stop()
-        {
-            isPlaying = false;
-        }
-
-        /// <summary>Nothing is heard; the source's own clip and state are left alone.</summary>
-        public void PlayOneShot(AudioClip clip, float volumeScale)
-        {
-        }
     }
 }

@@ -70,6 +70,5 @@ namespace UnityEngine
 
     public class Skybox : Behaviour
     {
-        public Material material { get; set; }
     }
 }

@@ -45,12 +45,11 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began, Moved, Ended }
 
     public enum KeyCode
     {
-        None = 0,
-        Escape = 27,
-        Z = 122
+        Escape,
+        Z
     }
 }

@@ -43,12 +43,6 @@ namespace UnityEngine
             return _colors.TryGetValue(name, out c) ? c : Color.white;
         }
 
-        public float GetFloat(string name)
-        {
-            float f;
-            return _floats.TryGetValue(name, out f) ? f : 0f;
-        }
-
         public Texture GetTexture(string name)
         {
             Texture t;

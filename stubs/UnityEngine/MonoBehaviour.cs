@@ -33,17 +33,5 @@ namespace UnityEngine
         {
             Engine.StopCoroutines(this);
         }
-
-        /// <summary>Calls the method of that name after time seconds of game time.</summary>
-        public void Invoke(string methodName, float time)
-        {
-            Engine.StartCoroutine(this, InvokeLater(methodName, time));
-        }
-
-        private IEnumerator InvokeLater(string methodName, float time)
-        {
-            yield return new WaitForSeconds(time);
-            Messages.Call(this, methodName);
-        }
     }
 }

@@ -1,6 +1,4 @@
 // Stand-in for UnityEngine.Object: the base of every engine asset and component; copies, destroys and keeps objects across scene loads.
-using System;
-
 namespace UnityEngine
 {
     public class Object
@@ -109,17 +107,9 @@ namespace UnityEngine
     }
 
     /// <summary>Flags that only mark an object; nothing reads them.</summary>
-    [Flags]
     public enum HideFlags
     {
-        None = 0,
-        HideInHierarchy = 1,
-        HideInInspector = 2,
-        DontSaveInEditor = 4,
-        NotEditable = 8,
-        DontSaveInBuild = 16,
-        DontUnloadUnusedAsset = 32,
-        DontSave = 52,
-        HideAndDontSave = 61
+        None,
+        DontSave
     }
 }

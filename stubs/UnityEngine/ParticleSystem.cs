@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.ParticleSystem: holds its start settings and whether it plays; nothing is drawn.
+// Stand-in for UnityEngine.ParticleSystem: holds its start settings; nothing is drawn.
 namespace UnityEngine
 {
     public class ParticleSystem : Component
@@ -6,16 +6,9 @@ namespace UnityEngine
         public float startSize { get; set; } = 1f;
         public float startSpeed { get; set; } = 5f;
         public float startRotation { get; set; }
-        public bool isPlaying { get; private set; }
 
         public void Play()
         {
-            isPlaying = true;
-        }
-
-        public void Stop()
-        {
-            isPlaying = false;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Physics, Ray, RaycastHit, Collider, BoxCollider, Rigidbody and ForceMode: rays hit box colliders; bodies hold their state and do not move.
+// Stand-in for UnityEngine.Physics, Ray, RaycastHit, Collider, BoxCollider, Rigidbody, ForceMode and LayerMask: rays hit box colliders; bodies hold their state and do not move; no layer has a name.
 using System;
 
 namespace UnityEngine
@@ -127,15 +127,13 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Layer names: the engine's built-in ones (project settings are not shipped).</summary>
+    /// <summary>Layer names: the project's settings, which would name the layers, are not shipped.</summary>
     public struct LayerMask
     {
-        private static readonly string[] Names = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null };
-
-        /// <summary>The layer's index, or -1 when no layer has that name.</summary>
+        /// <summary>The layer's index: -1, as no layer has a name here.</summary>
         public static int NameToLayer(string layerName)
         {
-            return Array.IndexOf(Names, layerName);
+            return -1;
         }
     }
 }

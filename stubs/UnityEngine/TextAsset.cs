@@ -1,6 +1,4 @@
-// Stand-in for UnityEngine.TextAsset: a file's bytes and text, as Resources.Load gives them.
-using System.Text;
-
+// Stand-in for UnityEngine.TextAsset: a file's bytes, as Resources.Load gives them.
 namespace UnityEngine
 {
     public class TextAsset : Object
@@ -15,11 +13,6 @@ namespace UnityEngine
         public byte[] bytes
         {
             get { return _bytes; }
-        }
-
-        public string text
-        {
-            get { return Encoding.UTF8.GetString(_bytes); }
         }
     }
 }

@@ -86,10 +86,10 @@ namespace UnityEngine
             get { return Encoding.UTF8.GetString(bytes); }
         }
 
-        /// <summary>The answer's body as a bundle of assets (only its bytes are held).</summary>
+        /// <summary>The answer's body as a bundle of assets (nothing is unpacked).</summary>
         public AssetBundle assetBundle
         {
-            get { return new AssetBundle(bytes) { name = url }; }
+            get { return new AssetBundle { name = url }; }
         }
 
         /// <summary>Gives the request up if it has not finished.</summary>
