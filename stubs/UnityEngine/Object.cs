@@ -1,6 +1,4 @@
 // Stand-in for UnityEngine.Object: the base of every engine asset and component; copies, destroys and keeps objects across scene loads.
-using System;
-
 namespace UnityEngine
 {
     public class Object
@@ -58,7 +56,7 @@ namespace UnityEngine
             return !ReferenceEquals(o, null) && !o.destroyed;
         }
 
-        /// <summary>A copy: a game object (or a component's game object) with its whole tree, another object field by field.</summary>
+        /// <summary>A copy: a game object (or a component's game object) with its whole tree.</summary>
         public static Object Instantiate(Object original)
         {
             return Cloner.Clone(original, null);
@@ -106,29 +104,12 @@ namespace UnityEngine
             Component c = o as Component;
             return c != null ? c.transform : null;
         }
-
-        /// <summary>Used by the cloner for objects that are not game objects or components.</summary>
-        internal virtual Object CloneAsset()
-        {
-            Object copy = (Object)MemberwiseClone();
-            copy._id = ++_nextId;
-            copy.destroyed = false;
-            return copy;
-        }
     }
 
     /// <summary>Flags that only mark an object; nothing reads them.</summary>
-    [Flags]
     public enum HideFlags
     {
-        None = 0,
-        HideInHierarchy = 1,
-        HideInInspector = 2,
-        DontSaveInEditor = 4,
-        NotEditable = 8,
-        DontSaveInBuild = 16,
-        DontUnloadUnusedAsset = 32,
-        DontSave = 52,
-        HideAndDontSave = 61
+        None,
+        DontSave
     }
 }
