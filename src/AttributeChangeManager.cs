@@ -67,6 +67,16 @@ public class AttributeChangeManager : MonoBehaviour
         cachedChangeList.Add(LSCManager.GetLS(statName) + " " + sign + HelperTools.TranslateBigDecimalToGString(delta));
     }
 
+    // The oldest waiting change pops up once the self-disappearing popup is free.
+    void Update()
+    {
+        if (cachedChangeList.Count > 0 && UIMain.Instance != null && !UIMain.Instance.theSelfDisappearPopUpPanel.gameObject.activeSelf)
+        {
+            UIMain.Instance.PopUpSelfDisappearPopUpPanel(cachedChangeList[0]);
+            cachedChangeList.RemoveAt(0);
+        }
+    }
+
     public void ForceClear()
     {
         cachedChangeList.Clear();

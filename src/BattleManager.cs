@@ -146,11 +146,6 @@ public class BattleManager : MonoBehaviour
         recentBattleStageType = battleStageType;
     }
 
-    public BattleAreaType BattleAreaType
-    {
-        get { return recentBattleAreaType; }
-    }
-
     public void ChangeBattleAreaType(BattleAreaType battleAreaType)
     {
         recentBattleAreaType = battleAreaType;
@@ -214,11 +209,7 @@ public class BattleManager : MonoBehaviour
         recentBattleAreaType = BattleAreaType.NormalArea;
         if (recentBattleStageType == BattleStageType.NormalStage)
         {
-            C_NormalStageBrief brief = GameData.Instance.recentNormalStageBrief;
-            StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(brief.stageID);
-            recentEnemyBattleInfo = new EnemyBattleInfo(smallStageConfig.monsterLevel,
-                    MonsterConfigManager.GetMonsterConfig(smallStageConfig.availableEnemyIDList[0]), 0,
-                    DifficultyConfigManager.GetDifficultyConfig(brief.rankID));
+            recentEnemyBattleInfo = NormalStageEnemy(0);
         }
         else if (recentBattleStageType == BattleStageType.BossStage
                  || recentBattleStageType == BattleStageType.DModeBossStage)
@@ -280,16 +271,25 @@ public class BattleManager : MonoBehaviour
         {
             return;
         }
-        C_NormalStageBrief brief = GameData.Instance.recentNormalStageBrief;
-        StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(brief.stageID);
-        recentEnemyBattleInfo = new EnemyBattleInfo(smallStageConfig.monsterLevel,
-                MonsterConfigManager.GetMonsterConfig(smallStageConfig.availableEnemyIDList[Random.Range(0, smallStageConfig.availableEnemyIDList.Count)]), 0,
-                DifficultyConfigManager.GetDifficultyConfig(brief.rankID));
+        recentEnemyBattleInfo = NormalStageEnemy(Random.Range(0, StageConfigManager.GetSmallStageConfig(GameData.Instance.recentNormalStageBrief.stageID).availableEnemyIDList.Count));
         if (playerBattleInfo.recentHP <= 0)
         {
             playerBattleInfo.recentHP = playerBattleInfo.HP;
         }
         StartFight();
+    }
+
+    /// <summary>
+    /// The monster of the stage entered at that place of its enemy list, at the stage's monster
+    /// level and the difficulty played.
+    /// </summary>
+    EnemyBattleInfo NormalStageEnemy(int enemyIndex)
+    {
+        C_NormalStageBrief brief = GameData.Instance.recentNormalStageBrief;
+        StageConfigManager.SmallStageConfig smallStageConfig = StageConfigManager.GetSmallStageConfig(brief.stageID);
+        return new EnemyBattleInfo(smallStageConfig.monsterLevel,
+                MonsterConfigManager.GetMonsterConfig(smallStageConfig.availableEnemyIDList[enemyIndex]), 0,
+                DifficultyConfigManager.GetDifficultyConfig(brief.rankID));
     }
 
     //==================================================================

@@ -1,4 +1,5 @@
 using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
@@ -112,8 +113,8 @@ namespace ProjectL.Network
             }
 
             byte[] frame = new byte[8 + bodyBytes.Length];
-            WriteInt(frame, 0, 4 + bodyBytes.Length);
-            WriteInt(frame, 4, type);
+            BinaryPrimitives.WriteInt32BigEndian(frame.AsSpan(0), 4 + bodyBytes.Length);
+            BinaryPrimitives.WriteInt32BigEndian(frame.AsSpan(4), type);
             Buffer.BlockCopy(bodyBytes, 0, frame, 8, bodyBytes.Length);
 
             TcpClient socket;
@@ -191,15 +192,15 @@ namespace ProjectL.Network
             {
                 for (; ; )
                 {
-                    if (!ReadFully(stream, header, 4))
+                    if (stream.ReadAtLeast(header.AsSpan(0, 4), 4, false) < 4)
                         break;
-                    int length = ReadInt(header, 0);
+                    int length = BinaryPrimitives.ReadInt32BigEndian(header);
                     if (length < 4)
                         break;
                     byte[] rest = new byte[length];
-                    if (!ReadFully(stream, rest, length))
+                    if (stream.ReadAtLeast(rest, length, false) < length)
                         break;
-                    int type = ReadInt(rest, 0);
+                    int type = BinaryPrimitives.ReadInt32BigEndian(rest);
                     byte[] body = new byte[length - 4];
                     Buffer.BlockCopy(rest, 4, body, 0, body.Length);
 
@@ -232,32 +233,6 @@ namespace ProjectL.Network
                 mMessages.Enqueue(new ProtoMessage(DISCONNECTED_TYPE, new byte[0]));
             }
             socket.Close();
-        }
-
-        static bool ReadFully(Stream stream, byte[] buffer, int count)
-        {
-            int read = 0;
-            while (read < count)
-            {
-                int n = stream.Read(buffer, read, count - read);
-                if (n <= 0)
-                    return false;
-                read += n;
-            }
-            return true;
-        }
-
-        static void WriteInt(byte[] buffer, int offset, int value)
-        {
-            buffer[offset] = (byte)(value >> 24);
-            buffer[offset + 1] = (byte)(value >> 16);
-            buffer[offset + 2] = (byte)(value >> 8);
-            buffer[offset + 3] = (byte)value;
-        }
-
-        static int ReadInt(byte[] buffer, int offset)
-        {
-            return (buffer[offset] << 24) | (buffer[offset + 1] << 16) | (buffer[offset + 2] << 8) | buffer[offset + 3];
         }
     }
 }

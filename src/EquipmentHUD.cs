@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -43,18 +44,9 @@ public class EquipmentHUD : MonoBehaviour
     {
         if (recentSelectingType == EquipmentSetType.HangUpEquipment || recentSelectingType == EquipmentSetType.PeakEquipment)
         {
-            var equippedIDs = recentSelectingType == EquipmentSetType.HangUpEquipment
-                ? targetPlayerInfo.Weapons.EquippedIDsHangUp : targetPlayerInfo.Weapons.EquippedIDsPeak;
-
-            for (int i = 0; i < targetPlayerInfo.Weapons.Weapons.Count; i++)
-            {
-                C_Weapon weapon = targetPlayerInfo.Weapons.Weapons[i];
-                if (weapon.equipmentType == equipmentTypeID && equippedIDs.Contains(weapon.ItemID))
-                {
-                    return weapon;
-                }
-            }
-            return null;
+            List<C_Weapon> worn = recentSelectingType == EquipmentSetType.HangUpEquipment
+                ? targetPlayerInfo.equippedWeaponListHangUp : targetPlayerInfo.equippedWeaponListPeak;
+            return worn.Find(weapon => weapon.equipmentType == equipmentTypeID);
         }
 
         return targetPlayerInfo.GetEquippedWeaponOfTargetType(equipmentTypeID);

@@ -470,7 +470,7 @@ public class NetworkSys : MonoBehaviour
 		WWW www = new WWW(configFilePath);
 		yield return www;
 		string error = www.error;
-		if (error == null && BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(www.bytes)).Replace("-", "").ToLower() != configFileMd5)
+		if (error == null && Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(www.bytes)) != configFileMd5)
 			error = "MD5";
 		if (error != null)
 		{

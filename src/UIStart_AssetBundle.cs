@@ -11,19 +11,20 @@ public class UIStart_AssetBundle : MonoBehaviour
 {
     static UIStart_AssetBundle sInstance;
 
-    public static UIStart_AssetBundle instance => sInstance;
+    public static UIStart_AssetBundle instance
+    {
+        get { return sInstance; }
+    }
 
     // The update's message (or the error's), the bundles cached so far, and the error's button.
     public UILabel messageLabel;
     public UILabel progressLabel;
     public GameObject errorBtn;
 
-    // The popup's text and the action of its button.
-    public string errorMessage;
+    // The action of the error's button.
     public Action errorCallback;
 
-    // The new resource version the server announced, with its message, config file and MD5.
-    public string updateMessage;
+    // The new resource version the server announced, with its config file and MD5.
     public int newResVersion;
     public string configFilePath;
     public string configFileMd5;
@@ -60,7 +61,6 @@ public class UIStart_AssetBundle : MonoBehaviour
     /// </summary>
     public void OnResVersionFinished(string message, int resVersion, string configFilePath, string configFileMd5)
     {
-        updateMessage = message;
         newResVersion = resVersion;
         this.configFilePath = configFilePath;
         this.configFileMd5 = configFileMd5;
@@ -96,7 +96,6 @@ public class UIStart_AssetBundle : MonoBehaviour
 
     public void PopUpErrorMessage(string message, Action onConfirm)
     {
-        errorMessage = message;
         errorCallback = onConfirm;
         messageLabel.text = message;
         errorBtn.SetActive(true);
@@ -108,7 +107,6 @@ public class UIStart_AssetBundle : MonoBehaviour
     public void OnErrorPopUpBtnClicked()
     {
         Action callback = errorCallback;
-        errorMessage = null;
         errorCallback = null;
         errorBtn.SetActive(false);
         if (callback != null)

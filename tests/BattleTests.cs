@@ -169,7 +169,6 @@ public class BattleTests
             LoadingManager loading = MainScene(1);
             C_BossIroIroInfoOfTargetSmallStage stage = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(1, 1).GetInfo(1);
             BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(1, 1));
-            Assert.Equal(BattleAreaType.BossArea, bm.BattleAreaType);
             Assert.False(bm.theAccountInfoHUD.fightBossBtnRoot.activeSelf);
 
             // The level 1 player falls to the stage's boss: the loss goes to the server.
