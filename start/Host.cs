@@ -453,7 +453,6 @@ public static class Host
         { "LadderRewardDetail.rankingRewardRoot", new[] { typeof(UIGrid) } },
         { "TrialRewardDetail.rankingRewardRoot", new[] { typeof(UIGrid) } },
         { "EnchantingRockCaveExplorationRewardPreviewPopUp.mysteryCaveRewardPreviewRoot", new[] { typeof(UIGrid) } },
-        { "RollDiceManager.theDice", new[] { typeof(Rigidbody) } },
         { "EntourageDetailPanel.retinueAttributeLabel", new[] { typeof(TweenAlpha) } },
         { "EntourageDetailPanel.retinuePVPAttributeLabel", new[] { typeof(TweenAlpha) } },
         { "PVPState.singleBuffTemplate", new[] { typeof(TweenAlpha) } },

@@ -12,7 +12,6 @@ using static Scene;
 /// reply, a button sends its request to the stand-in server, and the server's reply is fed in as a frame that
 /// NetReceiver reads; the test then reads the widgets.
 /// </summary>
-[Collection("Engine")]
 public class ActivityScreensTests
 {
     // ------------------------------------------------------------------ frame
@@ -22,14 +21,6 @@ public class ActivityScreensTests
     {
         Connect();
         return MainScene();
-    }
-
-    /// <summary>The message box shows the error table's text for code; it is closed again.</summary>
-    private static void AssertRefused(UIMain ui, int code)
-    {
-        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
-        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(code), ui.thePopUpPanel.contentLabel.text);
-        ui.thePopUpPanel.gameObject.SetActive(false);
     }
 
     private static T Row<T>(UICustomPropRoot root, int i) where T : Component

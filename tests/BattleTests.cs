@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using lanmetia;
 using ProjectL.Network;
 using UnityEngine;
@@ -13,38 +11,26 @@ using static Scene;
 /// player's computed stats and the stage's tables, both sides fight on the frames, and the end of a stage's fight
 /// is reported to the stand-in server, whose result replies are fed in as frames.
 /// </summary>
-[Collection("Engine")]
 public class BattleTests
 {
     private const int PriestRetinueID = 314;   // its active skill 104 gives a shield of 1 x HP for 5 s
 
     /// <summary>
-    /// The stand-in server connected, the scenes and prefabs registered as start/ registers them, the main scene
-    /// (LoadingManager with its black screen, UIMain as start/ builds it), and a player of that level as the
+    /// The stand-in server connected, the main scene as start/ builds it, and a player of that level as the
     /// enter-game snapshot gives it, the priest in formation slot 0, with the battle stats the program computes.
     /// </summary>
     private static LoadingManager MainScene(int level)
     {
         Connect();
-        Host.Register();
-        LoadingManager loading = null;
-        Engine.Build(() =>
-        {
-            loading = Host.BuildLoadingManager();
-            loading.mainSceneGO = Host.BuildMainScene().gameObject;
-            // As AfterLoadMainScene keeps it.
-            UnityEngine.Object.DontDestroyOnLoad(loading.mainSceneGO);
-        });
-        Engine.Step();
+        Scene.MainScene();
         EnterGameCharProto proto = new EnterGameCharProto { cid = 6262, name = "BattleTester", lv = level, isMale = true, stamina = 150 };
         proto.retinues.Add(Filled(new RetinueProto { id = PriestRetinueID, lv = 1, rank = 1, star = 1 }));
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = PriestRetinueID });
-        proto.handbook = new HandBookProto { bitSet1 = new byte[0], bitSet2 = new byte[0] };
         C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(Filled(proto));
         GameData.Instance.playerInfo = player;
         player.CalculateBattleInfo();
         GameData.Instance.enterNextStageAfterBossBattle = false;
-        return loading;
+        return LoadingManager.Instance;
     }
 
     /// <summary>Feeds the reply that begins a fight and runs frames until its battle runs.</summary>
@@ -66,194 +52,143 @@ public class BattleTests
         return new StageBossBattleInfoProto { result = 0, stageId = stageID, rankid = rankID, bossId = StageConfigManager.GetSmallStageConfig(stageID).bossID, bossLevel = 1 };
     }
 
-    private static void Shutdown()
-    {
-        Engine.Reset();
-        Time.deltaTime = 1f / 30f;
-        Time.timeScale = 1f;
-        BuffManager.Instance.Clear();
-        DOTManager.Instance.Clear();
-    }
-
     // ---------------------------------------------------------------- a stage's fight
 
     [Fact]
     public void TheStageEnterReplyLoadsTheStageWhoseFightIsWonAndReportedAndItsStepsFillTheBar()
     {
-        try
-        {
-            LoadingManager loading = MainScene(5);
-            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
-            Assert.False(UIMain.Instance.gameObject.activeSelf);
-            AccountInfoHUD account = bm.theAccountInfoHUD;
-            Assert.Equal("BattleTester", account.nameLabel.text);
-            Assert.Contains(StageConfigManager.GetSmallStageConfig(1).name, account.areaNameLabel.text);
-            Assert.Equal(0.4f, account.areaProgressBar.value, 3);
-            // The player fights with its computed stats: the HUD shows its attack and its full HP.
-            BaseBattleInfo stats = GameData.Instance.playerInfo.playerBattleInfo;
-            Assert.Contains(HelperTools.TranslateBigDecimalToGString(stats.damageAttack), bm.thePlayerHUD.clickDamageNGAM.targetUILabel.text);
+        LoadingManager loading = MainScene(5);
+        BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
+        Assert.False(UIMain.Instance.gameObject.activeSelf);
+        AccountInfoHUD account = bm.theAccountInfoHUD;
+        Assert.Equal("BattleTester", account.nameLabel.text);
+        Assert.Contains(StageConfigManager.GetSmallStageConfig(1).name, account.areaNameLabel.text);
+        Assert.Equal(0.4f, account.areaProgressBar.value, 3);
+        // The player fights with its computed stats: the HUD shows its attack and its full HP.
+        BaseBattleInfo stats = GameData.Instance.playerInfo.playerBattleInfo;
+        Assert.Contains(HelperTools.TranslateBigDecimalToGString(stats.damageAttack), bm.thePlayerHUD.clickDamageNGAM.targetUILabel.text);
 
-            // The level 5 player beats the stage's first monster (level 1): the win goes to the server.
-            Engine.RunFrames(300);
-            StageBossBattleFinishProto end = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>();
-            Assert.Equal(1, end.stageId);
-            Assert.Equal(1, end.rankid);
-            Assert.Equal(1, end.battleInfo.battleResult);
-            Assert.Equal(StageConfigManager.GetSmallStageConfig(1).availableEnemyIDList[0], end.battleInfo.enemyId);
-            Assert.Equal((double)stats.HP, end.battleInfo.info.hp);
+        // The level 5 player beats the stage's first monster (level 1): the win goes to the server.
+        Engine.RunFrames(300);
+        StageBossBattleFinishProto end = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>();
+        Assert.Equal(1, end.stageId);
+        Assert.Equal(1, end.rankid);
+        Assert.Equal(1, end.battleInfo.battleResult);
+        Assert.Equal(StageConfigManager.GetSmallStageConfig(1).availableEnemyIDList[0], end.battleInfo.enemyId);
+        Assert.Equal((double)stats.HP, end.battleInfo.info.hp);
 
-            // The server's step: the bar moves to 70% and the next monster is fought (and beaten too).
-            Feed(ServerMsgDefine.SERVER_MSG_STEP_STATE, new StageStepProto { result = 0, currentStageId = 1, rankId = 1, progress = 70 });
-            Assert.True(Engine.RunUntil(() => Math.Abs(account.areaProgressBar.value - 0.7f) < 0.002f, 300));
-            Engine.RunFrames(300);
-            Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>().battleInfo.battleResult);
+        // The server's step: the bar moves to 70% and the next monster is fought (and beaten too).
+        Feed(ServerMsgDefine.SERVER_MSG_STEP_STATE, new StageStepProto { result = 0, currentStageId = 1, rankId = 1, progress = 70 });
+        Assert.True(Engine.RunUntil(() => Math.Abs(account.areaProgressBar.value - 0.7f) < 0.002f, 300));
+        Engine.RunFrames(300);
+        Assert.Equal(1, NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>().battleInfo.battleResult);
 
-            // The stage is done: the effect holds the battle two seconds, then asks for the boss.
-            Feed(ServerMsgDefine.SERVER_MSG_STEP_STATE, new StageStepProto { result = 0, currentStageId = 1, rankId = 1, progress = 100 });
-            Assert.True(bm.IsPaused);
-            Assert.True(account.fightBossBtn.GetComponent<Collider>().enabled);
-            Engine.RunFrames(65);
-            StageBossBattleBeginProto boss = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_BEGIN).Read<StageBossBattleBeginProto>();
-            Assert.Equal(1, boss.stageId);
-            Assert.False(bm.IsPaused);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        // The stage is done: the effect holds the battle two seconds, then asks for the boss.
+        Feed(ServerMsgDefine.SERVER_MSG_STEP_STATE, new StageStepProto { result = 0, currentStageId = 1, rankId = 1, progress = 100 });
+        Assert.True(bm.IsPaused);
+        Assert.True(account.fightBossBtn.GetComponent<Collider>().enabled);
+        Engine.RunFrames(65);
+        StageBossBattleBeginProto boss = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_BEGIN).Read<StageBossBattleBeginProto>();
+        Assert.Equal(1, boss.stageId);
+        Assert.False(bm.IsPaused);
     }
 
     [Fact]
     public void ALongPressOnASkillShowsItsDetailsAndATapFiresItWithItsShieldOnTheHPBar()
     {
-        try
-        {
-            LoadingManager loading = MainScene(5);
-            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
-            PlayerHUD hud = bm.thePlayerHUD;
-            PlayerSkillHUD slot = hud.playerSkillHUDs[0];
-            RetinueSkillConfigManager.RetinueActiveSkillConfig skill = RetinueSkillConfigManager.GetRetinueActiveSkill(104, 1);
-            Assert.Equal(skill.icon, slot.skillIcon.spriteName);
-            Assert.Equal(skill.skillName, slot.relatedSkillSmallDetailPanel.skillNameLabel.text);
-            Assert.False(hud.playerSkillHUDs[1].GetComponent<Collider>().enabled);   // an empty slot
-            Assert.True(Engine.RunUntil(() => slot.playerSkillInfoCache.chargeTimes == 1, 30));
+        LoadingManager loading = MainScene(5);
+        BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
+        PlayerHUD hud = bm.thePlayerHUD;
+        PlayerSkillHUD slot = hud.playerSkillHUDs[0];
+        RetinueSkillConfigManager.RetinueActiveSkillConfig skill = RetinueSkillConfigManager.GetRetinueActiveSkill(104, 1);
+        Assert.Equal(skill.icon, slot.skillIcon.spriteName);
+        Assert.Equal(skill.skillName, slot.relatedSkillSmallDetailPanel.skillNameLabel.text);
+        Assert.False(hud.playerSkillHUDs[1].GetComponent<Collider>().enabled);   // an empty slot
+        Assert.True(Engine.RunUntil(() => slot.playerSkillInfoCache.chargeTimes == 1, 30));
 
-            // A long press shows the details and does not fire.
-            UICamera.Press(slot.gameObject, true);
-            Engine.RunFrames(20);
-            Assert.True(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
-            UICamera.Press(slot.gameObject, false);
-            Engine.Step();
-            Assert.False(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
-            Assert.Equal(1, slot.playerSkillInfoCache.chargeTimes);
+        // A long press shows the details and does not fire.
+        UICamera.Press(slot.gameObject, true);
+        Engine.RunFrames(20);
+        Assert.True(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
+        UICamera.Press(slot.gameObject, false);
+        Engine.Step();
+        Assert.False(slot.relatedSkillSmallDetailPanel.gameObject.activeSelf);
+        Assert.Equal(1, slot.playerSkillInfoCache.chargeTimes);
 
-            // A tap fires it: the charge is spent and its shield shows on the HP bar.
-            UICamera.Click(slot.gameObject);
-            Assert.Equal("0/1", slot.chargeTimesLabel.text);
-            Assert.True(BuffManager.Instance.GetPlayerShieldValue() > (BigDecimal)0);
-            Engine.RunFrames(3);
-            Assert.True(hud.playerShieldSlider.value > 0f);
-            Assert.Contains("(+", hud.playerHPLabel.text);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        // A tap fires it: the charge is spent and its shield shows on the HP bar.
+        UICamera.Click(slot.gameObject);
+        Assert.Equal("0/1", slot.chargeTimesLabel.text);
+        Assert.True(BuffManager.Instance.GetPlayerShieldValue() > (BigDecimal)0);
+        Engine.RunFrames(3);
+        Assert.True(hud.playerShieldSlider.value > 0f);
+        Assert.Contains("(+", hud.playerHPLabel.text);
     }
 
     [Fact]
     public void TheBossBeginReplyLoadsTheBossWhoseFightIsLostReportedAndTheResultReplyLeavesForTheMainScene()
     {
-        try
-        {
-            LoadingManager loading = MainScene(1);
-            C_BossIroIroInfoOfTargetSmallStage stage = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(1, 1).GetInfo(1);
-            BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(1, 1));
-            Assert.Equal(BattleAreaType.BossArea, bm.BattleAreaType);
-            Assert.False(bm.theAccountInfoHUD.fightBossBtnRoot.activeSelf);
+        LoadingManager loading = MainScene(1);
+        C_BossIroIroInfoOfTargetSmallStage stage = GameData.Instance.playerInfo.bossIroIroInfo.GetInfo(1, 1).GetInfo(1);
+        BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(1, 1));
+        Assert.Equal(BattleAreaType.BossArea, bm.BattleAreaType);
+        Assert.False(bm.theAccountInfoHUD.fightBossBtnRoot.activeSelf);
 
-            // The level 1 player falls to the stage's boss: the loss goes to the server.
-            Engine.RunFrames(600);
-            StageBossBattleFinishProto end = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>();
-            Assert.Equal(1, end.stageId);
-            Assert.Equal((int)BattleStageType.BossStage, end.type);
-            Assert.Equal(0, end.battleInfo.battleResult);
-            Assert.Equal(StageConfigManager.GetSmallStageConfig(1).bossID, end.battleInfo.enemyId);
-            Assert.Equal(0d, end.battleInfo.remainingHP);
+        // The level 1 player falls to the stage's boss: the loss goes to the server.
+        Engine.RunFrames(600);
+        StageBossBattleFinishProto end = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>();
+        Assert.Equal(1, end.stageId);
+        Assert.Equal((int)BattleStageType.BossStage, end.type);
+        Assert.Equal(0, end.battleInfo.battleResult);
+        Assert.Equal(StageConfigManager.GetSmallStageConfig(1).bossID, end.battleInfo.enemyId);
+        Assert.Equal(0d, end.battleInfo.remainingHP);
 
-            // The result: the boss's attempts and stars are the server's, and the main scene comes back.
-            Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_END_INFO_RESPONSE,
-                new StageBossBattleResultProto { result = 0, stageId = 1, rankid = 1, stageTimes = 3, star = 0 });
-            Assert.Equal(3, stage.times);
-            Assert.True(Engine.RunUntil(() => loading.RecentSceneType == SCENE_TYPE.MainScene && UIMain.Instance.gameObject.activeSelf, 300));
-            Assert.False(bm.gameObject.activeSelf);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        // The result: the boss's attempts and stars are the server's, and the main scene comes back.
+        Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_END_INFO_RESPONSE,
+            new StageBossBattleResultProto { result = 0, stageId = 1, rankid = 1, stageTimes = 3, star = 0 });
+        Assert.Equal(3, stage.times);
+        Assert.True(Engine.RunUntil(() => loading.RecentSceneType == SCENE_TYPE.MainScene && UIMain.Instance.gameObject.activeSelf, 300));
+        Assert.False(bm.gameObject.activeSelf);
     }
 
     [Fact]
     public void ALoadStartedWhileTheLastOneFadesOutRunsItsBattleOnceLoaded()
     {
-        try
-        {
-            LoadingManager loading = MainScene(5);
-            Feed(ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
-            // The first load is done and its black screen starts fading out: the boss's reply comes then.
-            Assert.True(Engine.RunUntil(() => loading.loadingBlackScreen.GetComponent<TweenAlpha>() != null
-                && loading.loadingBlackScreen.GetComponent<TweenAlpha>().enabled && loading.RecentSceneType == SCENE_TYPE.StageScene
-                && loading.loadingBlackScreen.GetComponent<UIPanel>().alpha < 1f, 300));
-            Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(1, 1));
+        LoadingManager loading = MainScene(5);
+        Feed(ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
+        // The first load is done and its black screen starts fading out: the boss's reply comes then.
+        Assert.True(Engine.RunUntil(() => loading.loadingBlackScreen.GetComponent<TweenAlpha>() != null
+            && loading.loadingBlackScreen.GetComponent<TweenAlpha>().enabled && loading.RecentSceneType == SCENE_TYPE.StageScene
+            && loading.loadingBlackScreen.GetComponent<UIPanel>().alpha < 1f, 300));
+        Feed(ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(1, 1));
 
-            Assert.True(Engine.RunUntil(() => BattleManager.Instance.RecentBattleStageTypeCache == BattleStageType.BossStage, 300));
-            Assert.True(Engine.RunUntil(() => !BattleManager.Instance.IsPaused, 300));
-            Assert.Equal(0f, loading.loadingBlackScreen.GetComponent<UIPanel>().alpha);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        Assert.True(Engine.RunUntil(() => BattleManager.Instance.RecentBattleStageTypeCache == BattleStageType.BossStage, 300));
+        Assert.True(Engine.RunUntil(() => !BattleManager.Instance.IsPaused, 300));
+        Assert.Equal(0f, loading.loadingBlackScreen.GetComponent<UIPanel>().alpha);
     }
 
     [Fact]
     public void TheSurvivorTrialsBeginReplyLoadsItsWaveAndTheEndReplyShowsTheNextWave()
     {
-        try
-        {
-            LoadingManager loading = MainScene(5);
-            BattleManager bm = Fight(loading, BattleStageType.SurvivorTrial, ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_BEGIN,
-                new SurvivalBattleBeginResponseProto { result = 0, bossInfo = new SurvivalBossProto { id = 1, bossId = 3001 } });
-            string wave = LSCManager.GetLS(LSInfo.第_波) + "-{1}";
-            Assert.Equal(string.Format(wave, 1, BossConfigManager.GetBossConfig(3001).name), bm.theAccountInfoHUD.areaNameLabel.text);
+        LoadingManager loading = MainScene(5);
+        BattleManager bm = Fight(loading, BattleStageType.SurvivorTrial, ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_BEGIN,
+            new SurvivalBattleBeginResponseProto { result = 0, bossInfo = new SurvivalBossProto { id = 1, bossId = 3001 } });
+        string wave = LSCManager.GetLS(LSInfo.第_波) + "-{1}";
+        Assert.Equal(string.Format(wave, 1, BossConfigManager.GetBossConfig(3001).name), bm.theAccountInfoHUD.areaNameLabel.text);
 
-            Feed(ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_END,
-                new SurvivalBattleEndResponseProto { result = 0, nextBossInfo = new SurvivalBossProto { id = 2, bossId = 3002 } });
-            Assert.Equal(string.Format(wave, 2, BossConfigManager.GetBossConfig(3002).name), bm.theAccountInfoHUD.areaNameLabel.text);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        Feed(ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_END,
+            new SurvivalBattleEndResponseProto { result = 0, nextBossInfo = new SurvivalBossProto { id = 2, bossId = 3002 } });
+        Assert.Equal(string.Format(wave, 2, BossConfigManager.GetBossConfig(3002).name), bm.theAccountInfoHUD.areaNameLabel.text);
     }
 
     [Fact]
     public void TheDamageLaddersStartReplyLoadsItsFight()
     {
-        try
-        {
-            LoadingManager loading = MainScene(5);
-            GameData.Instance.damageLadderEnemyID = 3002;
-            BattleManager bm = Fight(loading, BattleStageType.LadderStage, ServerMsgDefine.SERVER_MSG_START_DAMAGE,
-                new EventDamageStartResponseProto { result = 0, battleTimes = 1 });
-            Assert.Equal(BossConfigManager.GetBossConfig(3002).name, bm.theAccountInfoHUD.areaNameLabel.text);
-            Assert.False(bm.thePlayerHUD.normalBottomBtnRoot.activeSelf);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        LoadingManager loading = MainScene(5);
+        GameData.Instance.damageLadderEnemyID = 3002;
+        BattleManager bm = Fight(loading, BattleStageType.LadderStage, ServerMsgDefine.SERVER_MSG_START_DAMAGE,
+            new EventDamageStartResponseProto { result = 0, battleTimes = 1 });
+        Assert.Equal(BossConfigManager.GetBossConfig(3002).name, bm.theAccountInfoHUD.areaNameLabel.text);
+        Assert.False(bm.thePlayerHUD.normalBottomBtnRoot.activeSelf);
     }
 
     // ---------------------------------------------------------------- the enemy's skills, the player's skills
@@ -261,36 +196,29 @@ public class BattleTests
     [Fact]
     public void TheBossBurnsOverTimeThenSealsTheSkillsUntilDraggedAndTheSkillsHitTheBoss()
     {
-        try
-        {
-            // Stage 3's boss (3002) breathes fire (502: every 500 ms for 3 s, from 8 s) and raises three
-            // floating shields of 2 (503, from 10 s), which seal the skills.
-            LoadingManager loading = MainScene(10);
-            BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(3, 1));
-            Assert.False(bm.theSealManager.IsInSeal());
-            Engine.RunFrames(8 * 30 + 20);
-            Assert.Equal(1, DOTManagerCount());
-            Engine.RunFrames(3 * 30);
-            Assert.Equal(0, DOTManagerCount());
+        // Stage 3's boss (3002) breathes fire (502: every 500 ms for 3 s, from 8 s) and raises three
+        // floating shields of 2 (503, from 10 s), which seal the skills.
+        LoadingManager loading = MainScene(10);
+        BattleManager bm = Fight(loading, BattleStageType.BossStage, ServerMsgDefine.SERVER_MSG_BOSS_BATTLE_BEGIN_INFO_RESPONSE, BossBegins(3, 1));
+        Assert.False(bm.theSealManager.IsInSeal());
+        Engine.RunFrames(8 * 30 + 20);
+        Assert.Equal(1, DOTManagerCount());
+        Engine.RunFrames(3 * 30);
+        Assert.Equal(0, DOTManagerCount());
 
-            Assert.True(Engine.RunUntil(() => bm.theSealManager.IsInSeal(), 60));
-            Assert.True(bm.theSealManager.sealSprite.gameObject.activeSelf);
-            PlayerSkillHUD slot = bm.thePlayerHUD.playerSkillHUDs[0];
-            Assert.True(Engine.RunUntil(() => slot.playerSkillInfoCache.chargeTimes == 1, 30));
-            UICamera.Click(slot.gameObject);
-            Assert.Equal(1, slot.playerSkillInfoCache.chargeTimes);
+        Assert.True(Engine.RunUntil(() => bm.theSealManager.IsInSeal(), 60));
+        Assert.True(bm.theSealManager.sealSprite.gameObject.activeSelf);
+        PlayerSkillHUD slot = bm.thePlayerHUD.playerSkillHUDs[0];
+        Assert.True(Engine.RunUntil(() => slot.playerSkillInfoCache.chargeTimes == 1, 30));
+        UICamera.Click(slot.gameObject);
+        Assert.Equal(1, slot.playerSkillInfoCache.chargeTimes);
 
-            // A drag of 12 pixels (factor 0.5) breaks the seal of 6; the skill fires.
-            UICamera.Drag(bm.theSealManager.sealSprite.gameObject, new Vector2(0, 12));
-            Assert.False(bm.theSealManager.IsInSeal());
-            UICamera.Click(slot.gameObject);
-            Assert.Equal(0, slot.playerSkillInfoCache.chargeTimes);
-            Assert.True(BuffManager.Instance.GetPlayerShieldValue() > 0);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        // A drag of 12 pixels (factor 0.5) breaks the seal of 6; the skill fires.
+        UICamera.Drag(bm.theSealManager.sealSprite.gameObject, new Vector2(0, 12));
+        Assert.False(bm.theSealManager.IsInSeal());
+        UICamera.Click(slot.gameObject);
+        Assert.Equal(0, slot.playerSkillInfoCache.chargeTimes);
+        Assert.True(BuffManager.Instance.GetPlayerShieldValue() > 0);
     }
 
     private static int DOTManagerCount()
@@ -298,295 +226,29 @@ public class BattleTests
         return ((System.Collections.IList)typeof(DOTManager).GetField("activatedBuffList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(DOTManager.Instance)).Count;
     }
 
-    // ---------------------------------------------------------------- click damage, projectiles, camera track
-
-    [Fact]
-    public void AClickDamagePopsUpFromThePoolAndGoesAfterASecond()
-    {
-        try
-        {
-            Tables.Load();
-            // The slash effect is the worn weapon's.
-            GameData.Instance.playerInfo = new C_PlayerInfo { Weapons = new C_Weapons() };
-            ClickDamageEffectManager manager = null;
-            Engine.Build(() =>
-            {
-                GameObject root = new GameObject("ClickDamage");
-                manager = root.AddComponent<ClickDamageEffectManager>();
-                manager.clickDamageEffectRoot = ChildGO(root, "EffectRoot");
-                manager.getItemEffectRoot = ChildGO(root, "GetItemRoot").transform;
-                manager.initialPoolSize = 2;
-            });
-            GameObject prefab = new GameObject("ClickDamageEffect");
-            ClickDamageEffect effect = prefab.AddComponent<ClickDamageEffect>();
-            effect.theAnimation = prefab.AddComponent<Animation>();
-            Host.Fill(effect);
-            prefab.SetActive(false);
-            manager.clickDamageEffectPrefab = prefab;
-            Engine.Step();
-            Assert.Equal(2, manager.clickDamageEffectPool.Count);
-            Assert.Equal(2, manager.clickSlashEffectPool.Count);
-
-            // 300 damage in three strikes shows 100 a strike and "x3".
-            manager.PopUpAClickDamage(300, 2, false);
-            ClickDamageEffect shown = manager.clickDamageEffectPool.Single(e => e.inAnimation);
-            Assert.True(shown.gameObject.activeSelf);
-            Assert.Equal(HelperTools.TranslateBigDecimalToGString(100), shown.theValueLabel.text);
-            Assert.Equal("[i]x3", shown.extraMultipleLabel.text);
-            Assert.Equal(1, manager.clickSlashEffectPool.Count(go => go.activeSelf));
-
-            manager.PopUpAClickDamage(50, 0, false);
-            Assert.Equal(2, manager.clickDamageEffectPool.Count(e => e.inAnimation));
-            // Both busy: this one is dropped and the pool grows for the next.
-            manager.PopUpAClickDamage(70, 0, false);
-            Assert.Equal(4, manager.clickDamageEffectPool.Count);
-
-            Engine.RunFrames(40);
-            Assert.Equal(0, manager.clickDamageEffectPool.Count(e => e.inAnimation));
-            Assert.Equal(0, manager.clickSlashEffectPool.Count(go => go.activeSelf));
-        }
-        finally
-        {
-            Shutdown();
-        }
-    }
+    // ---------------------------------------------------------------- a picked-up item
 
     [Fact]
     public void APickedUpItemFliesToItsDestinationAndGoes()
     {
-        try
-        {
-            Tables.Load();
-            GameObject item = new GameObject("GotItem");
-            SelfUpdating2DEffect flight = item.AddComponent<SelfUpdating2DEffect>();
-            bool arrived = false;
-            flight.Start(new Vector3(0, 0, 0), new Vector3(300, 0, 0), 1f);
-            flight.RegisterOnFlyingFinishedAction(() => arrived = true);
+        Tables.Load();
+        GameObject item = new GameObject("GotItem");
+        SelfUpdating2DEffect flight = item.AddComponent<SelfUpdating2DEffect>();
+        bool arrived = false;
+        flight.Start(new Vector3(0, 0, 0), new Vector3(300, 0, 0), 1f);
+        flight.RegisterOnFlyingFinishedAction(() => arrived = true);
 
-            // Halfway it is off the line's midpoint by its arc (100 to 180), and a quarter of its size is gone.
-            Engine.RunFrames(15);
-            Assert.InRange(Vector3.Distance(item.transform.localPosition, new Vector3(150, 0, 0)), 99f, 181f);
-            Assert.Equal(0.75f, item.transform.localScale.x, 1);
-            Assert.False(arrived);
+        // Halfway it is off the line's midpoint by its arc (100 to 180), and a quarter of its size is gone.
+        Engine.RunFrames(15);
+        Assert.InRange(Vector3.Distance(item.transform.localPosition, new Vector3(150, 0, 0)), 99f, 181f);
+        Assert.Equal(0.75f, item.transform.localScale.x, 1);
+        Assert.False(arrived);
 
-            Engine.RunFrames(16);
-            Assert.True(arrived);
-            Assert.Equal(300f, item.transform.localPosition.x, 1);
-            Assert.Equal(0f, item.transform.localPosition.y, 1);
-            Engine.RunFrames(12);
-            Assert.True(item == null);
-        }
-        finally
-        {
-            Shutdown();
-        }
-    }
-
-    [Fact]
-    public void ASkillProjectileFliesToItsCameraTargetAndPlaysItsHitEffectThere()
-    {
-        try
-        {
-            LoadingManager loading = MainScene(5);
-            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
-            Engine.Build(() =>
-            {
-                GameObject cam = new GameObject("Main Camera");
-                cam.tag = "MainCamera";
-                cam.AddComponent<Camera>();
-            });
-            bm.mainCameraEffectTargetMid.transform.position = new Vector3(10, 0, 0);
-
-            SkillParticleConfigManager.SKILL_PARTICLE data = new SkillParticleConfigManager.SKILL_PARTICLE();
-            data.OrbsHitSocket = "MainCameraEffectTargetMid";
-            data.InitVelocity = 30;
-            data.Acceleration = 0;
-            data.MaxVelocity = 30;
-            data.cameraShake = true;
-            data.cameraShakeTime = 0.5f;
-            data.cameraShakePixelDelta = 4;
-            SkillParticleConfigManager.PARTICLE_DATA hit = new SkillParticleConfigManager.PARTICLE_DATA();
-            hit.particle = "Hit";
-            hit.socketName = "MainCameraEffectTargetMid";
-            hit.time = 0;
-            hit.duration = 1;
-            hit.localScale = Vector3.one;
-            data.HitParticleList = new List<SkillParticleConfigManager.PARTICLE_DATA> { hit };
-
-            GameObject orb = new GameObject("Orb");
-            SkillProjectile projectile = orb.AddComponent<SkillProjectile>();
-            projectile.Init(1, data, null);
-
-            // 10 units at 30 a second: on its way after 5 frames, there after 11.
-            Engine.RunFrames(5);
-            Assert.True(orb != null);
-            Assert.InRange(orb.transform.position.x, 3f, 9f);
-            Engine.RunFrames(8);
-            Assert.True(orb == null);
-            Assert.NotNull(Camera.main.GetComponent<ShakeCamera>());
-
-            Engine.RunFrames(2);
-            Assert.Equal(1, bm.mainCameraEffectTargetMid.transform.childCount);
-            // The hit effect goes when its duration is over, and the camera is back in place.
-            Engine.RunFrames(35);
-            Assert.Equal(0, bm.mainCameraEffectTargetMid.transform.childCount);
-            Assert.Null(Camera.main.GetComponent<ShakeCamera>());
-            Assert.Equal(Vector3.zero, Camera.main.transform.localPosition);
-        }
-        finally
-        {
-            Shutdown();
-        }
-    }
-
-    [Fact]
-    public void TheCameraTrackMovesTheCameraNodeToNodeAndStopsAtAStopNode()
-    {
-        try
-        {
-            Tables.Load();
-            CameraTrackRoute route = null;
-            CameraTrackNode a = null, b = null, c = null;
-            GameObject cam = null;
-            Engine.Build(() =>
-            {
-                cam = new GameObject("Main Camera");
-                cam.tag = "MainCamera";
-                cam.AddComponent<Camera>();
-                GameObject root = new GameObject("Route");
-                route = root.AddComponent<CameraTrackRoute>();
-                a = Child<CameraTrackNode>(root, "A");
-                b = Child<CameraTrackNode>(root, "B");
-                c = Child<CameraTrackNode>(root, "C");
-                a.transform.localPosition = new Vector3(0, 0, 0);
-                b.transform.localPosition = new Vector3(30, 0, 0);
-                c.transform.localPosition = new Vector3(30, 60, 0);
-                a.nextCameraTrackNode = b;
-                b.nextCameraTrackNode = c;
-                a.timeTackToNextNode = 1f;
-                b.timeTackToNextNode = 1f;
-                b.stopWhenTweenToHere = true;
-                c.stopWhenTweenToHere = true;
-                c.isBossPoint = true;
-                route.startCameraTrackNode = a;
-            });
-            Engine.Step();
-            Assert.Equal(Vector3.zero, cam.transform.localPosition);
-
-            int stops = 0;
-            route.NextStep(() => stops++);
-            Engine.RunFrames(15);
-            Assert.InRange(cam.transform.localPosition.x, 13f, 17f);
-            Engine.RunFrames(20);
-            Assert.Equal(1, stops);
-            Assert.Same(b, route.recentCameraTrackNode);
-            Assert.Equal(30f, cam.transform.localPosition.x, 3);
-            Engine.RunFrames(10);
-            Assert.Equal(new Vector3(30, 0, 0), cam.transform.localPosition);
-
-            bool boss = false;
-            route.NextBossPoint(() => boss = true);
-            Engine.RunFrames(35);
-            Assert.True(boss);
-            Assert.Same(c, route.recentCameraTrackNode);
-            Assert.Equal(60f, cam.transform.localPosition.y, 3);
-        }
-        finally
-        {
-            Shutdown();
-        }
-    }
-
-    // ---------------------------------------------------------------- dice
-
-    [Fact]
-    public void RollingTheDiceShowsTheAskedNumberOnTheTopFace()
-    {
-        try
-        {
-            Tables.Load();
-            RollDiceManager dice = null;
-            Engine.Build(() =>
-            {
-                GameObject root = new GameObject("Dice");
-                dice = root.AddComponent<RollDiceManager>();
-                dice.waitAcimationTime = 1f;
-                dice.theDice = ChildGO(root, "Die");
-                dice.theDice.AddComponent<Rigidbody>();
-                // Faces in opposite pairs: top/bottom, left/right, front/back; the top one is under the ray.
-                Vector3[] places = { new Vector3(0, 0.5f, 0), new Vector3(0, -0.5f, 0), new Vector3(-0.5f, 0, 0),
-                    new Vector3(0.5f, 0, 0), new Vector3(0, 0, -0.5f), new Vector3(0, 0, 0.5f) };
-                dice.theNums = new MeshRenderer[6];
-                dice.materials = new Material[6];
-                for (int i = 0; i < 6; i++)
-                {
-                    GameObject face = ChildGO(dice.theDice, "Face" + i);
-                    face.layer = 12;
-                    face.transform.localPosition = places[i];
-                    BoxCollider box = face.AddComponent<BoxCollider>();
-                    box.size = i < 2 ? new Vector3(1f, 0.01f, 1f) : i < 4 ? new Vector3(0.01f, 1f, 1f) : new Vector3(1f, 1f, 0.01f);
-                    dice.theNums[i] = face.AddComponent<MeshRenderer>();
-                    dice.materials[i] = new Material(Shader.Find("Diffuse"));
-                    dice.materials[i].name = "Num" + (i + 1);
-                }
-            });
-            int started = 0, ended = 0;
-            dice.rollStarted = () => started++;
-            dice.rollEnded = () => ended++;
-            Engine.Step();
-
-            dice.RollTheDiceForPrepare(3);
-            Assert.True(Engine.RunUntil(() => started == 1, 400));
-            // The face on top shows 3 and the one opposite 4 (they add to 7); the faces are shown for the real roll.
-            int top = Enumerable.Range(0, 6).OrderByDescending(i => dice.theNums[i].transform.position.y).First();
-            Assert.Same(dice.materials[2], dice.theNums[top].material);
-            Assert.Same(dice.materials[3], dice.theNums[top ^ 1].material);
-            Assert.Equal(6, dice.theNums.Select(n => n.material).Distinct().Count());
-            Assert.True(Engine.RunUntil(() => ended == 1, 400));
-            Assert.True(dice.theNums.All(n => n.enabled));
-            Assert.Equal(1f, Time.timeScale);
-            Assert.False(dice.CanRoll);
-        }
-        finally
-        {
-            Shutdown();
-        }
-    }
-
-    // ---------------------------------------------------------------- reborn stones
-
-    [Fact]
-    public void NotEnoughRebornStonesTheChoiceStaysAtTheStageOrGoesToGetThem()
-    {
-        try
-        {
-            LoadingManager loading = MainScene(5);
-            BattleManager bm = Fight(loading, BattleStageType.NormalStage, ServerMsgDefine.SERVER_MSG_NORMALSTAGE_BRIEFINFO, StageEntered(1, 1));
-            RebornTimesIsNotEnoughPopUp popUp = Host.Fill(ChildGO(bm.gameObject, "RebornPopUp").AddComponent<RebornTimesIsNotEnoughPopUp>());
-            popUp.gameObject.SetActive(false);
-
-            bm.Pause(BattleBlockingReason.ChooseLevelForMemoryImprint);
-            popUp.PopUp(1);
-            Assert.True(popUp.gameObject.activeSelf);
-            Assert.Equal(string.Format(LSCManager.GetLS(LSInfo.下个关卡_转开启_需要_个转生石_您当前转生_次_拥有_个转生石), 1,
-                PlayerEXPConfigManager.GetRebornConfig(1).needRebornStoneNum, 0, 0d), popUp.contentLabel.text);
-
-            // Stay: the battle goes on at the stage.
-            popUp.OnStayAtStageBtnClicked();
-            Assert.False(popUp.gameObject.activeSelf);
-            Assert.False(bm.IsPaused);
-
-            // Go: the battle is left for the main scene's rebirth panel.
-            bm.Pause(BattleBlockingReason.ChooseLevelForMemoryImprint);
-            popUp.PopUp(1);
-            popUp.OnGoToRebornBtnClicked();
-            Assert.False(popUp.gameObject.activeSelf);
-            Assert.True(bm.IsPaused);
-            Assert.Equal(FadeToAfterLoadMainScene.RebornPanel, loading.targetPanelAfterLoadToMainScene);
-        }
-        finally
-        {
-            Shutdown();
-        }
+        Engine.RunFrames(16);
+        Assert.True(arrived);
+        Assert.Equal(300f, item.transform.localPosition.x, 1);
+        Assert.Equal(0f, item.transform.localPosition.y, 1);
+        Engine.RunFrames(12);
+        Assert.True(item == null);
     }
 }

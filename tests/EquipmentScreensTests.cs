@@ -11,21 +11,9 @@ using static Scene;
 /// and send their request to the stand-in server, and the server's reply, fed in as a frame that
 /// NetReceiver reads, reaches the player and the screen through NetReceiverHandler.
 /// </summary>
-[Collection("Engine")]
 public class EquipmentScreensTests
 {
     // ------------------------------------------------------------------ frame
-
-    /// <summary>
-    /// The main scene as start/ builds it (UIMain with every screen, hidden) and a LoadingManager
-    /// whose main scene it is (GameMain finds the waiting panel through it).
-    /// </summary>
-    private static void Drop(UIMain ui)
-    {
-        UnityEngine.Object.Destroy(ui.gameObject);
-        UnityEngine.Object.Destroy(LoadingManager.Instance.gameObject);
-        Engine.Step();
-    }
 
     /// <summary>A player as the enter-game snapshot gives one: no gear, items or retinues yet, ten empty formation slots.</summary>
     private static C_PlayerInfo NewPlayer()
@@ -74,16 +62,6 @@ public class EquipmentScreensTests
         return retinue;
     }
 
-    private static void SetItem(C_PlayerInfo player, int id, double num)
-    {
-        player.Items.Items.RemoveAll(i => i.ItemID == id);
-        C_Item item = new C_Item();
-        item.ItemID = id;
-        item.type = ItemConfigManager.GetItemConfig(id).itemType;
-        item.Num = num;
-        player.Items.Items.Add(item);
-    }
-
     // ------------------------------------------------------------------ equipment detail
 
     /// <summary>
@@ -97,43 +75,36 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            C_Weapon sword = AddWeapon(player, 1001, 3, 11, 12, 13, 14);
-            EquipmentDetailPanel detail = ui.theEquipmentDetailPanel;
+        C_PlayerInfo player = NewPlayer();
+        C_Weapon sword = AddWeapon(player, 1001, 3, 11, 12, 13, 14);
+        EquipmentDetailPanel detail = ui.theEquipmentDetailPanel;
 
-            ui.FadeToEquipmentDetailPanel(sword, true);
-            Assert.True(detail.gameObject.activeSelf);
-            Assert.True(detail.rankUpBtnGO.activeSelf);
-            Assert.False(detail.oneBtnInsertBtnGO.activeSelf);
-            Assert.Equal(HelperTools.GetEquipmentRaritySpriteName(3), detail.theDraggableEquipment.raritySprite.spriteName);
+        ui.FadeToEquipmentDetailPanel(sword, true);
+        Assert.True(detail.gameObject.activeSelf);
+        Assert.True(detail.rankUpBtnGO.activeSelf);
+        Assert.False(detail.oneBtnInsertBtnGO.activeSelf);
+        Assert.Equal(HelperTools.GetEquipmentRaritySpriteName(3), detail.theDraggableEquipment.raritySprite.spriteName);
 
-            player.rebornTimes = 0;
-            detail.OnRankupBtnClicked();
-            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
-            Assert.Contains("1", ui.thePopUpPanel.contentLabel.text);
+        player.rebornTimes = 0;
+        detail.OnRankupBtnClicked();
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.Contains("1", ui.thePopUpPanel.contentLabel.text);
 
-            // One rebirth comes at level 100 (the stats' sanity check holds the player to it).
-            player.rebornTimes = 1;
-            player.Lv = 100;
-            detail.OnRankupBtnClicked();
-            IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_RANKUP).Read<IntIntProto>();
-            Assert.Equal(1001, sent.intValue1);
-            Assert.Equal(1, sent.intValue2);
+        // One rebirth comes at level 100 (the stats' sanity check holds the player to it).
+        player.rebornTimes = 1;
+        player.Lv = 100;
+        detail.OnRankupBtnClicked();
+        IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_RANKUP).Read<IntIntProto>();
+        Assert.Equal(1001, sent.intValue1);
+        Assert.Equal(1, sent.intValue2);
 
-            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_RANKUP, new WeaponRankChangeProto { result = 0, weaponId = 1001, rank = 4 });
-            Assert.Equal(4, player.GetWeapon(1001).rank);
-            Assert.Equal(HelperTools.GetEquipmentRaritySpriteName(4), detail.theDraggableEquipment.raritySprite.spriteName);
+        Feed(ServerMsgDefine.SERVER_MSG_WEAPON_RANKUP, new WeaponRankChangeProto { result = 0, weaponId = 1001, rank = 4 });
+        Assert.Equal(4, player.GetWeapon(1001).rank);
+        Assert.Equal(HelperTools.GetEquipmentRaritySpriteName(4), detail.theDraggableEquipment.raritySprite.spriteName);
 
-            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_RANKUP, new WeaponRankChangeProto { result = 2, weaponId = 1001, rank = 5 });
-            Assert.Equal(4, player.GetWeapon(1001).rank);
-            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(2), ui.thePopUpPanel.contentLabel.text);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        Feed(ServerMsgDefine.SERVER_MSG_WEAPON_RANKUP, new WeaponRankChangeProto { result = 2, weaponId = 1001, rank = 5 });
+        Assert.Equal(4, player.GetWeapon(1001).rank);
+        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(2), ui.thePopUpPanel.contentLabel.text);
     }
 
     /// <summary>
@@ -145,33 +116,26 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            C_Weapon sword = AddWeapon(player, 1001, 2, 0, 0, 0, 0);
-            EquipmentDetailPanel detail = ui.theEquipmentDetailPanel;
-            ui.FadeToEquipmentDetailPanel(sword, true);
+        C_PlayerInfo player = NewPlayer();
+        C_Weapon sword = AddWeapon(player, 1001, 2, 0, 0, 0, 0);
+        EquipmentDetailPanel detail = ui.theEquipmentDetailPanel;
+        ui.FadeToEquipmentDetailPanel(sword, true);
 
-            Assert.False(detail.rankUpBtnGO.activeSelf);
-            Assert.True(detail.oneBtnInsertBtnGO.activeSelf);
+        Assert.False(detail.rankUpBtnGO.activeSelf);
+        Assert.True(detail.oneBtnInsertBtnGO.activeSelf);
 
-            detail.OnOneBtnInsertBtnClicked();
-            IntIntProto oneKey = NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_INLAY_ONEKEY).Read<IntIntProto>();
-            Assert.Equal(1001, oneKey.intValue1);
+        detail.OnOneBtnInsertBtnClicked();
+        IntIntProto oneKey = NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_INLAY_ONEKEY).Read<IntIntProto>();
+        Assert.Equal(1001, oneKey.intValue1);
 
-            int gem1 = HelperTools.GetTargetGemNeededForInsert(sword, 0);
-            int gem2 = HelperTools.GetTargetGemNeededForInsert(sword, 1);
-            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_INLAY_ONEKEY, new WeaponInlayOneKeyResponseProto { result = 0, weaponId = 1001, inlay1 = gem1, inlay2 = gem2 });
-            Assert.Equal(gem1, player.GetWeapon(1001).gemSlotList[0]);
-            Assert.Equal(gem2, player.GetWeapon(1001).gemSlotList[1]);
-            Assert.True(detail.gemSlots[0].gemIcon.gameObject.activeSelf);
-            Assert.Equal(gem1.ToString(), detail.gemSlots[0].gemIcon.spriteName);
-            Assert.Equal(EquipmentDetailPanel.GemSlotState.InsertGem, detail.gemSlots[1].recentState);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        int gem1 = HelperTools.GetTargetGemNeededForInsert(sword, 0);
+        int gem2 = HelperTools.GetTargetGemNeededForInsert(sword, 1);
+        Feed(ServerMsgDefine.SERVER_MSG_WEAPON_INLAY_ONEKEY, new WeaponInlayOneKeyResponseProto { result = 0, weaponId = 1001, inlay1 = gem1, inlay2 = gem2 });
+        Assert.Equal(gem1, player.GetWeapon(1001).gemSlotList[0]);
+        Assert.Equal(gem2, player.GetWeapon(1001).gemSlotList[1]);
+        Assert.True(detail.gemSlots[0].gemIcon.gameObject.activeSelf);
+        Assert.Equal(gem1.ToString(), detail.gemSlots[0].gemIcon.spriteName);
+        Assert.Equal(EquipmentDetailPanel.GemSlotState.InsertGem, detail.gemSlots[1].recentState);
     }
 
     // ------------------------------------------------------------------ equipment list
@@ -213,44 +177,37 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            AddWeapon(player, 1004, 1);
-            AddWeapon(player, 1002, 1);
-            player.Weapons.EquippedIDs.Add(1002);
-            player.PrepareEquipmentInfo();
-            SetItem(player, 1001, 12);
-            SetItem(player, 1003, 3);
-            EquipmentListPanel list = ui.theEquipmentListPanel;
+        C_PlayerInfo player = NewPlayer();
+        AddWeapon(player, 1004, 1);
+        AddWeapon(player, 1002, 1);
+        player.Weapons.EquippedIDs.Add(1002);
+        player.PrepareEquipmentInfo();
+        SetItem(player, 1001, 12);
+        SetItem(player, 1003, 3);
+        EquipmentListPanel list = ui.theEquipmentListPanel;
 
-            UICamera.Click(GameObject.Find("UIMain/NavBar/Skill1"));
-            Assert.True(list.gameObject.activeSelf);
-            Assert.Equal(new[] { "shard:1001 12/10", "gear:1002", "gear:1004", "shard:1003 3/10" }, Shown(list));
-            Assert.True(list.theTypeSelectRootKai.propKais[0].checkSrite.activeSelf);
+        UICamera.Click(GameObject.Find("UIMain/NavBar/Skill1"));
+        Assert.True(list.gameObject.activeSelf);
+        Assert.Equal(new[] { "shard:1001 12/10", "gear:1002", "gear:1004", "shard:1003 3/10" }, Shown(list));
+        Assert.True(list.theTypeSelectRootKai.propKais[0].checkSrite.activeSelf);
 
-            list.theTypeSelectRootKai.propKais[6].OnClick();
-            Assert.Equal(new[] { "shard:1003 3/10" }, Shown(list));
-            Assert.True(list.theTypeSelectRootKai.propKais[6].checkSrite.activeSelf);
-            Assert.False(list.theTypeSelectRootKai.propKais[0].checkSrite.activeSelf);
+        list.theTypeSelectRootKai.propKais[6].OnClick();
+        Assert.Equal(new[] { "shard:1003 3/10" }, Shown(list));
+        Assert.True(list.theTypeSelectRootKai.propKais[6].checkSrite.activeSelf);
+        Assert.False(list.theTypeSelectRootKai.propKais[0].checkSrite.activeSelf);
 
-            list.theTypeSelectRootKai.propKais[1].OnClick();
-            Assert.Equal(new[] { "shard:1001 12/10" }, Shown(list));
-            Assert.True(Rows(list)[0].progressFrontForCrackEnough.activeSelf);
+        list.theTypeSelectRootKai.propKais[1].OnClick();
+        Assert.Equal(new[] { "shard:1001 12/10" }, Shown(list));
+        Assert.True(Rows(list)[0].progressFrontForCrackEnough.activeSelf);
 
-            Rows(list)[0].OnClick();
-            Assert.Equal(1001, NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_COMPOSE).Read<IntValueProto>().value);
+        Rows(list)[0].OnClick();
+        Assert.Equal(1001, NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_COMPOSE).Read<IntValueProto>().value);
 
-            // The server's item and gear messages come first; the compose reply redraws the list.
-            AddWeapon(player, 1001, 1);
-            SetItem(player, 1001, 2);
-            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_COMPOSE, new WeaponComposeResultProto { result = 0, weaponId = 1001 });
-            Assert.Equal(new[] { "gear:1001" }, Shown(list));
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        // The server's item and gear messages come first; the compose reply redraws the list.
+        AddWeapon(player, 1001, 1);
+        SetItem(player, 1001, 2);
+        Feed(ServerMsgDefine.SERVER_MSG_WEAPON_COMPOSE, new WeaponComposeResultProto { result = 0, weaponId = 1001 });
+        Assert.Equal(new[] { "gear:1001" }, Shown(list));
     }
 
     /// <summary>
@@ -263,35 +220,28 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            C_Weapon sword = AddWeapon(player, 1001, 1, 0, 0, 0, 0);
-            AddWeapon(player, 1002, 1);
-            player.Weapons.EquippedIDs.Add(1002);
-            player.PrepareEquipmentInfo();
-            EquipmentListPanel changing = ui.theEquipmentListPanelForChangingEquipment;
+        C_PlayerInfo player = NewPlayer();
+        C_Weapon sword = AddWeapon(player, 1001, 1, 0, 0, 0, 0);
+        AddWeapon(player, 1002, 1);
+        player.Weapons.EquippedIDs.Add(1002);
+        player.PrepareEquipmentInfo();
+        EquipmentListPanel changing = ui.theEquipmentListPanelForChangingEquipment;
 
-            ui.FadeToEquipmentDetailPanel(sword, true);
-            ui.theEquipmentDetailPanel.OnChangeEquipmentBtnClicked();
-            Assert.True(changing.gameObject.activeSelf);
-            Assert.False(ui.theEquipmentDetailPanel.gameObject.activeSelf);
-            Assert.Equal(new[] { "gear:1001" }, Shown(changing));
-            Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
+        ui.FadeToEquipmentDetailPanel(sword, true);
+        ui.theEquipmentDetailPanel.OnChangeEquipmentBtnClicked();
+        Assert.True(changing.gameObject.activeSelf);
+        Assert.False(ui.theEquipmentDetailPanel.gameObject.activeSelf);
+        Assert.Equal(new[] { "gear:1001" }, Shown(changing));
+        Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
 
-            Rows(changing)[0].OnClick();
-            Assert.Equal(1001, NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_EQUIP).Read<IntValueProto>().value);
+        Rows(changing)[0].OnClick();
+        Assert.Equal(1001, NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_EQUIP).Read<IntValueProto>().value);
 
-            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_EQUIP, new IntValueProto { value = 1001 });
-            Assert.True(player.GetWeapon(1001).Equipped);
-            Assert.Contains(player.GetWeapon(1001), player.equippedWeaponList);
-            Assert.True(Rows(changing)[0].isEquippedMark.activeSelf);
-            Assert.Equal("1", Rows(changing)[0].ENNumLabel.text);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        Feed(ServerMsgDefine.SERVER_MSG_WEAPON_EQUIP, new IntValueProto { value = 1001 });
+        Assert.True(player.GetWeapon(1001).Equipped);
+        Assert.Contains(player.GetWeapon(1001), player.equippedWeaponList);
+        Assert.True(Rows(changing)[0].isEquippedMark.activeSelf);
+        Assert.Equal("1", Rows(changing)[0].ENNumLabel.text);
     }
 
     /// <summary>
@@ -304,32 +254,25 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            AddWeapon(player, 1001, 1);
-            EquipmentListPanel changing = ui.theEquipmentListPanelForChangingEquipment;
+        C_PlayerInfo player = NewPlayer();
+        AddWeapon(player, 1001, 1);
+        EquipmentListPanel changing = ui.theEquipmentListPanelForChangingEquipment;
 
-            ui.theLeadingPanel.recentSelectingType = EquipmentHUD.EquipmentSetType.HangUpEquipment;
-            UICamera.Click(GameObject.Find("UIMain/NavBar/Nav2"));
-            ui.theLeadingPanel.equipmentSlots[0].OnClick();
-            Assert.Equal(new[] { "gear:1001" }, Shown(changing));
-            Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
+        ui.theLeadingPanel.recentSelectingType = EquipmentHUD.EquipmentSetType.HangUpEquipment;
+        UICamera.Click(GameObject.Find("UIMain/NavBar/Nav2"));
+        ui.theLeadingPanel.equipmentSlots[0].OnClick();
+        Assert.Equal(new[] { "gear:1001" }, Shown(changing));
+        Assert.False(Rows(changing)[0].isEquippedMark.activeSelf);
 
-            Rows(changing)[0].OnClick();
-            IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_EQUIP_EXTRA).Read<IntIntProto>();
-            Assert.Equal(1, sent.intValue1);
-            Assert.Equal(1001, sent.intValue2);
+        Rows(changing)[0].OnClick();
+        IntIntProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_EQUIP_EXTRA).Read<IntIntProto>();
+        Assert.Equal(1, sent.intValue1);
+        Assert.Equal(1001, sent.intValue2);
 
-            Feed(ServerMsgDefine.SERVER_MSG_WEAPON_EQUIP_EXTRA, new WeaponEquipExtraResponseProto { result = 0, slotId = 1, weaponId = 1001 });
-            Assert.Equal(new[] { 1001 }, player.Weapons.EquippedIDsHangUp.ToArray());
-            Assert.Empty(player.Weapons.EquippedIDsPeak);
-            Assert.True(Rows(changing)[0].isEquippedMark.activeSelf);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        Feed(ServerMsgDefine.SERVER_MSG_WEAPON_EQUIP_EXTRA, new WeaponEquipExtraResponseProto { result = 0, slotId = 1, weaponId = 1001 });
+        Assert.Equal(new[] { 1001 }, player.Weapons.EquippedIDsHangUp.ToArray());
+        Assert.Empty(player.Weapons.EquippedIDsPeak);
+        Assert.True(Rows(changing)[0].isEquippedMark.activeSelf);
     }
 
     /// <summary>
@@ -341,35 +284,28 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            int enchantRank = HelperTools.GetRankNeededForTargetEnchantSlot(1);
-            AddWeapon(player, 1001, 22);
-            AddWeapon(player, 1002, 21);
-            AddWeapon(player, 1003, enchantRank);
-            AddWeapon(player, 1004, enchantRank - 1);
-            SetItem(player, 1001, 12);
-            EquipmentListPanel list = ui.theEquipmentListPanel;
+        C_PlayerInfo player = NewPlayer();
+        int enchantRank = HelperTools.GetRankNeededForTargetEnchantSlot(1);
+        AddWeapon(player, 1001, 22);
+        AddWeapon(player, 1002, 21);
+        AddWeapon(player, 1003, enchantRank);
+        AddWeapon(player, 1004, enchantRank - 1);
+        SetItem(player, 1001, 12);
+        EquipmentListPanel list = ui.theEquipmentListPanel;
 
-            ui.FadeToUIState(UIState.EquipmentListStateForAlchemyPanel);
-            Assert.True(list.gameObject.activeSelf);
-            List<string> alchemy = Shown(list);
-            Assert.Contains("gear:1001", alchemy);
-            Assert.DoesNotContain("gear:1002", alchemy);
-            Assert.All(alchemy, s => Assert.StartsWith("gear:", s));
-            Assert.Equal(enchantRank >= 22 ? 2 : 1, alchemy.Count);
+        ui.FadeToUIState(UIState.EquipmentListStateForAlchemyPanel);
+        Assert.True(list.gameObject.activeSelf);
+        List<string> alchemy = Shown(list);
+        Assert.Contains("gear:1001", alchemy);
+        Assert.DoesNotContain("gear:1002", alchemy);
+        Assert.All(alchemy, s => Assert.StartsWith("gear:", s));
+        Assert.Equal(enchantRank >= 22 ? 2 : 1, alchemy.Count);
 
-            ui.FadeToUIState(UIState.EquipmentListStateForEnchantPanel);
-            List<string> enchant = Shown(list);
-            Assert.Contains("gear:1003", enchant);
-            Assert.DoesNotContain("gear:1004", enchant);
-            Assert.All(enchant, s => Assert.StartsWith("gear:", s));
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        ui.FadeToUIState(UIState.EquipmentListStateForEnchantPanel);
+        List<string> enchant = Shown(list);
+        Assert.Contains("gear:1003", enchant);
+        Assert.DoesNotContain("gear:1004", enchant);
+        Assert.All(enchant, s => Assert.StartsWith("gear:", s));
     }
 
     [Fact]
@@ -377,39 +313,32 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            player.Lv = 104;
-            C_Retinue knight = AddRetinue(player, 301, 101);
-            SetItem(player, 50004, 12);
-            RetinueStrengthenPanel panel = ui.theRetinueStrengthenPanel;
-            ui.FadeToRetinueStrengthenPanel(knight);
+        C_PlayerInfo player = NewPlayer();
+        player.Lv = 104;
+        C_Retinue knight = AddRetinue(player, 301, 101);
+        SetItem(player, 50004, 12);
+        RetinueStrengthenPanel panel = ui.theRetinueStrengthenPanel;
+        ui.FadeToRetinueStrengthenPanel(knight);
 
-            Assert.Equal("101/104", panel.beforeLevelLabel.text);
-            Assert.Equal(HelperTools.TranslateLongToGString(5), panel.costEXPBookLabel.text);
-            Assert.Equal(HelperTools.TranslateLongToGString(12), panel.totalEXPBookLabel.text);
-            Assert.Equal("Btn", panel.autoStrengthenButton.normalSprite);
+        Assert.Equal("101/104", panel.beforeLevelLabel.text);
+        Assert.Equal(HelperTools.TranslateLongToGString(5), panel.costEXPBookLabel.text);
+        Assert.Equal(HelperTools.TranslateLongToGString(12), panel.totalEXPBookLabel.text);
+        Assert.Equal("Btn", panel.autoStrengthenButton.normalSprite);
 
-            panel.OnStrengthenBtnClicked();
-            IntValuesProto once = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_LEVELUP).Read<IntValuesProto>();
-            Assert.Equal(new[] { 301, 101, 1 }, once.values.ToArray());
+        panel.OnStrengthenBtnClicked();
+        IntValuesProto once = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_LEVELUP).Read<IntValuesProto>();
+        Assert.Equal(new[] { 301, 101, 1 }, once.values.ToArray());
 
-            panel.OnAutoStrengthenBtnClicked();
-            IntValuesProto auto = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_LEVELUP).Read<IntValuesProto>();
-            Assert.Equal(new[] { 301, 101, 2 }, auto.values.ToArray());
+        panel.OnAutoStrengthenBtnClicked();
+        IntValuesProto auto = NextRequest(ClientMsgDefine.CLIENT_MSG_RETINUE_LEVELUP).Read<IntValuesProto>();
+        Assert.Equal(new[] { 301, 101, 2 }, auto.values.ToArray());
 
-            SetItem(player, 50004, 2);
-            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_LEVELUP, new RetinueLevelUpResponseProto { result = 0, id = 301, level = 103 });
-            Assert.Equal(103, player.GetRetinue(301).LV);
-            Assert.Equal("103/104", panel.beforeLevelLabel.text);
-            // Two books left pay for no level: the auto button greys.
-            Assert.Equal("BtnGray", panel.autoStrengthenButton.normalSprite);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        SetItem(player, 50004, 2);
+        Feed(ServerMsgDefine.SERVER_MSG_RETINUE_LEVELUP, new RetinueLevelUpResponseProto { result = 0, id = 301, level = 103 });
+        Assert.Equal(103, player.GetRetinue(301).LV);
+        Assert.Equal("103/104", panel.beforeLevelLabel.text);
+        // Two books left pay for no level: the auto button greys.
+        Assert.Equal("BtnGray", panel.autoStrengthenButton.normalSprite);
     }
 
     // ------------------------------------------------------------------ retinue detail
@@ -468,7 +397,6 @@ public class EquipmentScreensTests
         {
             // Function 5 (retinue rank-up) back to locked, as a new GameData holds it.
             GameData.Instance.functionUnlock.functionUnlockItemList.Find(u => u.functionID == 5).isUnlocked = false;
-            Drop(ui);
         }
     }
 
@@ -485,62 +413,55 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            player.rulesInfo = new C_RulesInfo();
-            player.rulesInfo.realmLevel = 1;
-            C_SingleRuleInfo rule = new C_SingleRuleInfo { rule = 1, level = 1 };
-            rule.talentIdList.AddRange(new[] { 1, 2 });
-            player.rulesInfo.singleRuleInfoList.Add(rule);
-            C_TalentSystem talents = new C_TalentSystem { tabID = 1, isEnabled = true };
-            talents.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
-            player.talentSystemList.Add(talents);
-            player.buyRebornStoneInfo = new C_ChallengeInfo();
-            player.ruleBuyTimesChallengeInfo = new C_ChallengeInfo();
-            player.vipLevel = 1;
-            player.Diamond = 1000;
-            SetItem(player, 61001, 15);
-            RulePanel panel = ui.theRulePanel;
+        C_PlayerInfo player = NewPlayer();
+        player.rulesInfo = new C_RulesInfo();
+        player.rulesInfo.realmLevel = 1;
+        C_SingleRuleInfo rule = new C_SingleRuleInfo { rule = 1, level = 1 };
+        rule.talentIdList.AddRange(new[] { 1, 2 });
+        player.rulesInfo.singleRuleInfoList.Add(rule);
+        C_TalentSystem talents = new C_TalentSystem { tabID = 1, isEnabled = true };
+        talents.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
+        player.talentSystemList.Add(talents);
+        player.buyRebornStoneInfo = new C_ChallengeInfo();
+        player.ruleBuyTimesChallengeInfo = new C_ChallengeInfo();
+        player.vipLevel = 1;
+        player.Diamond = 1000;
+        SetItem(player, 61001, 15);
+        RulePanel panel = ui.theRulePanel;
 
-            ui.FadeToUIState(UIState.RuleState);
-            Assert.True(panel.gameObject.activeSelf);
-            panel.ruleProps[0].OnSingleRulePropClicked();
-            RulePanelUpgradeRulePopUp popUp = panel.thePopUp;
-            Assert.True(popUp.gameObject.activeSelf);
-            Assert.Equal("1/2", popUp.talentNumLabel.text);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(15) + "/10", popUp.fruitNumLabel.text);
-            Assert.True(popUp.fruitEnoughRoot.activeSelf);
-            Assert.Equal("50", popUp.diamondCostLabel.text);
+        ui.FadeToUIState(UIState.RuleState);
+        Assert.True(panel.gameObject.activeSelf);
+        panel.ruleProps[0].OnSingleRulePropClicked();
+        RulePanelUpgradeRulePopUp popUp = panel.thePopUp;
+        Assert.True(popUp.gameObject.activeSelf);
+        Assert.Equal("1/2", popUp.talentNumLabel.text);
+        Assert.Equal(HelperTools.TranslateDoubleToGString(15) + "/10", popUp.fruitNumLabel.text);
+        Assert.True(popUp.fruitEnoughRoot.activeSelf);
+        Assert.Equal("50", popUp.diamondCostLabel.text);
 
-            popUp.OnRuleForceLevelUpBtnClicked();
-            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
-            Assert.Contains("10", ui.thePopUpPanel.contentLabel.text);
-            ui.thePopUpPanel.OnConfirmBtnClicked();
-            Engine.RunFrames(30);
-            RuleUpLevelRequestProto fruit = NextRequest(ClientMsgDefine.CLIENT_MSG_RULE_UP).Read<RuleUpLevelRequestProto>();
-            Assert.Equal(1, fruit.rule);
-            Assert.Equal(1, fruit.manner);
+        popUp.OnRuleForceLevelUpBtnClicked();
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.Contains("10", ui.thePopUpPanel.contentLabel.text);
+        ui.thePopUpPanel.OnConfirmBtnClicked();
+        Engine.RunFrames(30);
+        RuleUpLevelRequestProto fruit = NextRequest(ClientMsgDefine.CLIENT_MSG_RULE_UP).Read<RuleUpLevelRequestProto>();
+        Assert.Equal(1, fruit.rule);
+        Assert.Equal(1, fruit.manner);
 
-            popUp.OnDiamondBuyBtnClicked();
-            Assert.Contains("50", ui.thePopUpPanel.contentLabel.text);
-            ui.thePopUpPanel.OnConfirmBtnClicked();
-            Engine.RunFrames(30);
-            RuleUpLevelRequestProto diamonds = NextRequest(ClientMsgDefine.CLIENT_MSG_RULE_UP).Read<RuleUpLevelRequestProto>();
-            Assert.Equal(2, diamonds.manner);
+        popUp.OnDiamondBuyBtnClicked();
+        Assert.Contains("50", ui.thePopUpPanel.contentLabel.text);
+        ui.thePopUpPanel.OnConfirmBtnClicked();
+        Engine.RunFrames(30);
+        RuleUpLevelRequestProto diamonds = NextRequest(ClientMsgDefine.CLIENT_MSG_RULE_UP).Read<RuleUpLevelRequestProto>();
+        Assert.Equal(2, diamonds.manner);
 
-            Feed(ServerMsgDefine.SERVER_MSG_RULE_UP, new RuleUpLevelResponseProto { result = 0, rule = 1, level = 2 });
-            Engine.RunFrames(30);
-            Assert.Equal(2, player.rulesInfo.singleRuleInfoList[0].level);
-            Assert.False(popUp.gameObject.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_RULE_UP, new RuleUpLevelResponseProto { result = 0, rule = 1, level = 2 });
+        Engine.RunFrames(30);
+        Assert.Equal(2, player.rulesInfo.singleRuleInfoList[0].level);
+        Assert.False(popUp.gameObject.activeSelf);
 
-            panel.OnReturnBtnClicked();
-            Assert.False(panel.gameObject.activeSelf);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        panel.OnReturnBtnClicked();
+        Assert.False(panel.gameObject.activeSelf);
     }
 
     // ------------------------------------------------------------------ talents
@@ -556,38 +477,31 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            C_TalentSystem talents = new C_TalentSystem { tabID = 1, isEnabled = true };
-            talents.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
-            talents.talentSkillList.Add(new C_TalentSkill { ID = 2, level = 1 });
-            player.talentSystemList.Add(new C_TalentSystem { tabID = 2, isEnabled = false });
-            player.talentSystemList.Add(talents);
-            CreateNewTalentProp prop = ui.theCreateNewTalentProp;
+        C_PlayerInfo player = NewPlayer();
+        C_TalentSystem talents = new C_TalentSystem { tabID = 1, isEnabled = true };
+        talents.talentSkillList.Add(new C_TalentSkill { ID = 1, level = 1 });
+        talents.talentSkillList.Add(new C_TalentSkill { ID = 2, level = 1 });
+        player.talentSystemList.Add(new C_TalentSystem { tabID = 2, isEnabled = false });
+        player.talentSystemList.Add(talents);
+        CreateNewTalentProp prop = ui.theCreateNewTalentProp;
 
-            ui.FadeToUIState(UIState.TalentState);
-            Assert.Equal("2/32", prop.recentTalentNumberLabel.text);
-            Assert.Equal("30", prop.talentCostLabel.text);
+        ui.FadeToUIState(UIState.TalentState);
+        Assert.Equal("2/32", prop.recentTalentNumberLabel.text);
+        Assert.Equal("30", prop.talentCostLabel.text);
 
-            prop.OnCreateNewTalentBtnClicked();
-            NextRequest(ClientMsgDefine.CLIENT_MSG_TALENT_CREATE);
+        prop.OnCreateNewTalentBtnClicked();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_TALENT_CREATE);
 
-            Feed(ServerMsgDefine.SERVER_MSG_TALENT_CREATE, new TalentCreateResponseProto { result = 0, id = 7, talent = 12, tabId = 1 });
-            Assert.Equal(3, talents.talentSkillList.Count);
-            Assert.Equal(1, talents.talentSkillList.Find(t => t.ID == 7).level);
-            Assert.Equal(12, talents.remainTalent);
-            Assert.Equal("3/32", prop.recentTalentNumberLabel.text);
-            Assert.Equal(prop.CalculateNextNewTalentCost(talents.talentSkillList).ToString(), prop.talentCostLabel.text);
+        Feed(ServerMsgDefine.SERVER_MSG_TALENT_CREATE, new TalentCreateResponseProto { result = 0, id = 7, talent = 12, tabId = 1 });
+        Assert.Equal(3, talents.talentSkillList.Count);
+        Assert.Equal(1, talents.talentSkillList.Find(t => t.ID == 7).level);
+        Assert.Equal(12, talents.remainTalent);
+        Assert.Equal("3/32", prop.recentTalentNumberLabel.text);
+        Assert.Equal(prop.CalculateNextNewTalentCost(talents.talentSkillList).ToString(), prop.talentCostLabel.text);
 
-            Feed(ServerMsgDefine.SERVER_MSG_TALENT_CREATE, new TalentCreateResponseProto { result = 3, id = 8, tabId = 1 });
-            Assert.Equal(3, talents.talentSkillList.Count);
-            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(3), ui.thePopUpPanel.contentLabel.text);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        Feed(ServerMsgDefine.SERVER_MSG_TALENT_CREATE, new TalentCreateResponseProto { result = 3, id = 8, tabId = 1 });
+        Assert.Equal(3, talents.talentSkillList.Count);
+        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(3), ui.thePopUpPanel.contentLabel.text);
     }
 
     // ------------------------------------------------------------------ fix-soul
@@ -603,44 +517,37 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            player.fixSoulInfo = new C_FixSoulInfo { soulLevel = 1, soulPoint = 1, soulID = 2 };
-            player.soulPt = 3;
-            FixSoulPanel panel = ui.theFixSoulPanel;
+        C_PlayerInfo player = NewPlayer();
+        player.fixSoulInfo = new C_FixSoulInfo { soulLevel = 1, soulPoint = 1, soulID = 2 };
+        player.soulPt = 3;
+        FixSoulPanel panel = ui.theFixSoulPanel;
 
-            ui.FadeToUIState(UIState.FixSoulState);
-            FixSoulPointTips[] points = panel.theFixSoulLightPathStatus.talentArray;
-            Assert.Equal("3/2", panel.consumeLightPathLabel.text);
-            Assert.True(panel.lightPatnBtnGo.activeSelf);
-            Assert.True(points[0].activatedTalentMark.activeSelf);
-            Assert.True(points[1].frontierTalentMark.activeSelf);
-            Assert.True(points[2].lockedTalentMark.activeSelf);
-            Assert.Equal("LightBar", panel.theFixSoulLightPathStatus.lightPathIcon[0].spriteName);
-            Assert.Equal("DarkBar", panel.theFixSoulLightPathStatus.lightPathIcon[1].spriteName);
+        ui.FadeToUIState(UIState.FixSoulState);
+        FixSoulPointTips[] points = panel.theFixSoulLightPathStatus.talentArray;
+        Assert.Equal("3/2", panel.consumeLightPathLabel.text);
+        Assert.True(panel.lightPatnBtnGo.activeSelf);
+        Assert.True(points[0].activatedTalentMark.activeSelf);
+        Assert.True(points[1].frontierTalentMark.activeSelf);
+        Assert.True(points[2].lockedTalentMark.activeSelf);
+        Assert.Equal("LightBar", panel.theFixSoulLightPathStatus.lightPathIcon[0].spriteName);
+        Assert.Equal("DarkBar", panel.theFixSoulLightPathStatus.lightPathIcon[1].spriteName);
 
-            panel.OnLightSoulClick();
-            NextRequest(ClientMsgDefine.CLIENT_MSG_FIX_SOUL);
+        panel.OnLightSoulClick();
+        NextRequest(ClientMsgDefine.CLIENT_MSG_FIX_SOUL);
 
-            Feed(ServerMsgDefine.SERVER_MSG_FIX_SOUL, new FixSoulResponseProto { result = 0, soulLevel = 1, soulPoint = 2, soul = 1, id = 3 });
-            Assert.Equal(2, player.fixSoulInfo.soulPoint);
-            Assert.Equal(3, player.fixSoulInfo.soulID);
-            Assert.Equal(1, player.soulPt);
-            Assert.True(points[1].activatedTalentMark.activeSelf);
-            Assert.True(points[1].BoomLightFx.gameObject.activeSelf);
-            Assert.True(points[2].frontierTalentMark.activeSelf);
-            Assert.Equal("LightBar", panel.theFixSoulLightPathStatus.lightPathIcon[1].spriteName);
-            Assert.Equal("1/3", panel.consumeLightPathLabel.text);
-            Assert.False(panel.lightPatnBtnGo.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_FIX_SOUL, new FixSoulResponseProto { result = 0, soulLevel = 1, soulPoint = 2, soul = 1, id = 3 });
+        Assert.Equal(2, player.fixSoulInfo.soulPoint);
+        Assert.Equal(3, player.fixSoulInfo.soulID);
+        Assert.Equal(1, player.soulPt);
+        Assert.True(points[1].activatedTalentMark.activeSelf);
+        Assert.True(points[1].BoomLightFx.gameObject.activeSelf);
+        Assert.True(points[2].frontierTalentMark.activeSelf);
+        Assert.Equal("LightBar", panel.theFixSoulLightPathStatus.lightPathIcon[1].spriteName);
+        Assert.Equal("1/3", panel.consumeLightPathLabel.text);
+        Assert.False(panel.lightPatnBtnGo.activeSelf);
 
-            panel.OnLightSoulClick();
-            Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        panel.OnLightSoulClick();
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
     }
 
     // ------------------------------------------------------------------ smelting
@@ -717,7 +624,6 @@ public class EquipmentScreensTests
         finally
         {
             CheckedItemRecord.checkedItemList.Clear();
-            Drop(ui);
         }
     }
 
@@ -731,38 +637,31 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            player.Gold = 500;
-            player.Energy = 40;
-            player.runeMana = 7;
-            RebornSmeltDetail reborn = ui.theSmeltPanel.theRebornSmeltDetail;
+        C_PlayerInfo player = NewPlayer();
+        player.Gold = 500;
+        player.Energy = 40;
+        player.runeMana = 7;
+        RebornSmeltDetail reborn = ui.theSmeltPanel.theRebornSmeltDetail;
 
-            ui.FadeToRebornPanel();
-            Assert.True(reborn.gameObject.activeInHierarchy);
-            Assert.False(ui.theSmeltPanel.smeltRoot.gameObject.activeSelf);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(500), reborn.goldLabel.text);
-            Assert.False(reborn.rebornRewardRoot.activeSelf);
+        ui.FadeToRebornPanel();
+        Assert.True(reborn.gameObject.activeInHierarchy);
+        Assert.False(ui.theSmeltPanel.smeltRoot.gameObject.activeSelf);
+        Assert.Equal(HelperTools.TranslateDoubleToGString(500), reborn.goldLabel.text);
+        Assert.False(reborn.rebornRewardRoot.activeSelf);
 
-            Feed(ServerMsgDefine.SERVER_MSG_REBIRTH, new RebirthResponseProto { result = 3 });
-            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(3), ui.thePopUpPanel.contentLabel.text);
-            Assert.False(reborn.rebornRewardRoot.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_REBIRTH, new RebirthResponseProto { result = 3 });
+        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(3), ui.thePopUpPanel.contentLabel.text);
+        Assert.False(reborn.rebornRewardRoot.activeSelf);
 
-            RebirthResponseProto reply = new RebirthResponseProto { result = 0, gold = 120, energy = 6, rulemana = 9 };
-            reply.newItems.Add(new ItemProto { id = 50001, num = 2, type = 4 });
-            Feed(ServerMsgDefine.SERVER_MSG_REBIRTH, reply);
-            Assert.True(reborn.rebornRewardRoot.activeSelf);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(120), reborn.rewardGoldLabel.text);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(6), reborn.rewardEnergyLabel.text);
-            Assert.Equal(HelperTools.TranslateDoubleToGString(9), reborn.rewardRuneManaLabel.text);
-            Assert.True(ui.theGetItemPanel.gameObject.activeSelf);
-            Assert.Single(ui.theGetItemPanel.theItemPropRoot.customPropList);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        RebirthResponseProto reply = new RebirthResponseProto { result = 0, gold = 120, energy = 6, rulemana = 9 };
+        reply.newItems.Add(new ItemProto { id = 50001, num = 2, type = 4 });
+        Feed(ServerMsgDefine.SERVER_MSG_REBIRTH, reply);
+        Assert.True(reborn.rebornRewardRoot.activeSelf);
+        Assert.Equal(HelperTools.TranslateDoubleToGString(120), reborn.rewardGoldLabel.text);
+        Assert.Equal(HelperTools.TranslateDoubleToGString(6), reborn.rewardEnergyLabel.text);
+        Assert.Equal(HelperTools.TranslateDoubleToGString(9), reborn.rewardRuneManaLabel.text);
+        Assert.True(ui.theGetItemPanel.gameObject.activeSelf);
+        Assert.Single(ui.theGetItemPanel.theItemPropRoot.customPropList);
     }
 
     /// <summary>
@@ -804,7 +703,6 @@ public class EquipmentScreensTests
         finally
         {
             GameData.Instance.functionUnlock.functionUnlockItemList.Find(u => u.functionID == 54).isUnlocked = false;
-            Drop(ui);
         }
     }
 
@@ -818,31 +716,24 @@ public class EquipmentScreensTests
     {
         Connect();
         UIMain ui = MainScene();
-        try
-        {
-            C_PlayerInfo player = NewPlayer();
-            C_Retinue knight = AddRetinue(player, 301, 10);
-            C_Retinue archer = AddRetinue(player, 307, 10);
-            player.retinueFormationList[0].retinueID = 301;
-            player.retinueFormationList[1].retinueID = 307;
-            player.RefreshRetinueAttendBattleState();
-            EntourageSingleDetail[] row = ui.theRetinueDetailPanel.theTopEntourageList.retinueDetailArray;
+        C_PlayerInfo player = NewPlayer();
+        C_Retinue knight = AddRetinue(player, 301, 10);
+        C_Retinue archer = AddRetinue(player, 307, 10);
+        player.retinueFormationList[0].retinueID = 301;
+        player.retinueFormationList[1].retinueID = 307;
+        player.RefreshRetinueAttendBattleState();
+        EntourageSingleDetail[] row = ui.theRetinueDetailPanel.theTopEntourageList.retinueDetailArray;
 
-            UICamera.Click(GameObject.Find("UIMain/NavBar/Nav3"));
-            Assert.True(ui.theRetinueDetailPanel.gameObject.activeSelf);
-            Assert.Equal(RetinueConfigManger.GetRetinueConfig(301).portrait, row[0].retinueIcon.spriteName);
+        UICamera.Click(GameObject.Find("UIMain/NavBar/Nav3"));
+        Assert.True(ui.theRetinueDetailPanel.gameObject.activeSelf);
+        Assert.Equal(RetinueConfigManger.GetRetinueConfig(301).portrait, row[0].retinueIcon.spriteName);
 
-            Feed(ServerMsgDefine.SERVER_MSG_RETINUE_INBATTLE, new RetinueInBattleResponseProto { result = 0, formation = 1, id = 301, secondFormation = 0, secondId = 307 });
-            Assert.Equal(307, player.retinueFormationList[0].retinueID);
-            Assert.Equal(301, player.retinueFormationList[1].retinueID);
-            Assert.Equal(1, knight.relatedFormationID);
-            Assert.Equal(0, archer.relatedFormationID);
-            Assert.Equal(RetinueConfigManger.GetRetinueConfig(307).portrait, row[0].retinueIcon.spriteName);
-            Assert.Equal(RetinueConfigManger.GetRetinueConfig(301).portrait, row[1].retinueIcon.spriteName);
-        }
-        finally
-        {
-            Drop(ui);
-        }
+        Feed(ServerMsgDefine.SERVER_MSG_RETINUE_INBATTLE, new RetinueInBattleResponseProto { result = 0, formation = 1, id = 301, secondFormation = 0, secondId = 307 });
+        Assert.Equal(307, player.retinueFormationList[0].retinueID);
+        Assert.Equal(301, player.retinueFormationList[1].retinueID);
+        Assert.Equal(1, knight.relatedFormationID);
+        Assert.Equal(0, archer.relatedFormationID);
+        Assert.Equal(RetinueConfigManger.GetRetinueConfig(307).portrait, row[0].retinueIcon.spriteName);
+        Assert.Equal(RetinueConfigManger.GetRetinueConfig(301).portrait, row[1].retinueIcon.spriteName);
     }
 }

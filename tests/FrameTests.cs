@@ -13,32 +13,8 @@ using static Scene;
 /// broadcast banner (BroadCastManager, BroadCastProp), HelperTools' formatting and the refused
 /// replies' error popup. UIMain is the main scene's, as start/ builds it.
 /// </summary>
-[Collection("Engine")]
 public class FrameTests
 {
-    private class MainUI
-    {
-        public UIMain uiMain;
-        public LoadingManager loading;
-        public PopUpManager popUps;
-    }
-
-    /// <summary>Tables, a LoadingManager on the main scene, and the main scene's UIMain as start/ builds it.</summary>
-    private static MainUI BuildMainUI()
-    {
-        Tables.Load();
-        MainUI s = new MainUI();
-        Engine.Build(() =>
-        {
-            s.loading = Host.BuildLoadingManager();
-            s.uiMain = Host.BuildMainScene();
-        });
-        s.popUps = s.uiMain.thePopUpManager;
-        s.loading.mainSceneGO = s.uiMain.gameObject;
-        Engine.Step();
-        return s;
-    }
-
     /// <summary>The player the enter-game snapshot of the stand-in's player file gives (the frame fed as the server sends it).</summary>
     private static void EnterGame()
     {
@@ -46,13 +22,6 @@ public class FrameTests
         File.WriteAllText(path, @"{ ""cid"": 6060, ""name"": ""FrameTester"", ""lv"": 30, ""weapons"": [ { ""id"": 1001, ""lv"": 3, ""equipped"": true } ] }");
         Feed(ServerMsgDefine.SERVER_MSG_EGF_ENTERGAMERET, new EnterGameRetProto { data = GameServer.Server.Bytes(GameServer.PlayerFile.Load(path)) });
         File.Delete(path);
-    }
-
-    private static void Drop(MainUI s)
-    {
-        UnityEngine.Object.Destroy(s.uiMain.gameObject);
-        UnityEngine.Object.Destroy(s.loading.gameObject);
-        Engine.Step();
     }
 
     private static void SetUnlocked(int functionID, bool unlocked)
@@ -67,7 +36,7 @@ public class FrameTests
     }
 
     // The main scene's navigation button of that value (one of the two is 0).
-    private static NavBtnClick NavButton(MainUI s, int navBtn, int playerSkillBtnNum)
+    private static NavBtnClick NavButton(int navBtn, int playerSkillBtnNum)
     {
         return GameObject.Find("UIMain/NavBar/" + (navBtn != 0 ? "Nav" + navBtn : "Skill" + playerSkillBtnNum)).GetComponent<NavBtnClick>();
     }
@@ -85,108 +54,87 @@ public class FrameTests
     public void FadeToUIState_shows_the_screen_with_the_players_data_and_returns_back()
     {
         Connect();
-        MainUI s = BuildMainUI();
-        try
-        {
-            EnterGame();
-            s.uiMain.Init(FadeToAfterLoadMainScene.None);
-            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
+        UIMain ui = MainScene();
+        EnterGame();
+        ui.Init(FadeToAfterLoadMainScene.None);
+        Assert.Equal(UIState.MainState, ui.RecentUISTate);
 
-            // Each state shows its screen filled with the player's data and hides the one left.
-            s.uiMain.FadeToUIState(UIState.LeadingState);
-            Assert.True(s.uiMain.theLeadingPanel.gameObject.activeSelf);
-            s.uiMain.FadeToUIState(UIState.ChatState);
-            Assert.False(s.uiMain.theLeadingPanel.gameObject.activeSelf);
-            Assert.True(s.uiMain.theChatPanel.gameObject.activeSelf);
-            Assert.Equal(UIState.ChatState, s.uiMain.RecentUISTate);
+        // Each state shows its screen filled with the player's data and hides the one left.
+        ui.FadeToUIState(UIState.LeadingState);
+        Assert.True(ui.theLeadingPanel.gameObject.activeSelf);
+        ui.FadeToUIState(UIState.ChatState);
+        Assert.False(ui.theLeadingPanel.gameObject.activeSelf);
+        Assert.True(ui.theChatPanel.gameObject.activeSelf);
+        Assert.Equal(UIState.ChatState, ui.RecentUISTate);
 
-            // Back to the state left, and its screen is shown again.
-            s.uiMain.ReturnToLastUIState();
-            Assert.Equal(UIState.LeadingState, s.uiMain.RecentUISTate);
-            Assert.True(s.uiMain.theLeadingPanel.gameObject.activeSelf);
-            Assert.False(s.uiMain.theChatPanel.gameObject.activeSelf);
+        // Back to the state left, and its screen is shown again.
+        ui.ReturnToLastUIState();
+        Assert.Equal(UIState.LeadingState, ui.RecentUISTate);
+        Assert.True(ui.theLeadingPanel.gameObject.activeSelf);
+        Assert.False(ui.theChatPanel.gameObject.activeSelf);
 
-            // With the stack cleared, back goes to the main state.
-            s.uiMain.FadeToUIState(UIState.ChatState);
-            s.uiMain.ClearUIStateStack();
-            s.uiMain.ReturnToLastUIState();
-            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // With the stack cleared, back goes to the main state.
+        ui.FadeToUIState(UIState.ChatState);
+        ui.ClearUIStateStack();
+        ui.ReturnToLastUIState();
+        Assert.Equal(UIState.MainState, ui.RecentUISTate);
     }
 
     [Fact]
     public void NavBtnClick_goes_to_its_state_or_sends_its_request_behind_the_unlock_gate()
     {
         Connect();
-        MainUI s = BuildMainUI();
-        try
-        {
-            s.uiMain.Init(FadeToAfterLoadMainScene.None);
+        UIMain ui = MainScene();
+        ui.Init(FadeToAfterLoadMainScene.None);
 
-            // Challenge (nav 5) goes straight to its state; nav 6 to level select with no way back.
-            UICamera.Click(NavButton(s, 5, 0).gameObject);
-            Assert.Equal(UIState.ChallengeState, s.uiMain.RecentUISTate);
-            UICamera.Click(NavButton(s, 6, 0).gameObject);
-            Assert.Equal(UIState.LevelSelectState, s.uiMain.RecentUISTate);
-            s.uiMain.ReturnToLastUIState();
-            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
+        // Challenge (nav 5) goes straight to its state; nav 6 to level select with no way back.
+        UICamera.Click(NavButton(5, 0).gameObject);
+        Assert.Equal(UIState.ChallengeState, ui.RecentUISTate);
+        UICamera.Click(NavButton(6, 0).gameObject);
+        Assert.Equal(UIState.LevelSelectState, ui.RecentUISTate);
+        ui.ReturnToLastUIState();
+        Assert.Equal(UIState.MainState, ui.RecentUISTate);
 
-            // The mine (function 22) while locked: no state change, the "not unlocked" box instead.
-            SetUnlocked(22, false);
-            NavBtnClick mine = NavButton(s, 0, 8);
-            UICamera.Click(mine.gameObject);
-            Assert.Equal(UIState.MainState, s.uiMain.RecentUISTate);
-            Assert.True(s.uiMain.thePopUpPanel.gameObject.activeSelf);
-            Assert.Equal(LSCManager.GetLS(LSInfo.功能未解锁), s.uiMain.thePopUpPanel.titleLabel.text);
-            CloseBox(s.uiMain.thePopUpPanel.OnSingleBtnClicked, s.uiMain.thePopUpPanel);
+        // The mine (function 22) while locked: no state change, the "not unlocked" box instead.
+        SetUnlocked(22, false);
+        NavBtnClick mine = NavButton(0, 8);
+        UICamera.Click(mine.gameObject);
+        Assert.Equal(UIState.MainState, ui.RecentUISTate);
+        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
+        Assert.Equal(LSCManager.GetLS(LSInfo.功能未解锁), ui.thePopUpPanel.titleLabel.text);
+        CloseBox(ui.thePopUpPanel.OnSingleBtnClicked, ui.thePopUpPanel);
 
-            SetUnlocked(22, true);
-            UICamera.Click(mine.gameObject);
-            Assert.Equal(UIState.MineState, s.uiMain.RecentUISTate);
+        SetUnlocked(22, true);
+        UICamera.Click(mine.gameObject);
+        Assert.Equal(UIState.MineState, ui.RecentUISTate);
 
-            // Relic palace (nav 25, function 64): the request-free gate both ways.
-            SetUnlocked(64, false);
-            UICamera.Click(NavButton(s, 25, 0).gameObject);
-            Assert.Equal(UIState.MineState, s.uiMain.RecentUISTate);
-            CloseBox(s.uiMain.thePopUpPanel.OnSingleBtnClicked, s.uiMain.thePopUpPanel);
-            SetUnlocked(64, true);
-            UICamera.Click(NavButton(s, 25, 0).gameObject);
-            Assert.Equal(UIState.RelicPalaceState, s.uiMain.RecentUISTate);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // Relic palace (nav 25, function 64): the request-free gate both ways.
+        SetUnlocked(64, false);
+        UICamera.Click(NavButton(25, 0).gameObject);
+        Assert.Equal(UIState.MineState, ui.RecentUISTate);
+        CloseBox(ui.thePopUpPanel.OnSingleBtnClicked, ui.thePopUpPanel);
+        SetUnlocked(64, true);
+        UICamera.Click(NavButton(25, 0).gameObject);
+        Assert.Equal(UIState.RelicPalaceState, ui.RecentUISTate);
     }
 
     [Fact]
     public void The_wait_cover_comes_down_on_the_reply_and_not_on_the_servers_clock()
     {
         Connect();
-        MainUI s = BuildMainUI();
-        try
-        {
-            EnterGame();
-            s.uiMain.Init(FadeToAfterLoadMainScene.None);
-            // Achievements (skill button 9): the cover goes up with the request.
-            UICamera.Click(NavButton(s, 0, 9).gameObject);
-            Assert.True(s.uiMain.waitingServerPanel.activeSelf);
-            NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
+        UIMain ui = MainScene();
+        EnterGame();
+        ui.Init(FadeToAfterLoadMainScene.None);
+        // Achievements (skill button 9): the cover goes up with the request.
+        UICamera.Click(NavButton(0, 9).gameObject);
+        Assert.True(ui.waitingServerPanel.activeSelf);
+        NextRequest(ClientMsgDefine.CLIENT_MSG_ACHIEVEMENT_GET_INFO);
 
-            Feed(ServerMsgDefine.SERVER_MSG_EGF_REALTIME, new LongValueProto { value = GameTimeManager.instance.Local_MS });
-            Assert.True(s.uiMain.waitingServerPanel.activeSelf);
-            Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_INFO, new AchievementProto());
-            Assert.False(s.uiMain.waitingServerPanel.activeSelf);
-            Assert.Equal(UIState.AchievementState, s.uiMain.RecentUISTate);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        Feed(ServerMsgDefine.SERVER_MSG_EGF_REALTIME, new LongValueProto { value = GameTimeManager.instance.Local_MS });
+        Assert.True(ui.waitingServerPanel.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_ACHIEVEMENT_GET_INFO, new AchievementProto());
+        Assert.False(ui.waitingServerPanel.activeSelf);
+        Assert.Equal(UIState.AchievementState, ui.RecentUISTate);
     }
 
     // ------------------------------------------------------------------ message boxes
@@ -194,60 +142,46 @@ public class FrameTests
     [Fact]
     public void A_two_button_box_runs_its_action_on_confirm_only()
     {
-        MainUI s = BuildMainUI();
-        try
-        {
-            GeneralPopUpPanel box = s.uiMain.thePopUpPanel;
-            int confirmed = 0;
+        UIMain ui = MainScene();
+        GeneralPopUpPanel box = ui.thePopUpPanel;
+        int confirmed = 0;
 
-            s.uiMain.PopUpMessageBox("Title", "Sure?", "Yes", "No", () => confirmed++, null);
-            Assert.True(box.twoBtnRoot.activeSelf);
-            Assert.False(box.singleBtnRoot.activeSelf);
-            Assert.Equal("Sure?", box.contentLabel.text);
-            Assert.Equal("Yes", box.confirmBtnLabel.text);
-            CloseBox(box.OnCancelBtnClicked, box);
-            Assert.Equal(0, confirmed);
+        ui.PopUpMessageBox("Title", "Sure?", "Yes", "No", () => confirmed++, null);
+        Assert.True(box.twoBtnRoot.activeSelf);
+        Assert.False(box.singleBtnRoot.activeSelf);
+        Assert.Equal("Sure?", box.contentLabel.text);
+        Assert.Equal("Yes", box.confirmBtnLabel.text);
+        CloseBox(box.OnCancelBtnClicked, box);
+        Assert.Equal(0, confirmed);
 
-            s.uiMain.PopUpMessageBox("Title", "Sure?", "Yes", "No", () => confirmed++, null);
-            CloseBox(box.OnConfirmBtnClicked, box);
-            Assert.Equal(1, confirmed);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        ui.PopUpMessageBox("Title", "Sure?", "Yes", "No", () => confirmed++, null);
+        CloseBox(box.OnConfirmBtnClicked, box);
+        Assert.Equal(1, confirmed);
     }
 
     [Fact]
     public void PopUpManager_stacks_the_popups_by_depth_latest_on_top()
     {
-        MainUI s = BuildMainUI();
-        try
-        {
-            PopUpManager m = s.popUps;
-            m.RegisterPopUpPanel(PopUpManager.PopUpType.SmallLevelDetail);
-            m.RegisterPopUpPanel(PopUpManager.PopUpType.EquipmentInfoPopUp);
-            Assert.Equal(91, m.UIPanelOnSmallLevelDetail.depth);
-            Assert.Equal(92, m.equipmentInfoPopUp.depth);
-            Assert.Equal(93, m.equipmentInfoPopUp2.depth);
+        UIMain ui = MainScene();
+        PopUpManager m = ui.thePopUpManager;
+        m.RegisterPopUpPanel(PopUpManager.PopUpType.SmallLevelDetail);
+        m.RegisterPopUpPanel(PopUpManager.PopUpType.EquipmentInfoPopUp);
+        Assert.Equal(91, m.UIPanelOnSmallLevelDetail.depth);
+        Assert.Equal(92, m.equipmentInfoPopUp.depth);
+        Assert.Equal(93, m.equipmentInfoPopUp2.depth);
 
-            // Registering again moves it to the top.
-            m.RegisterPopUpPanel(PopUpManager.PopUpType.SmallLevelDetail);
-            Assert.Equal(91, m.equipmentInfoPopUp.depth);
-            Assert.Equal(93, m.UIPanelOnSmallLevelDetail.depth);
+        // Registering again moves it to the top.
+        m.RegisterPopUpPanel(PopUpManager.PopUpType.SmallLevelDetail);
+        Assert.Equal(91, m.equipmentInfoPopUp.depth);
+        Assert.Equal(93, m.UIPanelOnSmallLevelDetail.depth);
 
-            // The honey trap sits eight above its place; the tips panel goes under its part.
-            m.DeregisterPopUpPanel(PopUpManager.PopUpType.EquipmentInfoPopUp);
-            m.RegisterPopUpPanel(PopUpManager.PopUpType.VIPHoneyTrap);
-            Assert.Equal(100, s.uiMain.theVIPHoneyTrapPanel.GetComponent<UIPanel>().depth);
-            m.RegisterPopUpPanel(PopUpManager.PopUpType.TipsDetailInfo);
-            Assert.Equal(93, s.uiMain.theTipsPanel.GetComponent<UIPanel>().depth);
-            Assert.Equal(94, m.UIPanelOnTipsDetailInfo.depth);
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // The honey trap sits eight above its place; the tips panel goes under its part.
+        m.DeregisterPopUpPanel(PopUpManager.PopUpType.EquipmentInfoPopUp);
+        m.RegisterPopUpPanel(PopUpManager.PopUpType.VIPHoneyTrap);
+        Assert.Equal(100, ui.theVIPHoneyTrapPanel.GetComponent<UIPanel>().depth);
+        m.RegisterPopUpPanel(PopUpManager.PopUpType.TipsDetailInfo);
+        Assert.Equal(93, ui.theTipsPanel.GetComponent<UIPanel>().depth);
+        Assert.Equal(94, m.UIPanelOnTipsDetailInfo.depth);
     }
 
     // ------------------------------------------------------------------ red dots
@@ -305,58 +239,37 @@ public class FrameTests
         Assert.True(sasayaki.HaveRetinueCanLevelUp(3));
     }
 
-    private static void SetItem(C_PlayerInfo player, int itemID, double num)
-    {
-        if (player.Items == null)
-            player.Items = new C_Items();
-        player.Items.Items.RemoveAll(i => i.ItemID == itemID);
-        C_Item item = new C_Item();
-        item.ItemID = itemID;
-        item.type = 5;
-        item.Num = num;
-        player.Items.Items.Add(item);
-    }
-
     // ------------------------------------------------------------------ broadcast banner
 
     [Fact]
     public void A_broadcast_added_to_GameData_scrolls_by_within_the_five_second_poll()
     {
-        MainUI s = BuildMainUI();
+        UIMain ui = MainScene();
         BroadCastManager manager = GameObject.Find("UIMain/BroadCast").GetComponent<BroadCastManager>();
-        float oldDelta = Time.deltaTime;
-        try
-        {
-            Time.deltaTime = 0.5f;
-            GameData.Instance.broadcastList.Clear();
-            Engine.RunFrames(12);
-            Assert.Equal(0, manager.broadCastContentRoot.transform.childCount);
-            Assert.False(manager.blackBack.activeSelf);
+        Time.deltaTime = 0.5f;
+        GameData.Instance.broadcastList.Clear();
+        Engine.RunFrames(12);
+        Assert.Equal(0, manager.broadCastContentRoot.transform.childCount);
+        Assert.False(manager.blackBack.activeSelf);
 
-            C_Broadcast broadcast = new C_Broadcast();
-            broadcast.BroadcastID = 5;
-            broadcast.PlayNum = 1;
-            broadcast.Content = "Server maintenance at noon";
-            GameData.Instance.AddBroadcast(broadcast);
+        C_Broadcast broadcast = new C_Broadcast();
+        broadcast.BroadcastID = 5;
+        broadcast.PlayNum = 1;
+        broadcast.Content = "Server maintenance at noon";
+        GameData.Instance.AddBroadcast(broadcast);
 
-            // Ten half-second frames cover the poll.
-            Assert.True(Engine.RunUntil(() => manager.broadCastContentRoot.transform.childCount > 0, 11));
-            UILabel shown = manager.broadCastContentRoot.transform.GetChild(0).GetComponent<BroadCastProp>().contentLabel;
-            Assert.Equal("Server maintenance at noon", shown.text);
-            Engine.Step();
-            Assert.True(manager.blackBack.activeSelf);
+        // Ten half-second frames cover the poll.
+        Assert.True(Engine.RunUntil(() => manager.broadCastContentRoot.transform.childCount > 0, 11));
+        UILabel shown = manager.broadCastContentRoot.transform.GetChild(0).GetComponent<BroadCastProp>().contentLabel;
+        Assert.Equal("Server maintenance at noon", shown.text);
+        Engine.Step();
+        Assert.True(manager.blackBack.activeSelf);
 
-            // Played once: it scrolls out, goes away, and the dark backing with it.
-            Assert.True(Engine.RunUntil(() => manager.broadCastContentRoot.transform.childCount == 0, 400));
-            Engine.Step();
-            Assert.False(manager.blackBack.activeSelf);
-            Assert.Empty(GameData.Instance.broadcastList);
-        }
-        finally
-        {
-            Time.deltaTime = oldDelta;
-            Drop(s);
-        }
+        // Played once: it scrolls out, goes away, and the dark backing with it.
+        Assert.True(Engine.RunUntil(() => manager.broadCastContentRoot.transform.childCount == 0, 400));
+        Engine.Step();
+        Assert.False(manager.blackBack.activeSelf);
+        Assert.Empty(GameData.Instance.broadcastList);
     }
 
     // ------------------------------------------------------------------ helpers
@@ -368,7 +281,7 @@ public class FrameTests
         Assert.Equal("01:02:03", HelperTools.TranslateDeltaTimeToString((3600 + 120 + 3) * 1000L));
         Assert.Equal("00:00:09", HelperTools.TranslateDeltaTimeToString(9000));
         Assert.Equal("999", HelperTools.TranslateDoubleToGString(999));
-        Assert.NotEqual(HelperTools.TranslateDoubleToGString(1234567), "1234567");
+        Assert.NotEqual("1234567", HelperTools.TranslateDoubleToGString(1234567));
         Assert.Equal("Blue", HelperTools.GetRarityName(3));
         Assert.Equal("Blue", HelperTools.GetRarityName(11));
         Assert.StartsWith("[00FF00]", HelperTools.GetRarityChineseName(2));
@@ -379,36 +292,29 @@ public class FrameTests
     public void A_refused_request_shows_the_error_tables_text_and_a_serious_one_goes_back_to_the_title()
     {
         Connect();
-        MainUI s = BuildMainUI();
-        try
-        {
-            GeneralPopUpPanel box = s.uiMain.thePopUpPanel;
+        UIMain ui = MainScene();
+        GeneralPopUpPanel box = ui.thePopUpPanel;
 
-            // Below 900: a warning, and the player stays.
-            Feed(ServerMsgDefine.SERVER_MSG_EGF_INVALID_OPERATION, new IntValueProto { value = 12 });
-            Assert.Equal(LSCManager.GetLS(LSInfo.警告), box.titleLabel.text);
-            Assert.Equal(ErrorCodeConfigManager.GetErrorCode(12), box.contentLabel.text);
-            CloseBox(box.OnSingleBtnClicked, box);
-            Engine.RunFrames(5);
-            Assert.Equal(SCENE_TYPE.MainScene, s.loading.RecentSceneType);
+        // Below 900: a warning, and the player stays.
+        Feed(ServerMsgDefine.SERVER_MSG_EGF_INVALID_OPERATION, new IntValueProto { value = 12 });
+        Assert.Equal(LSCManager.GetLS(LSInfo.警告), box.titleLabel.text);
+        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(12), box.contentLabel.text);
+        CloseBox(box.OnSingleBtnClicked, box);
+        Engine.RunFrames(5);
+        Assert.Equal(SCENE_TYPE.MainScene, LoadingManager.Instance.RecentSceneType);
 
-            // The server's own text, in the same warning.
-            Feed(ServerMsgDefine.SERVER_MSG_ERROR_STRING, new StringValueProto { value = "Not while the arena is closed." });
-            Assert.Equal(LSCManager.GetLS(LSInfo.警告), box.titleLabel.text);
-            Assert.Equal("Not while the arena is closed.", box.contentLabel.text);
-            CloseBox(box.OnSingleBtnClicked, box);
+        // The server's own text, in the same warning.
+        Feed(ServerMsgDefine.SERVER_MSG_ERROR_STRING, new StringValueProto { value = "Not while the arena is closed." });
+        Assert.Equal(LSCManager.GetLS(LSInfo.警告), box.titleLabel.text);
+        Assert.Equal("Not while the arena is closed.", box.contentLabel.text);
+        CloseBox(box.OnSingleBtnClicked, box);
 
-            // 900 or more: a serious error, and its button goes back to the title.
-            bool restarted = false;
-            Application.RegisterScene("RestartScene", () => { restarted = true; });
-            Feed(ServerMsgDefine.SERVER_MSG_EGF_INVALID_OPERATION, new IntValueProto { value = 901 });
-            Assert.Equal(LSCManager.GetLS(LSInfo.严重错误), box.titleLabel.text);
-            CloseBox(box.OnSingleBtnClicked, box);
-            Assert.True(Engine.RunUntil(() => restarted, 600));
-        }
-        finally
-        {
-            Drop(s);
-        }
+        // 900 or more: a serious error, and its button goes back to the title.
+        bool restarted = false;
+        Application.RegisterScene("RestartScene", () => { restarted = true; });
+        Feed(ServerMsgDefine.SERVER_MSG_EGF_INVALID_OPERATION, new IntValueProto { value = 901 });
+        Assert.Equal(LSCManager.GetLS(LSInfo.严重错误), box.titleLabel.text);
+        CloseBox(box.OnSingleBtnClicked, box);
+        Assert.True(Engine.RunUntil(() => restarted, 600));
     }
 }

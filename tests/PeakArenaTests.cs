@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using lanmetia;
 using ProtoBuf;
@@ -15,7 +14,6 @@ using static Scene;
 /// Requests go to the stand-in server; the server's replies are fed in as frames that NetReceiver
 /// reads, as the reading thread would queue them.
 /// </summary>
-[Collection("Engine")]
 public class PeakArenaTests
 {
     private const int MyRetinue = 301;
@@ -24,37 +22,15 @@ public class PeakArenaTests
     // ------------------------------------------------------------------ frame
 
     /// <summary>
-    /// Tables, NetworkSys on "Global", the stand-in server with the game's Client connected to it,
-    /// a LoadingManager with its black screen, and the scenes and prefabs (UI_PVP) registered as
-    /// start/ registers them.
+    /// The stand-in server with the game's Client connected to it, the main scene as start/ builds it (its scenes
+    /// and prefabs, UI_PVP, registered) and a player of its own, as the enter-game snapshot builds it.
     /// </summary>
-    private static LoadingManager Setup()
+    private static UIMain Setup()
     {
         Connect();
-        Host.Register();
-
-        LoadingManager loading = null;
-        Engine.Build(() =>
-        {
-            loading = Host.BuildLoadingManager();
-        });
-        Engine.Step();
+        UIMain uiMain = MainScene();
         GameData.Instance.peakBattleSpeed = 0;
-        // Each test starts from its own player, as the enter-game snapshot builds it.
         FormationPlayer();
-        return loading;
-    }
-
-    /// <summary>The main scene's UIMain as start/ builds it.</summary>
-    private static UIMain MainScene(LoadingManager loading)
-    {
-        UIMain uiMain = null;
-        Engine.Build(() =>
-        {
-            uiMain = Host.BuildMainScene();
-        });
-        loading.mainSceneGO = uiMain.gameObject;
-        Engine.Step();
         return uiMain;
     }
 
@@ -62,14 +38,10 @@ public class PeakArenaTests
 
     private static PVPMessageProto Message(int type, IExtensible body)
     {
-        using (MemoryStream ms = new MemoryStream())
-        {
-            Serializer.NonGeneric.Serialize(ms, body);
-            PVPMessageProto msg = new PVPMessageProto();
-            msg.type = type;
-            msg.data = ms.ToArray();
-            return msg;
-        }
+        PVPMessageProto msg = new PVPMessageProto();
+        msg.type = type;
+        msg.data = GameServer.Server.Bytes(body);
+        return msg;
     }
 
     private static PVPMessageProto Effect(int target, int type, long damage, int timing, bool die = false)
@@ -157,8 +129,9 @@ public class PeakArenaTests
     }
 
     /// <summary>Feeds the arena fight's reply and runs frames until the peak scene's UI is up.</summary>
-    private static PVPBattleManager LoadReplay(LoadingManager loading)
+    private static PVPBattleManager LoadReplay()
     {
+        LoadingManager loading = LoadingManager.Instance;
         Feed(ServerMsgDefine.SERVER_MSG_PA_ARENA_BATTLE_RESULT, FightReply());
         Assert.True(Engine.RunUntil(() => loading.peakBattleSceneGO != null && PVPBattleManager.Instance != null
             && PVPBattleManager.Instance.gameObject == loading.peakBattleSceneGO, 600));
@@ -178,8 +151,8 @@ public class PeakArenaTests
     [Fact]
     public void APeakFightReplayPlaysItsRoundsToTheResultPanel()
     {
-        LoadingManager loading = Setup();
-        PVPBattleManager m = LoadReplay(loading);
+        Setup();
+        PVPBattleManager m = LoadReplay();
 
         // The fight from the reply is set up: both retinues shown, both heroes' panels filled.
         Assert.Equal(PeakBattleType.PeakArena, m.battleType);
@@ -230,14 +203,14 @@ public class PeakArenaTests
 
         // The panel's back button asks for the main scene with the peak arena on it.
         UICamera.Click(m.peakBattleResultPanel.transform.Find("BackBtn").gameObject);
-        Assert.Equal(FadeToAfterLoadMainScene.PeakArenaState, loading.targetPanelAfterLoadToMainScene);
+        Assert.Equal(FadeToAfterLoadMainScene.PeakArenaState, LoadingManager.Instance.targetPanelAfterLoadToMainScene);
     }
 
     [Fact]
     public void TheReplaySpeedCyclesAndCarriesToTheNextReplay()
     {
-        LoadingManager loading = Setup();
-        PVPBattleManager m = LoadReplay(loading);
+        Setup();
+        PVPBattleManager m = LoadReplay();
         string speed = LSCManager.GetLS(LSInfo.速度) + "：";
         Assert.Equal(speed + "2X", m.speedLabel.text);
 
@@ -260,7 +233,7 @@ public class PeakArenaTests
         Time.timeScale = 3f;
         again.OnBackToMainSceneBtnClick();
         Assert.Equal(1f, Time.timeScale);
-        Assert.Equal(FadeToAfterLoadMainScene.PeakArenaState, loading.targetPanelAfterLoadToMainScene);
+        Assert.Equal(FadeToAfterLoadMainScene.PeakArenaState, LoadingManager.Instance.targetPanelAfterLoadToMainScene);
     }
 
     // ------------------------------------------------------------------ arena rows
@@ -303,8 +276,7 @@ public class PeakArenaTests
     [Fact]
     public void ClaimingAReachedArenaRewardSendsItAndTheReplyMarksItClaimed()
     {
-        LoadingManager loading = Setup();
-        UIMain uiMain = MainScene(loading);
+        UIMain uiMain = Setup();
         PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
         uiMain.FadeToUIState(UIState.PeakArenaState);
@@ -337,14 +309,12 @@ public class PeakArenaTests
         Feed(ServerMsgDefine.SERVER_MSG_PA_ENTER, new EnterPeakArenaProto { result = -1 });
         Assert.Equal(ErrorCodeConfigManager.GetErrorCode(-1), uiMain.thePopUpPanel.contentLabel.text);
         Assert.Equal("5/5", reached.CurPCTNum.text);
-        UnityEngine.Object.Destroy(uiMain.gameObject);
     }
 
     [Fact]
     public void ExchangingInTheArenaShopSendsItAndTheReplyCountsIt()
     {
-        LoadingManager loading = Setup();
-        UIMain uiMain = MainScene(loading);
+        UIMain uiMain = Setup();
         PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
         uiMain.FadeToUIState(UIState.PeakArenaState);
@@ -375,7 +345,6 @@ public class PeakArenaTests
         Assert.True(row.claimRewardBtn.activeSelf);
         // The other row only redraws: its count is unchanged.
         Assert.Equal(left + LSCManager.GetLS(LSInfo.无限), gated.progressLabel.text);
-        UnityEngine.Object.Destroy(uiMain.gameObject);
     }
 
     private static C_RewardItem RewardItem(REWARD_ITEM_TYPE type, double num)
@@ -389,8 +358,7 @@ public class PeakArenaTests
     [Fact]
     public void ARankListWhileThePeakArenaShowsFillsItsRankRows()
     {
-        LoadingManager loading = Setup();
-        UIMain uiMain = MainScene(loading);
+        UIMain uiMain = Setup();
         PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
         uiMain.FadeToUIState(UIState.PeakArenaState);
@@ -426,7 +394,6 @@ public class PeakArenaTests
         Assert.Equal("ItemBack", row2.Border.spriteName);
         Assert.True(row2.reward1Root.activeSelf);
         Assert.False(row2.reward2Root.activeSelf);
-        UnityEngine.Object.Destroy(uiMain.gameObject);
     }
 
     // ------------------------------------------------------------------ peak formation
@@ -449,7 +416,6 @@ public class PeakArenaTests
         EnterGameCharProto proto = new EnterGameCharProto { cid = 5151, name = "PeakTester", lv = 20 };
         foreach (int id in new[] { 301, 307, 311, 314 })
             proto.retinues.Add(Filled(new RetinueProto { id = id, lv = 1, rank = 1, star = 1 }));
-        proto.handbook = new HandBookProto { bitSet1 = new byte[0], bitSet2 = new byte[0] };
         Filled(proto);
         C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(proto);
         player.peakFormationList = new List<C_RetinueFormation>(slots);
@@ -489,34 +455,23 @@ public class PeakArenaTests
     [Fact]
     public void ARetinuePickedForAnEmptyPeakSlotGoesThereAndTheFormationIsSaved()
     {
-        LoadingManager loading = Setup();
-        C_PlayerInfo saved = GameData.Instance.playerInfo;
-        UIMain uiMain = MainScene(loading);
-        try
-        {
-            FormationPlayer(Slot(0, 301));
-            uiMain.PVPBtn();
-            PVPFormationPanel p = uiMain.pvpFormationPanel;
+        UIMain uiMain = Setup();
+        FormationPlayer(Slot(0, 301));
+        uiMain.PVPBtn();
+        PVPFormationPanel p = uiMain.pvpFormationPanel;
 
-            // Slot 4's plus opens the retinue list; the row of 311 is tapped.
-            p.PlusBtn4Click();
-            Assert.Equal(UIState.RetinueListState, uiMain.RecentUISTate);
-            RetinueListPanel list = uiMain.theRetinueListPanel;
-            int row = list.showingRetinueList.FindIndex(r => r.ItemID == 311);
-            Assert.True(UICamera.Click(list.retinueRowRoot.transform.GetChild(row).gameObject));
+        // Slot 4's plus opens the retinue list; the row of 311 is tapped.
+        p.PlusBtn4Click();
+        Assert.Equal(UIState.RetinueListState, uiMain.RecentUISTate);
+        RetinueListPanel list = uiMain.theRetinueListPanel;
+        int row = list.showingRetinueList.FindIndex(r => r.ItemID == 311);
+        Assert.True(UICamera.Click(list.retinueRowRoot.transform.GetChild(row).gameObject));
 
-            Assert.Equal(UIState.PVPFormationState, uiMain.RecentUISTate);
-            Assert.Equal(new[] { 301, 0, 0, 311, 0, 0, 0, 0, 0, 0, 0 }, SentFormation());
-            Assert.Equal(311, p.formationRetinueIDs[3]);
-            Assert.True(p.changeFormation.retinueItems[3].gameObject.activeSelf);
-            Assert.False(p.pluss[3].activeSelf);
-        }
-        finally
-        {
-            UnityEngine.Object.Destroy(uiMain.gameObject);
-            Engine.Step();
-            GameData.Instance.playerInfo = saved;
-        }
+        Assert.Equal(UIState.PVPFormationState, uiMain.RecentUISTate);
+        Assert.Equal(new[] { 301, 0, 0, 311, 0, 0, 0, 0, 0, 0, 0 }, SentFormation());
+        Assert.Equal(311, p.formationRetinueIDs[3]);
+        Assert.True(p.changeFormation.retinueItems[3].gameObject.activeSelf);
+        Assert.False(p.pluss[3].activeSelf);
     }
 
     private static Vector2 ScreenPoint(GameObject go)
@@ -540,119 +495,97 @@ public class PeakArenaTests
     [Fact]
     public void PeakFormationSlotsDragToSwapOrRemoveAndEachChangeIsSaved()
     {
-        LoadingManager loading = Setup();
-        C_PlayerInfo saved = GameData.Instance.playerInfo;
-        UIMain uiMain = MainScene(loading);
-        try
-        {
-            FormationPlayer(Slot(0, 301), Slot(2, 311), Slot(6, 307));
-            uiMain.PVPBtn();
-            Engine.Step();
-            PVPFormationPanel p = uiMain.pvpFormationPanel;
-            PVPChangeFormation c = p.changeFormation;
-            Assert.True(c.retinueItems[0].gameObject.activeSelf);
-            Assert.False(p.pluss[0].activeSelf);
-            Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
+        UIMain uiMain = Setup();
+        FormationPlayer(Slot(0, 301), Slot(2, 311), Slot(6, 307));
+        uiMain.PVPBtn();
+        Engine.Step();
+        PVPFormationPanel p = uiMain.pvpFormationPanel;
+        PVPChangeFormation c = p.changeFormation;
+        Assert.True(c.retinueItems[0].gameObject.activeSelf);
+        Assert.False(p.pluss[0].activeSelf);
+        Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
 
-            // 301's card dragged from slot 0 onto slot 4: the two swap and the formation is saved.
-            DragCard(c, 0, ScreenPoint(p.pluss[0]), ScreenPoint(p.pluss[4]));
-            Assert.Equal(new[] { 0, 0, 311, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
-            Assert.Contains(RetinueConfigManger.GetRetinueConfig(301).name, c.retinueItems[4].entourageNameLabel.text);
-            Assert.False(c.retinueItems[0].gameObject.activeSelf);
-            Assert.True(p.pluss[0].activeSelf);
+        // 301's card dragged from slot 0 onto slot 4: the two swap and the formation is saved.
+        DragCard(c, 0, ScreenPoint(p.pluss[0]), ScreenPoint(p.pluss[4]));
+        Assert.Equal(new[] { 0, 0, 311, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
+        Assert.Contains(RetinueConfigManger.GetRetinueConfig(301).name, c.retinueItems[4].entourageNameLabel.text);
+        Assert.False(c.retinueItems[0].gameObject.activeSelf);
+        Assert.True(p.pluss[0].activeSelf);
 
-            // 311's card dragged onto the remove zone (two are fielded, so it counts): slot 2 empties.
-            DragCard(c, 2, ScreenPoint(p.pluss[2]), ScreenPoint(p.downFormation));
-            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
-            Assert.False(c.retinueItems[2].gameObject.activeSelf);
-            Assert.StartsWith(BondCount(2, 2), p.setInfoLabel.text);
+        // 311's card dragged onto the remove zone (two are fielded, so it counts): slot 2 empties.
+        DragCard(c, 2, ScreenPoint(p.pluss[2]), ScreenPoint(p.downFormation));
+        Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 307, 0, 0, 0, 0 }, SentFormation());
+        Assert.False(c.retinueItems[2].gameObject.activeSelf);
+        Assert.StartsWith(BondCount(2, 2), p.setInfoLabel.text);
 
-            // The last one fielded can't be removed: the drop misses and its card comes back.
-            DragCard(c, 4, ScreenPoint(p.pluss[4]), ScreenPoint(p.downFormation));
-            Assert.Equal(301, p.formationRetinueIDs[4]);
-            Assert.True(c.retinueItems[4].gameObject.activeSelf);
+        // The last one fielded can't be removed: the drop misses and its card comes back.
+        DragCard(c, 4, ScreenPoint(p.pluss[4]), ScreenPoint(p.downFormation));
+        Assert.Equal(301, p.formationRetinueIDs[4]);
+        Assert.True(c.retinueItems[4].gameObject.activeSelf);
 
-            // Bond 307 dragged from bond slot 0 onto bond slot 3, then onto the remove zone.
-            p.FadeInnerStateToFetter();
-            GameObject bond0 = p.retinueDetails[0].gameObject;
-            UICamera.Notify(bond0, "OnDragStart", null);
-            Assert.True(p.downFormation.activeSelf);
-            UICamera.Notify(p.retinueDetails[3].gameObject, "OnDragOver", bond0);
-            UICamera.Notify(bond0, "OnDragEnd", null);
-            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 307, 0 }, SentFormation());
-            Assert.Equal(307, p.retinueDetails[3].operatingRetinue.ItemID);
-            Assert.False(p.downFormation.activeSelf);
-            GameObject bond3 = p.retinueDetails[3].gameObject;
-            UICamera.Notify(bond3, "OnDragStart", null);
-            UICamera.Notify(p.downFormation, "OnDragOver", bond3);
-            Assert.Equal("HighLight2", p.dfFlashSprite.spriteName);
-            UICamera.Notify(bond3, "OnDragEnd", null);
-            Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 0, 0 }, SentFormation());
-            Assert.True(p.retinueDetails[3].plusSign.activeSelf);
-        }
-        finally
-        {
-            UnityEngine.Object.Destroy(uiMain.gameObject);
-            Engine.Step();
-            GameData.Instance.playerInfo = saved;
-        }
+        // Bond 307 dragged from bond slot 0 onto bond slot 3, then onto the remove zone.
+        p.FadeInnerStateToFetter();
+        GameObject bond0 = p.retinueDetails[0].gameObject;
+        UICamera.Notify(bond0, "OnDragStart", null);
+        Assert.True(p.downFormation.activeSelf);
+        UICamera.Notify(p.retinueDetails[3].gameObject, "OnDragOver", bond0);
+        UICamera.Notify(bond0, "OnDragEnd", null);
+        Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 307, 0 }, SentFormation());
+        Assert.Equal(307, p.retinueDetails[3].operatingRetinue.ItemID);
+        Assert.False(p.downFormation.activeSelf);
+        GameObject bond3 = p.retinueDetails[3].gameObject;
+        UICamera.Notify(bond3, "OnDragStart", null);
+        UICamera.Notify(p.downFormation, "OnDragOver", bond3);
+        Assert.Equal("HighLight2", p.dfFlashSprite.spriteName);
+        UICamera.Notify(bond3, "OnDragEnd", null);
+        Assert.Equal(new[] { 0, 0, 0, 0, 301, 0, 0, 0, 0, 0, 0 }, SentFormation());
+        Assert.True(p.retinueDetails[3].plusSign.activeSelf);
     }
 
     [Fact]
     public void AutoSelectFillsTheBondSlotsAndTheSavedReplyRefreshesTheTotals()
     {
-        LoadingManager loading = Setup();
-        C_PlayerInfo saved = GameData.Instance.playerInfo;
-        UIMain uiMain = MainScene(loading);
-        try
-        {
-            C_PlayerInfo player = FormationPlayer(Slot(0, 301), Slot(2, 311));
-            uiMain.PVPBtn();
-            PVPFormationPanel p = uiMain.pvpFormationPanel;
-            string ar = p.ARLabel.text;
-            Assert.Equal(player.CalculatePVPAR().ToString(), ar);
-            Assert.Equal(player.CalculatePVPSR().ToString(), p.SRLabel.text);
-            Assert.StartsWith(BondCount(0, 2), p.setInfoLabel.text);
+        UIMain uiMain = Setup();
+        C_PlayerInfo player = FormationPlayer(Slot(0, 301), Slot(2, 311));
+        uiMain.PVPBtn();
+        PVPFormationPanel p = uiMain.pvpFormationPanel;
+        string ar = p.ARLabel.text;
+        Assert.Equal(player.CalculatePVPAR().ToString(), ar);
+        Assert.Equal(player.CalculatePVPSR().ToString(), p.SRLabel.text);
+        Assert.StartsWith(BondCount(0, 2), p.setInfoLabel.text);
 
-            // Auto-select: 307 (bond of 301) first, then 314 (bond of 311); nothing is left for
-            // the other three slots.
-            p.FadeInnerStateToFetter();
-            Assert.True(p.autoSelectBtn.activeSelf);
-            p.OnAutoSelectFettersBtnClick();
-            int[] sent = SentFormation();
-            Assert.Equal(new[] { 301, 0, 311, 0, 0, 0, 307, 314, 0, 0, 0 }, sent);
-            Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
-            Assert.Equal(314, p.retinueDetails[1].operatingRetinue.ItemID);
-            Assert.True(p.retinueDetails[2].plusSign.activeSelf);
-            Assert.StartsWith(BondCount(4, 4), p.setInfoLabel.text);
-            Assert.Equal(LSCManager.GetLS(LSInfo.羁绊) + "（4）", p.fetterNumLabel.text);
-            // The totals follow the server's formation, which has not changed yet.
-            Assert.Equal(ar, p.ARLabel.text);
+        // Auto-select: 307 (bond of 301) first, then 314 (bond of 311); nothing is left for
+        // the other three slots.
+        p.FadeInnerStateToFetter();
+        Assert.True(p.autoSelectBtn.activeSelf);
+        p.OnAutoSelectFettersBtnClick();
+        int[] sent = SentFormation();
+        Assert.Equal(new[] { 301, 0, 311, 0, 0, 0, 307, 314, 0, 0, 0 }, sent);
+        Assert.Equal(307, p.retinueDetails[0].operatingRetinue.ItemID);
+        Assert.Equal(314, p.retinueDetails[1].operatingRetinue.ItemID);
+        Assert.True(p.retinueDetails[2].plusSign.activeSelf);
+        Assert.StartsWith(BondCount(4, 4), p.setInfoLabel.text);
+        Assert.Equal(LSCManager.GetLS(LSInfo.羁绊) + "（4）", p.fetterNumLabel.text);
+        // The totals follow the server's formation, which has not changed yet.
+        Assert.Equal(ar, p.ARLabel.text);
 
-            // The server confirms: the player's peak formation is the new one, and the totals count
-            // the two bonds that add 5 attack each.
-            FeedFormationReply(sent);
-            Assert.Equal(307, player.peakFormationList.Single(f => f.formationID == 6).retinueID);
-            Assert.Equal(player.CalculatePVPAR().ToString(), p.ARLabel.text);
-            Assert.Equal(long.Parse(ar) + 10, long.Parse(p.ARLabel.text));
+        // The server confirms: the player's peak formation is the new one, and the totals count
+        // the two bonds that add 5 attack each.
+        FeedFormationReply(sent);
+        Assert.Equal(307, player.peakFormationList.Single(f => f.formationID == 6).retinueID);
+        Assert.Equal(player.CalculatePVPAR().ToString(), p.ARLabel.text);
+        Assert.Equal(long.Parse(ar) + 10, long.Parse(p.ARLabel.text));
 
-            // Picking again finds nothing better: nothing is sent and a notice says so.
-            p.OnAutoSelectFettersBtnClick();
-            Assert.Equal(LSCManager.GetLS(LSInfo.当前已是羁绊条目最多的组合), uiMain.theSelfDisappearPopUpPanel.contentLabel.text);
+        // Picking again finds nothing better: nothing is sent and a notice says so.
+        p.OnAutoSelectFettersBtnClick();
+        Assert.Equal(LSCManager.GetLS(LSInfo.当前已是羁绊条目最多的组合), uiMain.theSelfDisappearPopUpPanel.contentLabel.text);
 
-            // A reply whose formation differs from the screen's (bond slot 1 empty) redraws it.
-            FeedFormationReply(new[] { 301, 0, 311, 0, 0, 0, 307, 0, 0, 0, 0 });
-            Assert.Null(p.retinueDetails[1].operatingRetinue);
-            Assert.True(p.retinueDetails[1].plusSign.activeSelf);
-            Assert.Equal(0, p.fetterRetinueIDs[1]);
-            Assert.StartsWith(BondCount(2, 3), p.setInfoLabel.text);
-            Assert.Equal(long.Parse(ar) + 5, long.Parse(p.ARLabel.text));
-        }
-        finally
-        {
-            UnityEngine.Object.Destroy(uiMain.gameObject);
-            Engine.Step();
-            GameData.Instance.playerInfo = saved;
-        }
+        // A reply whose formation differs from the screen's (bond slot 1 empty) redraws it.
+        FeedFormationReply(new[] { 301, 0, 311, 0, 0, 0, 307, 0, 0, 0, 0 });
+        Assert.Null(p.retinueDetails[1].operatingRetinue);
+        Assert.True(p.retinueDetails[1].plusSign.activeSelf);
+        Assert.Equal(0, p.fetterRetinueIDs[1]);
+        Assert.StartsWith(BondCount(2, 3), p.setInfoLabel.text);
+        Assert.Equal(long.Parse(ar) + 5, long.Parse(p.ARLabel.text));
     }
 }

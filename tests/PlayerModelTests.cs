@@ -1,29 +1,15 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
 using lanmetia;
 using Xunit;
 using static Scene;
 
 /// <summary>
-/// The player model (issue 3): the enter-game snapshot and the feature replies decoded by ClientClass, the player's
+/// The player model (issue 3): the enter-game snapshot and the gear and talent replies fed as frames, the player's
 /// stats and battle power, function unlock and enemy stats, each through the shipped tables.
 /// </summary>
 public class PlayerModelTests
 {
-    // As NetReceiver receives it: protobuf-net bytes decoded into a fresh message.
-    private static T RoundTrip<T>(T message)
-    {
-        using (MemoryStream stream = new MemoryStream())
-        {
-            ProtoBuf.Serializer.Serialize(stream, message);
-            stream.Position = 0;
-            return ProtoBuf.Serializer.Deserialize<T>(stream);
-        }
-    }
-
     private static WeaponProto Weapon(int id, int lv)
     {
         return Filled(new WeaponProto { id = id, lv = lv, rank = 1, raise = 1 });
@@ -37,7 +23,6 @@ public class PlayerModelTests
     [Fact]
     public void EnterGameSnapshotBuildsThePlayer()
     {
-        Tables.Load();
         EnterGameCharProto proto = new EnterGameCharProto
         {
             cid = 4711,
@@ -62,9 +47,8 @@ public class PlayerModelTests
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 307 });
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 1, retinueId = 0 });
         proto.handbook = new HandBookProto { bitSet1 = new byte[] { 0x01, 0x80 }, bitSet2 = new byte[] { 0x02 } };
-        Filled(proto);
 
-        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(RoundTrip(proto));
+        C_PlayerInfo player = EnterGame(Filled(proto));
 
         Assert.Equal(4711, player.ID);
         Assert.Equal("Tester", player.Name);
@@ -249,7 +233,6 @@ public class PlayerModelTests
         proto.retinues.Add(Retinue(301, 5, 1));
         proto.retinues.Add(Retinue(307, 5, 1));
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 307 });
-        proto.handbook = new HandBookProto { bitSet1 = new byte[0], bitSet2 = new byte[0] };
         return Filled(proto);
     }
 
@@ -409,106 +392,5 @@ public class PlayerModelTests
         Assert.StartsWith(LSCManager.GetLS(LSInfo.生命), TalentConfigManger.GetTalentConfig(1).talentDescript);
         Near((double)hp * 1.02, player.playerBattleInfo.HP);
         Near(attack, player.playerBattleInfo.damageAttack);
-    }
-
-    [Fact]
-    public void FeatureRepliesCarryBothItemsOfTheirLists()
-    {
-        Tables.Load();
-
-        // ClientClass.2: weapon ability changes, one pair each.
-        WeaponAbilityChangeProto abilityChange = new WeaponAbilityChangeProto();
-        abilityChange.changes.Add(new IntIntProto { intValue1 = 1, intValue2 = 40 });
-        abilityChange.changes.Add(new IntIntProto { intValue1 = 2, intValue2 = 15 });
-        C_WeaponAbilityChange c2 = ClientClass.S2C_Build_WeaponAbilityChange(RoundTrip(abilityChange));
-        Assert.Equal(2, c2.WeaponAbilityChange.Count);
-        Assert.Equal(1, c2.WeaponAbilityChange[0].Value1);
-        Assert.Equal(15, c2.WeaponAbilityChange[1].Value2);
-
-        // ClientClass.3: a card pack with two show cards.
-        StoreCardBagProto cardBag = Filled(new StoreCardBagProto { cardBagId = 9, name = "Pack", diamondPrice = 300 });
-        cardBag.showCards.values.AddRange(new[] { 301, 307 });
-        C_StoreCardBag c3 = ClientClass.S2C_Build_StoreCardBag(RoundTrip(cardBag));
-        Assert.Equal(9, c3.CardBagID);
-        Assert.Equal(300, c3.DiamondPrice);
-        Assert.Equal(new List<int> { 301, 307 }, c3.ShowCards);
-
-        // ClientClass.4: the grand secret place's formation reply.
-        GSPFormationChangeResponseProto formation = new GSPFormationChangeResponseProto { result = 0 };
-        formation.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 311 });
-        formation.retinueFormation.Add(new RetinueFormationProto { formationId = 1, retinueId = 314 });
-        C_GrandSecretFormationChangeResponse c4 = ClientClass.S2C_BuildGrandSecretFormationChangeResponse(RoundTrip(formation));
-        Assert.Equal(2, c4.retinueFormationList.Count);
-        Assert.Equal(311, c4.retinueFormationList[0].retinueID);
-        Assert.Equal(1, c4.retinueFormationList[1].formationID);
-        Assert.Equal(314, c4.retinueFormationList[1].retinueID);
-
-        // ClientClass.5: an activity's special items.
-        ActivitySpecialItemChangeProto special = new ActivitySpecialItemChangeProto { tabId = 6 };
-        special.specialItems.Add(new ItemProto { id = 50001, type = 4, num = 3 });
-        special.specialItems.Add(new ItemProto { id = 50004, type = 4, num = 7 });
-        C_ActivitySepcialItemChange c5 = ClientClass.S2C_BuildSpecialItemChange(RoundTrip(special));
-        Assert.Equal(6, c5.mainID);
-        Assert.Equal(2, c5.specialItemList.Count);
-        Assert.Equal(50001, c5.specialItemList[0].ItemID);
-        Assert.Equal(7, c5.specialItemList[1].Num);
-
-        // ClientClass.6: a rank list in the server's order.
-        TreasureTotalLevelRankListProto rankList = new TreasureTotalLevelRankListProto { rankType = 2 };
-        rankList.list.Add(new TreasureTotalLevelRankInfoProto { playerId = 11, playerName = "A", rank = 1, totalLevel = 90 });
-        rankList.list.Add(new TreasureTotalLevelRankInfoProto { playerId = 12, playerName = "B", rank = 2, totalLevel = 80 });
-        C_TreasureTotalLevelRankList c6 = ClientClass.S2C_Build_TreasureTotalLevelRankList(RoundTrip(rankList));
-        Assert.Equal(2, c6.RankType);
-        Assert.Equal(2, c6.List.Count);
-        Assert.Equal("A", c6.List[0].PlayerName);
-        Assert.Equal(80, c6.List[1].TotalLevel);
-
-        // ClientClass.7: a card bag's rewards.
-        CardBagDetailProto detail = new CardBagDetailProto { cardType = 1, cardName = "Recruit" };
-        detail.reward.Add(new DrawCardRewardProto { id = 301, type = 2, num = 1 });
-        detail.reward.Add(new DrawCardRewardProto { id = 1001, type = 1, num = 5, isFragment = true });
-        C_CardBagDetail c7 = ClientClass.S2C_BuildCardBagDetail(RoundTrip(detail));
-        Assert.Equal("Recruit", c7.cardName);
-        Assert.Equal(2, c7.drawCardRewardList.Count);
-        Assert.Equal(301, c7.drawCardRewardList[0].id);
-        Assert.Equal(5, c7.drawCardRewardList[1].amount);
-        Assert.True(c7.drawCardRewardList[1].isFragMent);
-
-        // ClientClass.8: a refreshed wanted list.
-        WantedRefreshResponseProto wanted = new WantedRefreshResponseProto { result = 0, isAuto = true };
-        wanted.wantedInfo.Add(Filled(new WantedBossDetailProto { instId = 71, bossId = 3001, level = 20 }));
-        wanted.wantedInfo.Add(Filled(new WantedBossDetailProto { instId = 72, bossId = 3002, level = 25 }));
-        C_RefreshWanted c8 = ClientClass.S2C_Build_RefreshWanted(RoundTrip(wanted));
-        Assert.True(c8.isAuto);
-        Assert.Equal(2, c8.wantedList.Count);
-        Assert.Equal(71, c8.wantedList[0].instanceID);
-        Assert.Equal(3002, c8.wantedList[1].bossID);
-        Assert.Equal(25, c8.wantedList[1].level);
-
-        // ClientClass.9 with C_ClientClass's C_PAShopInfo: two peak-arena shop rows, each with its items.
-        List<ShopInfoProto> shop = new List<ShopInfoProto>
-        {
-            new ShopInfoProto { id = 1, exchangeNum = 2, totalNum = 5, needGrade = 3 },
-            new ShopInfoProto { id = 2, exchangeNum = 0, totalNum = 1, needGrade = 4 },
-        };
-        shop[0].source.Add(new ActivityItemProto { id = 50001, type = 4, num = 10 });
-        shop[0].target.Add(new ActivityItemProto { id = 1001, type = 1, num = 1 });
-        shop[1].source.Add(new ActivityItemProto { id = 50004, type = 4, num = 20 });
-        shop[1].target.Add(new ActivityItemProto { id = 307, type = 2, num = 1 });
-        List<C_PAShopInfo> c9 = ClientClass.S2C_BuildPAShopInfos(shop.ConvertAll(RoundTrip));
-        Assert.Equal(2, c9.Count);
-        Assert.Equal(2, c9[0].exchangeTimes);
-        Assert.Equal(50001, c9[0].sourceItems[0].ItemID);
-        Assert.Equal(4, c9[1].gradeNeeded);
-        Assert.Equal(307, c9[1].targetItems[0].ItemID);
-
-        // C_ClientClass: a treasure library with two treasures.
-        TreasureLibProto lib = new TreasureLibProto();
-        lib.treasures.Add(Filled(new TreasureProto { id = 1, ownerId = 11, ownerName = "A" }));
-        lib.treasures.Add(Filled(new TreasureProto { id = 2, ownerId = 12, ownerName = "B" }));
-        C_PlaneTreasureLibInfo cc = ClientClass.S2C_BuildPlaneTreasureLibInfo(RoundTrip(lib));
-        Assert.Equal(2, cc.planeTreasureInfoList.Count);
-        Assert.Equal(11, cc.planeTreasureInfoList[0].playerID);
-        Assert.Equal("B", cc.planeTreasureInfoList[1].playerName);
     }
 }

@@ -10,7 +10,6 @@ using static Scene;
 /// the server's reply, its buttons send their requests to the stand-in server, and the server's replies are fed
 /// in as frames that NetReceiver reads; the tests read what the stand-in widgets then hold.
 /// </summary>
-[Collection("Engine")]
 public class StageScreensTests
 {
     // ------------------------------------------------------------------ frame
@@ -30,14 +29,6 @@ public class StageScreensTests
         item.isUnlocked = true;
         GameData.Instance.functionUnlock.functionUnlockItemList.Add(item);
         GameData.Instance.functionUnlock.AddNewFunctionUnlocked(functionID);
-    }
-
-    /// <summary>The message box shows the error table's text for code; it is closed again.</summary>
-    private static void AssertRefused(UIMain ui, int code)
-    {
-        Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
-        Assert.Equal(ErrorCodeConfigManager.GetErrorCode(code), ui.thePopUpPanel.contentLabel.text);
-        ui.thePopUpPanel.gameObject.SetActive(false);
     }
 
     private static void Confirm(UIMain ui)

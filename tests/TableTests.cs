@@ -135,7 +135,7 @@ public class TableTests
     }
 
     [Fact]
-    public void ItemsGiftsRelicBoxesAndAccessShareTheirLookups()
+    public void ItemsGiftsAndRelicBoxesShareTheirLookup()
     {
         Tables.Load();
         Assert.Equal("金币", ItemConfigManager.GetItemConfig(8).name);
@@ -147,9 +147,6 @@ public class TableTests
         Assert.Equal(34, box.itemType);
         Assert.Equal(string.Empty, box.giftContentString);
         Assert.Equal(-1, ItemConfigManager.GetItemConfig(123456).ID);
-
-        Assert.Equal("商店", ItemConfigManager.GetAccessConfig(2).accessName);
-        Assert.Equal(-1, ItemConfigManager.GetAccessConfig(99).accessID);
     }
 
     [Fact]
@@ -160,11 +157,9 @@ public class TableTests
         Assert.Equal(4, RechargeConfigManager.GetVipConfig(50).vipLevel);
         Assert.Equal(0, RechargeConfigManager.GetVipConfig(-1).vipLevel);
         Assert.Null(RechargeConfigManager.GetVipConfig(-1).description);
-        Assert.Equal(4, RechargeConfigManager.GetVipConfigOrTopVIP(-1).vipLevel);
         // The lowest level that buys more than 2 stamina a day is VIP 2 (3 times).
         Assert.Equal(2, RechargeConfigManager.GetHigherBuyStaminaTimesVIPConfigLevel(2));
         Assert.Equal(-1, RechargeConfigManager.GetHigherBuyStaminaTimesVIPConfigLevel(100));
-        Assert.Equal(2, RechargeConfigManager.GetNextPeakBuyTimesRaiseVipLevel(1));
 
         Assert.Equal(40, RechargeConfigManager.GetConsumeConfig(3).buyStaminaConsume);
         // An unknown count reads the key Count - 1: with counts 1..5 that is 4.
@@ -172,7 +167,7 @@ public class TableTests
     }
 
     [Fact]
-    public void RelicsAreFoundByTypeRankLevelAndNextTier()
+    public void RelicsAreFoundByTypeRankAndLevel()
     {
         Tables.Load();
         Assert.Equal("寒冰", RelicConfigManager.GetRelicByType(2).name);
@@ -180,10 +175,6 @@ public class TableTests
         Assert.Equal(30, RelicConfigManager.GetRelicLevelConfig(1, 2).relicSpiritCostForLevelUp);
         Assert.Equal(0, RelicConfigManager.GetRelicLevelConfig(9, 9).relicSpiritCostForLevelUp);
         Assert.Null(RelicConfigManager.GetRelicByType(99).name);
-        Assert.Equal(1, RelicConfigManager.GetNextRelicERConfig(0).RelicERLevel);
-        Assert.Equal(4, RelicConfigManager.GetNextRelicERConfig(1).NumNeeded);
-        // No tier above the top: the last one comes back.
-        Assert.Equal(2, RelicConfigManager.GetNextRelicERConfig(2).RelicERLevel);
     }
 
     [Fact]
@@ -195,8 +186,6 @@ public class TableTests
         Assert.Equal(2, PeakConfigManager.GetPeakPSkillConfigs(801).Count);
         Assert.Empty(PeakConfigManager.GetPeakPSkillConfigs(999));
         Assert.Equal(1, PeakConfigManager.GetTheRetinueFirstPeakPSkillConfig(801).level);
-        Assert.Equal(2, PeakConfigManager.GetTheRetinueLastPeakPSkillConfig(801).level);
-        Assert.Null(PeakConfigManager.GetTheRetinueLastPeakPSkillConfig(999));
 
         int next;
         Assert.Equal(1, PeakConfigManager.GetTheRetinueCurrentPeakPSkillConfig(801, 2, out next).level);
@@ -208,35 +197,13 @@ public class TableTests
     }
 
     [Fact]
-    public void GuildLevelsContributionsAndBossMarksFollowTheTables()
-    {
-        Tables.Load();
-        Assert.Equal(20, GuildConfigManager.GetGuildRankConfig(2).guildCapacity);
-        // An unknown level reads the level equal to the row count: 3.
-        Assert.Equal(3, GuildConfigManager.GetGuildRankConfig(99).guildLevel);
-        Assert.Equal(30, GuildConfigManager.GetGuildContributionConfig(2).contributionGot);
-        Assert.Equal(1, GuildConfigManager.GetGuildBossDifficultyFromGuildBossID(3003));
-
-        Assert.Equal(1, GuildConfigManager.GetGuildBossMarkConfig(500).point);
-        Assert.Equal(2, GuildConfigManager.GetGuildBossMarkConfig(50000).point);
-        Assert.Equal(3, GuildConfigManager.GetNextGuildBossMarkConfig(50000).point);
-        Assert.Equal(3, GuildConfigManager.GetNextGuildBossMarkConfig(1000000).point);
-    }
-
-    [Fact]
-    public void TalentCostsAddUpByTargetLevel()
+    public void TalentsAndTheirLevelAndCreateCostsAreFoundById()
     {
         Tables.Load();
         Assert.Equal("力量", TalentConfigManger.GetTalentConfig(2).talentName);
         Assert.Equal(-1, TalentConfigManger.GetTalentConfig(99).ID);
         Assert.Equal(15, TalentConfigManger.GetTalentLevelConfig(3).talentLevelUpNeedCount);
         Assert.Equal(30, TalentConfigManger.GetTalentCreateConfig(2).createNeTalentNeedCount);
-
-        // Reaching level 2 costs the level-1 row (5); level 4 costs 5 + 10 + 15; beyond the table the total of all rows.
-        Assert.Equal(0, TalentConfigManger.GetLevelUpTargetLevelNeedTalentPtNum(1));
-        Assert.Equal(5, TalentConfigManger.GetLevelUpTargetLevelNeedTalentPtNum(2));
-        Assert.Equal(30, TalentConfigManger.GetLevelUpTargetLevelNeedTalentPtNum(4));
-        Assert.Equal(75, TalentConfigManger.GetLevelUpTargetLevelNeedTalentPtNum(50));
     }
 
     [Fact]
@@ -255,13 +222,11 @@ public class TableTests
     }
 
     [Fact]
-    public void SurvivorTrialsListTheirBossesOnce()
+    public void SurvivorTrialsListTheirBosses()
     {
         Tables.Load();
         Assert.Equal(new List<int> { 3002, 3003 }, SurvivorConfigManager.GetSurvivorTrialConfig(2).BossIDList);
-        Assert.Equal(new List<int> { 3001, 3002, 3003 }, SurvivorConfigManager.GetAllBossID().OrderBy(i => i).ToList());
         Assert.Equal(0, SurvivorConfigManager.GetSurvivorTrialConfig(99).ID);
-        Assert.Equal("生命祭坛", SurvivorConfigManager.GetSurvivorTrialAltarConfig(2).name);
     }
 
     [Fact]

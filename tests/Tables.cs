@@ -35,17 +35,25 @@ public static class Tables
 
 /// <summary>
 /// Every test ends with a clean world, so that nothing one test leaves reaches the next: the connection is
-/// closed and what it queued is dropped (a server of an earlier test can't send into a later one), and the
-/// engine's objects are destroyed.
+/// closed and what it queued is dropped (a server of an earlier test can't send into a later one), the
+/// engine's objects are destroyed, frames are 1/30 s again and a battle's buffs and burns are gone.
 /// </summary>
 public class CleanWorldAttribute : BeforeAfterTestAttribute
 {
     public override void After(System.Reflection.MethodInfo methodUnderTest)
+    {
+        Clean();
+    }
+
+    public static void Clean()
     {
         ProjectL.Network.Client.Instance.Close();
         while (ProjectL.Network.Client.Instance.Receive() != null)
         {
         }
         Engine.Reset();
+        Time.deltaTime = 1f / 30f;
+        BuffManager.Instance.Clear();
+        DOTManager.Instance.Clear();
     }
 }

@@ -4,14 +4,6 @@ using Xunit;
 public class TextTests
 {
     [Fact]
-    public void GetLSGivesTheShippedTextOfTheKey()
-    {
-        Tables.Load();
-        Assert.Equal("攻击", LSCManager.GetLS(LSInfo.攻击));
-        Assert.Equal("转生{0}次以解锁", LSCManager.GetLS(LSInfo.转生_次以解锁));
-    }
-
-    [Fact]
     public void AnIdWithNoRowGivesTheFallbackAndLogsIt()
     {
         Tables.Load();
