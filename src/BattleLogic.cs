@@ -31,8 +31,7 @@ public class BattleLogic
 
     /// <summary>
     /// Scale of each stat: a table value of 1 is worth this much in battle, and battle power
-    /// divides each stat by its scale again. They are divisors, so they must not be 0; they start
-    /// neutral (1) and whoever tunes the battle numbers sets them.
+    /// divides each stat by its scale again. Nothing in the program tunes them: they stay neutral (1).
     /// </summary>
     public double HPMultiplier = 1;
     public double damageMultiplier = 1;

@@ -16,8 +16,6 @@ public class EquipmentDetailGemSlot : MonoBehaviour
     public GameObject compoundAvailableMark;
     public UILabel gemEssenceNeededLabel;
 
-    public EquipmentDetailPanel.GemSlotState recentState;
-
     /// <param name="gemItemID">The gem in the socket, 0 or less when empty.</param>
     /// <param name="gemColorID">The socket's colour from the gear's config.</param>
     public void ApplyInfo(int gemItemID, int gemColorID)
@@ -38,8 +36,6 @@ public class EquipmentDetailGemSlot : MonoBehaviour
 
     public void ApplyGemSlotState(EquipmentDetailPanel.GemSlotState state, int targetGemItemID, double gemEssenceNumNeeded)
     {
-        recentState = state;
-
         insertAvailableMark.SetActive(state == EquipmentDetailPanel.GemSlotState.DirectInsertAvailable);
         compoundAvailableMark.SetActive(state == EquipmentDetailPanel.GemSlotState.CompoundAndInsertAvailable);
 

@@ -13,8 +13,6 @@ public class FriendPanel : MonoBehaviour
     public FriendItem1 friendTemplate;
     public FriendInfoPanel theFriendInfoPanel;
 
-    public int selectedFriendID;
-
     private List<FriendItem1> friendItemList = new List<FriendItem1>();
 
     /// <summary>
@@ -42,7 +40,6 @@ public class FriendPanel : MonoBehaviour
 
     public void ReceiveFriendItemClick(int friendID)
     {
-        selectedFriendID = friendID;
         friendOperationRoot.SetActive(true);
     }
 

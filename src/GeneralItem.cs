@@ -37,7 +37,7 @@ public class GeneralItem : MonoBehaviour
             SetAtlas(AtlasOf(inputItem.type, null));
             iconSprite.spriteName = inputItem.ItemID.ToString();
         }
-        else if (inputItem.type == 7)
+        else if (inputItem.type == (int)ItemTypeCode.Retinue)
         {
             SetAtlas(AtlasOf(inputItem.type, null));
             iconSprite.spriteName = RetinueConfigManger.GetRetinueConfig(inputItem.ItemID).portrait;
@@ -144,11 +144,11 @@ public class GeneralItem : MonoBehaviour
         {
             return atlases.equipmentIconAtlas;
         }
-        if (itemType == 7)
+        if (itemType == (int)ItemTypeCode.Retinue)
         {
             return atlases.retinueIconAtlas;
         }
-        if (itemType == 3 || itemType == 4)
+        if (itemType == (int)ItemTypeCode.Gem || itemType == (int)ItemTypeCode.Rune)
         {
             return itemConfig.atlas == "GemAtlas2" ? atlases.gemAtlas2 : atlases.gemAtlas;
         }

@@ -7,5 +7,8 @@ public enum ItemTypeCode
 {
     // A gem (type 3; runes are type 4): SmeltItemInfo shows both from the gem atlases.
     Gem = 3,
+    Rune = 4,
     EquipCoreItem = 6,
+    // A whole retinue: its name and portrait come from the retinue table.
+    Retinue = 7,
 }

@@ -53,7 +53,7 @@ public class SelfDisappearPopUpPanel : MonoBehaviour
         {
             return EquipmentConfigManger.GetEquipmentConfig(item.ItemID).name;
         }
-        if (item.type == 7)
+        if (item.type == (int)ItemTypeCode.Retinue)
         {
             return RetinueConfigManger.GetRetinueConfig(item.ItemID).name;
         }

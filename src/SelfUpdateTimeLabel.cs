@@ -16,17 +16,16 @@ public class SelfUpdateTimeLabel : MonoBehaviour
     private UILabel theLabel;
 
     private long targetTime;
-    private TimeFormatType formatType;
     private Action onCountDownFinished;
     private bool counting;
 
     /// <summary>
-    /// targetTime is in milliseconds of GameTimeManager's clock (Local_MS).
+    /// targetTime is in milliseconds of GameTimeManager's clock (Local_MS); the one format there is
+    /// shows HH:MM:SS.
     /// </summary>
     public void Init(long inputTargetTime, TimeFormatType inputFormatType, Action inputOnCountDownFinished)
     {
         targetTime = inputTargetTime;
-        formatType = inputFormatType;
         onCountDownFinished = inputOnCountDownFinished;
         counting = true;
         RefreshLabel();
@@ -51,7 +50,7 @@ public class SelfUpdateTimeLabel : MonoBehaviour
         {
             theLabel = GetComponent<UILabel>();
         }
-        theLabel.text = Format(remaining);
+        theLabel.text = HelperTools.TranslateDeltaTimeToString(remaining);
 
         if (remaining == 0)
         {
@@ -62,15 +61,6 @@ public class SelfUpdateTimeLabel : MonoBehaviour
             {
                 finished();
             }
-        }
-    }
-
-    string Format(long remaining)
-    {
-        switch (formatType)
-        {
-            default:
-                return HelperTools.TranslateDeltaTimeToString(remaining);
         }
     }
 }

@@ -25,6 +25,8 @@ public class TutorialManager
     // The steps of the guide under way (null when none), and the guide prefab of the step shown.
     List<GuideConfigManager.GUIDE_ITEM> recentGuide;
     GameObject recentGuidePrefab;
+    // The guide under way (-1 when none).
+    int recentGuideID = -1;
 
     /// <summary>
     /// Called once a scene is loaded and set up: the next step of the guide under way that has
@@ -75,9 +77,6 @@ public class TutorialManager
             recentGuidePrefab = null;
         }
     }
-
-    // The guide under way (-1 when none).
-    int recentGuideID = -1;
 
     /// <summary>
     /// Starts the guide guideID where the screen that calls it is reached, unless the player has

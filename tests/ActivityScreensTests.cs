@@ -803,7 +803,6 @@ public class ActivityScreensTests
 
         // Bob's row opens the operations for him.
         rows[0].OnOperateBtnClick();
-        Assert.Equal(502, friends.selectedFriendID);
         Assert.True(friends.friendOperationRoot.activeSelf);
 
         // The profile from the server's detail reply: realm 2 (two stars), a sword in its slot.

@@ -135,7 +135,7 @@ public class EquipmentScreensTests
         Assert.Equal(gem2, player.GetWeapon(1001).gemSlotList[1]);
         Assert.True(detail.gemSlots[0].gemIcon.gameObject.activeSelf);
         Assert.Equal(gem1.ToString(), detail.gemSlots[0].gemIcon.spriteName);
-        Assert.Equal(EquipmentDetailPanel.GemSlotState.InsertGem, detail.gemSlots[1].recentState);
+        Assert.Equal(gem2.ToString(), detail.gemSlots[1].gemIcon.spriteName);
     }
 
     // ------------------------------------------------------------------ equipment list
