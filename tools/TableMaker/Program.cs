@@ -6,10 +6,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Reflection;
-using LitJson;
+using System.Text.Json;
+using System.Text.Json.Serialization;
 using ProtoBuf;
 
 public static class Program
@@ -33,8 +33,7 @@ public static class Program
         {
             if (name == "SkillParticleConfig")
             {
-                object particles = Fill(typeof(SkillParticleProto.SKILL_PARTICLES),
-                    JsonMapper.ToObject(File.ReadAllText(Path.Combine(source, name + ".json"))));
+                object particles = Read(Path.Combine(source, name + ".json"), typeof(SkillParticleProto.SKILL_PARTICLES));
                 string folder = Path.Combine(root, "Assets", "Resources", "Config", "SkillParticleConfig");
                 Directory.CreateDirectory(folder);
                 using (FileStream stream = File.Create(Path.Combine(folder, name + ".bytes")))
@@ -45,12 +44,7 @@ public static class Program
                 continue;
             }
             Type row = game.GetType("m." + name, true);
-            IList list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(row));
-            JsonData rows = JsonMapper.ToObject(File.ReadAllText(Path.Combine(source, name + ".json")));
-            for (int i = 0; i < rows.Count; i++)
-            {
-                list.Add(Fill(row, rows[i]));
-            }
+            IList list = (IList)Read(Path.Combine(source, name + ".json"), typeof(List<>).MakeGenericType(row));
             using (FileStream stream = File.Create(Path.Combine(output, name + ".bytes")))
             {
                 Serializer.NonGeneric.Serialize(stream, list);
@@ -60,43 +54,18 @@ public static class Program
         return 0;
     }
 
-    private static object Fill(Type type, JsonData data)
+    // protogen lists have no setter: their rows go into the list the object holds; a column the row
+    // lacks is an error.
+    private static readonly JsonSerializerOptions Options = new JsonSerializerOptions
     {
-        object obj = Activator.CreateInstance(type);
-        foreach (string key in data.Keys)
-        {
-            PropertyInfo property = type.GetProperty(key);
-            if (property == null)
-            {
-                throw new InvalidDataException(type.Name + " has no column " + key);
-            }
-            if (!property.CanWrite && typeof(IList).IsAssignableFrom(property.PropertyType))
-            {
-                // protogen lists have no setter: their rows are added to the list the object holds.
-                IList list = (IList)property.GetValue(obj);
-                Type item = property.PropertyType.GetGenericArguments()[0];
-                for (int i = 0; i < data[key].Count; i++)
-                {
-                    list.Add(data[key][i].IsObject ? Fill(item, data[key][i]) : Value(item, data[key][i]));
-                }
-                continue;
-            }
-            property.SetValue(obj, data[key].IsObject ? Fill(property.PropertyType, data[key]) : Value(property.PropertyType, data[key]));
-        }
-        return obj;
-    }
+        PreferredObjectCreationHandling = JsonObjectCreationHandling.Populate,
+        UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+        NumberHandling = JsonNumberHandling.AllowReadingFromString,
+    };
 
-    private static object Value(Type type, JsonData data)
+    private static object Read(string file, Type type)
     {
-        if (type == typeof(string))
-        {
-            return data.IsString ? (string)data : data.ToJson();
-        }
-        if (type == typeof(bool))
-        {
-            return (bool)data;
-        }
-        return Convert.ChangeType(data.ToJson(), type, CultureInfo.InvariantCulture);
+        return JsonSerializer.Deserialize(File.ReadAllText(file), type, Options);
     }
 
     private static string FindRoot()
