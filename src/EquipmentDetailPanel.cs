@@ -213,6 +213,11 @@ public class EquipmentDetailPanel : MonoBehaviour
         UIMain.Instance.FadeToEquipmentStrengthenPanel(operatingEquipmentCache);
     }
 
+    public void OnAwakeBtnClicked()
+    {
+        UIMain.Instance.FadeToEquipmentAwakeDetailPanel(operatingEquipmentCache);
+    }
+
     public void OnRaiseupBtnClicked()
     {
         if (!HelperTools.CheckFunctionUnlocked(FunctionUnlockConfigManager.目标功能ID.装备系统))

@@ -3403,6 +3403,8 @@ public class NetReceiverHandler
         if (weaponChange.result == 0 && weapon != null)
             weapon.awakeLevel = weaponChange.weaponAwakeLevel;
         RecalculateBattleInfo();
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentAwakeDetailPanel != null && UIMain.Instance.theEquipmentAwakeDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentAwakeDetailPanel.RefreshScreen();
     }
 
     // RETINUE_AWAKEN

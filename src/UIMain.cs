@@ -39,15 +39,16 @@ public class UIMain : MonoBehaviour
     // The peak arena screen (the server's replies reach its rows through it).
     public PeakArenaPanel peakArenaPanel;
 
-    // The screens of achievements, daily tasks, chat, coupons, friends, first charge, the VIP gifts,
-    // the time-limited activities, the black market and the relic palace (their items and the
-    // server's replies reach them through these).
+    // The screens of achievements, daily tasks, chat, coupons, friends, first charge, recharge, the
+    // VIP gifts, the time-limited activities, the black market and the relic palace (their items and
+    // the server's replies reach them through these).
     public AchievementPanel theAchievementPanel;
     public DailyTaskListPanel theDailyTaskListPanel;
     public ChatPanel theChatPanel;
     public CouponPanel theCouponPanel;
     public FriendPanel theFriendPanel;
     public FirstChargeRewardPanel theFirstChargeRewardPanel;
+    public RechargePanel theRechargePanel;
     public VIPDailyRewardActivity theVIPDailyRewardActivity;
     public VIPSingleTimeRewardActivity theVIPSingleTimeRewardActivity;
     public VIPWeeklyRewardActivity theVIPWeeklyRewardActivity;
@@ -84,6 +85,7 @@ public class UIMain : MonoBehaviour
     public EquipmentListPanel theEquipmentListPanelForChangingEquipment;
     public EquipmentDetailPanel theEquipmentDetailPanel;
     public EquipmentInfoPopUp theEquipmentInfoPopUp;
+    public EquipmentAwakeDetailPanel theEquipmentAwakeDetailPanel;
     public EquipmentStrengthenPanel theEquipmentStrengthenPanel;
     public EnchantPanel theEnchantPanel;
     public AlchemyPanel theAlchemyPanel;
@@ -252,6 +254,9 @@ public class UIMain : MonoBehaviour
             case UIState.EquipmentListStateForAlchemyPanel:
                 if (Show(theEquipmentListPanel)) theEquipmentListPanel.ApplyInfo(player, 0, GetRecentOperatingEquipmentSetType(), false, true);
                 break;
+            case UIState.EquipmentAwakeState:
+                if (Show(theEquipmentAwakeDetailPanel) && returning) theEquipmentAwakeDetailPanel.RefreshScreen();
+                break;
             case UIState.EnchantState:
                 Show(theEnchantPanel);
                 break;
@@ -263,6 +268,9 @@ public class UIMain : MonoBehaviour
                 break;
             case UIState.RetinueDetailState:
                 if (Show(theRetinueDetailPanel) && returning) theRetinueDetailPanel.ApplyLastEnterType(retinueDetailWithTop);
+                break;
+            case UIState.RechargeState:
+                if (Show(theRechargePanel)) theRechargePanel.ApplyInfo(player);
                 break;
             case UIState.FirstChargeRewardState:
                 if (Show(theFirstChargeRewardPanel)) theFirstChargeRewardPanel.ApplyInfo();
@@ -476,6 +484,12 @@ public class UIMain : MonoBehaviour
     {
         FadeToUIState(UIState.EquipmentStrengthenState);
         theEquipmentStrengthenPanel.UpdateRecentOperatingEquipmentCache(targetEquipment);
+    }
+
+    public void FadeToEquipmentAwakeDetailPanel(C_Weapon targetEquipment)
+    {
+        FadeToUIState(UIState.EquipmentAwakeState);
+        theEquipmentAwakeDetailPanel.ApplyInfo(targetEquipment);
     }
 
     // The raise-up, retinue awakening and retinue raise screens are not in the program: these only

@@ -52,6 +52,8 @@ public enum UIState
     RetinueStrengthenState,
     RetinueRaiseState,
     AwakeDetailState,
+    // The gear awakening screen (AwakeDetailState is the retinue's).
+    EquipmentAwakeState,
     AchievementState,
     DailyTaskState,
     // The time-limited activities and VIP gifts: the panel whose data came last.

@@ -247,6 +247,14 @@ public static class Host
         {
             ui.theLeadingPanel.equipmentSlots[i].equipmentTypeID = i + 1;
         }
+        // Gear's gem sockets and a retinue's rune slots, numbered by their place from 0; the gear
+        // detail screen's awakening button.
+        for (int i = 0; i < ui.theEquipmentDetailPanel.gemSlots.Length; i++)
+        {
+            ui.theEquipmentDetailPanel.gemSlots[i].gemSlotNo = i;
+            ui.theRetinueDetailPanel.gemSlots[i].runeSlotNo = i;
+        }
+        Button(Child(ui.theEquipmentDetailPanel.gameObject, "AwakeBtn"), ui.theEquipmentDetailPanel, "OnAwakeBtnClicked");
 
         // The main screen's own buttons: the hang-up panel, the account bar's portrait, the rules,
         // fix-soul and talent screens.
@@ -403,10 +411,11 @@ public static class Host
         { "LevelSelectSmallLevelDetailPanel.stars", 3 }, { "LevelSelectSmallLevelDetailPanel.grayStars", 3 },
         { "SmallLevelSelectStageProp.stars", 3 }, { "SmallLevelSelectStarNumRewardPanel.boxes", 3 },
         { "ChallengePanel.theChallengeItemList", 8 },
-        // Gear has four gem sockets, a retinue four rune slots; the list has a tab for all gear and
-        // one for each of the six types; the soul path six points (each with its bar and tip); the
-        // smelter six slots; the leading screen a slot for each of the six gear types.
+        // Gear has four gem sockets, a retinue four rune slots and four skills; the list has a tab for
+        // all gear and one for each of the six types; the soul path six points (each with its bar and
+        // tip); the smelter six slots; the leading screen a slot for each of the six gear types.
         { "EquipmentDetailPanel.gemSlots", 4 }, { "EntourageDetailPanel.gemSlots", 4 },
+        { "EntourageDetailPanel.retinueSkillSprites", 4 }, { "EntourageDetailPanel.retinueSkillLockedMark", 4 },
         { "EquipmentListPanelEquipmentTypeSelectRootKai.propKais", 7 },
         { "FixSoulLightPathStatus.talentArray", 6 }, { "FixSoulLightPathStatus.lightPathIcon", 6 },
         { "FixSoulLightPathStatus.tipsLabels", 6 }, { "SmeltItemDetail.theSmeltItemInfo", 6 },
@@ -428,6 +437,7 @@ public static class Host
         { "VIPDailyRewardPropRoot.propTemplate", new[] { typeof(VIPDailyRewardProp) } },
         { "VIPSingleTimeRewardPropRoot.propTemplate", new[] { typeof(VIPSingleTimeRewardProp) } },
         { "VIPWeeklyRewardPorpRoot.propTemplate", new[] { typeof(VIPWeeklyRewardProp) } },
+        { "RechargePanel.propTemplate", new[] { typeof(RechargeItemProp) } },
         { "OnHookItemPropRoot.propTemplate", new[] { typeof(GeneralItem) } },
         { "UICustomPropRoot.propTemplate", new[] { typeof(GeneralItem) } },
         { "EquipmentListPanelSingleEquipmentPropRoot.propPrefab", new[] { typeof(EquipmentListPanelSingleEquipmentProp) } },
@@ -453,6 +463,8 @@ public static class Host
         { "LadderRewardDetail.rankingRewardRoot", new[] { typeof(UIGrid) } },
         { "TrialRewardDetail.rankingRewardRoot", new[] { typeof(UIGrid) } },
         { "EnchantingRockCaveExplorationRewardPreviewPopUp.mysteryCaveRewardPreviewRoot", new[] { typeof(UIGrid) } },
+        // The retinue info popup lays its parts out in a table inside its scroll view.
+        { "RetinueInfoPopUp.theScrollView", new[] { typeof(UITable) } },
         { "EntourageDetailPanel.retinueAttributeLabel", new[] { typeof(TweenAlpha) } },
         { "EntourageDetailPanel.retinuePVPAttributeLabel", new[] { typeof(TweenAlpha) } },
         { "PVPState.singleBuffTemplate", new[] { typeof(TweenAlpha) } },

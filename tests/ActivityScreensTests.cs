@@ -99,7 +99,7 @@ public class ActivityScreensTests
     [Fact]
     public void FirstChargeShowsItsThreeStatesClaimsAndJumpsToRechargeWithoutPaying()
     {
-        GameData.Instance.playerInfo = new C_PlayerInfo { VIPFirstCanClaim = false, VIPFirstHasClaimed = false };
+        GameData.Instance.playerInfo = new C_PlayerInfo { VIPFirstCanClaim = false, VIPFirstHasClaimed = false, rechargeRecordsList = new List<int>() };
         UIMain ui = BuildMainUI();
         FirstChargeRewardPanel panel = ui.theFirstChargeRewardPanel;
 
@@ -238,7 +238,7 @@ public class ActivityScreensTests
     [Fact]
     public void VipOneTimeAndWeeklyGiftsAreClaimedOnlyAtTheirLevelAndMarkedOnTheReply()
     {
-        GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 2 };
+        GameData.Instance.playerInfo = new C_PlayerInfo { vipLevel = 2, rechargeRecordsList = new List<int>() };
         UIMain ui = BuildMainUI();
         VIPSingleTimeRewardActivity once = ui.theVIPSingleTimeRewardActivity;
         VIPWeeklyRewardActivity weekly = ui.theVIPWeeklyRewardActivity;

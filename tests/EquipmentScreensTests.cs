@@ -138,6 +138,61 @@ public class EquipmentScreensTests
         Assert.Equal(gem2.ToString(), detail.gemSlots[1].gemIcon.spriteName);
     }
 
+    /// <summary>
+    /// A tap on the third gem socket works on that socket: the insert popup offers its gem, and the
+    /// inlay is sent for socket 3 (the server numbers sockets from 1).
+    /// </summary>
+    [Fact]
+    public void EquipmentDetail_ATapOnAGemSocketInlaysThatSocket()
+    {
+        Connect();
+        UIMain ui = MainScene();
+        C_PlayerInfo player = NewPlayer();
+        C_Weapon sword = AddWeapon(player, 1001, 2, 0, 0, 0, 0);
+        int gem = HelperTools.GetTargetGemNeededForInsert(sword, 2);
+        SetItem(player, gem, 1);
+        ui.FadeToEquipmentDetailPanel(sword, true);
+
+        Tap("UIMain/theEquipmentDetailPanel/gemSlots2");
+        EquipmentDetailGemInsertPanel insert = ui.theEquipmentDetailPanel.theGemInsertPanel;
+        Assert.True(insert.gameObject.activeSelf);
+        Assert.Equal(gem.ToString(), insert.gemIcon.spriteName);
+        insert.OnInsertBtnClicked();
+        Assert.Equal(new[] { 1001, 3, gem }, NextRequest(ClientMsgDefine.CLIENT_MSG_WEAPON_INLAY).Read<IntValuesProto>().values);
+    }
+
+    /// <summary>
+    /// Awakening gear: the detail screen's awakening button opens the awakening screen for the gear it
+    /// shows, with the next awakening's needs; the button sends the request and the reply raises the
+    /// gear's awakening and moves the screen on to the next one.
+    /// </summary>
+    [Fact]
+    public void EquipmentAwake_OpensFromTheDetailScreen_AndTheReplyMovesItOn()
+    {
+        Connect();
+        UIMain ui = MainScene();
+        C_PlayerInfo player = NewPlayer();
+        C_Weapon sword = AddWeapon(player, 1001, 1);
+        sword.LV = 12;
+        UICamera.Click(GameObject.Find("UIMain/NavBar/Skill1"));
+        UICamera.Click(Rows(ui.theEquipmentListPanel)[0].gameObject);
+
+        Tap("UIMain/theEquipmentDetailPanel/AwakeBtn");
+        EquipmentAwakeDetailPanel panel = ui.theEquipmentAwakeDetailPanel;
+        Assert.True(panel.gameObject.activeSelf);
+        Assert.Equal("[00FF00]12", panel.retinueLevelBeforeLabel.text);
+        Assert.Equal("10", panel.retinueLevelAfterLabel.text);
+        Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(1).GetDesc(true), panel.awakeSkillLabel.text);
+
+        panel.OnAwakeBtnClicked();
+        Assert.Equal(1001, NextRequest(ClientMsgDefine.CLIENT_MSG_GODWEAPON_AWAKEN).Read<IntIntProto>().intValue1);
+        Feed(ServerMsgDefine.SERVER_MSG_GODWEAPON_AWAKEN, new WeaponAwakeChangeProto { result = 0, weaponId = 1001, weaponAwakeLevel = 1 });
+        Assert.Equal(1, player.GetWeapon(1001).awakeLevel);
+        Assert.Equal("[FF0000]12", panel.retinueLevelBeforeLabel.text);
+        Assert.Equal("20", panel.retinueLevelAfterLabel.text);
+        Assert.Equal(AwakePowerConfigManager.GetAwakePowerConfig(2).GetDesc(true), panel.awakeSkillLabel.text);
+    }
+
     // ------------------------------------------------------------------ equipment list
 
     /// <summary>The rows the list shows, top to bottom.</summary>

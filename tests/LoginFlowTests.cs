@@ -220,30 +220,44 @@ public class LoginFlowTests
     }
 
     [Fact]
-    public void PayCreatesTheOrderThenTheChannelAnswersUnpaidAndTheWaitEnds()
+    public void RechargeRowBuyCreatesTheOrderThenTheChannelAnswersUnpaidAndTheWaitEnds()
     {
         Server s = Boot();
         LogIn();
-        GameMain.instance.EnterWaitServerPanel();
+        // Recharge 2 was bought before: only it has lost its first-charge text. The month cards follow the recharges.
+        GameData.Instance.playerInfo.rechargeRecordsList.Add(2);
+        Tap("UIMain/NavBar/Nav20");
+        RechargePanel panel = UIMain.Instance.theRechargePanel;
+        Assert.Equal(5, panel.customPropList.Count);
+        RechargeItemProp first = panel.customPropList[0].GetComponent<RechargeItemProp>();
+        Assert.Equal("60钻石", first.nameLabel.text);
+        Assert.Equal("6", first.priceLabel.text);
+        Assert.Equal("首充双倍", first.descriptionLabel.text);
+        Assert.Equal("获得300钻石", panel.customPropList[1].GetComponent<RechargeItemProp>().descriptionLabel.text);
+        Assert.Equal("月卡", panel.customPropList[3].GetComponent<RechargeItemProp>().nameLabel.text);
+
+        first.OnBuyBtnClicked();
         GameObject waiting = UIMain.Instance.waitingServerPanel;
         Assert.True(waiting.activeSelf);
-
-        GameMain.instance.StartToPay(10003, 6.99f, "Diamonds", 60);
         IntIntProto order = NextRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE).Read<IntIntProto>();
-        Assert.Equal(10003, order.intValue1);
+        Assert.Equal(10001, order.intValue1);
         Assert.Equal(1, order.intValue2);
 
         StringValueProto reply = new StringValueProto();
         reply.value = "ORD-77";
         s.Broadcast((int)ServerMsgDefine.SERVER_MSG_ORDER_CREATE, reply);
         Assert.True(RunUntil(() => ActivityCall("PurchaseGoods") != null, 10), Errors());
-        // Price 6 (cut to int), server 1, name, VIP 0, goods, its name, the order and "server|player|goods|order".
-        Assert.Equal("Activity stand-in: PurchaseGoods(6, 1, " + PlayerName + ", 0, 10003, Diamonds, ORD-77, 1|" + PlayerID + "|10003|ORD-77)",
+        // Price, server 1, name, VIP 0, goods, its name, the order and "server|player|goods|order".
+        Assert.Equal("Activity stand-in: PurchaseGoods(6, 1, " + PlayerName + ", 0, 10001, 60钻石, ORD-77, 1|" + PlayerID + "|10001|ORD-77)",
             ActivityCall("PurchaseGoods"));
 
-        // The reply took the cover down; the stand-in answers unpaid, so nothing is validated.
+        // The stand-in answers unpaid: the wait ends and nothing is validated.
         Assert.True(RunUntil(() => !waiting.activeSelf, 5));
         Assert.Null(NextRequest(ClientMsgDefine.CLIENT_MSG_RECEIPT_VALIDATING, 300));
+
+        // A month card's order is its id past 20000.
+        panel.customPropList[3].GetComponent<RechargeItemProp>().OnBuyBtnClicked();
+        Assert.Equal(20001, NextRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE).Read<IntIntProto>().intValue1);
     }
 
     [Fact]
