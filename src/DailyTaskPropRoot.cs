@@ -48,6 +48,20 @@ public class DailyTaskPropRoot : UICustomPropRoot
 		this.ApplyInfo(this.vitalityInfoCache);
 	}
 
+	/// <summary>
+	/// A task moved on: its item in the cache takes the new progress and the list rebuilds.
+	/// </summary>
+	public void ApplyVitalityChange(C_VitalityChange vitalityChange)
+	{
+		C_VitalityItem item = this.vitalityInfoCache.vitalityItemList.Find(i => i.vitalityID == vitalityChange.id);
+		if (item != null)
+		{
+			item.currentNum = vitalityChange.currenNum;
+			item.isFinished = vitalityChange.isFinished;
+		}
+		this.ApplyInfo(this.vitalityInfoCache);
+	}
+
 	public void RegisterClaimRewardVitalityItemID(int inputVitalityID)
 	{
 		this.vitalityIDWaitingForServerComfirm = inputVitalityID;

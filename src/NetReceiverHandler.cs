@@ -1474,6 +1474,8 @@ public class NetReceiverHandler
     // VITALITY_CHANGE
     public void Handle_VITALITY_CHANGE(C_VitalityChange vitalityChange)
     {
+        if (UIMain.Instance != null && UIMain.Instance.theDailyTaskListPanel != null && UIMain.Instance.theDailyTaskListPanel.gameObject.activeSelf)
+            UIMain.Instance.theDailyTaskListPanel.theDailyTaskPropRoot.ApplyVitalityChange(vitalityChange);
     }
 
     // SEVENDAYSTARGET_DAY
@@ -1713,6 +1715,8 @@ public class NetReceiverHandler
     // TLA_SECKILL_NUM_CHANGE
     public void Handle_TLA_SecKill_NumChange(C_SecKillNumChange secKillNumChange)
     {
+        if (UIMain.Instance != null && UIMain.Instance.theTimeLimitSecKillActivityPanel != null && UIMain.Instance.theTimeLimitSecKillActivityPanel.gameObject.activeSelf)
+            UIMain.Instance.theTimeLimitSecKillActivityPanel.thePropRoot.ApplyNumChange(secKillNumChange);
     }
 
     // TLA_STATUS
@@ -2273,11 +2277,16 @@ public class NetReceiverHandler
     // BUY_MONTHCARD
     public void HandleBuyMonthCard(C_BuyMonthCardResponse buyMonthCardResponse)
     {
+        // The first charge offers the first-charge reward.
+        if (buyMonthCardResponse.isFirst)
+            GameData.Instance.playerInfo.VIPFirstCanClaim = true;
     }
 
     // BUY_DIAMOND
     public void HandleBuyDiamond(C_BuyDiamandResponse buyDiamandResponse)
     {
+        if (buyDiamandResponse.isFirst)
+            GameData.Instance.playerInfo.VIPFirstCanClaim = true;
     }
 
     // SOUL_CHANGE
@@ -2841,6 +2850,14 @@ public class NetReceiverHandler
     // ALCHEMY
     public void HandleAlchemy(C_AlchemyResponse alchemyResponse)
     {
+        if (alchemyResponse.result != 0)
+        {
+            HelperTools.HandleErrorMessge(alchemyResponse.result);
+            return;
+        }
+        // The weapon comes back whole, with its new alchemy attributes.
+        Handle_WEAPON_ADD(alchemyResponse.targetWeaponInfo);
+        RefreshEquipScreens();
     }
 
     // ALCHEMY_BREAK
@@ -2962,6 +2979,11 @@ public class NetReceiverHandler
     // BELIEF_FIGHT_END
     public void HandleBeliefFightEndResponse(C_BeliefFightEndResponse beliefFightEndResponse)
     {
+        if (beliefFightEndResponse.result != 0)
+            HelperTools.HandleErrorMessge(beliefFightEndResponse.result);
+        // A fight that leads on moves the counter as a throw does.
+        else if (beliefFightEndResponse.stepInBlock != null)
+            HandleBeliefGoResponse(beliefFightEndResponse.stepInBlock);
     }
 
     // BELIEF_BELIEFVALUE_CHANGE
@@ -3055,6 +3077,19 @@ public class NetReceiverHandler
     // ONEKEY_ITEMS_CHANGE
     public void HandleOneKeyItemNumChange(int result, List<C_IntPair> intPairList)
     {
+        if (result != 0)
+        {
+            HelperTools.HandleErrorMessge(result);
+            return;
+        }
+        // Each pair is an item and its new count.
+        for (int i = 0; i < intPairList.Count; i++)
+            Handle_ITEM_NUM_CHANGE(intPairList[i].Value1, intPairList[i].Value2);
+        // The gem and rune slots show what the player now holds.
+        if (UIMain.Instance != null && UIMain.Instance.theEquipmentDetailPanel != null && UIMain.Instance.theEquipmentDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theEquipmentDetailPanel.RefreshScreen();
+        if (UIMain.Instance != null && UIMain.Instance.theRetinueDetailPanel != null && UIMain.Instance.theRetinueDetailPanel.gameObject.activeSelf)
+            UIMain.Instance.theRetinueDetailPanel.RefreshScreen();
     }
 
     // ACTIVITY_GET_RANK_INFO

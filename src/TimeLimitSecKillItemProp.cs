@@ -232,6 +232,18 @@ public class TimeLimitSecKillItemProp : UICustomProp
         
     }
 
+    /// <summary>
+    /// The server's count of this offer sold (others' purchases too): the stock left and the
+    /// sold-out state follow it. Other offers' counts leave the row as it is.
+    /// </summary>
+    public void ApplyNumChange(C_SecKillNumChange numChange)
+    {
+        if (numChange.id != itemCache.id || numChange.mainID != mainIDCache)
+            return;
+        itemCache.currentNum = numChange.currentNum;
+        ApplyInfo(itemCache, mainIDCache);
+    }
+
     public void OnServerFailedConfirmed()
     {
         waitingForServerConfirmed = false;

@@ -43,6 +43,14 @@ public class TimeLimitSecKillPropRoot : UICustomPropRoot
         }
     }
 
+    public void ApplyNumChange(C_SecKillNumChange numChange)
+    {
+        for (int i = 0; i < customPropList.Count; i++)
+        {
+            customPropList[i].GetComponent<TimeLimitSecKillItemProp>().ApplyNumChange(numChange);
+        }
+    }
+
     public void OnServerFailedConfirm()
     {
         for (int i = 0; i < customPropList.Count; i++)

@@ -118,8 +118,9 @@ public class ActivityScreensTests
         Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_ORDER_CREATE));
         ui.ReturnToLastUIState();
 
-        // Charged: the claim is offered and sent; a refusal says why and changes nothing.
-        GameData.Instance.playerInfo.VIPFirstCanClaim = true;
+        // Charged (the reply to the first diamond purchase): the claim is offered and sent; a refusal says why and
+        // changes nothing.
+        Feed(ServerMsgDefine.SERVER_MSG_BUY_DIAMOND, new BuyDiamandResponseProto { result = 0, isFirst = true });
         ui.FadeToUIState(UIState.FirstChargeRewardState);
         Assert.True(panel.canClaimRewardRoot.activeSelf);
         Assert.False(panel.cannotClaimRewardRoot.activeSelf);
@@ -427,6 +428,12 @@ public class ActivityScreensTests
         TimeLimitSecKillItemProp openRow = Row<TimeLimitSecKillItemProp>(panel.thePropRoot, 0);
         TimeLimitSecKillItemProp laterRow = Row<TimeLimitSecKillItemProp>(panel.thePropRoot, 1);
         Assert.Equal("\n" + LSCManager.GetLS(LSInfo.活动时间_永久), panel.thePropRoot.theDescriptionLabel.text);
+        // The server counts offer 1 sold: at ten of ten it shows sold out, back at three it can be bought again.
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_NUM_CHANGE, new ActivitySeckillNumChangeProto { id = 1, currentNum = 10, mainId = 7 });
+        Assert.Equal("0/10", openRow.progressLabel.text);
+        Assert.True(openRow.soldOutBtn.activeSelf);
+        Assert.False(openRow.claimRewardBtn.activeSelf);
+        Feed(ServerMsgDefine.SERVER_MSG_TLA_SECKILL_NUM_CHANGE, new ActivitySeckillNumChangeProto { id = 1, currentNum = 3, mainId = 7 });
         Assert.Equal("7/10", openRow.progressLabel.text);
         Assert.Equal("5/1", openRow.secKillItemCountLabel[0].countLabel.text);
         Assert.True(openRow.claimRewardBtn.activeSelf);
@@ -599,7 +606,7 @@ public class ActivityScreensTests
         // Task 3 (shop) unfinished, task 4 finished and unclaimed, task 1 already claimed.
         VitalityProto info = new VitalityProto();
         info.items.Add(Vitality(1, 2, 2, true, true));
-        info.items.Add(Vitality(3, 0, 1, false, false));
+        info.items.Add(Vitality(3, 0, 2, false, false));
         info.items.Add(Vitality(4, 5, 5, true, false));
         Feed(ServerMsgDefine.SERVER_MSG_VITALITY_INFO, info);
         Assert.Equal(UIState.DailyTaskState, ui.RecentUISTate);
@@ -612,8 +619,11 @@ public class ActivityScreensTests
         Assert.Equal("Task 4", claimable.titleLabel.text);
         Assert.True(claimable.claimRewardBtn.activeSelf);
         Assert.Equal("Task 3", open.titleLabel.text);
-        Assert.Equal("0/1", open.progressLabel.text);
+        Assert.Equal("0/2", open.progressLabel.text);
         Assert.True(open.gotoBtn.activeSelf);
+        // Task 3 moves on: its row shows the new progress.
+        Feed(ServerMsgDefine.SERVER_MSG_VITALITY_CHANGE, new VitalityChangeProto { id = 3, currentNum = 1 });
+        Assert.Equal("1/2", open.progressLabel.text);
         Assert.Equal("Task 1", done.titleLabel.text);
         Assert.True(done.achievedMark.activeSelf);
 

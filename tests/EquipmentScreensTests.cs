@@ -136,6 +136,15 @@ public class EquipmentScreensTests
         Assert.True(detail.gemSlots[0].gemIcon.gameObject.activeSelf);
         Assert.Equal(gem1.ToString(), detail.gemSlots[0].gemIcon.spriteName);
         Assert.Equal(gem2.ToString(), detail.gemSlots[1].gemIcon.spriteName);
+
+        // The server's new item counts: the gem the third socket takes is now held, and the socket offers it.
+        int gem3 = HelperTools.GetTargetGemNeededForInsert(sword, 2);
+        Assert.False(detail.gemSlots[2].insertAvailableMark.activeSelf);
+        OneKeyItemsChangeProto counts = new OneKeyItemsChangeProto();
+        counts.idNum.Add(new IntIntProto { intValue1 = gem3, intValue2 = 2 });
+        Feed(ServerMsgDefine.SERVER_MSG_ONEKEY_ITEMS_CHANGE, counts);
+        Assert.Equal(2, player.GetItemNum(gem3));
+        Assert.True(detail.gemSlots[2].insertAvailableMark.activeSelf);
     }
 
     // ------------------------------------------------------------------ equipment list
@@ -300,6 +309,14 @@ public class EquipmentScreensTests
         Assert.DoesNotContain("gear:1002", alchemy);
         Assert.All(alchemy, s => Assert.StartsWith("gear:", s));
         Assert.Equal(enchantRank >= 22 ? 2 : 1, alchemy.Count);
+
+        // The alchemy reply gives the gear back whole: the player's gear has its new attributes.
+        AlchemyResponseProto alchemized = Filled(new AlchemyResponseProto());
+        alchemized.weaponInfo.id = 1001;
+        alchemized.weaponInfo.rank = 22;
+        alchemized.weaponInfo.alchemyAttribute.damage = 50;
+        Feed(ServerMsgDefine.SERVER_MSG_ALCHEMY, alchemized);
+        Assert.Equal(50, player.GetWeapon(1001).alchemyAttribute.damageATK);
 
         ui.FadeToUIState(UIState.EquipmentListStateForEnchantPanel);
         List<string> enchant = Shown(list);

@@ -237,7 +237,7 @@ public class StageScreensTests
 
         // Entering the ladder asks the server; its answer opens the ladder screen.
         hub.theChallengeItemList[2].ChallengeItemBtnClick();
-        NextRequest(ClientMsgDefine.CLIENT_MSG_ENTER_DAMAGE);
+        Assert.NotNull(NextRequest(ClientMsgDefine.CLIENT_MSG_ENTER_DAMAGE));
     }
 
     // ------------------------------------------------------------------ damage ladder
@@ -293,7 +293,7 @@ public class StageScreensTests
         ladder.ReturnClick();
 
         ladder.BeganFightingClick();
-        NextRequest(ClientMsgDefine.CLIENT_MSG_START_DAMAGE);
+        Assert.NotNull(NextRequest(ClientMsgDefine.CLIENT_MSG_START_DAMAGE));
 
         // Ranking: the server has moved the player to place 12; list 1's reply fills a row per player
         // and the player's own place and rewards.
@@ -363,7 +363,7 @@ public class StageScreensTests
         Unlock(45);
         ui.FadeToUIState(UIState.ChallengeState);
         ui.theChallengePanel.theChallengeItemList[7].ChallengeItemBtnClick();
-        NextRequest(ClientMsgDefine.CLIENT_MSG_EVENT_SURVIVOR_ENTER);
+        Assert.NotNull(NextRequest(ClientMsgDefine.CLIENT_MSG_EVENT_SURVIVOR_ENTER));
         SurvivorTrialPanel trial = ui.theSurvivorTrialPanel;
 
         // Wave 2 in 65.432 s, rank 30, two minutes of cooldown left.
@@ -389,7 +389,7 @@ public class StageScreensTests
         Assert.Equal(LSCManager.GetLS(LSInfo.未上榜), trial.rankLabel.text);
         Assert.Equal(LSCManager.GetLS(LSInfo.目前没有排名), tiers.myRankingLabel.text);
         trial.BeganFightingClick();
-        NextRequest(ClientMsgDefine.CLIENT_MSG_EVENT_SURVIVOR_BATTLE_BEGIN);
+        Assert.NotNull(NextRequest(ClientMsgDefine.CLIENT_MSG_EVENT_SURVIVOR_BATTLE_BEGIN));
 
         // The ranking asks for list 7; the reply shows the rows with wave and time, and the player's rewards.
         GameData.Instance.playerInfo.survivorTrialRank = 2;
@@ -573,7 +573,7 @@ public class StageScreensTests
         // The cave button asks; the answer opens the cave on the player's cave info.
         Unlock(27);
         Tap("UIMain/NavBar/Skill11");
-        NextRequest(ClientMsgDefine.CLIENT_MSG_ENTER_MYSTERYCAVE);
+        Assert.NotNull(NextRequest(ClientMsgDefine.CLIENT_MSG_ENTER_MYSTERYCAVE));
         Feed(ServerMsgDefine.SERVER_MSG_ENTER_MYSTERYCAVE, new IntValuesProto());
         Assert.Equal(UIState.EnchantingRockCaveExplorationState, ui.RecentUISTate);
         EnchantingRockCaveExplorationPanel cave = ui.theEnchantingRockCaveExplorationPanel;
@@ -633,7 +633,7 @@ public class StageScreensTests
 
         // Collecting the treasure: the reply's counts show and the reward effect plays.
         detail.GetRewardItem();
-        NextRequest(ClientMsgDefine.CLIENT_MSG_MYSTERYCAVE_GETITEM);
+        Assert.NotNull(NextRequest(ClientMsgDefine.CLIENT_MSG_MYSTERYCAVE_GETITEM));
         Feed(ServerMsgDefine.SERVER_MSG_MYSTERYCAVE_GETITEM, new GetItemProto { result = 0, turnRemain = 10, dayRemain = 21, advanceExp = 0, curLevel = 2 });
         Assert.Equal("10/10", detail.turnRemainLabel.text);
         Assert.Equal("0/" + MysteryCaveConfigManager.GetMysteryCaveLevelConfig(2).value, detail.curLevelExpLabel.text);
@@ -671,7 +671,7 @@ public class StageScreensTests
         UIMain ui = BuildMainUI();
         Unlock(53);
         Tap("UIMain/NavBar/Skill20");
-        NextRequest(ClientMsgDefine.CLIENT_MSG_BELIEF_INFO);
+        Assert.NotNull(NextRequest(ClientMsgDefine.CLIENT_MSG_BELIEF_INFO));
         BeliefProto info = new BeliefProto { currentBlockIndex = 3 };
         for (int i = 0; i < 3; i++)
         {
@@ -711,6 +711,11 @@ public class StageScreensTests
         Feed(ServerMsgDefine.SERVER_MSG_BELIEF_BUILD, new BeliefUpgradeSturctureResponseProto { result = 0, index = 2, structureId = 1 });
         Assert.Equal(1, GameData.Instance.playerInfo.beliefInfo.blockList[2].structureId);
         Assert.Equal("structure1", tiles[2].structureSprite.spriteName);
+
+        // A won board fight ends with the step onto the next tile, which the counter walks as a throw.
+        Feed(ServerMsgDefine.SERVER_MSG_BELIEF_FIGHT_END, new BeliefFigheEndResponseProto { result = 0, stepInBlock = Go(1, 3) });
+        Assert.Equal(3, GameData.Instance.playerInfo.beliefInfo.currentBlockIndex);
+        Assert.Same(tiles[3].transform, board.thePlayerCounter.transform.parent);
     }
 
     // ------------------------------------------------------------------ hang-up reward
