@@ -159,9 +159,16 @@ public class NetworkTests
             Assert.True(RunUntil(() => !screen.gameObject.activeSelf, 10));
             Assert.Equal("New resources", screen.messageLabel.text);
             Assert.Equal("1/1", screen.progressLabel.text);
-            Assert.Equal(bundle, File.ReadAllBytes(Path.Combine(Application.persistentDataPath, "android", "ui_main.bundle")));
-            // The phone now holds the new version: the next check asks with it.
+            string cached = Path.Combine(Application.persistentDataPath, "android", "ui_main.bundle");
+            Assert.Equal(bundle, File.ReadAllBytes(cached));
+            // The phone now holds the new version: the next check asks with it, and back at the start screen it is up
+            // to date, so nothing is fetched again.
             Assert.Equal(s.ResVersion, PlayerPrefs.GetInt("ResVersion"));
+            File.Delete(cached);
+            StartScreen(s);
+            screen = UIStart_AssetBundle.instance;
+            Assert.True(RunUntil(() => !screen.gameObject.activeSelf, 10));
+            Assert.False(File.Exists(cached));
         }
         finally
         {

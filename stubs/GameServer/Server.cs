@@ -11,6 +11,7 @@ using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Threading;
+using System.Web;
 using ProtoBuf;
 using lanmetia;
 
@@ -245,7 +246,7 @@ namespace GameServer
             else if (path.EndsWith("/projectg_info"))
                 reply = "{\"result\":0}";
             else if (path.EndsWith("/ResVersion"))
-                reply = ResVersionReply();
+                reply = ResVersionReply(form);
             else if (path.StartsWith("/Res/") && (bytes = ResFile(path.Substring(5))) != null)
                 ctx.Response.ContentType = "application/octet-stream";
             else
@@ -282,9 +283,15 @@ namespace GameServer
             return "{\"result\":1,\"error\":" + LoginServerError + ",\"url\":" + JsonSerializer.Serialize(NewVersionUrl) + "}";
         }
 
-        /// <summary>The answer to the resource version check; a newer version comes with its config file's address and MD5.</summary>
-        string ResVersionReply()
+        /// <summary>
+        /// The answer to the resource version check; a newer version comes with its config file's address and MD5. A
+        /// client that posts ResVersion as its resversion (or a later one) already holds it: it is up to date.
+        /// </summary>
+        string ResVersionReply(string form)
         {
+            int posted;
+            if (ResResult == 0 && int.TryParse(HttpUtility.ParseQueryString(form)["resversion"], out posted) && posted >= ResVersion)
+                return "{\"result\":1}";
             if (ResResult != 0)
                 return "{\"result\":" + ResResult + "}";
             byte[] config = ResFile(ResConfigFile);
