@@ -191,7 +191,7 @@ public class FrameTests
     {
         Tables.Load();
         SasayakiSystem sasayaki = GameData.Instance.theSasayakiSystem;
-        C_PlayerInfo player = GameData.Instance.playerInfo;
+        C_PlayerInfo player = GameData.Instance.playerInfo = new C_PlayerInfo();
 
         // Sign-in: today's sign still open and day 1 unclaimed, against everything claimed today.
         player.ContSign = new C_ContSign();
