@@ -3839,8 +3839,9 @@ public class NetReceiverHandler
             return;
         }
         GameData.Instance.enterPeakArenaResponse = enterPeakArenaResponse;
-        if (UIMain.Instance != null && UIMain.Instance.RecentUISTate == UIState.PeakArenaState && UIMain.Instance.peakArenaPanel != null)
-            UIMain.Instance.peakArenaPanel.ApplyInfo();
+        // The arena opens on it (or shows it again).
+        if (UIMain.Instance != null)
+            UIMain.Instance.FadeToUIState(UIState.PeakArenaState);
     }
 
     // PA_REFRESH_OPPONENT

@@ -351,10 +351,15 @@ public static class Host
     }
 
     // The peak battle: its UI camera, the slots, states and labels PVPBattleManager drives and the
-    // result panel; each retinue's picture is drawn through its own material.
+    // result panel; each retinue's picture is drawn through its own material. Its opening plays as it
+    // comes up (the heroes' panels slide in for a second), and the opening's end starts the rounds.
     static GameObject BuildUIPvp()
     {
         GameObject root = new GameObject("UI_PVP");
+        Animation opening = root.AddComponent<Animation>();
+        opening.clip = new AnimationClip { name = "Opening", length = 1f };
+        opening.clip.AddEvent(new AnimationEvent { functionName = "StartSimulateRounds", time = 1f });
+        opening.playAutomatically = true;
         GameObject cam = Child(root, "UICamera");
         cam.AddComponent<Camera>();
         cam.AddComponent<UICamera>();

@@ -166,8 +166,8 @@ public class PeakArenaTests
         Assert.Equal("00/20", m.roundLabel.text);
         Assert.Equal(2, GameData.Instance.peakBattleSpeed);
 
-        m.StartSimulateRounds();
-        Assert.Equal(2f, Time.timeScale);
+        // The opening's end starts the rounds at 2X.
+        Assert.True(Engine.RunUntil(() => Time.timeScale == 2f, 60));
 
         // Round 1, slot 1's action: 200 damage to slot 7 (of 500), and the buff on it.
         Assert.True(Engine.RunUntil(() => m.states[7].damageList.Count == 1, 2000));
@@ -239,9 +239,9 @@ public class PeakArenaTests
     // ------------------------------------------------------------------ arena rows
 
     /// <summary>
-    /// The arena as the server's enter reply gives it: reward 71 (5 of 5 wins, unclaimed), reward
-    /// 72 (3 of 5 challenges), shop row 81 (50 warrior points for one item, 2 of 5 used) and shop
-    /// row 82 (grade 4 needed; the player is grade 2).
+    /// The arena as the server's enter reply gives it, which opens it: reward 71 (5 of 5 wins,
+    /// unclaimed), reward 72 (3 of 5 challenges), shop row 81 (50 warrior points for one item, 2 of
+    /// 5 used) and shop row 82 (grade 4 needed; the player is grade 2).
     /// </summary>
     private static void EnterArena()
     {
@@ -261,16 +261,15 @@ public class PeakArenaTests
         s2.source.Add(ActivityItem((int)REWARD_ITEM_TYPE.WarriorGold, 29, 10));
         s2.target.Add(ActivityItem(1, 30, 1));
 
-        C_PAPlayerInfo player = new C_PAPlayerInfo();
-        player.grade = 2;
-        player.paRewards = new List<C_PARewardInfo> { new C_PARewardInfo(r1), new C_PARewardInfo(r2) };
-        player.shopInfos = new List<C_PAShopInfo> { new C_PAShopInfo(s1), new C_PAShopInfo(s2) };
-        C_EnterPeakArenaResponse enter = new C_EnterPeakArenaResponse();
-        enter.result = 0;
-        enter.peakArenaInfo = new C_PeakArenaInfoResponse();
-        enter.peakArenaInfo.paPlayerInfo = player;
-        NetReceiverHandler.instance.HandleEnterPeakArenaPanel(enter);
+        PAPlayerInfoProto player = new PAPlayerInfoProto { grade = 2 };
+        player.rewardList.Add(r1);
+        player.rewardList.Add(r2);
+        player.shop.Add(s1);
+        player.shop.Add(s2);
         GameData.Instance.playerInfo.warroridGold = 120;
+        Feed(ServerMsgDefine.SERVER_MSG_PA_ENTER, Filled(new EnterPeakArenaProto { result = 0, paInfo = new PeakArenaInfoProto { playerInfo = player } }));
+        Assert.Equal(UIState.PeakArenaState, UIMain.Instance.RecentUISTate);
+        Assert.True(UIMain.Instance.peakArenaPanel.gameObject.activeSelf);
     }
 
     [Fact]
@@ -279,7 +278,6 @@ public class PeakArenaTests
         UIMain uiMain = Setup();
         PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
-        uiMain.FadeToUIState(UIState.PeakArenaState);
 
         PeakRewardItem reached = panel.rewardItems[0];
         PeakRewardItem short_ = panel.rewardItems[1];
@@ -317,7 +315,6 @@ public class PeakArenaTests
         UIMain uiMain = Setup();
         PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
-        uiMain.FadeToUIState(UIState.PeakArenaState);
 
         PeakShopItem row = panel.shopItems[0];
         PeakShopItem gated = panel.shopItems[1];
@@ -361,7 +358,6 @@ public class PeakArenaTests
         UIMain uiMain = Setup();
         PeakArenaPanel panel = uiMain.peakArenaPanel;
         EnterArena();
-        uiMain.FadeToUIState(UIState.PeakArenaState);
         GameData.Instance.playerInfo.ID = 5151;
 
         C_RankListResponse list = new C_RankListResponse();

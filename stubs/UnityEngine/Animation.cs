@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animation, AnimationClip and AnimationEvent: plays named clips by keeping which one runs and since when, and calls the clip's events when their time comes; nothing moves.
+// Stand-in for UnityEngine.Animation, AnimationClip and AnimationEvent: plays named clips (on call, or by itself when its object comes up) by keeping which one runs and since when, and calls the clip's events when their time comes; nothing moves.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -8,8 +8,8 @@ namespace UnityEngine
     {
         public string functionName { get; set; }
 
-        /// <summary>Seconds into the clip: 0, its start (nothing here gives another time).</summary>
-        public float time { get; }
+        /// <summary>Seconds into the clip: 0, its start, unless set.</summary>
+        public float time { get; set; }
     }
 
     public class AnimationClip : Object
@@ -42,6 +42,21 @@ namespace UnityEngine
 
         /// <summary>The clip Play() with no name plays.</summary>
         public AnimationClip clip { get; set; }
+
+        /// <summary>Whether the clip plays by itself when the object first comes up in the scene (as the prefab sets it).</summary>
+        public bool playAutomatically { get; set; }
+
+        private bool _woken;
+
+        /// <summary>Run when the object comes up in the scene: the first time, a clip that plays automatically starts.</summary>
+        internal void Wake()
+        {
+            if (playAutomatically && !_woken)
+            {
+                Play();
+            }
+            _woken = true;
+        }
 
         public AnimationClip GetClip(string name)
         {

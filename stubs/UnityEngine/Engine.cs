@@ -206,7 +206,8 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Awake and OnEnable for the scripts of an active object and its active children that have not had them.</summary>
+        /// <summary>Awake and OnEnable for the scripts of an active object and its active children that have not had them;
+        /// their animations that play automatically start.</summary>
         internal static void Wake(GameObject go)
         {
             if (_holdDepth > 0 || go.isAsset || go.destroyed || !go.activeInHierarchy)
@@ -219,6 +220,11 @@ namespace UnityEngine
                 if (mb != null)
                 {
                     Wake(mb);
+                }
+                Animation animation = c as Animation;
+                if (animation != null)
+                {
+                    animation.Wake();
                 }
             }
             foreach (Transform child in go.transform.children.ToArray())
