@@ -204,7 +204,10 @@ public class BattleManager : MonoBehaviour
 
         // A stage fights its first monster, a boss stage its boss, at the stage's monster level
         // and the difficulty played; a D-mode brief names the big stage, whose last small stage
-        // holds the boss.
+        // holds the boss. The ladder, a survivor wave and a preaching throw fight the boss they
+        // name at the player's level, the guild boss and a wanted boss the one their begin reply
+        // gives at its level; a survivor wave and the guild boss at their difficulty, the others
+        // at the first.
         recentEnemyBattleInfo = null;
         recentBattleAreaType = BattleAreaType.NormalArea;
         if (recentBattleStageType == BattleStageType.NormalStage)
@@ -221,6 +224,29 @@ public class BattleManager : MonoBehaviour
                     DifficultyConfigManager.GetDifficultyConfig(brief.rankID),
                     recentBattleStageType == BattleStageType.DModeBossStage);
             recentBattleAreaType = BattleAreaType.BossArea;
+        }
+        else if (recentBattleStageType == BattleStageType.LadderStage)
+        {
+            recentEnemyBattleInfo = BossEnemy(GameData.Instance.damageLadderEnemyID, playerInfo.Lv, 1);
+        }
+        else if (recentBattleStageType == BattleStageType.SurvivorTrial)
+        {
+            recentEnemyBattleInfo = SurvivorWaveEnemy();
+        }
+        else if (recentBattleStageType == BattleStageType.PreachingBattle)
+        {
+            recentEnemyBattleInfo = BossEnemy(GameData.Instance.preachingBossID, playerInfo.Lv, 1);
+        }
+        else if (recentBattleStageType == BattleStageType.GuildBoss)
+        {
+            C_UnionSingleBossInfo guildBoss = GameData.Instance.unionBossInfo;
+            recentEnemyBattleInfo = BossEnemy(guildBoss.bossID, guildBoss.level,
+                    GuildConfigManager.GetGuildBossDifficultyFromGuildBossID(guildBoss.bossID));
+        }
+        else if (recentBattleStageType == BattleStageType.WantedStage)
+        {
+            C_WantedBossInfo wantedBoss = GameData.Instance.wantedBossInfo;
+            recentEnemyBattleInfo = BossEnemy(wantedBoss.bossID, wantedBoss.level, 1);
         }
         StartFight();
 
@@ -239,6 +265,23 @@ public class BattleManager : MonoBehaviour
             stageID = smallStageList[smallStageList.Count - 1];
         }
         return StageConfigManager.GetSmallStageConfig(stageID);
+    }
+
+    /// <summary>
+    /// A boss of BossConfig at that level and difficulty.
+    /// </summary>
+    EnemyBattleInfo BossEnemy(int bossID, int level, int difficulty)
+    {
+        return new EnemyBattleInfo(level, BossConfigManager.GetBossConfig(bossID), DifficultyConfigManager.GetDifficultyConfig(difficulty));
+    }
+
+    /// <summary>
+    /// The boss of the survivor wave being fought.
+    /// </summary>
+    EnemyBattleInfo SurvivorWaveEnemy()
+    {
+        C_SurvivorWaveInfo wave = GameData.Instance.recentSurvivorWave;
+        return BossEnemy(wave.bossID, playerInfo.Lv, wave.difficulty);
     }
 
     /// <summary>
@@ -309,6 +352,10 @@ public class BattleManager : MonoBehaviour
             return;
         }
         DamageEnemy((playerBattleInfo.damageAttack + playerBattleInfo.dps) * (double)deltaTime);
+        if (battleEnded)
+        {
+            return;
+        }
         playerBattleInfo.recentHP = HelperTools.Min(playerBattleInfo.recentHP + playerBattleInfo.hpps * (double)deltaTime, playerBattleInfo.HP);
         DamagePlayer((recentEnemyBattleInfo.damageAttack - playerBattleInfo.damageReduction) * (double)deltaTime);
 
@@ -375,15 +422,17 @@ public class BattleManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The fight is won or lost: a stage's fight is reported to the server with its record, and
-    /// the reply (the stage's next step, or the boss's result) takes the battle on.
+    /// The fight is won or lost: it is reported to the server with its record and its type (a
+    /// stage's with the stage). The reply to a stage's (its next step, or the boss's result) or a
+    /// survivor wave's (the next wave) takes the battle on; the other fights go back to the main
+    /// scene, the guild boss's to its screen.
     /// </summary>
     void EndFight(bool isWin)
     {
         battleEnded = true;
         DOTManager.Instance.Clear();
 
-        int stageID, rankID;
+        int stageID = 0, rankID = 0;
         if (recentBattleStageType == BattleStageType.NormalStage)
         {
             stageID = GameData.Instance.recentNormalStageBrief.stageID;
@@ -393,10 +442,6 @@ public class BattleManager : MonoBehaviour
         {
             stageID = GameData.Instance.recentBossStageBrief.stageID;
             rankID = GameData.Instance.recentBossStageBrief.rankID;
-        }
-        else
-        {
-            return;
         }
 
         C_BattleDetailInfo battleDetailInfo = new C_BattleDetailInfo();
@@ -409,6 +454,16 @@ public class BattleManager : MonoBehaviour
         battleDetailInfo.personInfo = playerBattleInfo.GetBattlePersonInfo();
         NetSender.instance.SEND_STAGE_BATTLEEND(rankID, stageID, (int)recentBattleStageType,
                 battleDetailInfo.battleEndTime - battleBeginTime, battleDetailInfo);
+
+        if (recentBattleStageType == BattleStageType.GuildBoss)
+        {
+            LoadingManager.Instance.StartLoadMainSceneFadeToGuildBoss();
+        }
+        else if (recentBattleStageType == BattleStageType.LadderStage || recentBattleStageType == BattleStageType.WantedStage
+                 || recentBattleStageType == BattleStageType.PreachingBattle)
+        {
+            LoadingManager.Instance.StartLoadMainScene();
+        }
     }
 
     /// <summary>
@@ -552,8 +607,8 @@ public class BattleManager : MonoBehaviour
 
     /// <summary>
     /// The server's answer to a survivor trial wave won or lost: while the server sends a next wave
-    /// the player stays in the battle (the survivor fight itself is not in the program); without one
-    /// the trial is over and the player goes back to the main scene.
+    /// the player fights its boss as the last wave left it; without one the trial is over and the
+    /// player goes back to the main scene.
     /// </summary>
     public void HandleEndSurvivorTrial(C_SurvivorTrialEndResponse response)
     {
@@ -565,6 +620,8 @@ public class BattleManager : MonoBehaviour
         {
             GameData.Instance.recentSurvivorWave = response.wave;
             ApplySurvivorWave();
+            recentEnemyBattleInfo = SurvivorWaveEnemy();
+            StartFight();
         }
     }
 

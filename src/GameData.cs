@@ -43,6 +43,8 @@ public class GameData
     public int damageLadderEnemyID;
     public int preachingBossID;
     public C_UnionSingleBossInfo unionBossInfo;
+    // The wanted boss being fought (BEGIN_WANTEDBOSS's).
+    public C_WantedBossInfo wantedBossInfo;
     // The survivor trial's wave being fought (its begin reply's, then each end reply's next one).
     public C_SurvivorWaveInfo recentSurvivorWave;
 

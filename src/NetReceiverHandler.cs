@@ -3131,6 +3131,8 @@ public class NetReceiverHandler
     // BEGIN_WANTEDBOSS
     public void Handle_BeginWantedBoss(C_WantedBattleBegin wantedBattleBegin)
     {
+        if (wantedBattleBegin.result == 0)
+            GameData.Instance.wantedBossInfo = wantedBattleBegin.bossInfo;
         if (wantedBattleBegin.result == 0 && UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
             UIMain.Instance.theWantedBossPanel.ReceiveWantedBattleBegin(wantedBattleBegin);
     }

@@ -8,8 +8,8 @@ using static Scene;
 /// <summary>
 /// The battle scene through the game's own code: the reply that begins a fight makes LoadingManager load the
 /// battle scene and the UIBattle prefab (as start/ registers it), BattleManager sets the fight up from the
-/// player's computed stats and the stage's tables, both sides fight on the frames, and the end of a stage's fight
-/// is reported to the stand-in server, whose result replies are fed in as frames.
+/// player's computed stats and the stage's tables (or the boss the begin reply names), both sides fight on the
+/// frames, and the end of each fight is reported to the stand-in server, whose result replies are fed in as frames.
 /// </summary>
 public class BattleTests
 {
@@ -26,9 +26,7 @@ public class BattleTests
         EnterGameCharProto proto = new EnterGameCharProto { cid = 6262, name = "BattleTester", lv = level, isMale = true, stamina = 150 };
         proto.retinues.Add(Filled(new RetinueProto { id = PriestRetinueID, lv = 1, rank = 1, star = 1 }));
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = PriestRetinueID });
-        C_PlayerInfo player = ClientClass.S2C_Build_EnterGameChar(Filled(proto));
-        GameData.Instance.playerInfo = player;
-        player.CalculateBattleInfo();
+        Feed(ServerMsgDefine.SERVER_MSG_EGF_ENTERGAMERET, new EnterGameRetProto { data = GameServer.Server.Bytes(Filled(proto)) });
         GameData.Instance.enterNextStageAfterBossBattle = false;
         return LoadingManager.Instance;
     }
@@ -165,29 +163,101 @@ public class BattleTests
         Assert.Equal(0f, loading.loadingBlackScreen.GetComponent<UIPanel>().alpha);
     }
 
+    /// <summary>
+    /// Runs the fight to its end, which reaches the server as a fight of that type against that boss at that level.
+    /// </summary>
+    private static BattleDetailInfoProto FoughtToItsEnd(BattleStageType type, int bossID, int level)
+    {
+        Engine.RunFrames(900);
+        StageBossBattleFinishProto end = NextRequest(ClientMsgDefine.CLIENT_MSG_BOSS_BATTLE_END).Read<StageBossBattleFinishProto>();
+        Assert.Equal((int)type, end.type);
+        Assert.Equal(bossID, end.battleInfo.enemyId);
+        Assert.Equal(level, end.battleInfo.enemyLevel);
+        return end.battleInfo;
+    }
+
+    private static void BackInTheMainScene(LoadingManager loading)
+    {
+        Assert.True(Engine.RunUntil(() => loading.RecentSceneType == SCENE_TYPE.MainScene && UIMain.Instance.gameObject.activeSelf, 300));
+    }
+
+    // ---------------------------------------------------------------- the other fights: each begin reply's boss
+
     [Fact]
-    public void TheSurvivorTrialsBeginReplyLoadsItsWaveAndTheEndReplyShowsTheNextWave()
+    public void TheSurvivorTrialFightsEachWavesBossToItsEndAndTheEndReplyBringsTheNextWaveOrTheMainScene()
     {
         LoadingManager loading = MainScene(5);
         BattleManager bm = Fight(loading, BattleStageType.SurvivorTrial, ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_BEGIN,
-            new SurvivalBattleBeginResponseProto { result = 0, bossInfo = new SurvivalBossProto { id = 1, bossId = 3001 } });
+            new SurvivalBattleBeginResponseProto { result = 0, bossInfo = new SurvivalBossProto { id = 1, bossId = 3001, bossDifficult = 1 } });
         string wave = LSCManager.GetLS(LSInfo.第_波) + "-{1}";
         Assert.Equal(string.Format(wave, 1, BossConfigManager.GetBossConfig(3001).name), bm.theAccountInfoHUD.areaNameLabel.text);
+        // The wave is won, and the dead boss strikes no more: the HP kept (the bar's) is the HP reported.
+        BattleDetailInfoProto won = FoughtToItsEnd(BattleStageType.SurvivorTrial, 3001, 5);
+        Assert.Equal(1, won.battleResult);
+        Assert.Equal(won.remainingHP / (double)GameData.Instance.playerInfo.playerBattleInfo.HP, bm.thePlayerHUD.playerHPSlider.value, 4);
 
+        // The next wave's boss is fought in the same battle, then the trial is over.
         Feed(ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_END,
-            new SurvivalBattleEndResponseProto { result = 0, nextBossInfo = new SurvivalBossProto { id = 2, bossId = 3002 } });
+            new SurvivalBattleEndResponseProto { result = 0, nextBossInfo = new SurvivalBossProto { id = 2, bossId = 3002, bossDifficult = 1 } });
         Assert.Equal(string.Format(wave, 2, BossConfigManager.GetBossConfig(3002).name), bm.theAccountInfoHUD.areaNameLabel.text);
+        FoughtToItsEnd(BattleStageType.SurvivorTrial, 3002, 5);
+        Feed(ServerMsgDefine.SERVER_MSG_EVENT_SURVIVOR_BATTLE_END, new SurvivalBattleEndResponseProto { result = 0 });
+        BackInTheMainScene(loading);
     }
 
     [Fact]
-    public void TheDamageLaddersStartReplyLoadsItsFight()
+    public void TheDamageLadderFightsTheBossItsEntryNamedAtThePlayersLevelThenLeaves()
     {
         LoadingManager loading = MainScene(5);
-        GameData.Instance.damageLadderEnemyID = 3002;
+        Feed(ServerMsgDefine.SERVER_MSG_ENTER_DAMAGE, new EventDamageEnterResponseProto { result = 0, bossId = 3002 });
         BattleManager bm = Fight(loading, BattleStageType.LadderStage, ServerMsgDefine.SERVER_MSG_START_DAMAGE,
             new EventDamageStartResponseProto { result = 0, battleTimes = 1 });
         Assert.Equal(BossConfigManager.GetBossConfig(3002).name, bm.theAccountInfoHUD.areaNameLabel.text);
         Assert.False(bm.thePlayerHUD.normalBottomBtnRoot.activeSelf);
+        FoughtToItsEnd(BattleStageType.LadderStage, 3002, 5);
+        BackInTheMainScene(loading);
+    }
+
+    [Fact]
+    public void AWantedBossIsFoughtAtItsLevelThenLeavesAndAfterAPeakReplaysWayBackItsFightIsNotHeld()
+    {
+        LoadingManager loading = MainScene(5);
+        WantedBattleBeginResponseProto wanted = new WantedBattleBeginResponseProto { result = 0, bossInfo = new WantedBossInfoProto { bossId = 3001, level = 3 } };
+        Fight(loading, BattleStageType.WantedStage, ServerMsgDefine.SERVER_MSG_BEGIN_WANTEDBOSS, wanted);
+        FoughtToItsEnd(BattleStageType.WantedStage, 3001, 3);
+        BackInTheMainScene(loading);
+
+        // A replay (no rounds) to its result panel, and back: the battle kept from before is not left held.
+        Feed(ServerMsgDefine.SERVER_MSG_PEAK_FIGHT_RESULT, Filled(new PeakFightResultProto { result = 0 }));
+        Assert.True(Engine.RunUntil(() => PVPBattleManager.Instance != null && PVPBattleManager.Instance.peakBattleResultPanel.gameObject.activeSelf, 600));
+        Tap("UI_PVP(Clone)/peakBattleResultPanel/BackBtn");
+        BackInTheMainScene(loading);
+        Fight(loading, BattleStageType.WantedStage, ServerMsgDefine.SERVER_MSG_BEGIN_WANTEDBOSS, wanted);
+    }
+
+    [Fact]
+    public void AThrowOntoAPreachingBossFightsItAtThePlayersLevelThenTheMainSceneComesBack()
+    {
+        LoadingManager loading = MainScene(5);
+        BeliefProto board = new BeliefProto();
+        board.blocks.Add(new BeliefBlockProto { index = 0 });
+        board.blocks.Add(new BeliefBlockProto { index = 1, bossId = 3001 });
+        Feed(ServerMsgDefine.SERVER_MSG_BELIEF_INFO, board);
+        Fight(loading, BattleStageType.PreachingBattle, ServerMsgDefine.SERVER_MSG_BELIEF_GO,
+            new BeliefGoResultProto { result = 0, step = 1, currentIndex = 1, bossId = 3001 });
+        FoughtToItsEnd(BattleStageType.PreachingBattle, 3001, 5);
+        BackInTheMainScene(loading);
+    }
+
+    [Fact]
+    public void TheGuildBossIsFoughtAtItsLevelThenItsScreenComesBack()
+    {
+        LoadingManager loading = MainScene(5);
+        Fight(loading, BattleStageType.GuildBoss, ServerMsgDefine.SERVER_MSG_GUILDBOSS_BEGIN,
+            new GuildBossBeginBattleResponseProto { result = 0, bossInfo = new GuildBossInfoProto { instId = 1, bossId = 3003, level = 2 } });
+        FoughtToItsEnd(BattleStageType.GuildBoss, 3003, 2);
+        BackInTheMainScene(loading);
+        Assert.Equal(UIState.GuildBossState, UIMain.Instance.RecentUISTate);
     }
 
     // ---------------------------------------------------------------- the enemy's skills, the player's skills

@@ -137,8 +137,9 @@ namespace GameServer
 
         /// <summary>
         /// A line typed at the server's console, "SERVER_MSG_NAME ProtoName {json}": the lanmetia message ProtoName
-        /// filled from the JSON goes to every game connection with that ServerMsgDefine type, as the person at the
-        /// console answers a request. A bad line prints what is wrong and sends nothing.
+        /// filled from the JSON (its missing parts present and empty, those given as null left out) goes to every game
+        /// connection with that ServerMsgDefine type, as the person at the console answers a request. A bad line prints
+        /// what is wrong and sends nothing.
         /// </summary>
         public void ConsoleLine(string line)
         {
@@ -177,6 +178,15 @@ namespace GameServer
                 return;
             }
             PlayerFile.FillEmpty(body, 0);
+            // A part given as null stays out, as the server leaves out what there is not (a survivor trial's next wave).
+            using (JsonDocument json = JsonDocument.Parse(parts[2]))
+            {
+                foreach (JsonProperty given in json.RootElement.EnumerateObject())
+                {
+                    if (given.Value.ValueKind == JsonValueKind.Null)
+                        proto.GetProperty(given.Name).SetValue(body, null);
+                }
+            }
             Broadcast((int)Enum.Parse<ServerMsgDefine>(parts[0]), body);
             Log("sent " + parts[0] + " " + parts[1]);
         }
