@@ -3166,6 +3166,8 @@ public class NetReceiverHandler
     // BEGIN_WANTEDBOSS
     public void Handle_BeginWantedBoss(C_WantedBattleBegin wantedBattleBegin)
     {
+        if (wantedBattleBegin.result == 0)
+            GameData.Instance.wantedBossInfo = wantedBattleBegin.bossInfo;
         if (wantedBattleBegin.result == 0 && UIMain.Instance != null && UIMain.Instance.theWantedBossPanel != null)
             UIMain.Instance.theWantedBossPanel.ReceiveWantedBattleBegin(wantedBattleBegin);
     }
@@ -3876,8 +3878,9 @@ public class NetReceiverHandler
             return;
         }
         GameData.Instance.enterPeakArenaResponse = enterPeakArenaResponse;
-        if (UIMain.Instance != null && UIMain.Instance.RecentUISTate == UIState.PeakArenaState && UIMain.Instance.peakArenaPanel != null)
-            UIMain.Instance.peakArenaPanel.ApplyInfo();
+        // The arena opens on it (or shows it again).
+        if (UIMain.Instance != null)
+            UIMain.Instance.FadeToUIState(UIState.PeakArenaState);
     }
 
     // PA_REFRESH_OPPONENT
