@@ -188,10 +188,12 @@ public class BattleManager : MonoBehaviour
 
     /// <summary>
     /// The player fights with a copy of the stats last worked out for it, at full health, so the
-    /// battle's damage never reaches the player model.
+    /// battle's damage never reaches the player model. The battle entered is no longer one being
+    /// left: a LeaveBattle hold from an earlier load (one that left a peak fight) goes.
     /// </summary>
     public void InitBattleInfo()
     {
+        Resume(BattleBlockingReason.LeaveBattle);
         playerBattleInfo = new PlayerBattleInfo();
         playerBattleInfo.CopyFrom(playerInfo.playerBattleInfo);
         playerBattleInfo.recentHP = playerBattleInfo.HP;

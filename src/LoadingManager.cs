@@ -142,9 +142,8 @@ public class LoadingManager : MonoBehaviour
         }
 
         // Pausing with LeaveBattle stops the battle from running behind the black screen while the
-        // main scene loads. Only a battle that is left is held: ClearCurrentScene frees it, and a
-        // battle kept from before must not stay held into the next one.
-        if (BattleManager.Instance != null && mLastSceneType == SCENE_TYPE.StageScene)
+        // main scene loads.
+        if (BattleManager.Instance != null)
         {
             BattleManager.Instance.Pause(BattleBlockingReason.LeaveBattle);
         }
