@@ -208,8 +208,8 @@ public class BattleManager : MonoBehaviour
         // and the difficulty played; a D-mode brief names the big stage, whose last small stage
         // holds the boss. The ladder, a survivor wave and a preaching throw fight the boss they
         // name at the player's level, the guild boss and a wanted boss the one their begin reply
-        // gives at its level; a survivor wave and the guild boss at their difficulty, the others
-        // at the first.
+        // gives at its level; a survivor wave, the guild boss and a wanted boss at their
+        // difficulty, the others at the first. A wanted boss keeps the HP it has left.
         recentEnemyBattleInfo = null;
         recentBattleAreaType = BattleAreaType.NormalArea;
         if (recentBattleStageType == BattleStageType.NormalStage)
@@ -248,7 +248,8 @@ public class BattleManager : MonoBehaviour
         else if (recentBattleStageType == BattleStageType.WantedStage)
         {
             C_WantedBossInfo wantedBoss = GameData.Instance.wantedBossInfo;
-            recentEnemyBattleInfo = BossEnemy(wantedBoss.bossID, wantedBoss.level, 1);
+            recentEnemyBattleInfo = BossEnemy(wantedBoss.bossID, wantedBoss.level, wantedBoss.difficulty);
+            recentEnemyBattleInfo.recentHP = wantedBoss.curHp;
         }
         StartFight();
 

@@ -219,12 +219,16 @@ public class BattleTests
     }
 
     [Fact]
-    public void AWantedBossIsFoughtAtItsLevelThenLeavesAndAfterAPeakReplaysWayBackItsFightIsNotHeld()
+    public void AWantedBossIsFoughtAtItsLevelDifficultyAndHPLeftThenLeavesAndAfterAPeakReplaysWayBackItsFightIsNotHeld()
     {
         LoadingManager loading = MainScene(5);
-        WantedBattleBeginResponseProto wanted = new WantedBattleBeginResponseProto { result = 0, bossInfo = new WantedBossInfoProto { bossId = 3001, level = 3 } };
+        WantedBattleBeginResponseProto wanted = new WantedBattleBeginResponseProto { result = 0,
+            bossInfo = new WantedBossInfoProto { bossId = 3003, level = 10, difficulty = 3, curHP = 1 } };
         Fight(loading, BattleStageType.WantedStage, ServerMsgDefine.SERVER_MSG_BEGIN_WANTEDBOSS, wanted);
-        FoughtToItsEnd(BattleStageType.WantedStage, 3001, 3);
+        // The boss is fought at difficulty 3 (its level bonus in the level reported) and from the HP it has
+        // left: at full HP it would beat the level 5 player, but it is almost dead.
+        BattleDetailInfoProto end = FoughtToItsEnd(BattleStageType.WantedStage, 3003, 10 + DifficultyConfigManager.GetDifficultyConfig(3).monsterLevelBonous);
+        Assert.Equal(1, end.battleResult);
         BackInTheMainScene(loading);
 
         // A replay (no rounds) to its result panel, and back: the battle kept from before is not left held.

@@ -171,6 +171,35 @@ public class EquipmentScreensTests
     }
 
     /// <summary>
+    /// A rank 3 socket whose gem is not held, with a lesser gem of its colour held: with too little energy the
+    /// socket shows the shortfall, the gap of the two gems' values in the item table (3级红宝石 90 less 1级红宝石
+    /// 10); a tap offers the merge, naming both gems and that cost.
+    /// </summary>
+    [Fact]
+    public void EquipmentDetail_AGemMergeCostsTheGemValueGap_AndTooLittleEnergyShowsTheShortfall()
+    {
+        Connect();
+        UIMain ui = MainScene();
+        C_PlayerInfo player = NewPlayer();
+        C_Weapon sword = AddWeapon(player, 1001, 3, 0, 0, 0, 0);
+        SetItem(player, HelperTools.GetTargetGemNeededForInsert(EquipmentConfigManger.GetEquipmentConfig(1001).gemSlots[0], 1), 1);
+        player.Energy = 79;
+        ui.FadeToEquipmentDetailPanel(sword, true);
+
+        EquipmentDetailGemSlot slot = ui.theEquipmentDetailPanel.gemSlots[0];
+        Assert.False(slot.compoundAvailableMark.activeSelf);
+        Assert.True(slot.gemEssenceNeededLabel.gameObject.activeSelf);
+        Assert.Equal("80", slot.gemEssenceNeededLabel.text);
+
+        Tap("UIMain/theEquipmentDetailPanel/gemSlots0");
+        EquipmentDetailGemCompoundPanel compound = ui.theEquipmentDetailPanel.theGemCompoundPanel;
+        Assert.True(compound.gameObject.activeSelf);
+        Assert.Equal("1级红宝石", compound.lesserGemNameLabel.text);
+        Assert.Equal("3级红宝石", compound.targetGemNameLabel.text);
+        Assert.Equal("80", compound.gemEssenceCostLabel.text);
+    }
+
+    /// <summary>
     /// Awakening gear: the detail screen's awakening button opens the awakening screen for the gear it
     /// shows, with the next awakening's needs; the button sends the request and the reply raises the
     /// gear's awakening and moves the screen on to the next one.
