@@ -208,8 +208,8 @@ public class BattleManager : MonoBehaviour
         // and the difficulty played; a D-mode brief names the big stage, whose last small stage
         // holds the boss. The ladder, a survivor wave and a preaching throw fight the boss they
         // name at the player's level, the guild boss and a wanted boss the one their begin reply
-        // gives at its level; a survivor wave, the guild boss and a wanted boss at their
-        // difficulty, the others at the first. A wanted boss keeps the HP it has left.
+        // gives at its level; the ladder at the first difficulty, the others at their own. A
+        // wanted boss keeps the HP it has left.
         recentEnemyBattleInfo = null;
         recentBattleAreaType = BattleAreaType.NormalArea;
         if (recentBattleStageType == BattleStageType.NormalStage)
@@ -237,7 +237,7 @@ public class BattleManager : MonoBehaviour
         }
         else if (recentBattleStageType == BattleStageType.PreachingBattle)
         {
-            recentEnemyBattleInfo = BossEnemy(GameData.Instance.preachingBossID, playerInfo.Lv, 1);
+            recentEnemyBattleInfo = BossEnemy(GameData.Instance.preachingBossID, playerInfo.Lv, GameData.Instance.preachingBossDifficulty);
         }
         else if (recentBattleStageType == BattleStageType.GuildBoss)
         {

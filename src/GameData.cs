@@ -42,6 +42,7 @@ public class GameData
 
     public int damageLadderEnemyID;
     public int preachingBossID;
+    public int preachingBossDifficulty;
     public C_UnionSingleBossInfo unionBossInfo;
     // The wanted boss being fought (BEGIN_WANTEDBOSS's).
     public C_WantedBossInfo wantedBossInfo;

@@ -2945,6 +2945,7 @@ public class NetReceiverHandler
             if (beliefGoResult.bossId > 0 && LoadingManager.Instance != null)
             {
                 GameData.Instance.preachingBossID = beliefGoResult.bossId;
+                GameData.Instance.preachingBossDifficulty = beliefGoResult.difficulty;
                 LoadingManager.Instance.StartLoadBattleSceneForPreaching(string.Empty);
             }
         }

@@ -240,7 +240,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void AThrowOntoAPreachingBossFightsItAtThePlayersLevelThenTheMainSceneComesBack()
+    public void AThrowOntoAPreachingBossFightsItAtThePlayersLevelAndItsDifficultyThenTheMainSceneComesBack()
     {
         LoadingManager loading = MainScene(5);
         BeliefProto board = new BeliefProto();
@@ -248,8 +248,8 @@ public class BattleTests
         board.blocks.Add(new BeliefBlockProto { index = 1, bossId = 3001 });
         Feed(ServerMsgDefine.SERVER_MSG_BELIEF_INFO, board);
         Fight(loading, BattleStageType.PreachingBattle, ServerMsgDefine.SERVER_MSG_BELIEF_GO,
-            new BeliefGoResultProto { result = 0, step = 1, currentIndex = 1, bossId = 3001 });
-        FoughtToItsEnd(BattleStageType.PreachingBattle, 3001, 5);
+            new BeliefGoResultProto { result = 0, step = 1, currentIndex = 1, bossId = 3001, difficulty = 2 });
+        FoughtToItsEnd(BattleStageType.PreachingBattle, 3001, 5 + DifficultyConfigManager.GetDifficultyConfig(2).monsterLevelBonous);
         BackInTheMainScene(loading);
     }
 
