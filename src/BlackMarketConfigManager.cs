@@ -70,7 +70,7 @@ public class BlackMarketConfigManager : ProtoBase
                 cost = 0;
             }
         }
-        else if (consumeTimes < GetBlackMarketRefreshTimesByVipLevel(20))
+        else if (consumeTimes <= GetBlackMarketRefreshTimesByVipLevel(20))
         {
             cost = blackMarketCostConfigDic[blackMarketCostConfigDic.Count].consume;
         }
@@ -114,7 +114,7 @@ public class BlackMarketConfigManager : ProtoBase
         // For VIP levels covered by the table, the allowance runs up to the row before the next
         // VIP level's first row. Levels past the table add 4 refreshes per VIP level above the
         // last row.
-        if (vipLevel >= 0 && vipLevel < blackMarketCostConfigDic[blackMarketCostConfigDic.Count - 1].viplevel)
+        if (vipLevel >= 0 && vipLevel < blackMarketCostConfigDic[blackMarketCostConfigDic.Count].viplevel)
         {
             for (int i = 1; i < blackMarketCostConfigDic.Count; i++)
             {
