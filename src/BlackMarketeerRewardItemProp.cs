@@ -120,7 +120,7 @@ public class BlackMarketeerRewardItemProp : MonoBehaviour
         {
             itemInfo.gameObject.SetActive(false);
             potIcon.gameObject.SetActive(true);
-            if (GameData.Instance.playerInfo.blackMarketInfo.hitNum > BlackMarketConfigManager.GetBlackMarketFreeHitPotTimes())
+            if (GameData.Instance.playerInfo.blackMarketInfo.hitNum >= BlackMarketConfigManager.GetBlackMarketFreeHitPotTimes())
             {
                 gemIconSprite.gameObject.SetActive(true);
                 // Shows the price of the next hit, hitNum + 1. For example, after 4 hits it shows
