@@ -689,8 +689,8 @@ public class BonusBattleInfo
         result.resistanceLevel *= (int)inputFactor;
         result.activeSkillPercentageUp *= (int)inputFactor;
 
-        result.extraCriticalRate *= (int)inputFactor;
-        result.extraParryRate *= (int)inputFactor;
+        result.extraCriticalRate *= (float)inputFactor;
+        result.extraParryRate *= (float)inputFactor;
         return result;
     }
 
