@@ -32,9 +32,9 @@ public class BroadCastProp : MonoBehaviour
         // 130.
         float finalSpeed = Mathf.Min(preasure * 10 + pixelLengthPerSecond, 200f);
 
-        // Duration uses only the text length, while the distance is text length plus two screen
-        // widths. A 400 px text at speed 100 takes 4 s.
-        TweenPosition tweenPosition = TweenPosition.Begin(contentLabel.gameObject, contentPixelLength / finalSpeed, new Vector3(-contentPixelLength - Screen.width, 0, 0));
+        // Duration covers the whole distance, text length plus two screen
+        // widths. A 400 px text on a 1000 px screen at speed 100 takes 24 s.
+        TweenPosition tweenPosition = TweenPosition.Begin(contentLabel.gameObject, (contentPixelLength + 2f * Screen.width) / finalSpeed, new Vector3(-contentPixelLength - Screen.width, 0, 0));
         tweenPosition.AddOnFinished(OnTweenFinished);
         gameObject.name = "Speed_" + finalSpeed;
     }
