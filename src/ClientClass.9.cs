@@ -112,7 +112,7 @@ public partial class ClientClass
 			points = proto.points, 
 			grade = proto.grade,
 			name = proto.opponent.playerInfo.heroProto.name,
-			isMale = proto.opponent.playerInfo.heroProto.sex == 0,
+			isMale = proto.opponent.playerInfo.heroProto.sex == 1,
 		};
 	}
 
