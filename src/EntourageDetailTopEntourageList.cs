@@ -9,8 +9,8 @@ public class EntourageDetailTopEntourageList : MonoBehaviour
 	public EntourageSingleDetail[] retinueDetailArray = null;
 	
 	/// <summary>
-	/// Fills each slot from the player's formation list by index; startFromID is not read here, so
-	/// both callers index the formation list from zero. The unlock table must have at least as many
+	/// Fills each slot from the player's formation list by index offset by startFromID, while the
+	/// unlock table is indexed from zero per slot. The unlock table must have at least as many
 	/// entries as retinueDetailArray.
 	/// </summary>
 	public void ApplyInfoImple(int startFromID, int[] rebornTimesNeededToUnlockSlot)
@@ -19,12 +19,12 @@ public class EntourageDetailTopEntourageList : MonoBehaviour
 		for(int i = 0; i < retinueDetailArray.Length; i++)
 		{
 			//如果阵型的这个位置有对应的arpg，显示arpg
-			if(GameData.Instance.playerInfo.retinueFormationList.Count > i)
+			if(GameData.Instance.playerInfo.retinueFormationList.Count > startFromID + i)
 			{
 				// A retinueID of zero or less means the formation position exists but is empty.
-				if(GameData.Instance.playerInfo.retinueFormationList[i].retinueID > 0)
+				if(GameData.Instance.playerInfo.retinueFormationList[startFromID + i].retinueID > 0)
 				{
-					C_Retinue currentRetinue = GameData.Instance.playerInfo.GetRetinue(GameData.Instance.playerInfo.retinueFormationList[i].retinueID);
+					C_Retinue currentRetinue = GameData.Instance.playerInfo.GetRetinue(GameData.Instance.playerInfo.retinueFormationList[startFromID + i].retinueID);
 					retinueDetailArray[i].ApplyInfo(currentRetinue);
 				}
 				//如果这个位置没有随从，但是已经达到要求的转生次数，就显示加号
