@@ -230,8 +230,8 @@ public class EntourageSingleDetailFetter : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Returns the dragged root to its place even when nothing moved. theTarget is not cleared
-	/// here, so a later drop reuses the last slot hovered.
+	/// Returns the dragged root to its place even when nothing moved. theTarget is cleared
+	/// here, so a later drag never reuses the slot this one hovered.
 	/// </summary>
 	public void OnDragEnd()
 	{
@@ -254,6 +254,7 @@ public class EntourageSingleDetailFetter : MonoBehaviour
 
 				pvpFormationPanel.ChangeRetinueInFetterByDrag(slotNum, theTarget.slotNum);
 			}
+			theTarget = null;
 		}
 	}
 }

@@ -539,6 +539,31 @@ public class PeakArenaTests
     }
 
     [Fact]
+    public void ABondLetGoOverNoSlotStaysWhereItWas_EvenAfterAnEarlierDrop()
+    {
+        UIMain uiMain = Setup();
+        FormationPlayer(Slot(0, 301), Slot(6, 307), Slot(7, 311));
+        uiMain.PVPBtn();
+        Engine.Step();
+        PVPFormationPanel p = uiMain.pvpFormationPanel;
+        p.FadeInnerStateToFetter();
+        GameObject bond0 = p.retinueDetails[0].gameObject;
+        GameObject bond1 = p.retinueDetails[1].gameObject;
+
+        // 311 dragged from bond slot 1 onto bond slot 0: the two swap.
+        UICamera.Notify(bond1, "OnDragStart", null);
+        UICamera.Notify(bond0, "OnDragOver", bond1);
+        UICamera.Notify(bond1, "OnDragEnd", null);
+        Assert.Equal(new[] { 301, 0, 0, 0, 0, 0, 311, 307, 0, 0, 0 }, SentFormation());
+
+        // 307 dragged from bond slot 1 and let go over no slot: nothing moves and nothing is sent.
+        UICamera.Notify(bond1, "OnDragStart", null);
+        UICamera.Notify(bond1, "OnDragEnd", null);
+        Assert.Equal(307, p.retinueDetails[1].operatingRetinue.ItemID);
+        Assert.True(NoRequest(ClientMsgDefine.CLIENT_MSG_PEAK_SET_FORMATION));
+    }
+
+    [Fact]
     public void AutoSelectFillsTheBondSlotsAndTheSavedReplyRefreshesTheTotals()
     {
         UIMain uiMain = Setup();
