@@ -516,7 +516,7 @@ public class EquipmentConfigManger : ProtoBase
     public static double GetEquipmentLevelGoldCost(int levelID)
     {
         // With N level rows, the highest level that is priced directly is (N-1)*100-1; above it
-        // the cost of level N-1 is used.
+        // the cost of that highest directly priced level is used.
         if (levelID <= (equipmentLevelConfigDic.Count - 1) * 100 - 1)
         {
             int baseLevel = levelID / 100;
@@ -527,7 +527,7 @@ public class EquipmentConfigManger : ProtoBase
         }
         else
         {
-            return GetEquipmentLevelGoldCost(equipmentLevelConfigDic.Count - 1);
+            return GetEquipmentLevelGoldCost((equipmentLevelConfigDic.Count - 1) * 100 - 1);
         }
     }
 
