@@ -299,7 +299,7 @@ public class EquipmentDetailPanel : MonoBehaviour
 
     /// <summary>
     /// Works out what an empty socket allows. Holding the exact gem allows a direct insert.
-    /// Otherwise, the lowest lesser gem owned may be merged up if energy covers the gemValue gap;
+    /// Otherwise, the highest lesser gem owned may be merged up if energy covers the gemValue gap;
     /// for example, target 50 and lesser 20 need 30 energy.
     /// </summary>
     private GemSlotState CheckGemSlotState(int gemSlotNo,out int targetGemItemID, out double outputGemEssenceNumNeeded)
@@ -406,13 +406,13 @@ public class EquipmentDetailPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Searches ranks 1 up to rank - 1, lowest first, so the lowest-tier owned gem of this colour
-    /// is returned rather than the highest. Returns 0 when none is owned, which includes any gear
+    /// Searches ranks rank - 1 down to 1, highest first, so the highest-tier owned gem of this colour
+    /// is returned rather than the lowest. Returns 0 when none is owned, which includes any gear
     /// of rank 1 or lower.
     /// </summary>
     private int FindLesserGemForTargetGem(int colorID, int rank)
     {
-        for (int i = 1; i < rank; i++)
+        for (int i = rank - 1; i >= 1; i--)
         {
             int tempGemItemID = HelperTools.GetTargetGemNeededForInsert(colorID, i);
 

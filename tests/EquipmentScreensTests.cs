@@ -197,6 +197,14 @@ public class EquipmentScreensTests
         Assert.Equal("1级红宝石", compound.lesserGemNameLabel.text);
         Assert.Equal("3级红宝石", compound.targetGemNameLabel.text);
         Assert.Equal("80", compound.gemEssenceCostLabel.text);
+
+        // With a 2级红宝石 owned too, the merge starts from the higher gem: 60, which 79 covers.
+        SetItem(player, HelperTools.GetTargetGemNeededForInsert(EquipmentConfigManger.GetEquipmentConfig(1001).gemSlots[0], 2), 1);
+        ui.FadeToEquipmentDetailPanel(sword, true);
+        Assert.True(slot.compoundAvailableMark.activeSelf);
+        Tap("UIMain/theEquipmentDetailPanel/gemSlots0");
+        Assert.Equal("2级红宝石", compound.lesserGemNameLabel.text);
+        Assert.Equal("60", compound.gemEssenceCostLabel.text);
     }
 
     /// <summary>
