@@ -432,7 +432,7 @@ public class EquipmentListPanel : MonoBehaviour
     /// </summary>
     public void Refresh()
     {
-        ApplyInfo(GameData.Instance.playerInfo, recentShowingWeaponType, recentEquipmentSetType);
+        ApplyInfo(GameData.Instance.playerInfo, recentShowingWeaponType, recentEquipmentSetType, forEnchantPanelCache, forAlchemyPanelCache);
     }
 
     public Transform GetTransformForEquipmentID(int inputEquipmentID)
