@@ -151,7 +151,7 @@ public class FixSoulConfigManager : ProtoBase
   public static string TransFixSoulType(int inputSoulID)
   {
     string result;
-    if (inputSoulID < fixSoulConfigDic.Count)
+    if (inputSoulID <= fixSoulConfigDic.Count)
     {
       string text = string.Empty;
       // Attribute types outside 0..13 fall through and yield an empty label.
@@ -213,7 +213,7 @@ public class FixSoulConfigManager : ProtoBase
   public static string GetFixSoulAttributeByID(int inputSoulID)
   {
     string result;
-    if (inputSoulID < fixSoulConfigDic.Count)
+    if (inputSoulID <= fixSoulConfigDic.Count)
     {
       string text = string.Empty;
       // When a row has both a flat value and a percent, the percent text replaces the flat text.
@@ -256,7 +256,7 @@ public class FixSoulConfigManager : ProtoBase
   {
     Debug.Log("GetFixSoulSpecialReward inputSoulID :" + inputSoulID);
     string result;
-    if (inputSoulID < fixSoulConfigDic.Count)
+    if (inputSoulID <= fixSoulConfigDic.Count)
     {
       string text = string.Empty;
       // Starts at 1 because IDs begin at 1; levels 6, 12, 18 and so on carry the special rewards.

@@ -659,6 +659,20 @@ public class EquipmentScreensTests
         Assert.True(ui.thePopUpPanel.gameObject.activeSelf);
     }
 
+    [Fact]
+    public void FixSoul_TheTableLastPointShowsItsAttributeAndTheRewardsReached()
+    {
+        Connect();
+        UIMain ui = MainScene();
+        C_PlayerInfo player = NewPlayer();
+        player.fixSoulInfo = new C_FixSoulInfo { soulLevel = 2, soulPoint = 5, soulID = 12 };
+        FixSoulPanel panel = ui.theFixSoulPanel;
+
+        ui.FadeToUIState(UIState.FixSoulState);
+        Assert.Equal("[ffd995]" + FixSoulConfigManager.TransFixSoulType(12) + "+[-]5%", panel.lightSoulAtrributeLabel.text);
+        Assert.Contains("Lv12", panel.specialRewardDescriptionLabel.text);
+    }
+
     // ------------------------------------------------------------------ smelting
 
     /// <summary>
