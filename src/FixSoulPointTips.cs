@@ -49,11 +49,11 @@ public class FixSoulPointTips : MonoBehaviour {
     }
 
     /// <summary>
-    /// As written, this turns the effect off just like HideStaticFx does.
+    /// Turns the effect back on after HideStaticFx has turned it off.
     /// </summary>
     public void ShowStaticFx()
     {
-        staticFx.SetActive(false);
+        staticFx.SetActive(true);
     }
 
     public void HideStaticFx()
