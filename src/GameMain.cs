@@ -1394,6 +1394,7 @@ public class GameMain : MonoBehaviour
 
     public void LIEB_LogoutEvent()
     {
+        mIsSDKLogin = false;
         mLIEBSDKIsLogin = false;
         BackToStartScene();
     }
