@@ -314,10 +314,11 @@ public abstract class ImprovedUICustomPropRoot : MonoBehaviour
         if (checkVertical)
         {
             Vector2 bottomRight = new Vector2(0, 0);
-            // The content spans cellHeight × data count downward from y 0. An empty array gives
-            // zero height, and top / height is then not a finite number.
-            Vector2 topLeft = new Vector2(0, -cellHeight * propDataArray.Length);
+            // The content spans cellHeight × row count downward from y 0, with columnLimit entries
+            // per row. An empty array gives zero height, and top / height is then not a finite number.
+            Vector2 topLeft = new Vector2(0, -cellHeight * ((propDataArray.Length + columnLimit - 1) / columnLimit));
             Vector4 cr = theUIPanel.baseClipRegion;
+            cr.y += theUIPanel.clipOffset.y;
 
             float halfHeight = cr.w * 0.5f;
             float top = cr.y - halfHeight - topLeft.y;
