@@ -30,6 +30,7 @@ public class NumGrowAnimationManager : MonoBehaviour
         if (inAnimation)
         {
             inAnimation = false;
+            GetComponent<Animation>().Stop();
             targetUILabel.transform.localPosition = Vector3.zero;
             targetUILabel.transform.localScale = Vector3.one;
         }
@@ -70,5 +71,13 @@ public class NumGrowAnimationManager : MonoBehaviour
     {
         inAnimation = false;
         ChangeLabel();
+    }
+
+    // Deactivating the object stops a grow animation before its finish event; it plays again
+    // when the object comes back, so the cached value still lands.
+    void OnEnable()
+    {
+        if (inAnimation)
+            GetComponent<Animation>().Play();
     }
 }
