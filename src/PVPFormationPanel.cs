@@ -486,6 +486,10 @@ public class PVPFormationPanel : MonoBehaviour {
 	void ChangeRetinueForFormation(int oldIndex, bool isFetter, int index, int retinueID) {
 		if (oldIndex >= 0) {
 			if (isFetter) {
+				if (GetCurrentInFormationRetinueNum() >= formationCount - 1 && formationRetinueIDs[index] <= 0) {
+					UIMain.Instance.PopUpSelfDisappearPopUpPanel(string.Format(LSCManager.GetLS(LSInfo.不能上阵超过_0_个随从), formationCount - 1));
+					return;
+				}
 				fetterRetinueIDs[oldIndex] = formationRetinueIDs[index];
 			} else {
 				formationRetinueIDs[oldIndex] = formationRetinueIDs[index];
