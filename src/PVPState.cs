@@ -258,8 +258,14 @@ public class PVPState : MonoBehaviour {
             if (buff.leftRound <= 0)
             {
                 buffs.RemoveAt(i);
-                // Expired buffs destroy only their icon; their stay particles are left alone here,
-                // unlike Remove and ClearBuffs.
+                // Expired buffs destroy their icon and their stay particles, as ClearBuffs does.
+                if (buff.stayParticles != null && buff.stayParticles.Count > 0)
+                {
+                    foreach (var par in buff.stayParticles)
+                    {
+                        Destroy(par);
+                    }
+                }
                 Destroy(buff.gameObject);
             }
         }
