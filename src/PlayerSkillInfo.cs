@@ -64,6 +64,7 @@ public class PlayerSkillInfo
 
         RetinueSkillConfigManager.RetinueActiveSkillConfig config = RetinueSkillConfigManager.GetRetinueActiveSkill(inputInfo.skillId, isAdvancced ? 2 : 1);
         skillID = inputInfo.skillId;
+        isAdvance = isAdvancced;
         retinueID = inputInfo.retinueId;
         chargeTimes = inputInfo.chargeTimes;
         maxChargeTimes = config.maxChargeTimes;
