@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -402,9 +403,9 @@ public class RechargeConfigManager : ProtoBase {
             return consumeConfigDic[consumeTimes];
 
         Debug.LogError("GetVipConfig failed ConsumeTimes = " + consumeTimes.ToString());
-        // The fallback looks up the key equal to Count - 1 and throws if no such key exists. With
-        // keys 1..5, Count is 5, so it returns the row for 5.
-        return consumeConfigDic[consumeConfigDic.Count - 1];
+        // The fallback looks up the highest key and throws if the table is empty. With
+        // keys 1..5, it returns the row for 5.
+        return consumeConfigDic[consumeConfigDic.Keys.Max()];
     }
 
 

@@ -162,8 +162,8 @@ public class TableTests
         Assert.Equal(-1, RechargeConfigManager.GetHigherBuyStaminaTimesVIPConfigLevel(100));
 
         Assert.Equal(40, RechargeConfigManager.GetConsumeConfig(3).buyStaminaConsume);
-        // An unknown count reads the key Count - 1: with counts 1..5 that is 4.
-        Assert.Same(RechargeConfigManager.GetConsumeConfig(4), RechargeConfigManager.GetConsumeConfig(99));
+        // A count past the table reads its highest count, 5.
+        Assert.Same(RechargeConfigManager.GetConsumeConfig(5), RechargeConfigManager.GetConsumeConfig(99));
     }
 
     [Fact]
