@@ -130,7 +130,7 @@ public class RelicDropProp : MonoBehaviour
     /// </summary>
     public void OnClick()
     {
-        // Shows the last entry in the list, whichever entry is on screen at the moment.
-        UIMain.Instance.theRelicDetailPopUp.PopUp(relicDropInfoListCache[relicDropInfoListCache.Count - 1]);
+        // Shows the entry that is on screen at the moment.
+        UIMain.Instance.theRelicDetailPopUp.PopUp(relicDropInfoListCache[recentRelicInfoNo]);
     }
 }
