@@ -27,10 +27,12 @@ public class RetinueInfoPopUp : UIBasePopUpPanel {
 	private Action action;
 	
 	/// <summary>
-	/// Set only by the three-argument ApplyInfo and never cleared, so once the pop-up has opened in
-	/// the ranked-battle view, later calls of the one-argument overload still show that view.
+	/// Set by the three-argument ApplyInfo and cleared when the one-argument overload is called
+	/// directly, so that call shows the normal view.
 	/// </summary>
 	private bool peakType;
+
+	private bool peakPending;
 
 	/// <summary>
 	/// Ranked-battle entry point. It stores the formation and the close callback, then runs the
@@ -41,12 +43,19 @@ public class RetinueInfoPopUp : UIBasePopUpPanel {
 		formationID = formationid;
 		action = act;
 		peakType = true;
+		peakPending = true;
 
 		ApplyInfo(targetRetinue);
 	}
 
 	public void ApplyInfo(C_Retinue targetRetinue)//魂职条隐藏层弹出 随从头像弹出
 	{
+		if(!peakPending)
+		{
+			peakType = false;
+			action = null;
+		}
+		peakPending = false;
 		// This only decides whether the peak sections are appended. Whether the normal sections
 		// show is decided separately by peakType.
 		bool peakIsOpen = GameData.Instance.functionUnlock.targetFunctionIDIsUnlocked(62);//以是否开启巅峰 判断 属性信息 展示非战力数据
