@@ -105,13 +105,13 @@ public class RollDiceManager : MonoBehaviour
 
 
         // When no face is hit, the prepare flag is cleared and the roll restarts with the same
-        // num, which starts another coroutine; this one still resets the die and may continue
-        // below.
+        // num, which starts another coroutine; this one then ends.
         if (i == len)
         {
             Debug.LogError("no such surface :");
             alreadyRollForPrepare = false;
             RollTheDiceForPrepare(num);
+            yield break;
         }
 
         // theNums is laid out in opposite pairs (0,1), (2,3), …; the top face gets num and its
