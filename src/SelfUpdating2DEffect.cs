@@ -72,8 +72,8 @@ public class SelfUpdating2DEffect : MonoBehaviour {
         StartPosition = inputStartPosition;
         destination = inputDestination;
         verticalV3 = (destination - StartPosition);
-        // Flipping y mirrors the flight direction to get the sideways direction of the arc.
-        verticalV3 = new Vector3(verticalV3.x, -verticalV3.y, 0);
+        // Turning the flight direction a quarter turn gives the sideways direction of the arc.
+        verticalV3 = new Vector3(-verticalV3.y, verticalV3.x, 0);
         verticalV3.Normalize();
         verticalMultiplier = 100f;
         verticalMultiplier = UnityEngine.Random.Range(100f, 180f);
