@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -528,8 +529,7 @@ public class BonusBattleInfo
     /// <summary>
     /// Expects "type:value" pairs joined by ';', for example "1:5;2:3", which calls Add(1, 5) then
     /// Add(2, 3). A trailing ';' or an empty string gives an empty segment with no ':', so pair[1]
-    /// is out of range and throws. Parsing uses the current culture, so a decimal value must use
-    /// that culture's separator.
+    /// is out of range and throws. A decimal value uses a dot, whatever the device's culture.
     /// </summary>
     public void AssembleFromString(string inputString)
     {
@@ -542,7 +542,7 @@ public class BonusBattleInfo
             string attributeValue = pair[1];
             // Parse failures throw FormatException. Pairs applied before the failing one stay
             // added, so the instance can be left partly updated.
-            Add(int.Parse(attributeType), double.Parse(attributeValue));
+            Add(int.Parse(attributeType), double.Parse(attributeValue, CultureInfo.InvariantCulture));
         }
     }
 

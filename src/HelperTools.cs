@@ -1,6 +1,7 @@
 using System;
 using System.Numerics;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using System.Text.RegularExpressions;
 using Object = UnityEngine.Object;
@@ -2345,7 +2346,7 @@ public class HelperTools
         string[] theNumArray = inputString.Split('E');
         try
         {
-            double retinuePower = Convert.ToDouble(theNumArray[0]);
+            double retinuePower = Convert.ToDouble(theNumArray[0], CultureInfo.InvariantCulture);
             BigDecimal retinuePowerBD = new BigDecimal(retinuePower);
             int powerBase = 0;
             if (theNumArray.Length > 1)

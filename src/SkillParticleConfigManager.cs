@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using ProtoBuf;
 using UnityEngine;
@@ -55,15 +56,15 @@ public class SkillParticleConfigManager : ProtoBase
             string[] part = v3.Split(';');
             if (part.Length>0)
             {
-                _x =float.Parse(part[0]);
+                _x =float.Parse(part[0], CultureInfo.InvariantCulture);
             }
             if (part.Length>1)
             {
-                _y = float.Parse(part[1]);
+                _y = float.Parse(part[1], CultureInfo.InvariantCulture);
             }
             if (part.Length>2)
             {
-                _z = float.Parse(part[2]);
+                _z = float.Parse(part[2], CultureInfo.InvariantCulture);
             }
             else
             {
