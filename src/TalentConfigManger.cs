@@ -262,14 +262,14 @@ public class TalentConfigManger : ProtoBase
 			}
 		}
 
-		// Rebuilds the cumulative table from the merged dictionary, scanning keys 0 to Count.
-		// Levels above Count are skipped, so level keys must be contiguous from a low start for
+		// Rebuilds the cumulative table from the merged dictionary, scanning keys 0 to Count + 1.
+		// Levels above Count + 1 are skipped, so level keys must be contiguous from a low start for
 		// totals to match.
 		talentLevelUpToNeedHowMuchTalentPtList.Clear();
 		double sumTalentPt = 0;
 		talentLevelUpToNeedHowMuchTalentPtList.Add(0);
 		talentLevelUpToNeedHowMuchTalentPtList.Add(0);
-		for (int i = 0; i < talentLevelConfigDic.Count + 1; i++)
+		for (int i = 0; i < talentLevelConfigDic.Count + 2; i++)
 		{
 			if (talentLevelConfigDic.ContainsKey( i ))
 			{
