@@ -96,12 +96,19 @@ public class TimeLimitSecKillItemProp : UICustomProp
                 if(i + 1 < rewardGeneralItems.Length)
                 {
                     idcacheList.Add(inputItem.provide[i].id);
+                    rewardGeneralItems[i + 1].gameObject.SetActive(true);
+                    secKillItemCountLabel[i].gameObject.SetActive(true);
                     rewardGeneralItems[i + 1].ApplyInfo(inputItem.provide[i].GetCItemVersion());
                     // If any one cost item is short, the whole offer shows as not achieved.
                     bool curResourceEnough = secKillItemCountLabel[i].ApplyInfo(inputItem.provide[i].GetCItemVersion());
                     if (!curResourceEnough)
                         enoughResource = false;
                 }
+            }
+            else if (i + 1 < rewardGeneralItems.Length)
+            {
+                rewardGeneralItems[i + 1].gameObject.SetActive(false);
+                secKillItemCountLabel[i].gameObject.SetActive(false);
             }
         }
         // Cleared here so a refresh after the sale opens cannot fire a switch left over from the
