@@ -343,15 +343,15 @@ public class WantedBossPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Lays out the remaining boss rows after one is removed, 148 units apart starting at 148. This
-    /// uses a different spacing from CreateWantedBossList's 200.
+    /// Lays out the remaining boss rows after one is removed, 200 units apart starting at -100. This
+    /// uses the same spacing as CreateWantedBossList.
     /// </summary>
     void ResortLabel1List()
     {
-        int height = 296;
+        int height = 100;
         for (int i = 0; i < Items1List.Count; ++i)
         {
-            height -= 148;
+            height -= 200;
             ITEM1 curItem = Items1List[i];
             curItem.Item.transform.localPosition = new Vector3(0, height, 0);
         }
