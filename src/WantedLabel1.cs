@@ -88,6 +88,11 @@ public class WantedLabel1 : MonoBehaviour
                     break;
             }
             BossNameList[i].text = colorstr + bossConfig.name;
+            SetSlotActive(i, true);
+        }
+        for (int i = mWanted.wantedList.Count; i < BossIconList.Count; ++i)
+        {
+            SetSlotActive(i, false);
         }
         mItem22Num = 0;
         for (int i = 0;i < GameData.Instance.playerInfo.Items.Items.Count;++i)
@@ -102,8 +107,20 @@ public class WantedLabel1 : MonoBehaviour
         Item22Num.text = mItem22Num.ToString();
     }
 
+    private void SetSlotActive(int i, bool active)
+    {
+        BossNameList[i].gameObject.SetActive(active);
+        BossLVList[i].gameObject.SetActive(active);
+        BossIconList[i].gameObject.SetActive(active);
+        BossBorderList[i].gameObject.SetActive(active);
+    }
+
     void StartABossBattle(int index)
     {
+        if (index >= mWanted.wantedList.Count)
+        {
+            return;
+        }
         UIMain.Instance.theWantedBossPanel.ReceiveStartBattle(mWanted.wantedList[index]);
     }
 

@@ -475,6 +475,16 @@ public class StageScreensTests
         Assert.Single(player.wantedInfo.wantedList);
         Assert.Equal("20", own.BossLVList[0].text);
 
+        // A list of two that shrinks back to one hides the second slot, and a tap on it starts nothing.
+        refreshed.wantedInfo.Add(new WantedBossDetailProto { instId = 13, bossId = 3002, level = 5, quality = 2, initHP = 500, curHP = 500, escapeTime = GameTimeManager.instance.Local_MS + 600000 });
+        Feed(ServerMsgDefine.SERVER_MSG_REFRESH_WANTEDLIST, refreshed);
+        Assert.True(own.BossNameList[1].gameObject.activeSelf);
+        refreshed.wantedInfo.RemoveAt(1);
+        Feed(ServerMsgDefine.SERVER_MSG_REFRESH_WANTEDLIST, refreshed);
+        Assert.False(own.BossNameList[1].gameObject.activeSelf);
+        own.OnWantedBossClick(new GameObject("WantedBoss2"));
+        Assert.Equal(string.Empty, wanted.WantedStartBattlePanel.bossLevelLabel.text);
+
         // Begin: the start dialog shows the boss; one token pays a single fight, more are paid in diamonds.
         own.OnWantedBossClick(new GameObject("WantedBoss1"));
         WantedStartBattle start = wanted.WantedStartBattlePanel;
