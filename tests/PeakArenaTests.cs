@@ -539,6 +539,30 @@ public class PeakArenaTests
     }
 
     [Fact]
+    public void TheRetinuePopUpOpenedFromTheRetinueScreenAfterAPeakSlotShowsTheNormalView()
+    {
+        UIMain uiMain = Setup();
+        C_PlayerInfo player = FormationPlayer(Slot(0, 301), Slot(6, 307));
+        uiMain.PVPBtn();
+        Engine.Step();
+        PVPFormationPanel p = uiMain.pvpFormationPanel;
+        p.FadeInnerStateToFetter();
+        RetinueInfoPopUp popUp = uiMain.theRetinueInfoPopUp;
+        string attack = LSCManager.GetLS(LSInfo.攻击);
+
+        // Bond 307's card opens the shared pop-up in the peak view, without the normal aptitudes.
+        p.retinueDetails[0].OnClick();
+        Assert.True(popUp.gameObject.activeSelf);
+        Assert.DoesNotContain(attack, popUp.aptitudeLabel.text);
+        popUp.CloseThisPropUp();
+
+        // The retinue screen's info button opens it again: now the normal view.
+        uiMain.FadeToRetinueDetailPanelNoTop(player.GetRetinue(301));
+        uiMain.theRetinueDetailPanel.OpenRetinueInfoPropRoot();
+        Assert.Contains(attack, popUp.aptitudeLabel.text);
+    }
+
+    [Fact]
     public void ABondLetGoOverNoSlotStaysWhereItWas_EvenAfterAnEarlierDrop()
     {
         UIMain uiMain = Setup();
