@@ -37,11 +37,11 @@ public class SurvivorRewardConfigManager:ProtoBase
 		List<SurvivorTrialRankRewardConfig> rewardList = LoadPoto<SurvivorTrialRankRewardConfig>("SurvivorTrialRankRewardConfig");
 		for (int i = 0; i < rewardList.Count; i++)
 		{
-			SurvivorTrialRankRewardConfig SkillBattleRewardConfig = rewardList[i];
-			SurvivorRewardConfig SkillBattleRewardConfigTS = new SurvivorRewardConfig(SkillBattleRewardConfig);
+			SurvivorTrialRankRewardConfig conf = rewardList[i];
+			SurvivorRewardConfig rewardConfigTS = new SurvivorRewardConfig(conf);
 			// Key is the row index, so GetSurvivorTrialRewardConfig(0) gives the first row
 			// whatever its ranking value; rows must stay in rank order.
-			survivorRewardConfigDic.Add(i, SkillBattleRewardConfigTS);
+			survivorRewardConfigDic.Add(i, rewardConfigTS);
 		}
 	}
 
@@ -53,7 +53,7 @@ public class SurvivorRewardConfigManager:ProtoBase
 		}
 		else
 		{
-			Debug.LogError("GetSkillBattleRewardConfig failed ID = " + ranking.ToString());
+			Debug.LogError("GetSurvivorTrialRewardConfig failed ID = " + ranking.ToString());
 
 			return new SurvivorRewardConfig();
 		}
