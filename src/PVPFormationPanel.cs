@@ -95,8 +95,8 @@ public class PVPFormationPanel : MonoBehaviour {
 			// else is logged and dropped.
 			if (trf.formationID >= 0 && trf.formationID <= 5) {
 				formationRetinueIDs[trf.formationID] = trf.retinueID;
-			} else if (trf.formationID >= 6 && trf.formationID <= 6 + 5) {
-				fetterRetinueIDs[trf.formationID - 6] = trf.retinueID;
+			} else if (trf.formationID >= formationCount && trf.formationID <= formationCount + fetterCount) {
+				fetterRetinueIDs[trf.formationID - formationCount] = trf.retinueID;
 			} else {
 				Debug.LogError("巅峰战阵型超出范围 index = " + trf.formationID);
 			}
@@ -244,10 +244,10 @@ public class PVPFormationPanel : MonoBehaviour {
 			foreach (var item in Get2In1Formation()) {
 				if (item.retinueID == retinue.specialRetinueID) {
 					UIMain.Instance.PopUpSelfDisappearPopUpPanel(LSCManager.GetLS(LSInfo.您上阵的随从的专属随从已在阵型中_现在它被取消上阵了));
-					if (item.formationID < 6) {
+					if (item.formationID < formationCount) {
 						formationRetinueIDs[item.formationID] = 0;
 					} else {
-						fetterRetinueIDs[item.formationID - 6] = 0;
+						fetterRetinueIDs[item.formationID - formationCount] = 0;
 					}
 					break;
 				}
@@ -323,7 +323,7 @@ public class PVPFormationPanel : MonoBehaviour {
 		}
 		for (int i = 0; i < fetterCount; ++i) {
 			if (fetterRetinueIDs[i] > 0) {
-				retvalue[i + 6].retinueID = fetterRetinueIDs[i];
+				retvalue[i + formationCount].retinueID = fetterRetinueIDs[i];
 			}
 		}
 		return retvalue;
@@ -331,12 +331,12 @@ public class PVPFormationPanel : MonoBehaviour {
 	//将阵容和羁绊拆分集合为1个集合
 	public List<int> Get2In1RetinueIDs() {
 		List<int> retvalue = new List<int> ();
-		for (int i = 0; i < 6; ++i) {
+		for (int i = 0; i < formationCount; ++i) {
 			if (formationRetinueIDs[i] > 0) {
 				retvalue.Add(formationRetinueIDs[i]);
 			}
 		}
-		for (int i = 0; i < 5; ++i) {
+		for (int i = 0; i < fetterCount; ++i) {
 			if (fetterRetinueIDs[i] > 0) {
 				retvalue.Add(fetterRetinueIDs[i]);
 			}
