@@ -159,11 +159,8 @@ public partial class ClientClass
         stages.CurrentStageID = proto.currentStageId;
         stages.PvPContNum = proto.pvpContNum;
         stages.PvPDailyContNum = proto.pvpDailyContNum;
-        // openedStageList is appended here and again two lines below, so OpenedStageList holds
-        // each opened stage twice. Code that counts this list sees double the number.
         stages.OpenedStageList.AddRange(proto.openedStageList.values);
         stages.PvPDailyRewardGotten.AddRange(proto.pvpDailyRewardGotten.values);
-        stages.OpenedStageList.AddRange(proto.openedStageList.values);
         stages.RewardGottenList.AddRange(proto.rewardGottenList.values);
         for (int i = 0; i < proto.stageIdExploreNum.Count; i++)
         {

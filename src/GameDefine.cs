@@ -14,15 +14,15 @@ public class GameDefine
 	public static int PORT = 8088;  // 登录验证端口
 	public static string LOGIN_ADDRESS = "http://" + HOST + ":" + PORT + "/projectg_login/pc";   // 登录认证服
 	public static string COLLECT_ADDRESS = "http://" + HOST + ":" + PORT + "/projectg_info";  // 信息采集
-	public static string REGISTER_ADDRESS = "http://" + HOST + ":" + PORT + "/register/tryRegister";  // 用户注册
-	public static string BINDING_ADDRESS = "http://" + HOST + ":" + PORT + "/register/tryRegisterAndBind";  // 绑定注册
+	public static string REGISTER_ADDRESS = "https://" + HOST + ":" + PORT + "/register/tryRegister";  // 用户注册
+	public static string BINDING_ADDRESS = "https://" + HOST + ":" + PORT + "/register/tryRegisterAndBind";  // 绑定注册
 	public static string START_SCENE = "StartScene";  // 初始场景
 	public static string LOADING_SCENE = "LoadingScene";   // 加载场景
 	public static string TDGA_Prefix = "HMBT";   // 游戏简称
 	public static int ClientTypeForAssetBundle = 307;	//客户端类型给Ｂｕｎｄｌｅ用，Ｉｏｓ３０１　安・３０２　安直包・３０３　ＭＡＣ編　　３０４　ＭＡＣＩＯＳ　３０５　地址转换　３０６　本地苹果编包　３０７　正式平台
 	public static string ResVersion_ADDRESS = "http://" + HOST + ":" + PORT + "/ResVersion"; // 获取资源包版本
 	public static string ResList_ADDRESS = "http://" + HOST + ":" + PORT + "/ResList";   // 获取资源清单
-    public static string CHANGEPW_ADDRESS = "http://" + HOST + ":" + PORT + "/register/resetPwd"; // 密碼變更
+    public static string CHANGEPW_ADDRESS = "https://" + HOST + ":" + PORT + "/register/resetPwd"; // 密碼變更
     public static string IOS_ShuaBangStateADDRESS = "http://" + HOST + ":" + PORT + "/SBZB";  // 取得IOS審核包狀態
 
 	public static int ZBID = 1; // 上架號

@@ -22,7 +22,7 @@ public class RulePanel : MonoBehaviour
 		realmNameLabel.text = config.realmName;
 
 		upgradeRealmRequirementLabel.text = string.Format (LSCManager.GetLS (LSInfo.需要_个法则到达_级), configLevelUP.ruleNumNeeded, configLevelUP.ruleLevelNeeded);
-		realmAttributeLabel.text = LSCManager.GetLS(LSInfo.全属性) + "x" + (1 + config.attributeValue).ToString () + "\n" + LSCManager.GetLS(LSInfo.生命) + "x" + (1 + config.attributeValue).ToString ();
+		realmAttributeLabel.text = LSCManager.GetLS(LSInfo.全属性) + "x" + (1 + config.attributeValue).ToString () + "\n" + LSCManager.GetLS(LSInfo.生命) + "x" + (1 + config.HPValue).ToString ();
 
 		// Every five realm levels share one name sprite: levels 1 to 5 give "RealmLv2", levels 6
 		// to 10 give "RealmLv3", and level 0 gives "RealmLv1".

@@ -269,15 +269,14 @@ public class SmeltDetail : MonoBehaviour
         {
             //when receiving the message, popup the interface, else nothing will happen
             List<C_Item> items = new List<C_Item>();
-            // This aliases the record list, so the counts written below also change the stored
-            // items.
-            items = CheckedItemRecord.checkedItemList;
 
             //Adjust the item number in accordance with the settings configured on UI
-            for(int i = 0; i < items.Count; i++)
+            for(int i = 0; i < CheckedItemRecord.checkedItemList.Count; i++)
             {
-                // The count chosen per slot replaces the item's own Num before sending.
-                items[i].Num = CheckedItemRecord.itemCount[i];
+                // Each slot is sent as a copy with the count chosen for it, so the stored item keeps
+                // its own Num until the server changes it.
+                C_Item item = CheckedItemRecord.checkedItemList[i];
+                items.Add(new C_Item { ItemID = item.ItemID, type = item.type, Num = CheckedItemRecord.itemCount[i] });
             }
 
             // The result screen appears only when the server responds; nothing changes here until

@@ -540,6 +540,8 @@ public class EquipmentScreensTests
 
         ui.FadeToUIState(UIState.RuleState);
         Assert.True(panel.gameObject.activeSelf);
+        // Realm 1 gives attributes its AttributeValue (1) and life its HPValue (10).
+        Assert.Equal(LSCManager.GetLS(LSInfo.全属性) + "x2\n" + LSCManager.GetLS(LSInfo.生命) + "x11", panel.realmAttributeLabel.text);
         panel.ruleProps[0].OnSingleRulePropClicked();
         RulePanelUpgradeRulePopUp popUp = panel.thePopUp;
         Assert.True(popUp.gameObject.activeSelf);
@@ -729,12 +731,15 @@ public class EquipmentScreensTests
             Engine.RunFrames(30);
 
             detail.AddEquipmentClip();
+            // More shards arrive after the pick: the picked 7 are sent and the stack keeps its 9.
+            Feed(ServerMsgDefine.SERVER_MSG_ITEM_NUM_CHANGE, new VariableValueProto { id = 1002, value = 9 });
             detail.BeginSmelt();
             MeltRequestProto sent = NextRequest(ClientMsgDefine.CLIENT_MSG_MELT).Read<MeltRequestProto>();
             Assert.Single(sent.items);
             Assert.Equal(1002, sent.items[0].id);
             Assert.Equal(7, sent.items[0].num);
             Assert.Equal(1, sent.items[0].type);
+            Assert.Equal(9, player.Items.Items.Find(i => i.ItemID == 1002).Num);
 
             MeltResponseProto reply = new MeltResponseProto { result = 0 };
             reply.items.Add(new ItemProto { id = 50001, num = 3, type = 4 });

@@ -47,6 +47,8 @@ public class PlayerModelTests
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 0, retinueId = 307 });
         proto.retinueFormation.Add(new RetinueFormationProto { formationId = 1, retinueId = 0 });
         proto.handbook = new HandBookProto { bitSet1 = new byte[] { 0x01, 0x80 }, bitSet2 = new byte[] { 0x02 } };
+        proto.stages = Filled(new StagesProto());
+        proto.stages.openedStageList.values.AddRange(new[] { 1, 2 });
 
         C_PlayerInfo player = EnterGame(Filled(proto));
 
@@ -99,6 +101,9 @@ public class PlayerModelTests
         Assert.True(player.Handbook.BitArray1[8]);
         Assert.False(player.Handbook.BitArray1[0]);
         Assert.True(player.Handbook.BitArray2[1]);
+
+        // Each opened stage is listed once.
+        Assert.Equal(new[] { 1, 2 }, player.Stages.OpenedStageList);
     }
 
     private const double Tolerance = 1e-6;
